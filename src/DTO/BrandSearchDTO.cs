@@ -1,0 +1,8 @@
+namespace EntityServices.DTO;
+
+/// <summary>
+/// Carries only the base criteria.
+/// </summary>
+public class BrandSearchDTO : BaseSearchDTO
+{
+}

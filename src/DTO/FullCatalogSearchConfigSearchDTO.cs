@@ -1,0 +1,13 @@
+using EntityServices.Interfaces;
+
+namespace EntityServices.DTO {
+    /// <summary>
+    /// The company code is required at construction.
+    /// </summary>
+    public class FullCatalogSearchConfigSearchDTO : BaseSearchDTO {
+        public FullCatalogSearchConfigSearchDTO(long companyCode) {
+            CompanyCode = companyCode;
+        }
+        public long CompanyCode { get; set; }
+    }
+}

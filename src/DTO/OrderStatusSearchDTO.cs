@@ -1,0 +1,11 @@
+namespace EntityServices.DTO
+{
+  /// <summary>
+  /// Scoped by company only.
+  /// </summary>
+  public class OrderStatusSearchDTO : BaseSearchDTO
+  {
+    public long CompanyCode { get; set; }
+  }
+
+}

@@ -1,0 +1,10 @@
+namespace EntityServices.DTO
+{
+  /// <summary>
+  /// Scoped by company only.
+  /// </summary>
+  public class OrderTypeSearchDTO : BaseSearchDTO
+  {
+    public long CompanyCode { get; set; }
+  }
+}

@@ -1,0 +1,8 @@
+using EntityServices.Interfaces;
+namespace EntityServices.DTO;
+/// <summary>
+/// Carries only the base criteria.
+/// </summary>
+public class ProductAttributeCombinationSearchDTO : BaseSearchDTO
+{
+}

@@ -1,0 +1,9 @@
+using EntityServices.Interfaces;
+namespace EntityServices.DTO;
+
+/// <summary>
+/// Carries only the base criteria.
+/// </summary>
+public class ProductAttributeSearchDTO : BaseSearchDTO
+{
+}

@@ -1,0 +1,9 @@
+namespace EntityServices.DTO
+{
+  /// <summary>
+  /// Carries only the base criteria.
+  /// </summary>
+  public class ProductSalesDetailSearchDTO : BaseSearchDTO 
+  {
+  }
+}

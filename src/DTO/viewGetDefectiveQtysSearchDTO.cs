@@ -1,0 +1,15 @@
+namespace EntityServices.DTO
+{
+    /// <summary>
+    /// Criteria by product id and inventory group id, both zero unless set.
+    /// </summary>
+    public class viewGetDefectiveQtysSearchDTO : BaseSearchDTO
+    {
+        public viewGetDefectiveQtysSearchDTO()
+        {
+        }
+
+        public long ProductId { get; set; }
+        public long InvGroupId { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace EntityServices.DTO
+{
+    /// <summary>
+    /// The only criterion is the inventory group id.
+    /// </summary>
+    public class viewPOSTransactionListSearchDTO : BaseSearchDTO
+    {
+        public long InvGroupId { get; set; }
+        public viewPOSTransactionListSearchDTO()
+        {
+        }
+    }
+}

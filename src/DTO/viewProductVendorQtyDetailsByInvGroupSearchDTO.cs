@@ -1,0 +1,12 @@
+namespace EntityServices.DTO
+{
+    /// <summary>
+    /// Adds no members beyond BaseSearchDTO.
+    /// </summary>
+    public class viewProductVendorQtyDetailsByInvGroupSearchDTO : BaseSearchDTO
+    {
+        public viewProductVendorQtyDetailsByInvGroupSearchDTO()
+        {
+        }
+    }
+}

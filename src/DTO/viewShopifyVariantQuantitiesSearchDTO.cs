@@ -1,0 +1,16 @@
+namespace EntityServices.DTO {
+    public class viewShopifyVariantQuantitiesSearchDTO : BaseSearchDTO {
+
+        /// <summary>
+        /// LocationId is a string rather than a long and starts null.
+        /// </summary>
+        public string LocationId { get; set; }
+
+        public viewShopifyVariantQuantitiesSearchDTO() {
+        }
+
+    }
+
+
+
+}

@@ -1,0 +1,13 @@
+namespace EntityServices.Enums
+{
+/// <summary>
+/// NoAction is 0, the value when no special order action is set.
+/// </summary>
+public enum SpecialOrderActionEnums
+{
+    NoAction,
+    Prompt,
+    FillRequest,
+    PurchaseOrder
+}
+}

@@ -1,0 +1,85 @@
+using EntityServices.DTO;
+using EntityServices.Interfaces;
+using EntityServices.Utilities;
+using IdeaBlade.Persistence;
+using IdeaBlade.Persistence.Rdb;
+using IdeaBlade.Rdb;
+using RT2_5.Models;
+using RT2_5.Models.Interfaces;
+using System;
+using System.Data;
+
+namespace EntityServices.Services
+{
+    /// <summary>
+    /// Wraps dbo.procStoreMarkdownReportData.
+    /// </summary>
+    public class procStoreMarkdownReportDataService : IPersistenceService<procStoreMarkdownReportData>
+    {
+        public void Dispose()
+        {
+        }
+
+        public procStoreMarkdownReportData GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// Returns an empty list when not connected, for any other DTO type, or after a logged
+        /// exception.
+        /// </summary>
+        public EntityList<procStoreMarkdownReportData> SearchBy(PersistenceManager manager, IDataTransmissionObject searchParams, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+        {
+            var results = new EntityList<procStoreMarkdownReportData>();
+
+            if (!EntityServices.Utilities.PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return results;
+            }
+
+            try
+            {
+                if (searchParams is procStoreMarkdownReportDataSearchDTO)
+                {
+                    var sp = searchParams as procStoreMarkdownReportDataSearchDTO;
+
+                    var procQuery = new StoredProcRdbQuery("dbo", "procStoreMarkdownReportData", typeof(procStoreMarkdownReportData));
+
+                    var parameter1 = new RdbParameter("@pCompanyCode", DbType.Int64);
+                    parameter1.Value = sp.CompanyCode;
+                    procQuery.Parameters.Add(parameter1);
+
+                    var parameter2 = new RdbParameter("@pStartDate", DbType.DateTime);
+                    // The date is sent as text in the form "MM/dd/yyyy hh:mm:ss tt", a 12-hour
+                    // clock with a designator; 14:05:09 becomes 02:05:09 PM. The "/" separator and
+                    // the AM/PM text both come from the current culture.
+                    parameter2.Value = sp.StartDate.ToString("MM/dd/yyyy hh:mm:ss tt");
+                    procQuery.Parameters.Add(parameter2);
+
+                    var parameter3 = new RdbParameter("@pEndDate", DbType.DateTime);
+                    parameter3.Value = sp.EndDate.ToString("MM/dd/yyyy hh:mm:ss tt");
+                    procQuery.Parameters.Add(parameter3);
+
+                    results = manager.GetEntities<procStoreMarkdownReportData>(procQuery);
+                }
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return results;
+        }
+
+        public EntityList<procStoreMarkdownReportData> ToEntityList(PersistenceManager manager, ILoggingService logger, RdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            throw new NotImplementedException();
+        }
+
+        public EntityList<procStoreMarkdownReportData> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

@@ -1,0 +1,110 @@
+using System;
+using IdeaBlade.Persistence;
+using IdeaBlade.Persistence.Rdb;
+using IdeaBlade.Rdb;
+using System.Data;
+using RT2_5.Models;
+using EntityServices.Services.DependentServices;
+using EntityServices.Interfaces;
+using EntityServices.Utilities;
+using EntityServices.DTO;
+using RT2_5.Models.Interfaces;
+
+namespace EntityServices.Services
+{
+    /// <summary>
+    /// Runs the dbo.procTotalSalesByDateRange procedure and maps its rows to
+    /// procTotalSalesByDateRange entities. Only SearchBy queries; the other members return null.
+    /// </summary>
+    public class procTotalSalesByDateRangeService : IPersistenceService<procTotalSalesByDateRange>, IDisposable
+    {
+        #region IDisposable
+
+        /// <summary>
+        /// Holds no resources, so disposal does nothing.
+        /// </summary>
+        public void Dispose()
+        {
+        }
+
+        #endregion IDisposable
+
+
+        #region IPersistenceService<procTotalSalesByDateRange> Members
+
+        public procTotalSalesByDateRange GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Never returns null. The list is empty when the manager is disconnected, when
+        /// searchParams is null or of another type, or when the query throws.
+        /// </summary>
+        public EntityList<procTotalSalesByDateRange> SearchBy(PersistenceManager manager, IDataTransmissionObject searchParams, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+        {
+            var procTotalSalesByDateRangeList = new EntityList<procTotalSalesByDateRange>();
+
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+
+                return procTotalSalesByDateRangeList;
+            }
+
+            try
+            {
+                // A null searchParams fails this test, so the cast below is never null.
+                if (searchParams is procTotalSalesByDateRangeSearchDTO)
+                {
+                    var sparams = (searchParams as procTotalSalesByDateRangeSearchDTO);
+
+                    var storedProcQuery = new StoredProcRdbQuery("dbo", "procTotalSalesByDateRange", typeof(RT2_5.Models.procTotalSalesByDateRange));
+
+                    var rdbCompanyCodeParameter = new RdbParameter("@pCompanyCode", DbType.Int64);
+                    rdbCompanyCodeParameter.Value = sparams.CompanyCode;
+                    storedProcQuery.Parameters.Add(rdbCompanyCodeParameter);
+
+                    var rdbStartDateParameter = new RdbParameter("@pStartDate", System.Data.DbType.DateTime);
+                    // Formatted on a 12-hour clock with AM/PM, so 14:30 becomes 02:30:00 PM. The
+                    // '/' and 'tt' follow the current culture.
+                    rdbStartDateParameter.Value = sparams.StartDate.ToString("MM/dd/yyyy hh:mm:ss tt");
+                    storedProcQuery.Parameters.Add(rdbStartDateParameter);
+
+                    var rdbEndDateParameter = new RdbParameter("@pEndDate", System.Data.DbType.DateTime);
+                    rdbEndDateParameter.Value = sparams.EndDate.ToString("MM/dd/yyyy hh:mm:ss tt");
+                    storedProcQuery.Parameters.Add(rdbEndDateParameter);
+
+                    var rdbTransactionStatusParameter = new RdbParameter("@pTransactionStatus", System.Data.DbType.AnsiString);
+                    rdbTransactionStatusParameter.Value = sparams.TransactionStatus;
+                    storedProcQuery.Parameters.Add(rdbTransactionStatusParameter);
+
+
+                    procTotalSalesByDateRangeList = manager.GetEntities<procTotalSalesByDateRange>(storedProcQuery);
+                }
+
+            }
+            catch (Exception exception)
+            {
+                // Logged and swallowed, so an empty list can mean no rows or a failed query.
+                logger.LogException(exception, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+
+            return procTotalSalesByDateRangeList;
+        }
+
+        /// <summary>
+        /// Always returns null; only SearchBy runs the report.
+        /// </summary>
+        public EntityList<procTotalSalesByDateRange> ToEntityList(PersistenceManager manager, ILoggingService logger, RdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            return null;
+        }
+
+        public EntityList<procTotalSalesByDateRange> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            return null;
+        }
+        #endregion IPersistenceService<procTotalSalesByDateRange> Members
+    }
+}

@@ -1,0 +1,91 @@
+using EntityServices.Interfaces;
+using RT2_5.Models;
+using RT2_5.Models.Interfaces;
+using IdeaBlade.Persistence;
+using IdeaBlade.Persistence.Rdb;
+using System;
+using EntityServices.Utilities;
+
+namespace EntityServices.Services
+{
+    /// <summary>
+    /// Reads vendor quantities per inventory group. As in the other service, errors are logged and
+    /// an empty list comes back instead of an exception.
+    /// </summary>
+    public class viewProductVendorQtyDetailsByInvGroupService : IPersistenceService<viewProductVendorQtyDetailsByInvGroup>
+    {
+        public void Dispose()
+        {
+
+        }
+
+        /// <summary>
+        /// Gives an empty list, never null, when disconnected or on failure.
+        /// </summary>
+        public EntityList<viewProductVendorQtyDetailsByInvGroup> GetByCompanyCode(PersistenceManager manager, long companyCode, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+        {
+            try
+            {
+                if (manager.IsConnected)
+                {
+                    return manager.GetEntities<viewProductVendorQtyDetailsByInvGroup>(strategy);
+                }
+
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<viewProductVendorQtyDetailsByInvGroup>();
+        }
+
+        public EntityList<viewProductVendorQtyDetailsByInvGroup> SearchBy(PersistenceManager manager, IDataTransmissionObject searchParams, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+        {
+            EntityList<viewProductVendorQtyDetailsByInvGroup> entities = new EntityList<viewProductVendorQtyDetailsByInvGroup>();
+            if (!manager.IsConnected)
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return entities;
+            }
+            try
+            {
+                // Only the type of searchParams is checked. A match returns every row of this view
+                // the strategy yields, and any other type returns an empty list.
+                if (searchParams is EntityServices.DTO.viewProductVendorQtyDetailsByInvGroupSearchDTO)
+                {
+                    try
+                    {
+                        return manager.GetEntities<viewProductVendorQtyDetailsByInvGroup>(strategy);
+
+                    }
+                    catch (Exception ex)
+                    {
+                        logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return entities;
+        }
+
+        /// <summary>
+        /// Runs a query built by the caller, logging any failure and returning an empty list.
+        /// </summary>
+        public EntityList<viewProductVendorQtyDetailsByInvGroup> ToEntityList(PersistenceManager manager, ILoggingService logger, RdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            EntityList<viewProductVendorQtyDetailsByInvGroup> entities = new EntityList<viewProductVendorQtyDetailsByInvGroup>();
+            try
+            {
+                entities = PmUtilities.GetEntities<viewProductVendorQtyDetailsByInvGroup>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return entities;
+        }
+    }
+}

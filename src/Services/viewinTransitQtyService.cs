@@ -1,0 +1,96 @@
+using EntityServices.DTO;
+using EntityServices.Interfaces;
+using IdeaBlade.Persistence;
+using IdeaBlade.Persistence.Rdb;
+using RT2_5.Models;
+using RT2_5.Models.Interfaces;
+using System;
+
+namespace EntityServices.Services
+{
+	/// <summary>
+	/// Read access to the in-transit quantity view. Lookup by id and paged retrieval throw
+	/// NotSupportedException.
+	/// </summary>
+	public class viewinTransitQtyService:IPersistenceService<viewInTransitQty>
+	{
+		public void Dispose()
+		{
+		}
+
+        public IdeaBlade.Persistence.EntityList<viewInTransitQty> GetByCompanyCode(PersistenceManager manager, long companyCode, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+        {
+			// A lost connection is logged and gives an empty list rather than null.
+			if (!Utilities.PmUtilities.IsConnected(manager, logger, loggingLevel)) { logger.LogInfo("Persistence Manager is not connected!", loggingLevel); return new EntityList<viewInTransitQty>(); }
+            try
+			{
+				if (manager.IsConnected)
+				{
+					// No query is built here, so the strategy alone decides which rows come back.
+					return manager.GetEntities<viewInTransitQty>(strategy);
+				}
+            }
+			catch (Exception ex)
+			{
+				logger.LogException(ex);
+			}
+            return new EntityList<viewInTransitQty>();
+        }
+
+		public viewInTransitQty GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+		{
+			throw new NotSupportedException();
+		}
+
+		public IdeaBlade.Persistence.EntityList<viewInTransitQty> SearchBy(PersistenceManager manager, IDataTransmissionObject searchParams, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+		{
+			EntityList<viewInTransitQty> viewInTransitQties= new EntityList<viewInTransitQty>();
+			if (!Utilities.PmUtilities.IsConnected(manager, logger, loggingLevel)) { logger.LogInfo("Persistence Manager is not connected!", loggingLevel); return viewInTransitQties; }
+			try
+			{
+				// Only the DTO's type is checked, and none of its values shape the fetch. Any
+				// other type returns the empty list.
+				if (searchParams is viewInTransitQtySearchDTO)
+				{
+					try
+					{
+						return manager.GetEntities<viewInTransitQty>(strategy);
+					}
+					catch (Exception ex)
+					{
+						logger.LogException(ex);
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				logger.LogException(ex);
+			}
+			return viewInTransitQties;
+		}
+
+        /// <summary>
+        /// Failures are logged and give an empty list, so callers cannot tell an error from no
+        /// rows.
+        /// </summary>
+        public IdeaBlade.Persistence.EntityList<viewInTransitQty> ToEntityList(PersistenceManager manager, ILoggingService logger, RdbQuery query , QueryStrategy strategy, string loggingLevel)
+        {
+			EntityList<viewInTransitQty> viewInTransitQties= new EntityList<viewInTransitQty>();
+            if (!Utilities.PmUtilities.IsConnected(manager, logger, loggingLevel)) { logger.LogInfo("Persistence Manager is not connected!", loggingLevel); return viewInTransitQties; }
+            try
+            {
+                return Utilities.PmUtilities.GetEntities<viewInTransitQty>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex);
+            }
+            return viewInTransitQties;
+        }
+		
+		public IdeaBlade.Persistence.EntityList<viewInTransitQty> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+		{
+			throw new NotSupportedException();
+		}
+	}
+}
