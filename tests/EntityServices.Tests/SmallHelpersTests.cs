@@ -1,0 +1,37 @@
+using System;
+using EntityServices.Utilities;
+using Xunit;
+
+namespace EntityServices.Tests
+{
+    // J28: the small helpers other jobs rest on.
+    public class SmallHelpersTests
+    {
+        [Fact]
+        public void NaturalSortOrdersDigitRunsByValue()
+        {
+            Assert.True(NaturalSort.NatCompare("A2", "A10") < 0);
+            Assert.True(NaturalSort.NatCompare("-5", "3") < 0);
+            Assert.Equal(0, NaturalSort.NatCompare("x", "x"));
+        }
+
+        [Fact]
+        public void EndDateRunsToTheLastMomentOfTheDay()
+        {
+            var end = DateUtility.FormatEndDate(new DateTime(2024, 3, 5, 10, 0, 0));
+            Assert.Equal(new DateTime(2024, 3, 5), end.Date);
+            Assert.True(end.TimeOfDay > new TimeSpan(23, 59, 58));
+            Assert.Equal(new DateTime(2024, 3, 1), DateUtility.getStartOfMonth(new DateTime(2024, 3, 17)));
+        }
+
+        [Fact]
+        public void ItemArrayReadsTypedValuesAndDefaultsPastTheEnd()
+        {
+            var items = new ItemArrayUtilities(new object[] { true, "2024-01-02" });
+            Assert.True(items.GetBoolean(0));
+            Assert.False(items.GetBoolean(5));
+            Assert.Equal(new DateTime(2024, 1, 2), items.GetDateTime(1));
+            Assert.Equal(new DateTime(2022, 1, 1), items.GetDateTime(9));
+        }
+    }
+}
