@@ -1,0 +1,119 @@
+// Stand-in for IdeaBlade DevForce (not served by any registry): entities are DataRows held in
+// in-memory tables, one table per entity type, with columns taken from the type's EntityColumn statics.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+
+namespace IdeaBlade.Persistence
+{
+    /// <summary>One column of an entity type: declared as a static on the generated XDataRow class.</summary>
+    public sealed class EntityColumn
+    {
+        public EntityColumn(Type entityType, string columnName, Type dataType, bool isPrimaryKey = false)
+        {
+            EntityType = entityType;
+            ColumnName = columnName;
+            DataType = Nullable.GetUnderlyingType(dataType) ?? dataType;
+            IsPrimaryKeyColumn = isPrimaryKey;
+        }
+
+        public Type EntityType { get; }
+        public string ColumnName { get; }
+        public Type DataType { get; }
+        public bool IsPrimaryKeyColumn { get; }
+        public override string ToString() => ColumnName;
+    }
+
+    /// <summary>The rows of one entity type, inside a manager's DataSet.</summary>
+    public class EntityTable : DataTable
+    {
+        public EntityTable(Type entityType, PersistenceManager manager) : base(entityType.Name)
+        {
+            EntityType = entityType;
+            Manager = manager;
+            var keys = new List<DataColumn>();
+            foreach (var column in ColumnsOf(entityType))
+            {
+                var dc = Columns.Add(column.ColumnName, column.DataType);
+                dc.AllowDBNull = true;
+                if (column.IsPrimaryKeyColumn) keys.Add(dc);
+            }
+            if (keys.Count == 0 && Columns.Contains("Id")) keys.Add(Columns["Id"]);
+            if (keys.Count > 0) PrimaryKey = keys.ToArray();
+        }
+
+        public Type EntityType { get; }
+        public PersistenceManager Manager { get; }
+
+        public static IEnumerable<EntityColumn> ColumnsOf(Type entityType)
+        {
+            var seen = new HashSet<string>();
+            for (var t = entityType; t != null && t != typeof(Entity); t = t.BaseType)
+                foreach (var f in t.GetFields(BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly))
+                    if (f.FieldType == typeof(EntityColumn) && f.GetValue(null) is EntityColumn c && seen.Add(c.ColumnName))
+                        yield return c;
+        }
+
+        protected override Type GetRowType() => EntityType;
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder) =>
+            (DataRow)Activator.CreateInstance(EntityType, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { builder }, null);
+
+        private Entity _nullEntity;
+        /// <summary>The type's null entity: a detached row with every column empty.</summary>
+        public Entity NullEntity
+        {
+            get
+            {
+                if (_nullEntity == null) { _nullEntity = (Entity)NewRow(); _nullEntity.IsNullEntity = true; }
+                return _nullEntity;
+            }
+        }
+    }
+
+    /// <summary>Base of every entity: a DataRow of its type's EntityTable.</summary>
+    [Serializable]
+    public abstract class Entity : DataRow
+    {
+        protected Entity(DataRowBuilder builder) : base(builder) { }
+
+        public bool IsNullEntity { get; internal set; }
+
+        public PersistenceManager PersistenceManager => (Table as EntityTable)?.Manager;
+
+        protected T GetColumnValue<T>(EntityColumn column)
+        {
+            var value = RowState == DataRowState.Deleted ? this[column.ColumnName, DataRowVersion.Original] : this[column.ColumnName];
+            if (value == null || value is DBNull) return default;
+            var target = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
+            return value.GetType() == target || target.IsInstanceOfType(value) ? (T)value : (T)Convert.ChangeType(value, target);
+        }
+
+        protected void SetColumnValue(EntityColumn column, object value)
+        {
+            if (IsNullEntity) return;
+            this[column.ColumnName] = value ?? DBNull.Value;
+        }
+
+        /// <summary>Adds a new (detached) entity to its manager's cache as an Added row.</summary>
+        public void AddToManager()
+        {
+            if (RowState == DataRowState.Detached && !IsNullEntity) Table.Rows.Add(this);
+        }
+
+        /// <summary>Takes the entity out of the manager's cache without marking it deleted.</summary>
+        public void RemoveFromManager()
+        {
+            if (RowState != DataRowState.Detached) Table.Rows.Remove(this);
+        }
+    }
+
+    /// <summary>A list of entities as queries hand them back.</summary>
+    public class EntityList<T> : List<T>
+    {
+        public EntityList() { }
+        public EntityList(IEnumerable<T> items) : base(items) { }
+    }
+}
