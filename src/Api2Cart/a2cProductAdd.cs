@@ -1,4 +1,4 @@
-using TELVITRA.Models;
+using RT2_5.Models;
 
 namespace EntityServices.Api2Cart
 {

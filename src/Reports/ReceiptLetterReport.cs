@@ -5,7 +5,7 @@ using EntityServices.Enums;
 using EntityServices.Models;
 using EntityServices.Utilities;
 using EntityServices.ViewModels;
-using TELVITRA.Models;
+using RT2_5.Models;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

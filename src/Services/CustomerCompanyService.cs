@@ -1,8 +1,8 @@
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using System;
-using TELVITRA.Models;
-using TELVITRA.Models.Interfaces;
+using RT2_5.Models;
+using RT2_5.Models.Interfaces;
 using EntityServices.Interfaces;
 
 using EntityServices.DTO;

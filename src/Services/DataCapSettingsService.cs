@@ -1,9 +1,9 @@
 using System;
-using TELVITRA.Models;
+using RT2_5.Models;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using EntityServices.Interfaces;
-using TELVITRA.Models.Interfaces;
+using RT2_5.Models.Interfaces;
 using EntityServices.DTO;
 
 namespace EntityServices.Services

@@ -1,8 +1,8 @@
 using System;
 using System.Data.Common;
 using EntityServices.Interfaces;
-using TELVITRA.Models;
-using TELVITRA.Models.Interfaces;
+using RT2_5.Models;
+using RT2_5.Models.Interfaces;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using EntityServices.Utilities;

@@ -3,8 +3,8 @@ using EntityServices.Interfaces;
 using EntityServices.Utilities;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
-using TELVITRA.Models;
-using TELVITRA.Models.Interfaces;
+using RT2_5.Models;
+using RT2_5.Models.Interfaces;
 using System;
 
 namespace EntityServices.Services

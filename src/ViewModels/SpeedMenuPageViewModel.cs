@@ -1,5 +1,5 @@
 using IdeaBlade.Persistence;
-using EVSALIO_5.Models;
+using RT2_5.Models;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using IdeaBlade.Persistence;
-using EVSALIO_5.Models;
+using RT2_5.Models;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 using System;
-using EVSALIO_5.Models;
+using RT2_5.Models;
 
 
 namespace EntityServices.ViewModels

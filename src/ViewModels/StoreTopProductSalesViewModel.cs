@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel;
-using EVSALIO_5.Models;
+using RT2_5.Models;
 
 
 namespace EntityServices.ViewModels

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
-using TELVITRA.Models;
+using RT2_5.Models;
 using IdeaBlade.Persistence;
 using System.Collections.Generic;
 
