@@ -1,5 +1,6 @@
 using EntityServices.Api2Cart;
 using EntityServices.Api2Cart.Json;
+using Product = EntityServices.Api2Cart.Json.Product;
 using EntityServices.ViewModels;
 using IdeaBlade.Persistence;
 using Newtonsoft.Json;

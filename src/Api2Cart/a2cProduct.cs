@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using EntityServices.Api2Cart.Json;
-using RT2_5;
 using RT2_5.Models;
 using System.Linq;
-using Twilio.TwiML.Messaging;
-using EntityServices.DsApiTableAdapters;
+using Product = EntityServices.Api2Cart.Json.Product;
 using System.Drawing;
 using System.Data;
 using IdeaBlade.Util;

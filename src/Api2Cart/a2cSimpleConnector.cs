@@ -20,8 +20,8 @@ namespace EntityServices.Api2Cart
     public class a2cSimpleConnector
     {
 
-        private const string APICART_URL = "https://api.api2cart.com/v1.0/";
-        private const string APICART_URL_V1_1 = "https://api.api2cart.com/v1.1/";
+        private static string APICART_URL => EntityDevSettings.Default.Api2Cart_BaseUrl_v1_0;
+        private static string APICART_URL_V1_1 => EntityDevSettings.Default.Api2Cart_BaseUrl_v1_1;
         private string StoreKey;
         private string ApiKey;
         private string DataFormat;

@@ -18,7 +18,7 @@ namespace EntityServices.Api2Cart_v1_1 {
             queryParams["params"] = "force_all"; // see https://developers.api2cart.com/reference/category_list
             // Asks the service for every category in one call; the reply string is formatted
             // below, not parsed here.
-            var categoryResponse = api.initRequest("category.list", queryParams).ToString();
+            var categoryResponse = api.initRequest("category.list", queryParams, logger, loggingLevel).ToString();
 
             try {
                 RawResponse = a2cUtilities.FormatJsonString(categoryResponse);

@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using EntityServices.Models;
-using RT2_5.Models.Classes;
 using RT2_5.Models.Interfaces;
 
 namespace EntityServices.Api2Cart_v1_1
@@ -38,7 +37,7 @@ namespace EntityServices.Api2Cart_v1_1
 
             // This request sits outside the try, so a failure reaches the caller instead of being
             // logged here.
-            string post_content = api.initRequest("order.list", param).ToString();
+            string post_content = api.initRequest("order.list", param, logger, loggingLevel).ToString();
 
             try
             {
@@ -110,7 +109,7 @@ namespace EntityServices.Api2Cart_v1_1
                 param["count"] = count.ToString();
                 param["modified_from"] = modified_from;
 
-                string post_content = api.initRequest("order.list", param).ToString();
+                string post_content = api.initRequest("order.list", param, logger, loggingLevel).ToString();
 
 
                 //Push raw json to Property
@@ -212,7 +211,7 @@ namespace EntityServices.Api2Cart_v1_1
 
             // This request sits outside the try. A failure here goes to the caller and is not
             // logged.
-            string post_content = api.initRequest("order.list", param).ToString();
+            string post_content = api.initRequest("order.list", param, logger, loggingLevel).ToString();
 
             try
             {
@@ -291,7 +290,7 @@ namespace EntityServices.Api2Cart_v1_1
                 //The order you are requesting the shipments from, or in other words that shipments belong to.
                 param["order_id"] = order_id;
 
-                string post_content = api.initRequest("order.shipment.list", param).ToString();
+                string post_content = api.initRequest("order.shipment.list", param, logger, loggingLevel).ToString();
 
                 //Push raw json to Property
                 try

@@ -43,7 +43,7 @@ namespace EntityServices.Api2Cart_v1_1
             string jsonString = JsonConvert.SerializeObject(updateParams);
 
             // The request is outside the try, so a failure here is thrown to the caller.
-            string str2 = api.initRequest_POST("product.variant.update.batch", jsonString).ToString();
+            string str2 = api.initRequest_POST("product.variant.update.batch", jsonString, logger, loggingLevel).ToString();
             try
             {
                 RawResponse = a2cUtilities.FormatJsonString(str2);

@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using EntityServices.Models;
-using RT2_5.Models.Classes;
 using RT2_5.Models.Api2Cart_v1_1.Json;
 using RT2_5.Models.Interfaces;
 
@@ -38,7 +37,7 @@ namespace EntityServices.Api2Cart_v1_1
 
             // This request sits outside the try, so a failure goes to the caller and ends the
             // whole chain of pages.
-            string post_content = api.initRequest("product.list", param).ToString();
+            string post_content = api.initRequest("product.list", param, logger, loggingLevel).ToString();
             try
             {
                 response res = a2cUtilities.Deserialize<RT2_5.Models.Api2Cart_v1_1.Json.response>(post_content, api);

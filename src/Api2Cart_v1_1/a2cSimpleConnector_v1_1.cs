@@ -18,11 +18,11 @@ namespace EntityServices.Api2Cart_v1_1
         /// <summary>
         /// Base URL for most of api methods
         /// </summary>
-        private const string APICART_URL = "https://api.api2cart.com/v1.0/";
+        private static string APICART_URL => EntityDevSettings.Default.Api2Cart_BaseUrl_v1_0;
         /// <summary>
         /// initRequest uses the v1.0 base. The other request methods use this v1.1 base.
         /// </summary>
-        private const string APICART_URL_V1_1 = "https://api.api2cart.com/v1.1/";
+        private static string APICART_URL_V1_1 => EntityDevSettings.Default.Api2Cart_BaseUrl_v1_1;
 
         /// <summary>
         /// Your unique Store key \ Bridge key (unsername)
@@ -53,6 +53,11 @@ namespace EntityServices.Api2Cart_v1_1
         /// A relative path, so the log file lands in the process's current directory.
         /// </summary>
         private const string fileLog = "logs.csv"; // Define log file
+
+        /// <summary>
+        /// Requests built by this connector so far.
+        /// </summary>
+        public int TotalApiCalls { get; private set; }
 
         /// <summary>
         /// Initiates API Connector
@@ -283,6 +288,7 @@ namespace EntityServices.Api2Cart_v1_1
         /// <param name="arguments">Input parameters dictionary</param>
         private void BuildQueryString(string method, Dictionary<string, string> arguments)
         {
+            TotalApiCalls++;
             Console.WriteLine(">>> Start Build QUERY_STRING...");
 
             Query = new StringBuilder();
@@ -310,6 +316,7 @@ namespace EntityServices.Api2Cart_v1_1
         /// <param name="arguments">Input parameters dictionary</param>
         private void BuildQueryString_v1_1(string method, Dictionary<string, string> arguments)
         {
+            TotalApiCalls++;
             Console.WriteLine(">>> Start Build QUERY_STRING...");
 
             Query = new StringBuilder();

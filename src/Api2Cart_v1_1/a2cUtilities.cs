@@ -5,6 +5,7 @@ using Newtonsoft.Json;
 using RT2_5.Models;
 using RT2_5.Models.Api2Cart_v1_1;
 using RT2_5.Models.Api2Cart_v1_1.Json;
+using Product = RT2_5.Models.Api2Cart_v1_1.Json.Product;
 using RT2_5.Models.Interfaces;
 using RT2_5.Models.RpcClasses;
 using RT2_5.Models.Unmapped;

@@ -10,5 +10,6 @@ public enum SmsMessageTypeEnum
     ReadyToShip,
     OrderComplete,
     NeedContact,
+    Text,
 }
 }

@@ -8,5 +8,6 @@ public enum SmsOrderTypeEnum
     Sales,
     SalesOrder,
     WorkOrder,
+    AllOrders,
 }
 }

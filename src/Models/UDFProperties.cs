@@ -1,5 +1,4 @@
 using DevExpress.Data.Filtering;
-using RT2_5.DataModel;
 
 namespace EntityServices.Models
 {

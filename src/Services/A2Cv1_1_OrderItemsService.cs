@@ -5,20 +5,10 @@ using RT2_5.Models;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using RT2_5.Models.Unmapped;
-using RT2_5.Models.Shopify;
-using RT2_5.Models.Api2Cart;
-using RT2_5.Models.Api2Cart.ListCaller;
-using RT2_5.Models.Api2Cart.Caller;
-using RT2_5.Models.Api2Cart.Assets;
-using RT2_5.Models.Additional;
-using RT2_5.Models.Api2Cart.SharedObjects;
-using RT2_5.Models.Api2Cart.ObjectDetails;
 using Utilities = EntityServices.Utilities;
 using EntityServices.Interfaces;
 using Newtonsoft.Json;
 using RT2_5.Models.Interfaces;
-using RT2_5.Models.Vendormate;
-using RT2_5.Models.Universal;
 
 namespace EntityServices.Services;
 

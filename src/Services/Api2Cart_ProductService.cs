@@ -5,6 +5,7 @@ using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
+using RT2_5.Models.Unmapped;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -105,7 +106,7 @@ namespace EntityServices.Services
             {
                 var query = new RdbQuery(typeof(Api2Cart_Product));
                 query.AddClause(Api2Cart_ProductDataRow.IdEntityColumn, EntityQueryOp.In, idList);
-				return manager.GetEntities<Api2Cart_Product>(query, strategy, 1);
+				return PmUtilities.GetEntities<Api2Cart_Product>(manager, query, strategy, 1);
 			}
             catch (Exception e)
             {
@@ -162,7 +163,7 @@ namespace EntityServices.Services
                         // The span loads each product's variants in the same fetch, so callers can
                         // reach them without another query.
                         query.AddSpan(EntityRelations.Api2Cart_Product_Api2Cart_Variant);
-                        return manager.GetEntities<Api2Cart_Product>(query, strategy, 1);
+                        return PmUtilities.GetEntities<Api2Cart_Product>(manager, query, strategy, 1);
                     }
                     catch (Exception e)
                     {
@@ -194,7 +195,7 @@ namespace EntityServices.Services
 
             try
             {
-                return manager.GetEntities<Api2Cart_Product>(query, strategy, 1);
+                return PmUtilities.GetEntities<Api2Cart_Product>(manager, query, strategy, 1);
             }
             catch (Exception e)
             {
@@ -216,7 +217,7 @@ namespace EntityServices.Services
 
             try
             {
-                return manager.GetPages<Api2Cart_Product>(query, strategy, int.MaxValue);
+                return PmUtilities.GetPages<Api2Cart_Product>(manager, query, strategy, int.MaxValue);
             }
             catch (Exception e)
             {

@@ -86,7 +86,7 @@ namespace EntityServices.Services
                         if (dto.Id > 0)
                             query.AddClause(Api2Cart_ShippingMethodDataRow.IdEntityColumn, EntityQueryOp.EQ, dto.Id);
 
-                        return manager.GetEntities<Api2Cart_ShippingMethod>(query, strategy, 1);
+                        return PmUtilities.GetEntities<Api2Cart_ShippingMethod>(manager, query, strategy, 1);
                     }
                     catch (Exception e)
                     {
@@ -125,7 +125,7 @@ namespace EntityServices.Services
                 if (dto.Id > 0)
                     query.AddClause(Api2Cart_ShippingMethodDataRow.IdEntityColumn, EntityQueryOp.EQ, dto.Id);
 
-                return manager.GetEntities<Api2Cart_ShippingMethod>(query, strategy, 1);
+                return PmUtilities.GetEntities<Api2Cart_ShippingMethod>(manager, query, strategy, 1);
             }
         }
 
@@ -141,7 +141,7 @@ namespace EntityServices.Services
 
             try
             {
-                return manager.GetEntities<Api2Cart_ShippingMethod>(query, strategy, 1);
+                return PmUtilities.GetEntities<Api2Cart_ShippingMethod>(manager, query, strategy, 1);
             }
             catch (Exception e)
             {
@@ -166,7 +166,7 @@ namespace EntityServices.Services
 
             try
             {
-                return manager.GetPages<Api2Cart_ShippingMethod>(query, strategy, int.MaxValue);
+                return PmUtilities.GetPages<Api2Cart_ShippingMethod>(manager, query, strategy, int.MaxValue);
             }
             catch (Exception e)
             {

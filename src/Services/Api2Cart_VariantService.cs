@@ -98,7 +98,7 @@ namespace EntityServices.Services
                         if (dto.ExcludeInactive)
                             query.AddClause(Api2Cart_VariantDataRow.InactiveEntityColumn, EntityQueryOp.EQ, false);
 
-                        return manager.GetEntities<Api2Cart_Variant>(query, strategy, 1);
+                        return PmUtilities.GetEntities<Api2Cart_Variant>(manager, query, strategy, 1);
                     }
                     catch (Exception e)
                     {
@@ -126,7 +126,7 @@ namespace EntityServices.Services
 
             try
             {
-                return manager.GetEntities<Api2Cart_Variant>(query, strategy, 1);
+                return PmUtilities.GetEntities<Api2Cart_Variant>(manager, query, strategy, 1);
             }
             catch (Exception e)
             {
@@ -151,7 +151,7 @@ namespace EntityServices.Services
 
             try
             {
-                return manager.GetPages<Api2Cart_Variant>(query, strategy, int.MaxValue);
+                return PmUtilities.GetPages<Api2Cart_Variant>(manager, query, strategy, int.MaxValue);
             }
             catch (Exception e)
             {

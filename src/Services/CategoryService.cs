@@ -9,8 +9,6 @@ using RT2_5.Models.Unmapped;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using RT2_5.Models.Utilities;
-using RT2_5.Shared;
 
 namespace EntityServices.Services
 {

@@ -7,8 +7,6 @@ using IdeaBlade.Util;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
 using System;
-using RT2_5.Models.Utilities;
-using RT2_5.Shared;
 
 namespace EntityServices.Services
 {

@@ -6,8 +6,6 @@ using IdeaBlade.Persistence.Rdb;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
 using System;
-using RT2_5.Models.Utilities;
-using RT2_5.Shared;
 
 namespace EntityServices.Services
 {

@@ -6,7 +6,6 @@ using EntityServices.Interfaces;
 using EntityServices.Utilities;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
-using RT2_5.Models.Exceptions;
 using RT2_5.Models.Interfaces;
 using RT2_5.Models.Unmapped;
 

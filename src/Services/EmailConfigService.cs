@@ -7,8 +7,6 @@ using IdeaBlade.Persistence.Rdb;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
 using EntityServices.Interfaces;
-using RT2_5.Models.DataAccessLayer;
-using RT2_5.Models.Validation;
 using EntityServices.Utilities;
 using RT2_5.Models.Unmapped;
 using EntityServices.DTO;

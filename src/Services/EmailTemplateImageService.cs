@@ -27,7 +27,7 @@ namespace EntityServices.Services
         #region GetByID
         public EmailTemplateImage GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
-            if (!manager.IsConnected(logger, loggingLevel))
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
             {
                 logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
                 return null;
@@ -62,7 +62,7 @@ namespace EntityServices.Services
             // Created before the connection check so every failure path returns this same empty,
             // non-null list.
             EntityList<EmailTemplateImage> entityList = new EntityList<EmailTemplateImage>();
-            if (!manager.IsConnected(logger, loggingLevel))
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
             {
                 logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
                 return entityList;
@@ -86,7 +86,7 @@ namespace EntityServices.Services
                         // inactive images are returned.
                         if (filters.ExcludeInactive) { query.AddClause(EmailTemplateImageDataRow.InactiveEntityColumn, EntityQueryOp.EQ, false); }
 
-                        return manager.GetEntities<EmailTemplateImage>(query, strategy, 1);
+                        return PmUtilities.GetEntities<EmailTemplateImage>(manager, query, strategy, 1);
                     }
                     catch (Exception ex)
                     {
@@ -109,7 +109,7 @@ namespace EntityServices.Services
 
             // The query runs exactly as the caller built it; no clauses are added here.
             EntityList<EmailTemplateImage> entityList = new EntityList<EmailTemplateImage>();
-            if (!manager.IsConnected(logger, loggingLevel))
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
             {
                 logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
                 return entityList;
@@ -117,7 +117,7 @@ namespace EntityServices.Services
 
             try
             {
-                return manager.GetEntities<EmailTemplateImage>(query, strategy, 1);
+                return PmUtilities.GetEntities<EmailTemplateImage>(manager, query, strategy, 1);
             }
             catch (Exception ex)
             {
@@ -132,7 +132,7 @@ namespace EntityServices.Services
         public EntityList<EmailTemplateImage> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
             EntityList<EmailTemplateImage> entityList = new EntityList<EmailTemplateImage>();
-            if (!manager.IsConnected(logger, loggingLevel))
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
             {
                 logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
                 return entityList;
@@ -140,7 +140,7 @@ namespace EntityServices.Services
 
             try
             {
-                return manager.GetPages<EmailTemplateImage>(query, strategy, int.MaxValue);
+                return PmUtilities.GetPages<EmailTemplateImage>(manager, query, strategy, int.MaxValue);
             }
             catch (Exception ex)
             {

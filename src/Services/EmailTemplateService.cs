@@ -17,7 +17,7 @@ namespace EntityServices.Services
 		#region IPersistenceService
 		public EmailTemplate GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
 		{
-			if (!manager.IsConnected(logger, loggingLevel))
+			if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
 			{
 				logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
 				return null;
@@ -39,7 +39,7 @@ namespace EntityServices.Services
 		{
 			var retVal = new EntityList<EmailTemplate>();
 
-			if (!manager.IsConnected(logger, loggingLevel))
+			if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
 			{
 				logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
 				return retVal;
@@ -83,7 +83,7 @@ namespace EntityServices.Services
 		public EntityList<EmailTemplate> ToEntityList(PersistenceManager manager, ILoggingService logger, IdeaBlade.Persistence.Rdb.RdbQuery query, QueryStrategy strategy, string loggingLevel)
 		{
 			var retVal = new EntityList<EmailTemplate>();
-			if (!manager.IsConnected(logger, loggingLevel))
+			if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
 			{
 				logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
 				return retVal;
@@ -99,14 +99,14 @@ namespace EntityServices.Services
 		public EntityList<EmailTemplate> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, IdeaBlade.Persistence.Rdb.PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
 		{
 			var retVal = new EntityList<EmailTemplate>();
-			if (!manager.IsConnected(logger, loggingLevel))
+			if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
 			{
 				logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
 				return retVal;
 			}
 			try
 			{
-				retVal = manager.GetPages<EmailTemplate>(query, strategy, int.MaxValue);
+				retVal = PmUtilities.GetPages<EmailTemplate>(manager, query, strategy, int.MaxValue);
 			}
 			catch (Exception ex) { logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel); }
 			return retVal;

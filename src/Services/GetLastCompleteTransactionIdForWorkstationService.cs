@@ -22,7 +22,7 @@ namespace EntityServices.Services
 		public EntityList<GetLastCompleteTransactionIdForWorkstation> SearchBy(PersistenceManager manager, IDataTransmissionObject searchParams, ILoggingService logger, QueryStrategy strategy, ExCoreInfo exCoreInfo)
 		{
 			var retVal = new EntityList<GetLastCompleteTransactionIdForWorkstation>();
-			if (!manager.IsConnected(logger, exCoreInfo.LoggingLevel))
+			if (!PmUtilities.IsConnected(manager, logger, exCoreInfo.LoggingLevel))
 			{
 				logger.LogInfo("Persistence Manager is not connected!", exCoreInfo.LoggingLevel);
 				return retVal;

@@ -6,7 +6,6 @@ using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
-using RT2_5.Models.Modern;
 using System;
 using static EntityServices.Messaging.Requests.GetLayoutRequest;
 

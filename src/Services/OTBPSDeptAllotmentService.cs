@@ -4,8 +4,6 @@ using EntityServices.Utilities;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using RT2_5.Models;
-using RT2_5.Models.Common;
-using RT2_5.Models.Common.Enums;
 using RT2_5.Models.Interfaces;
 using System;
 

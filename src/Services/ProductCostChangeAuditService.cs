@@ -4,7 +4,6 @@ using RT2_5.Models.Interfaces;
 using System;
 using IdeaBlade.Persistence;
 using EntityServices.Interfaces;
-using RT2_5.Models.Utilities;
 
 namespace EntityServices.Services
 {

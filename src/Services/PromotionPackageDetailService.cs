@@ -6,7 +6,6 @@ using IdeaBlade.Persistence;
 using IblRdb = IdeaBlade.Persistence.Rdb;
 
 using RT2_5.Models;
-using RT2_5.Models.Data;
 using RT2_5.Models.Interfaces;
 using dataTransObjects = EntityServices.DTO;
 
@@ -39,7 +38,7 @@ namespace EntityServices.Services
 		public PromotionPackageDetail GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
 		{
 
-			if (!manager.IsConnected(logger, loggingLevel))
+			if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
 			{
 				logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
 				return null;
@@ -65,7 +64,7 @@ namespace EntityServices.Services
 		public EntityList<PromotionPackageDetail> SearchBy(PersistenceManager manager, IDataTransmissionObject searchParams, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
 		{
 			EntityList<PromotionPackageDetail> retValue = new EntityList<PromotionPackageDetail>();
-			if (!manager.IsConnected(logger, loggingLevel))
+			if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
 			{
 				logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
 				return retValue;
@@ -111,7 +110,7 @@ namespace EntityServices.Services
 		public EntityList<PromotionPackageDetail> ToEntityList(PersistenceManager manager, ILoggingService logger, IblRdb.RdbQuery query, QueryStrategy strategy, string loggingLevel)
 		{
 			EntityList<PromotionPackageDetail> retValue = new EntityList<PromotionPackageDetail>();
-			if (!manager.IsConnected(logger, loggingLevel))
+			if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
 			{
 				logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
 				return retValue;

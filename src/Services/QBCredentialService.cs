@@ -6,7 +6,6 @@ using IdeaBlade.Persistence;
 using IblRdb = IdeaBlade.Persistence.Rdb;
 
 using RT2_5.Models;
-using RT2_5.Models.Data;
 using RT2_5.Models.Interfaces;
 
 using EntityServices.Interfaces;
@@ -34,7 +33,7 @@ namespace EntityServices.Services
 		/// </summary>
 		public QBCredential GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
 		{
-			if (!manager.IsConnected(logger, loggingLevel))
+			if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
 			{
 				logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
 				return null;
@@ -60,7 +59,7 @@ namespace EntityServices.Services
 		public EntityList<QBCredential> SearchBy(PersistenceManager manager, IDataTransmissionObject searchParams, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
 		{
 			EntityList<QBCredential> retValue = new EntityList<QBCredential>();
-			if (!manager.IsConnected(logger, loggingLevel))
+			if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
 			{
 				logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
 				return retValue;
@@ -104,7 +103,7 @@ namespace EntityServices.Services
 		public EntityList<QBCredential> ToEntityList(PersistenceManager manager, ILoggingService logger, IblRdb.RdbQuery query, QueryStrategy strategy, string loggingLevel)
 		{
 			EntityList<QBCredential> retValue = new EntityList<QBCredential>();
-			if (!manager.IsConnected(logger, loggingLevel))
+			if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
 			{
 				logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
 				return retValue;
@@ -128,7 +127,7 @@ namespace EntityServices.Services
 		public EntityList<QBCredential> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, IblRdb.PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
 		{
 			EntityList<QBCredential> retValue = new EntityList<QBCredential>();
-			if (!manager.IsConnected(logger, loggingLevel))
+			if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
 			{
 				logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
 				return retValue;

@@ -29,7 +29,7 @@ namespace EntityServices.Services
         public QB_VendorMaster GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
             // returns single vendor based on an id.
-            if (!manager.IsConnected(logger, loggingLevel))
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
             {
                 // A disconnected manager returns null, the same result as a failed query, so
                 // callers cannot tell the two apart.
@@ -60,7 +60,7 @@ namespace EntityServices.Services
             // Every failure path returns this empty list and never null, so callers can enumerate
             // the result without a null check.
             EntityList<QB_VendorMaster> entList = new EntityList<QB_VendorMaster>();
-            if (!manager.IsConnected(logger, loggingLevel))
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
             {
                 logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
                 return entList;
@@ -109,7 +109,7 @@ namespace EntityServices.Services
         public EntityList<QB_VendorMaster> ToEntityList(PersistenceManager manager, ILoggingService logger, RdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
             EntityList<QB_VendorMaster> entList = new EntityList<QB_VendorMaster>();
-            if (!manager.IsConnected(logger, loggingLevel)) { logger.LogInfo("Persistence Manager is not connected!", loggingLevel); return entList; }
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel)) { logger.LogInfo("Persistence Manager is not connected!", loggingLevel); return entList; }
             // The caller's query runs unchanged; an exception is logged and gives the empty list.
             try { return PmUtilities.GetEntities<QB_VendorMaster>(manager, query, strategy, 1); } catch (Exception exc) { logger.LogException(exc, string.Empty, string.Empty, string.Empty, loggingLevel, false); }
             return entList;
@@ -118,7 +118,7 @@ namespace EntityServices.Services
         public EntityList<QB_VendorMaster> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
             EntityList<QB_VendorMaster> entList = new EntityList<QB_VendorMaster>();
-            if (!manager.IsConnected(logger, loggingLevel)) { logger.LogInfo("Persistence Manager is not connected!", loggingLevel); return entList; }
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel)) { logger.LogInfo("Persistence Manager is not connected!", loggingLevel); return entList; }
             // Same contract as the unpaged call: disconnection or an exception yields an empty
             // list.
             try { return PmUtilities.GetPages<QB_VendorMaster>(manager, query, strategy, int.MaxValue); } catch (Exception exc) { logger.LogException(exc, string.Empty, string.Empty, string.Empty, loggingLevel, false); }

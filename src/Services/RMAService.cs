@@ -51,8 +51,8 @@ namespace EntityServices.Services
             {
                 // Unlike the other methods here, this log entry names the sender and includes the
                 // query text and stack trace.
-                logger.LogException(ex, LoggingLevel: loggingLevel, sender: $"{nameof(RMAService)}.{nameof(GetByCompanyCode)} HeadOffice 2.5",
-                    Message: $"query: {query.ToString()} ,\r\n" +
+                logger.LogException(ex, loggingLevel: loggingLevel, sender: $"{nameof(RMAService)}.{nameof(GetByCompanyCode)} HeadOffice 2.5",
+                    message: $"query: {query.ToString()} ,\r\n" +
                     $"Exception:{ex.Message} ,\r\n" +
                     $"Stack Trace:{ex.StackTrace}");
             }

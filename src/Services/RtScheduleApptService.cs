@@ -199,7 +199,7 @@ namespace EntityServices.Services
             }
             try
             {
-                return manager.GetPages<RtScheduleAppt>(query, strategy);
+                return PmUtilities.GetPages<RtScheduleAppt>(manager, query, strategy);
             }
             catch (Exception ex)
             {

@@ -164,7 +164,7 @@ namespace EntityServices.Services
             }
             try
             {
-                return manager.GetPages<RtScheduleReminder>(query, strategy);
+                return PmUtilities.GetPages<RtScheduleReminder>(manager, query, strategy);
             }
             catch (Exception ex)
             {

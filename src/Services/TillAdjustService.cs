@@ -65,7 +65,7 @@ namespace EntityServices.Services
                         q.AddClause(TillAdjustDataRow.WorkstationIdEntityColumn, EntityQueryOp.In, workstationsIds);
                     }
                     
-                    return PmUtilities.GetEntities<TillAdjust>(manager, q, strategy, PlacesToLook.Database);
+                    return PmUtilities.GetEntities<TillAdjust>(manager, q, strategy);
                 }
 
             }
@@ -109,7 +109,7 @@ namespace EntityServices.Services
                         if (s.EmployeeId > 0) { q.AddClause(TillAdjustDataRow.EmployeeIdEntityColumn, EntityQueryOp.EQ, s.EmployeeId); }
                         if (s.ApprovedById > 0) { q.AddClause(TillAdjustDataRow.ApprovedByIdEntityColumn, EntityQueryOp.EQ, s.ApprovedById); }
 
-                        return PmUtilities.GetEntities<TillAdjust>(manager, q, strategy, PlacesToLook.Database);
+                        return PmUtilities.GetEntities<TillAdjust>(manager, q, strategy);
                     }
                     catch (Exception ex)
                     {

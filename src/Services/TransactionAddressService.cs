@@ -40,7 +40,7 @@ namespace EntityServices.Services
                     // is zero. It is not treated as any.
                     q.AddClause(TransactionAddressDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
 
-                    return PmUtilities.GetEntities<TransactionAddress>(manager, q, strategy, PlacesToLook.Database);
+                    return PmUtilities.GetEntities<TransactionAddress>(manager, q, strategy);
                 }
             }
             catch (Exception ex)
@@ -80,7 +80,7 @@ namespace EntityServices.Services
                         if (search.CompanyCode > 0) { q.AddClause(TransactionAddressDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, search.CompanyCode); }
                         if (search.TransactionId > 0) { q.AddClause(TransactionAddressDataRow.TransactionIdEntityColumn, EntityQueryOp.EQ, search.TransactionId); }
 
-                        return PmUtilities.GetEntities<TransactionAddress>(manager, q, strategy, PlacesToLook.Database);
+                        return PmUtilities.GetEntities<TransactionAddress>(manager, q, strategy);
                     }
                     catch (Exception ex)
                     {
@@ -109,7 +109,7 @@ namespace EntityServices.Services
             try
             {
                 // The caller's query runs as given. A failure is logged and gives an empty list.
-                return PmUtilities.GetEntities<TransactionAddress>(manager, query, strategy, PlacesToLook.Database);
+                return PmUtilities.GetEntities<TransactionAddress>(manager, query, strategy);
             }
             catch (Exception ex)
             {

@@ -60,7 +60,7 @@ namespace EntityServices.Services
                 RdbSubquery sub = q.AddSubquery(EntityRelations.TransactionDetail_TransactionCommission);
                 sub.AddClause(TransactionDetailDataRow.TransactionIdEntityColumn, EntityQueryOp.EQ, transactionId);
 
-                tcList = PmUtilities.GetEntities<TransactionCommission>(manager, q, strategy, PlacesToLook.Database);
+                tcList = PmUtilities.GetEntities<TransactionCommission>(manager, q, strategy);
                 
             }
             catch (Exception ex)
@@ -98,7 +98,7 @@ namespace EntityServices.Services
                         // EmployeeId is compared with the commission employee column.
                         if (s.EmployeeId > 0) { q.AddClause(TransactionCommissionDataRow.CommissionEmployeeIdEntityColumn, EntityQueryOp.EQ, s.EmployeeId); }
 
-                        return PmUtilities.GetEntities<TransactionCommission>(manager, q, strategy, PlacesToLook.Database);
+                        return PmUtilities.GetEntities<TransactionCommission>(manager, q, strategy);
                     }
                     catch (Exception ex)
                     {
@@ -126,7 +126,7 @@ namespace EntityServices.Services
             try
             {
                 // The caller's query runs as given. A failure is logged and gives an empty list.
-                return PmUtilities.GetEntities<TransactionCommission>(manager, query, strategy, PlacesToLook.Database);
+                return PmUtilities.GetEntities<TransactionCommission>(manager, query, strategy);
             }
             catch (Exception ex)
             {

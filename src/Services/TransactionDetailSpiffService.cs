@@ -85,7 +85,7 @@ namespace EntityServices.Services
                 RdbSubquery sub = q.AddSubquery(EntityRelations.TransactionDetail_TransactionDetailSpiff);
                 sub.AddClause(TransactionDetailDataRow.TransactionIdEntityColumn, EntityQueryOp.EQ, transactionId);
 
-                spiffs = PmUtilities.GetEntities<TransactionDetailSpiff>(manager, q, strategy, PlacesToLook.Database);
+                spiffs = PmUtilities.GetEntities<TransactionDetailSpiff>(manager, q, strategy);
             }
             catch (Exception ex)
             {
@@ -122,7 +122,7 @@ namespace EntityServices.Services
 
                         // When TransactionDetailId is zero or below, no clause is added and every
                         // spiff row is returned.
-                        return PmUtilities.GetEntities<TransactionDetailSpiff>(manager, q, strategy, PlacesToLook.Database);
+                        return PmUtilities.GetEntities<TransactionDetailSpiff>(manager, q, strategy);
                     }
                     catch (Exception ex)
                     {
@@ -152,7 +152,7 @@ namespace EntityServices.Services
             try
             {
                 // The caller's query runs as given. A failure is logged and gives an empty list.
-                return PmUtilities.GetEntities<TransactionDetailSpiff>(manager, query, strategy, PlacesToLook.Database);
+                return PmUtilities.GetEntities<TransactionDetailSpiff>(manager, query, strategy);
             }
             catch (Exception ex)
             {

@@ -28,7 +28,7 @@ namespace EntityServices.Services
         {
             // A disconnected manager is logged and answered with null, the same result as an id
             // with no matching row.
-            if (!manager.IsConnected(logger, loggingLevel))
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
             {
                 logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
                 return null;
@@ -65,7 +65,7 @@ namespace EntityServices.Services
             EntityList<TransfersPendingReceiving> entities = new EntityList<TransfersPendingReceiving>();
             // The empty list is created first so every exit path, including a disconnected
             // manager, returns a non-null list.
-            if (!manager.IsConnected(logger, loggingLevel))
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
             {
                 logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
                 return entities;
@@ -136,7 +136,7 @@ namespace EntityServices.Services
             , QueryStrategy strategy, string loggingLevel)
         {
             EntityList<TransfersPendingReceiving> entities = new EntityList<TransfersPendingReceiving>();
-            if (!manager.IsConnected(logger, loggingLevel))
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
             {
                 logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
                 return entities;
@@ -160,14 +160,14 @@ namespace EntityServices.Services
             , QueryStrategy strategy, string loggingLevel)
         {
             EntityList<TransfersPendingReceiving> entities = new EntityList<TransfersPendingReceiving>();
-            if (!manager.IsConnected(logger, loggingLevel))
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
             {
                 logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
                 return entities;
             }
             try
             {
-                return manager.GetPages<TransfersPendingReceiving>(query, strategy, Int32.MaxValue);
+                return PmUtilities.GetPages<TransfersPendingReceiving>(manager, query, strategy, Int32.MaxValue);
             }
             catch (Exception ex)
             {

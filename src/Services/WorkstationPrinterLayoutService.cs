@@ -41,7 +41,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingService: loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
             return new();
         }
@@ -111,13 +111,13 @@ namespace EntityServices.Services
                     {
                         // After a logged failure, control falls through to return the empty
                         // results list.
-                        logger.LogException(ex, loggingService: loggingLevel);
+                        logger.LogException(ex, loggingLevel: loggingLevel);
                     }
                 }
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingService: loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
 
             return results;
@@ -132,7 +132,7 @@ namespace EntityServices.Services
         {
             EntityList<WorkstationPrinterLayout> retVal = new EntityList<WorkstationPrinterLayout>();
             try { retVal = PmUtilities.GetEntities<WorkstationPrinterLayout>(manager, query, strategy); }
-            catch (Exception ex) { logger.LogException(ex, loggingService: loggingLevel); }
+            catch (Exception ex) { logger.LogException(ex, loggingLevel: loggingLevel); }
 
             return retVal;
         }
@@ -145,7 +145,7 @@ namespace EntityServices.Services
             if (!manager.IsConnected)
             {
                 try { manager.Connect(); }
-                catch (Exception ex) { logger.LogException(ex, loggingService: loggingLevel); }
+                catch (Exception ex) { logger.LogException(ex, loggingLevel: loggingLevel); }
             }
 
             return await Task.Run(() =>
@@ -155,7 +155,7 @@ namespace EntityServices.Services
                 // The fetch is started but not awaited; the guid tags it so the caller can match
                 // the later result. Guid.Empty means starting the fetch threw.
                 try { manager.GetEntitiesAsync<WorkstationPrinterLayout>(query, strategy, guid); }
-                catch (Exception ex) { logger.LogException(ex, loggingService: loggingLevel); return Guid.Empty; }
+                catch (Exception ex) { logger.LogException(ex, loggingLevel: loggingLevel); return Guid.Empty; }
 
                 return guid;
             });
@@ -178,7 +178,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingService: loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
             return null;
         }
@@ -200,7 +200,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingService: loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
             return null;
         }
@@ -209,7 +209,7 @@ namespace EntityServices.Services
         {
             EntityList<WorkstationPrinterLayout> retVal = new EntityList<WorkstationPrinterLayout>();
             try { retVal = PmUtilities.GetPages<WorkstationPrinterLayout>(manager, paged, strategy); }
-            catch (Exception ex) { logger.LogException(ex, loggingService: loggingLevel); }
+            catch (Exception ex) { logger.LogException(ex, loggingLevel: loggingLevel); }
 
             return retVal;
         }

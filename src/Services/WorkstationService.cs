@@ -33,7 +33,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingService: loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
             return new();
         }
@@ -56,7 +56,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingService: loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
 
             return null;
@@ -130,13 +130,13 @@ namespace EntityServices.Services
                     }
                     catch (Exception ex)
                     {
-                        logger.LogException(ex, loggingService: loggingLevel);
+                        logger.LogException(ex, loggingLevel: loggingLevel);
                     }
                 }
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingService: loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
 
             return results;
@@ -205,7 +205,7 @@ namespace EntityServices.Services
         {
             EntityList<Workstation> retVal = new EntityList<Workstation>();
             try { retVal = PmUtilities.GetEntities<Workstation>(manager, query, strategy); }
-            catch (Exception ex) { logger.LogException(ex, loggingService: loggingLevel); }
+            catch (Exception ex) { logger.LogException(ex, loggingLevel: loggingLevel); }
 
             return retVal;
         }
@@ -222,7 +222,7 @@ namespace EntityServices.Services
                 Guid guid = Guid.NewGuid();
 
                 try { manager.GetEntitiesAsync<Workstation>(query, strategy, guid); }
-                catch (Exception ex) { logger.LogException(ex, loggingService: loggingLevel); return Guid.Empty; }
+                catch (Exception ex) { logger.LogException(ex, loggingLevel: loggingLevel); return Guid.Empty; }
 
                 return guid;
             });
@@ -249,7 +249,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingService: loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
                 return null;
             }
         }
@@ -267,7 +267,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingService: loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
                 return new EntityList<Workstation>();
             }
         }
@@ -280,7 +280,7 @@ namespace EntityServices.Services
         {
             EntityList<Workstation> retVal = new EntityList<Workstation>();
             try { retVal = PmUtilities.GetPages<Workstation>(manager, query, strategy); }
-            catch (Exception ex) { logger.LogException(ex, loggingService: loggingLevel); }
+            catch (Exception ex) { logger.LogException(ex, loggingLevel: loggingLevel); }
 
             return retVal;
         }

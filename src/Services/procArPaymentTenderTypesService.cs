@@ -6,8 +6,6 @@ using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Util;
 using RT2_5.Models;
-using RT2_5.Models.Constants;
-using RT2_5.Models.Enumerations;
 using RT2_5.Models.Interfaces;
 using RT2_5.Models.Unmapped;
 using System;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using RT2_5.Models;
 using EntityServices.Interfaces;
-using RT2_5.Models.MyProject;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using EntityServices.Utilities;

@@ -32,7 +32,7 @@ namespace EntityServices.Services
         {
             EntityList<procCheckBarcodeExists> el = new EntityList<procCheckBarcodeExists>();
 
-            if (!manager.IsConnected(logger, loggingLevel))
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
             {
                 logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
                 return el;

@@ -33,7 +33,7 @@ namespace EntityServices.Services
         {
             EntityList<procGetStyleItemsAndQuantities> el = new EntityList<procGetStyleItemsAndQuantities>();
 
-            if (!manager.IsConnected(logger, loggingLevel))
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
             {
                 logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
                 return el;

@@ -38,7 +38,7 @@ namespace EntityServices.Services
             // not rethrown, so callers must check for an empty list before using a returned value.
             EntityList<procNextRMASequence> el = new EntityList<procNextRMASequence>();
 
-            if (!manager.IsConnected(logger, loggingLevel))
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
             {
                 logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
                 return el;

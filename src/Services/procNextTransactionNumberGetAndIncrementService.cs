@@ -39,7 +39,7 @@ namespace EntityServices.Services
             // and swallowed, so an empty list is the only sign of failure.
             EntityList<procNextTransactionNumberGetAndIncrement> el = new EntityList<procNextTransactionNumberGetAndIncrement>();
 
-            if (!manager.IsConnected(logger, loggingLevel))
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
             {
                 logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
                 return el;

@@ -6,7 +6,6 @@ using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Rdb;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
-using RT2_5.Models.RDBMapping;
 using EntityServices.Utilities;
 
 namespace EntityServices.Services
@@ -61,7 +60,7 @@ namespace EntityServices.Services
             {
                 // The exception is swallowed and the empty list is returned, so a failure looks
                 // the same as no rows.
-                logger.LogException(ex, exInfo: string.Empty, currentClassName: string.Empty, currentMethod: string.Empty, loggingLevel: loggingLevel, addToDb: false);
+                logger.LogException(ex, exInfo: string.Empty, currentClassName: string.Empty, currentMethod: string.Empty, loggingLevel: loggingLevel, useRemoteLoggingIfAvailable: false);
             }
 
             return retVal;

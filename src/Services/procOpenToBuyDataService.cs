@@ -5,7 +5,6 @@ using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Rdb;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
-using RT2_5.Models.RDBMapping;
 using EntityServices.Interfaces;
 using EntityServices.Utilities;
 using RT2_5.Models.Unmapped;

@@ -6,7 +6,6 @@ using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Rdb;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
-using RT2_5.Models.RDBMapping;
 using EntityServices.Interfaces;
 using EntityServices.Utilities;
 
@@ -68,7 +67,7 @@ namespace EntityServices.Services
             {
                 // The exception is swallowed. The class and method strings are empty, so the log
                 // entry does not say where it came from.
-                logger.LogException(ex, exInfo: string.Empty, currentClassName: string.Empty, currentMethod: string.Empty, loggingLevel: loggingLevel, addToDb: false);
+                logger.LogException(ex, exInfo: string.Empty, currentClassName: string.Empty, currentMethod: string.Empty, loggingLevel: loggingLevel, useRemoteLoggingIfAvailable: false);
             }
 
             return retVal;

@@ -6,7 +6,6 @@ using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Rdb;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
-using RT2_5.Models.RDBMapping;
 using EntityServices.Interfaces;
 using EntityServices.Utilities;
 
@@ -81,7 +80,7 @@ namespace EntityServices.Services
             {
                 // The exception is swallowed with empty class and method names, and the empty list
                 // is returned.
-                logger.LogException(ex, exInfo: string.Empty, currentClassName: string.Empty, currentMethod: string.Empty, loggingLevel: loggingLevel, addToDb: false);
+                logger.LogException(ex, exInfo: string.Empty, currentClassName: string.Empty, currentMethod: string.Empty, loggingLevel: loggingLevel, useRemoteLoggingIfAvailable: false);
             }
 
             return retVal;

@@ -6,7 +6,6 @@ using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Rdb;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
-using RT2_5.Models.RDBMapping;
 using EntityServices.Interfaces;
 using EntityServices.Utilities;
 
@@ -67,7 +66,7 @@ namespace EntityServices.Services
             {
                 // The exception is swallowed with empty class and method names. A failure is
                 // indistinguishable from no reorder data.
-                logger.LogException(ex, exInfo: string.Empty, currentClassName: string.Empty, currentMethod: string.Empty, loggingLevel: loggingLevel, addToDb: false);
+                logger.LogException(ex, exInfo: string.Empty, currentClassName: string.Empty, currentMethod: string.Empty, loggingLevel: loggingLevel, useRemoteLoggingIfAvailable: false);
             }
 
             return retVal;

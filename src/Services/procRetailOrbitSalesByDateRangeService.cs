@@ -33,7 +33,7 @@ namespace EntityServices.Services
         {
             EntityList<procRetailOrbitSalesByDateRange> el = new EntityList<procRetailOrbitSalesByDateRange>();
 
-            if (!manager.IsConnected(logger, loggingLevel))
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
             {
                 logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
                 return el;

@@ -25,7 +25,7 @@ namespace EntityServices.Services
         public viewApi2Cart_AutoMapVariant GetById(PersistenceManager manager, long Id, ILoggingService logger
             , QueryStrategy strategy, string loggingLevel)
         {
-            if (!manager.IsConnected(logger, loggingLevel))
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
             {
                 logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
                 return null;
@@ -62,7 +62,7 @@ namespace EntityServices.Services
         {
             EntityList<viewApi2Cart_AutoMapVariant> entities = new EntityList<viewApi2Cart_AutoMapVariant>();
 
-            if (!manager.IsConnected(logger, loggingLevel))
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
             {
                 logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
                 return entities;
@@ -106,7 +106,7 @@ namespace EntityServices.Services
             , QueryStrategy strategy, string loggingLevel)
         {
             EntityList<viewApi2Cart_AutoMapVariant> entities = new EntityList<viewApi2Cart_AutoMapVariant>();
-            if (!manager.IsConnected(logger, loggingLevel))
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
             {
                 logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
                 return entities;
@@ -136,7 +136,7 @@ namespace EntityServices.Services
             , QueryStrategy strategy, string loggingLevel)
         {
             EntityList<viewApi2Cart_AutoMapVariant> entities = new EntityList<viewApi2Cart_AutoMapVariant>();
-            if (!manager.IsConnected(logger, loggingLevel))
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
             {
                 logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
                 return entities;
@@ -183,7 +183,7 @@ namespace EntityServices.Services
             , QueryStrategy strategy, string loggingLevel)
         {
             EntityList<viewApi2Cart_AutoMapVariant> entities = new EntityList<viewApi2Cart_AutoMapVariant>();
-            if (!manager.IsConnected(logger, loggingLevel))
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
             {
                 logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
                 return entities;
@@ -207,14 +207,14 @@ namespace EntityServices.Services
             , QueryStrategy strategy, string loggingLevel)
         {
             EntityList<viewApi2Cart_AutoMapVariant> entities = new EntityList<viewApi2Cart_AutoMapVariant>();
-            if (!manager.IsConnected(logger, loggingLevel))
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
             {
                 logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
                 return entities;
             }
             try
             {
-                return manager.GetPages<viewApi2Cart_AutoMapVariant>(query, strategy, Int32.MaxValue);
+                return PmUtilities.GetPages<viewApi2Cart_AutoMapVariant>(manager, query, strategy, Int32.MaxValue);
             }
             catch (Exception ex)
             {

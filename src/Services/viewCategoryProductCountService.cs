@@ -4,7 +4,6 @@ using IdeaBlade.Persistence.Rdb;
 using RT2_5.Models.Interfaces;
 using RT2_5.Models;
 using System.Windows.Forms;
-using static RT2_5.Logging.RT2_5LogLevels;
 using EntityServices.Interfaces;
 using EntityServices.Utilities;
 using EntityServices.DTO;

@@ -8,7 +8,6 @@ using RT2_5.Models;
 using RT2_5.Models.Interfaces;
 using System;
 using System.Windows.Forms;
-using static RT2_5.Logging.RT2_5LogLevels;
 
 namespace EntityServices.Services
 {

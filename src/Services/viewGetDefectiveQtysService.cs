@@ -8,7 +8,6 @@ using EntityServices.Extensions;
 using EntityServices.Interfaces;
 using EntityServices.Utilities;
 using RT2_5.Models;
-using RT2_5.Models.Partials;
 using IdeaBlade.Core;
 using RT2_5.Models.Interfaces;
 using IdeaBlade.Persistence.Rdb.Extensions;

@@ -64,7 +64,7 @@ namespace EntityServices.Services
 
                 // One page of size 1 is requested, so at most one row comes back. The ?. covers a
                 // null page result, and FirstOrDefault yields null when nothing matched.
-                return manager.GetPages<viewProductCatalog>(pagedQuery, strategy, 1)?.FirstOrDefault();
+                return PmUtilities.GetPages<viewProductCatalog>(manager, pagedQuery, strategy, 1)?.FirstOrDefault();
             }
             catch (Exception ex)
             {
@@ -122,7 +122,7 @@ namespace EntityServices.Services
                 query.AddClause(viewProductCatalogDataRow.IdEntityColumn, EntityQueryOp.In, idList);
 
                 // Query the db.
-                return manager.GetEntities<viewProductCatalog>(query, strategy, 1);
+                return PmUtilities.GetEntities<viewProductCatalog>(manager, query, strategy, 1);
 
             }
             catch (Exception ex)
@@ -172,7 +172,7 @@ namespace EntityServices.Services
                 query.AddClause(viewProductCatalogDataRow.SkuEntityColumn, EntityQueryOp.In, skuList);
 
                 // Query the db.
-                return manager.GetEntities<viewProductCatalog>(query, strategy, 1);
+                return PmUtilities.GetEntities<viewProductCatalog>(manager, query, strategy, 1);
 
             }
             catch (Exception ex)
@@ -247,7 +247,7 @@ namespace EntityServices.Services
                         if (typedSearch.IsFlashItem != null)
                         { query.AddClause(viewProductCatalogDataRow.IsFlashItemEntityColumn, EntityQueryOp.EQ, typedSearch.IsFlashItem); }
 
-                        return manager.GetEntities<viewProductCatalog>(query, strategy, 1);
+                        return PmUtilities.GetEntities<viewProductCatalog>(manager, query, strategy, 1);
                     } //end 'inner' try
                     catch (Exception ex)
                     {
@@ -275,7 +275,7 @@ namespace EntityServices.Services
             try
             {
                 //Query
-                return manager.GetEntities<viewProductCatalog>(query, strategy, 1);
+                return PmUtilities.GetEntities<viewProductCatalog>(manager, query, strategy, 1);
             }
             catch (Exception ex)
             {
@@ -293,7 +293,7 @@ namespace EntityServices.Services
             try
             {
                 //Query
-                return manager.GetPages<viewProductCatalog>(query, strategy, int.MaxValue);
+                return PmUtilities.GetPages<viewProductCatalog>(manager, query, strategy, int.MaxValue);
             }
             catch (Exception ex)
             {
@@ -311,7 +311,7 @@ namespace EntityServices.Services
             try
             {
                 //Query
-                return manager.GetPages<viewProductCatalog>(query, strategy, maxPages);
+                return PmUtilities.GetPages<viewProductCatalog>(manager, query, strategy, maxPages);
             }
             catch (Exception ex)
             {

@@ -71,7 +71,7 @@ namespace EntityServices.Services
                         // ProductId is matched against the Id column. This clause is always added,
                         // even when ProductId is zero, so this search never runs unfiltered.
                         query.AddClause(viewProductCompanyQtyDataRow.IdEntityColumn, EntityQueryOp.EQ, typedSearch.ProductId);
-                        return manager.GetEntities<viewProductCompanyQty>(query, strategy, 1);
+                        return PmUtilities.GetEntities<viewProductCompanyQty>(manager, query, strategy, 1);
                     } //end 'inner' try
                     catch (Exception ex)
                     {
@@ -95,7 +95,7 @@ namespace EntityServices.Services
             try
             {
                 //Query
-                return manager.GetEntities<viewProductCompanyQty>(query, strategy, 1);
+                return PmUtilities.GetEntities<viewProductCompanyQty>(manager, query, strategy, 1);
             }
             catch (Exception ex)
             {
@@ -150,7 +150,7 @@ namespace EntityServices.Services
                 query.AddClause(viewProductCompanyQtyDataRow.IdEntityColumn, EntityQueryOp.In, idList);
 
                 //Query the db.
-                return manager.GetEntities<viewProductCompanyQty>(query, strategy, 1);
+                return PmUtilities.GetEntities<viewProductCompanyQty>(manager, query, strategy, 1);
             }
             catch (Exception ex)
             {

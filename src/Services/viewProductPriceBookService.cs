@@ -8,11 +8,9 @@ using System.Linq;
 using RT2_5.Models.Unmapped;
 using EntityServices.Interfaces;
 using RT2_5.Models.Interfaces;
-using RT2_5.Models.Messaging;
 using EntityServices.Work;
 using EntityServices.DTO.Menus;
 using Microsoft.Win32;
-using RT2_5.Models.Options;
 using EntityServices.DTO.ItemMasterDTO;
 using EntityServices.DTO;
 

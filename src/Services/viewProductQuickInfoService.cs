@@ -30,7 +30,7 @@ namespace EntityServices.Services
         /// </summary>
         public viewProductQuickInfo GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
-            if (!manager.IsConnected(logger, loggingLevel))
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
             {
                 logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
                 return null;
@@ -101,7 +101,7 @@ namespace EntityServices.Services
                 RdbQuery entityQuery = new RdbQuery(typeof(viewProductQuickInfo));
                 entityQuery.AddClause(viewProductQuickInfoDataRow.ProductIdEntityColumn, EntityQueryOp.In, idList);
 
-                return manager.GetEntities<viewProductQuickInfo>(entityQuery, strategy, 1);
+                return PmUtilities.GetEntities<viewProductQuickInfo>(manager, entityQuery, strategy, 1);
             }
             catch (Exception ex)
             {
@@ -150,7 +150,7 @@ namespace EntityServices.Services
         {
             EntityList<viewProductQuickInfo> result = new EntityList<viewProductQuickInfo>();
 
-            if (!manager.IsConnected(logger, loggingLevel))
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
             {
                 logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
                 return result;
@@ -161,7 +161,7 @@ namespace EntityServices.Services
                 RdbQuery entityQuery = new RdbQuery(typeof(viewProductQuickInfo));
                 entityQuery.AddClause(viewProductQuickInfoDataRow.SkuEntityColumn, EntityQueryOp.In, skuList);
 
-                return manager.GetEntities<viewProductQuickInfo>(entityQuery, strategy, 1);
+                return PmUtilities.GetEntities<viewProductQuickInfo>(manager, entityQuery, strategy, 1);
             }
             catch (Exception ex)
             {
@@ -205,7 +205,7 @@ namespace EntityServices.Services
         {
             EntityList<viewProductQuickInfo> result = new EntityList<viewProductQuickInfo>();
 
-            if (!manager.IsConnected(logger, loggingLevel))
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
             {
                 logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
                 return result;
@@ -216,7 +216,7 @@ namespace EntityServices.Services
                 RdbQuery entityQuery = new RdbQuery(typeof(viewProductQuickInfo));
                 entityQuery.AddClause(viewProductQuickInfoDataRow.SkuExtendedEntityColumn, EntityQueryOp.In, skuList);
 
-                return manager.GetEntities<viewProductQuickInfo>(entityQuery, strategy, 1);
+                return PmUtilities.GetEntities<viewProductQuickInfo>(manager, entityQuery, strategy, 1);
             }
             catch (Exception ex)
             {
@@ -234,7 +234,7 @@ namespace EntityServices.Services
         {
             EntityList<viewProductQuickInfo> result = new EntityList<viewProductQuickInfo>();
 
-            if (!manager.IsConnected(logger, loggingLevel))
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
             {
                 logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
                 return result;
@@ -261,7 +261,7 @@ namespace EntityServices.Services
                             entityQuery.AddClause(viewProductQuickInfoDataRow.SkuExtendedEntityColumn, EntityQueryOp.EQ, inSearchParams.SkuExtended);
                         }
 
-                        return manager.GetEntities<viewProductQuickInfo>(entityQuery, strategy, 1);
+                        return PmUtilities.GetEntities<viewProductQuickInfo>(manager, entityQuery, strategy, 1);
                     }
                     catch (Exception ex)
                     {
@@ -284,7 +284,7 @@ namespace EntityServices.Services
         {
             EntityList<viewProductQuickInfo> result = new EntityList<viewProductQuickInfo>();
 
-            if (!manager.IsConnected(logger, loggingLevel))
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
             {
                 logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
                 return result;
@@ -292,7 +292,7 @@ namespace EntityServices.Services
 
             try
             {
-                return manager.GetEntities<viewProductQuickInfo>(query, strategy, 1);
+                return PmUtilities.GetEntities<viewProductQuickInfo>(manager, query, strategy, 1);
             }
             catch (Exception ex)
             {
@@ -306,7 +306,7 @@ namespace EntityServices.Services
         {
             EntityList<viewProductQuickInfo> result = new EntityList<viewProductQuickInfo>();
 
-            if (!manager.IsConnected(logger, loggingLevel))
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
             {
                 logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
                 return result;
@@ -314,7 +314,7 @@ namespace EntityServices.Services
 
             try
             {
-                return manager.GetPages<viewProductQuickInfo>(query, strategy, int.MaxValue);
+                return PmUtilities.GetPages<viewProductQuickInfo>(manager, query, strategy, int.MaxValue);
             }
             catch (Exception ex)
             {

@@ -123,7 +123,7 @@ namespace EntityServices.Services
             {
                 var query = new RdbQuery(typeof(viewProductRecoverTransaction));
                 query.AddClause(viewProductRecoverTransactionDataRow.IdEntityColumn, EntityQueryOp.In, ids);
-                retVal = PmUtilities.GetEntities<viewProductRecoverTransaction>(manager, query, strategy, QueryCachePollicies.NoCaching);
+                retVal = PmUtilities.GetEntities<viewProductRecoverTransaction>(manager, query, strategy);
             }
             catch (Exception ex)
             {
@@ -171,7 +171,7 @@ namespace EntityServices.Services
                             // query with no clause, so every row of the view is fetched.
                             if (vSearch.Id > 0) { query.AddClause(viewProductRecoverTransactionDataRow.IdEntityColumn, EntityQueryOp.EQ, vSearch.Id); }
 
-                            resultsList = PmUtilities.GetEntities<viewProductRecoverTransaction>(manager, query, strategy, QueryCachePollicies.NoCaching);
+                            resultsList = PmUtilities.GetEntities<viewProductRecoverTransaction>(manager, query, strategy);
                         }
                         catch (Exception ex)
                         {
@@ -211,7 +211,7 @@ namespace EntityServices.Services
                 {
                     // Runs the caller's query as given, with no clauses added here. On failure the
                     // exception is logged and an empty list is returned.
-                    resultsList = PmUtilities.GetEntities<viewProductRecoverTransaction>(manager, query, strategy, QueryCachePollicies.NoCaching);
+                    resultsList = PmUtilities.GetEntities<viewProductRecoverTransaction>(manager, query, strategy);
                 }
                 catch (Exception ex)
                 {

@@ -121,7 +121,7 @@ namespace EntityServices.Services
             {
                 var query = new RdbQuery(typeof(viewProductSalesLookup));
                 query.AddClause(viewProductSalesLookupDataRow.IdEntityColumn, EntityQueryOp.In, idList);
-                retVal = PmUtilities.GetEntities<viewProductSalesLookup>(manager, query, strategy, QueryCachePollicies.NoCaching);
+                retVal = PmUtilities.GetEntities<viewProductSalesLookup>(manager, query, strategy);
             }
             catch (Exception ex)
             {
@@ -167,7 +167,7 @@ namespace EntityServices.Services
                             
                             // No clause is added to the query, so a matching DTO returns every row
                             // of the view.
-                            resultsList = PmUtilities.GetEntities<viewProductSalesLookup>(manager, query, strategy, QueryCachePollicies.NoCaching);
+                            resultsList = PmUtilities.GetEntities<viewProductSalesLookup>(manager, query, strategy);
                         }
                         catch (Exception ex)
                         {
@@ -207,7 +207,7 @@ namespace EntityServices.Services
                 {
                     // Runs the caller's query as given. On failure the exception is logged and an
                     // empty list is returned.
-                    resultsList = PmUtilities.GetEntities<viewProductSalesLookup>(manager, query, strategy, QueryCachePollicies.NoCaching);
+                    resultsList = PmUtilities.GetEntities<viewProductSalesLookup>(manager, query, strategy);
                 }
                 catch (Exception ex)
                 {

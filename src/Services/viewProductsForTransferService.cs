@@ -36,7 +36,7 @@ namespace EntityServices.Services
                 if (manager.IsConnected)
                 {
                     var query = new RdbQuery(typeof(viewProductsForTransfer));
-                    return PmUtilities.GetEntities<viewProductsForTransfer>(manager, query, strategy, QueryCachePollicies.NoCaching);
+                    return PmUtilities.GetEntities<viewProductsForTransfer>(manager, query, strategy);
                 }
             }
             catch (Exception ex)
@@ -140,7 +140,7 @@ namespace EntityServices.Services
                                 query.AddClause(viewProductsForTransferDataRow.ColorEntityColumn, EntityQueryOp.Contains, vSearch.Color);
                             }
                             
-                            resultsList = PmUtilities.GetEntities<viewProductsForTransfer>(manager, query, strategy, QueryCachePollicies.NoCaching);
+                            resultsList = PmUtilities.GetEntities<viewProductsForTransfer>(manager, query, strategy);
                         }
                         catch (Exception ex)
                         {
@@ -175,7 +175,7 @@ namespace EntityServices.Services
             {
                 // No connection check is made here. Any exception from the fetch is logged and an
                 // empty list is returned.
-                resultsList = PmUtilities.GetEntities<viewProductsForTransfer>(manager, query, strategy, QueryCachePollicies.NoCaching);
+                resultsList = PmUtilities.GetEntities<viewProductsForTransfer>(manager, query, strategy);
             }
             catch (Exception ex)
             {

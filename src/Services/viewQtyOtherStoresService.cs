@@ -27,7 +27,7 @@ namespace EntityServices.Services
         /// </summary>
         public viewQtyOtherStores GetById(PersistenceManager manager, long Id, ILoggingService logger, IdeaBlade.Persistence.QueryStrategy strategy, string loggingLevel)
         {
-            if (!manager.IsConnected(logger, loggingLevel))
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
             {
                 logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
                 return null;
@@ -55,7 +55,7 @@ namespace EntityServices.Services
         {
             EntityList<viewQtyOtherStores> result = new EntityList<viewQtyOtherStores>();
 
-            if (!manager.IsConnected(logger, loggingLevel))
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
             {
                 logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
                 return result;
@@ -84,7 +84,7 @@ namespace EntityServices.Services
                             entityQuery.AddClause(viewQtyOtherStoresDataRow.InvGroupIdEntityColumn, EntityQueryOp.In, inSearchParams.InvGroupIds);
                         }
 
-                        return manager.GetEntities<viewQtyOtherStores>(entityQuery, strategy, 1);
+                        return PmUtilities.GetEntities<viewQtyOtherStores>(manager, entityQuery, strategy, 1);
                     }
                     catch (Exception ex)
                     {
@@ -104,7 +104,7 @@ namespace EntityServices.Services
         {
             EntityList<viewQtyOtherStores> result = new EntityList<viewQtyOtherStores>();
 
-            if (!manager.IsConnected(logger, loggingLevel))
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
             {
                 logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
                 return result;
@@ -112,7 +112,7 @@ namespace EntityServices.Services
 
             try
             {
-                return manager.GetEntities<viewQtyOtherStores>(query, strategy, 1);
+                return PmUtilities.GetEntities<viewQtyOtherStores>(manager, query, strategy, 1);
             }
             catch (Exception ex)
             {
@@ -126,7 +126,7 @@ namespace EntityServices.Services
         {
             EntityList<viewQtyOtherStores> result = new EntityList<viewQtyOtherStores>();
 
-            if (!manager.IsConnected(logger, loggingLevel))
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
             {
                 logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
                 return result;
@@ -134,7 +134,7 @@ namespace EntityServices.Services
 
             try
             {
-                return manager.GetPages<viewQtyOtherStores>(query, strategy, int.MaxValue);
+                return PmUtilities.GetPages<viewQtyOtherStores>(manager, query, strategy, int.MaxValue);
             }
             catch (Exception ex)
             {

@@ -5,9 +5,7 @@ using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using EntityServices.Utilities;
 using RT2_5.Models;
-using RT2_5.Models.Enums;
 using RT2_5.Models.Unmapped;
-using RT2_5.Models.Attributes;
 using RT2_5.Models.Interfaces;
 using EntityServices.Interfaces;
 using EntityServices.DTO;
@@ -113,7 +111,7 @@ namespace EntityServices.Services
                 var query = new RdbQuery(typeof(viewQuickBooksCustomerArSalesOrder));
                 query.AddClause(viewQuickBooksCustomerArSalesOrderDataRow.TransactionNumberEntityColumn, EntityQueryOp.In, idList);
 
-                list = manager.GetEntities<viewQuickBooksCustomerArSalesOrder>(query, strategy, 1);
+                list = PmUtilities.GetEntities<viewQuickBooksCustomerArSalesOrder>(manager, query, strategy, 1);
             }
             catch (Exception ex)
             {
@@ -224,7 +222,7 @@ namespace EntityServices.Services
             EntityList<viewQuickBooksCustomerArSalesOrder> entityList = new EntityList<viewQuickBooksCustomerArSalesOrder>();
             try
             {
-                return manager.GetEntities<viewQuickBooksCustomerArSalesOrder>(query, strategy, 1);
+                return PmUtilities.GetEntities<viewQuickBooksCustomerArSalesOrder>(manager, query, strategy, 1);
             }
             catch (Exception ex)
             {
@@ -248,7 +246,7 @@ namespace EntityServices.Services
             {
                 // The count passed is int.MaxValue, so no smaller limit applies here; PageSize
                 // sets the size of each page, not a cap on the rows returned.
-                return manager.GetPages<viewQuickBooksCustomerArSalesOrder>(query, strategy, int.MaxValue);
+                return PmUtilities.GetPages<viewQuickBooksCustomerArSalesOrder>(manager, query, strategy, int.MaxValue);
             }
             catch (Exception ex)
             {

@@ -5,9 +5,7 @@ using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using EntityServices.Utilities;
 using RT2_5.Models;
-using RT2_5.Models.Enums;
 using RT2_5.Models.Unmapped;
-using RT2_5.Models.Attributes;
 using RT2_5.Models.Interfaces;
 using EntityServices.Interfaces;
 using EntityServices.DTO;
@@ -113,7 +111,7 @@ namespace EntityServices.Services
 
                 // On success this replaces the empty list created above; on failure that empty
                 // list is returned.
-                list = manager.GetEntities<viewQuickBooksCustomerAr>(query, strategy, 1);
+                list = PmUtilities.GetEntities<viewQuickBooksCustomerAr>(manager, query, strategy, 1);
             }
             catch (Exception ex)
             {
@@ -218,7 +216,7 @@ namespace EntityServices.Services
             EntityList<viewQuickBooksCustomerAr> entityList = new EntityList<viewQuickBooksCustomerAr>();
             try
             {
-                return manager.GetEntities<viewQuickBooksCustomerAr>(query, strategy, 1);
+                return PmUtilities.GetEntities<viewQuickBooksCustomerAr>(manager, query, strategy, 1);
             }
             catch (Exception ex)
             {
@@ -242,7 +240,7 @@ namespace EntityServices.Services
             {
                 // int.MaxValue is passed as the count, so PageSize governs how each page is
                 // fetched, not the total returned.
-                return manager.GetPages<viewQuickBooksCustomerAr>(query, strategy, int.MaxValue);
+                return PmUtilities.GetPages<viewQuickBooksCustomerAr>(manager, query, strategy, int.MaxValue);
             }
             catch (Exception ex)
             {

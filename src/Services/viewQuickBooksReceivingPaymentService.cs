@@ -7,9 +7,7 @@ using EntityServices.Interfaces;
 using EntityServices.Utilities;
 using RT2_5.Models.Interfaces;// Added for ILoggingService
 using System.ServiceModel;
-using RT2_5.Models.Linq;
 using RT2_5.Models.Unmapped;
-using RT2_5.Models.ApiLog;
 using System.Security.Cryptography;
 
 namespace EntityServices.Services

@@ -1,11 +1,9 @@
 using System;
 using System.ServiceModel;
 using RT2_5.Models;
-using RT2_5.Models.Linq;
 using RT2_5.Models.Unmapped;
 using IdeaBlade.Persistence;
 using RT2_5.Models.Interfaces;
-using RT2_5.Models.ApiLog;
 using EntityServices.DTO;
 using EntityServices.Interfaces;
 using EntityServices.Utilities;

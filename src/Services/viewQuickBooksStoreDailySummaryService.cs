@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 using RT2_5.Models;
-using RT2_5.Models.Linq;
 using RT2_5.Models.Unmapped;
 using IdeaBlade.Persistence;
 using RT2_5.Models.Interfaces;

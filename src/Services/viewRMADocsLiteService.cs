@@ -5,8 +5,6 @@ using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
-using RT2_5.Models.Interfaces.Persistance;
-using RT2_5.Models.Utilities;
 using System;
 
 namespace EntityServices.Services

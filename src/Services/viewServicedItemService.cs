@@ -6,7 +6,6 @@ using IdeaBlade.Persistence.Rdb;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
 using RT2_5.Models.Unmapped;
-using RT2_5.Utilities;
 using System;
 using System.Transactions;
 using IdeaBlade.Util;

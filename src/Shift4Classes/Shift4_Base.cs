@@ -97,7 +97,7 @@ namespace EntityServices.Shift4Classes
                                             QueryStrategy queryStrategy, ExCoreInfo exCoreInfo)
         {
             string accessToken = string.Empty;
-            using (Shift4SettingService service = new Shift4SettingService())
+            Shift4SettingService service = new Shift4SettingService();
             {
                 Shift4SettingSearchDTO dto = new Shift4SettingSearchDTO(companyCode);
                 EntityList<Shift4Setting> list = service.SearchBy(manager, dto, logger, queryStrategy, exCoreInfo.LoggingLevel);
@@ -111,7 +111,7 @@ namespace EntityServices.Shift4Classes
                 }
             }
 
-            using(DataCapSettingsService dcService = new DataCapSettingsService())
+            DataCapSettingsService dcService = new DataCapSettingsService();
             {
                 DataCapSettings dataCapSettings = dcService.GetByWorkstationEnableCredit(manager, workstationId, logger, queryStrategy, exCoreInfo.LoggingLevel);
                 if(dataCapSettings != null  &&  !dataCapSettings.IsNullEntity  &&  dataCapSettings.ProviderEnum.Equals((int)RT2_5.Models.DataCapSettings.ProviderEnums.SHIFT4) )
@@ -133,7 +133,7 @@ namespace EntityServices.Shift4Classes
                                             QueryStrategy queryStrategy, ExCoreInfo exCoreInfo)
         {
             string accessToken = string.Empty;
-            using (Shift4SettingService service = new Shift4SettingService())
+            Shift4SettingService service = new Shift4SettingService();
             {
                 Shift4SettingSearchDTO dto = new Shift4SettingSearchDTO(companyCode);
                 EntityList<Shift4Setting> list = service.SearchBy(manager, dto, logger, queryStrategy, exCoreInfo.LoggingLevel);
@@ -147,7 +147,7 @@ namespace EntityServices.Shift4Classes
                 }
             }
 
-            using (DataCapSettingsService dcService = new DataCapSettingsService())
+            DataCapSettingsService dcService = new DataCapSettingsService();
             {
                 DataCapSettings dataCapSettings = dcService.GetByWorkstationEnablePrePaid(manager, workstationId, logger, queryStrategy, exCoreInfo.LoggingLevel);
                 if(dataCapSettings != null && !dataCapSettings.IsNullEntity && dataCapSettings.ProviderEnum.Equals((int)RT2_5.Models.DataCapSettings.ProviderEnums.SHIFT4))
@@ -246,7 +246,7 @@ namespace EntityServices.Shift4Classes
 
 		    try
 		    {
-			    using(procGetShift4InvoiceNumService service = new procGetShift4InvoiceNumService())
+			    procGetShift4InvoiceNumService service = new procGetShift4InvoiceNumService();
                 {
 				    procGetShift4InvoiceNumSearchDTO dto = new procGetShift4InvoiceNumSearchDTO(exCoreInfo.CompanyCode);
 				
@@ -280,7 +280,7 @@ namespace EntityServices.Shift4Classes
 
 		    try
 		    {
-			    using(procGetShift4InvoiceNumAndIncrementService service = new procGetShift4InvoiceNumAndIncrementService())
+			    procGetShift4InvoiceNumAndIncrementService service = new procGetShift4InvoiceNumAndIncrementService();
                 {
 				    procGetShift4InvoiceNumSearchDTO dto = new procGetShift4InvoiceNumSearchDTO(exCoreInfo.CompanyCode);
 				

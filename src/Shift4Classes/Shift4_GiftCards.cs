@@ -2,7 +2,6 @@ using EntityServices.Shift4Classes.Models;
 using EntityServices.Utilities;
 using IdeaBlade.Persistence;
 using Newtonsoft.Json;
-using RT2_5.Models.Entities;
 using RT2_5.Models.Interfaces;
 using RT2_5.Models.Unmapped;
 using System;

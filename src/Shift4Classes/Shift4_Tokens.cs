@@ -28,7 +28,7 @@ namespace EntityServices.Shift4Classes
                 // Checked first, so a missing token returns before an invoice number is used.
                 if (!string.IsNullOrWhiteSpace(EntityServices.Shift4Classes.Shift4_Base.AccessToken_credit))
                 {
-                    var url = _pathType.BuildUrl("add");
+                    var url = Shift4_Base.BuildUrl(_pathType, "add");
                     var headerInfo = new Shift4HeaderInfo(EntityServices.Shift4Classes.Shift4_Base.AccessToken_credit, transactionInfo.TimeoutSeconds);
                     // Determine the query strategy based on whether the "default" data source is available
                     QueryStrategy queryStrategy = manager.CheckDataSourceKey("default") == DataSourceKeyStatus.Available

@@ -178,7 +178,7 @@ namespace EntityServices.Shift4Classes
 
                     // When the default data source reports the server available, the counter is
                     // read with DataSourceThenCache; otherwise Normal is used.
-                    bool IsServerAvailable = (manager.CheckDataSourceKey("default") == DataSourceKeyStatus.ServerAvailable);
+                    bool IsServerAvailable = (manager.CheckDataSourceKey("default") == DataSourceKeyStatus.Available);
 
                     // This sits after the access-token check, so a missing token returns an error
                     // without using up an invoice number.
@@ -214,12 +214,12 @@ namespace EntityServices.Shift4Classes
                         return _result;
                     }
                     _sw.Stop();
-                    logger.LogTrace(_trace, LogLineUtil.Timing($"Deserializing Response", ref _sw, full: false), exCoreInfo.LoggingLevel);
+                    logger.LogTrace(_trace, LogLineUtil.Timing($"Deserializing Response", ref _sw, resetStopwatch: false), exCoreInfo.LoggingLevel);
                     return JsonConvert.DeserializeObject<resultWrapper>(result);
                 }
                 else
                 {
-                    logger.LogTrace(_trace, LogLineUtil.Timing($"Returned From Shift4", ref _sw, full: false), exCoreInfo.LoggingLevel);
+                    logger.LogTrace(_trace, LogLineUtil.Timing($"Returned From Shift4", ref _sw, resetStopwatch: false), exCoreInfo.LoggingLevel);
                     _result = new resultWrapper();
                     _result.ErrorMessage = "Shift4 AccessToken is NULL";
                     _sw.Stop();

@@ -1,4 +1,3 @@
-using RT2_5.Models.Common;
 using RT2_5.Models.Unmapped;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using System;
-using RT2_5.Models.Common;
 
 namespace EntityServices.Utilities
 {

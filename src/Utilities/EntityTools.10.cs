@@ -15,7 +15,6 @@ namespace EntityServices.Utilities
     using RT2_5.Models.Extensions;
     using RT2_5.Models.Interfaces;
     using RT2_5.Models.Unmapped;
-    using RT2_5.Models.Utilities;
 
     using System;
     using System.Collections.Generic;

@@ -5,7 +5,6 @@ using System.Linq;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using RT2_5.Models;
-using RT2_5.Models.Collections;
 using RT2_5.Models.Interfaces;
 using EntityServices.Services;
 using EntityServices.DTO;

@@ -5,7 +5,6 @@ using IdeaBlade.Persistence;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
 using RT2_5.Models.Unmapped;
-using static RT2_5.Models.Enums;
 using static EntityServices.Services.LoggingService;
 using EntityServices.Services;
 using IdeaBlade.Persistence.Rdb;

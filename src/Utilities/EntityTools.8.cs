@@ -1,7 +1,6 @@
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using RT2_5.Models;
-using RT2_5.Models.DTO;
 using RT2_5.Models.Interfaces;
 using RT2_5.Models.Unmapped;
 using System;

@@ -49,7 +49,7 @@ namespace EntityServices.Utilities
                 DataSourceKeyStatus status = manager.CheckDataSourceKey("default");
                 loggingString += $" - Server Status:{status}";
 
-                bool retVal = status == DataSourceKeyStatus.Ok;
+                bool retVal = status == DataSourceKeyStatus.Available;
                 _lastSuccessfulConnectionCheck = DateTimeOffset.UtcNow;
 
                 logger.LogInfo(loggingString, loggingLevel);

@@ -11,7 +11,6 @@ namespace EntityServices.Utilities
     using RT2_5.Models.Interfaces;
     using RT2_5.Models.Unmapped;
     using RT2_5.Models.Unmapped.RetailOrbitEntry;
-    using RT2_5.Models.Utilities;
     using Services;
     using ViewModels;
 
@@ -29,7 +28,7 @@ namespace EntityServices.Utilities
             try
             {
                 // A timeout of -1 lets the upload wait with no limit.
-                var client = new RestClient(isSandbox ? "https://beta.retailorbit.com/api/shuttle/upload" : "https://www.retailorbit.com/api/shuttle/upload") {Timeout = -1};
+                var client = new RestClient(isSandbox ? EntityDevSettings.Default.RetailOrbit_UploadUrl_Sandbox : EntityDevSettings.Default.RetailOrbit_UploadUrl) {Timeout = -1};
 
                 var request = new RestRequest(Method.POST);
                 request.AddFile("f", filePath);

@@ -1,6 +1,8 @@
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using RT2_5.Models;
+using RT2_5.Models.Interfaces;
+using RT2_5.Models.Unmapped;
 using System;
 using System.Collections.Generic;
 using System.IO;

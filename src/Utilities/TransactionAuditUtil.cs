@@ -1,8 +1,6 @@
 using System;
 using IdeaBlade.Persistence;
 using RT2_5.Models;
-using RT2_5.Models.Enums;
-using RT2_5.Models.Email;
 using RT2_5.Models.Interfaces;
 using RT2_5.Models.RpcClasses;
 using RT2_5.Models.Unmapped;

@@ -33,7 +33,7 @@ namespace EntityServices.Utilities
 
             var httpClient = new HttpClient(httpClientHandler)
             {
-                BaseAddress = new Uri("https://" + merchantName + ":" + accesstoken + "@shopifyapi.24sevencommerce.com/")
+                BaseAddress = new UriBuilder(EntityDevSettings.Default.ZendeVo_ApiBaseUrl) { UserName = merchantName, Password = accesstoken }.Uri
             };
 
             httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));

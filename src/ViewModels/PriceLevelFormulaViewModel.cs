@@ -1,6 +1,6 @@
 using EntityServices.Enums;
 using RT2_5.Models;
-using RT2_5.Models.Utilities;
+using EntityServices.Utilities;
 
 namespace EntityServices.ViewModels
 {

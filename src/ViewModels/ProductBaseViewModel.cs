@@ -1,5 +1,5 @@
 using RT2_5.Models;
-using RT2_5.Models.Utilities;
+using EntityServices.Utilities;
 using System; using System.Collections.Generic;
 
 

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using RT2_5.Models;
 using RT_Shopify_Integration.API.Models;
+using Customer = RT_Shopify_Integration.API.Models.Customer;
 
 namespace EntityServices.ViewModels
 {

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Collections.ObjectModel;
 using RT2_5.Models;
-using EntityServices.Repositories;
-using EntityServices.Repositories.RT2_5.Models.Repositories;
 
 namespace EntityServices.ViewModels
 {

@@ -161,5 +161,210 @@ namespace EntityServices.ViewModels
             this.HeaderUDF1 = transaction.HeaderUdf1;
             this.HeaderUDF2 = transaction.HeaderUdf2;
         }
+            public bool IsExchange { get; set; }
+        public long? ExchangeReturnTransactionId { get; set; }
+        public long CreatedBy { get; set; }
+        public string CreatedByUsername { get; set; }
+        public long Cashier { get; set; }
+        public long? LockedByEmployeeId { get; set; }
+        public DateTime? LockedTimestamp { get; set; }
+        public long? LoyaltyId { get; set; }
+        public string CompanyName { get; set; }
+        public long EmployeeId { get; set; }
+        public string EmployeeUsername { get; set; }
+        public long? CustomerCompanyId { get; set; }
+        public bool IsRepresentitive { get; set; }
+        public bool IsCompanyOwner { get; set; }
+        public decimal? ShippingCharge { get; set; }
+        public decimal ShippingTaxes { get; set; }
+        public string ReceiptTitleText { get; set; }
+        public ObservableCollection<TransactionShippingDetailViewModel> ShippingDetails { get; set; }
+        public bool ShowArBalanceOnReceipt { get; set; }
+        public bool HideTotalDiscounts { get; set; }
+        public bool PrintUsernameOnReceipt { get; set; }
+        public string PrinterName { get; set; }
+        public int PrinterHorizontalAdjust { get; set; }
+        public string Notes1LabelValue { get; set; }
+        public string Notes2LabelValue { get; set; }
+        public string Notes3LabelValue { get; set; }
+        public string Notes4LabelValue { get; set; }
+        public string NotesLongLabelValue { get; set; }
+        public string HeaderUDF1Label { get; set; }
+        public string HeaderUDF2Label { get; set; }
+        public string DocTrailer { get; set; }
+
+        /// <summary>
+        /// "City, State Zip" of the store.
+        /// </summary>
+        public string CityStateZip => City + ", " + State + " " + Zip;
+
+        /// <summary>
+        /// Lines with a negative quantity (returned) and with a positive quantity (sold).
+        /// </summary>
+        public int ReturnItemCount => TransactionDetails?.Count(d => d.Quantity < 0) ?? 0;
+        public int SalesItemCount => TransactionDetails?.Count(d => d.Quantity > 0) ?? 0;
+
+        /// <summary>
+        /// Copies every property of the given receipt model; the line items are the given details.
+        /// Collections are copied into new collections, so changing one model's lists leaves the
+        /// other's alone.
+        /// </summary>
+        public TransactionViewModel(TransactionViewModel transaction, List<TransactionDetailViewModel> details)
+        {
+            foreach (var property in typeof(TransactionViewModel).GetProperties().Where(p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0))
+            {
+                var value = property.GetValue(transaction);
+                if (value is System.Collections.IEnumerable items && !(value is string))
+                    value = Activator.CreateInstance(property.PropertyType, items);
+                property.SetValue(this, value);
+            }
+            TransactionDetails = new ObservableCollection<TransactionDetailViewModel>(details ?? new List<TransactionDetailViewModel>());
+        }
+
+        /// <summary>
+        /// Loads the transaction's own lines and tenders when loadChildren is set.
+        /// </summary>
+        public TransactionViewModel(Transaction transaction, PrinterLayout printerLayout, bool showConsolidated = false, bool loadChildren = false, bool hideLineDiscount = false)
+            : this(transaction, loadChildren ? transaction.TransactionDetails.ToList() : new List<TransactionDetail>(), loadChildren ? transaction.ReceiptTenders.ToList() : new List<ReceiptTender>(),
+                  showConsolidated, printerLayout, loadChildren, hideLineDiscount)
+        {
+        }
+
+        public TransactionViewModel(Transaction transaction, List<TransactionDetail> transactionDetails, List<ReceiptTender> receiptTenders, bool showConsolidated, PrinterLayout printerLayout, bool loadChildren = false, bool hideLineDiscount = false)
+        {
+            Id = transaction.Id;
+            PrinterLayout = printerLayout;
+            TransactionNumber = transaction.TransactionNumber;
+            CompanyCode = transaction.CompanyCode;
+            InvGroupId = transaction.InvGroupId;
+            WorkstationId = transaction.WorkstationId;
+            CustomerCode = transaction.CustomerCode;
+            TransactionTypeId = transaction.TransactionTypeId;
+            TransactionStatus = transaction.TransactionStatus;
+            IsVoided = transaction.IsVoided;
+            StartDate = transaction.StartDate;
+            EndDate = transaction.EndDate;
+            Subtotal = transaction.SubTotal;
+            Taxes = transaction.Taxes;
+            Total = transaction.Total;
+            TotalDiscounts = transaction.TotalDiscounts;
+            Notes1 = transaction.Notes1;
+            Notes2 = transaction.Notes2;
+            Notes3 = transaction.Notes3;
+            Notes4 = transaction.Notes4;
+            NotesLong = transaction.NotesLong;
+            InitCollections();
+            if (loadChildren)
+            {
+                foreach (var detail in transactionDetails)
+                    TransactionDetails.Add(new TransactionDetailViewModel(detail, printerLayout, hideLineDiscount));
+                if (showConsolidated)
+                    Consolidate();
+                LoadTenders(receiptTenders);
+            }
+        }
+
+        public TransactionViewModel(viewTransactionFullDetail transaction, List<viewTransactionFullDetail> detailList, string cashierUsername, PrinterLayout printerLayout, bool loadChildren = false, bool isReturn = false)
+            : this(transaction, detailList, new List<ReceiptTender>(), cashierUsername, printerLayout, loadChildren, isReturn)
+        {
+        }
+
+        /// <summary>
+        /// A credit tender whose own charges are not loaded takes its first charge from chargeList.
+        /// </summary>
+        public TransactionViewModel(viewTransactionFullDetail transaction, List<viewTransactionFullDetail> detailList, List<ReceiptTender> tenderList, List<ReceiptCharge> chargeList, string cashierUsername, PrinterLayout printerLayout, bool loadChildren = false, bool isReturn = false)
+            : this(transaction, detailList, tenderList, cashierUsername, printerLayout, loadChildren, isReturn)
+        {
+            if (loadChildren && chargeList != null)
+            {
+                foreach (var tender in tenderList.Where(t => (t.TenderType.Equals("CREDIT CARD") || t.TenderType.Equals("CREDIT/DEBIT")) && !t.IsRefunded
+                    && (t.ReceiptCharges == null || t.ReceiptCharges.Count == 0)))
+                {
+                    var charge = chargeList.FirstOrDefault(c => c.ReceiptTenderId == tender.Id);
+                    if (charge != null)
+                        EpsResponses.Add(new CardResponseBase(tender, charge));
+                }
+            }
+        }
+
+        public TransactionViewModel(viewTransactionFillStatus transaction, List<viewTransactionFillStatus> detailList, string cashierUsername, PrinterLayout printerLayout, bool loadChildren = false, bool isReturn = false, bool hideLineDiscount = false)
+        {
+            Id = transaction.TransactionId;
+            PrinterLayout = printerLayout;
+            TransactionNumber = transaction.TransactionNumber;
+            CompanyCode = transaction.CompanyCode;
+            InvGroupId = transaction.InvGroupId;
+            InvGroupName = transaction.StoreName;
+            TransactionStatus = transaction.TransactionStatus;
+            TransactionTypeId = transaction.TransactionTypeId;
+            StartDate = transaction.StartDate;
+            EndDate = transaction.EndDate;
+            CustomerCode = transaction.CustomerCode;
+            CustomerName = transaction.CustomerName;
+            CashierUsername = cashierUsername;
+            InitCollections();
+            if (loadChildren)
+            {
+                foreach (var detail in detailList)
+                    TransactionDetails.Add(new TransactionDetailViewModel(detail, printerLayout, hideLineDiscount));
+                Consolidate();
+            }
+        }
+
+        public TransactionViewModel(viewTransactionFillStatus transaction, List<viewTransactionFillStatus> detailList, List<ReceiptTender> tenderList, List<viewTransactionShippingDetail> shippingDetails, string cashierUsername, PrinterLayout printerLayout = null, bool loadChildren = false, bool isReturn = false, bool hideLineDiscount = false)
+            : this(transaction, detailList, cashierUsername, printerLayout, loadChildren, isReturn, hideLineDiscount)
+        {
+            if (loadChildren)
+            {
+                LoadTenders(tenderList);
+                foreach (var shippingDetail in shippingDetails ?? new List<viewTransactionShippingDetail>())
+                    ShippingDetails.Add(new TransactionShippingDetailViewModel(shippingDetail));
+            }
+        }
+
+        private void InitCollections()
+        {
+            TransactionDetails = new ObservableCollection<TransactionDetailViewModel>();
+            TransactionDetailsConsolidated = new ObservableCollection<TransactionDetailViewModel>();
+            ReceiptTenders = new ObservableCollection<ReceiptTenderViewModel>();
+            VoidedTenders = new ObservableCollection<ReceiptTenderViewModel>();
+            EpsResponses = new ObservableCollection<CardResponseBase>();
+            ShippingDetails = new ObservableCollection<TransactionShippingDetailViewModel>();
+        }
+
+        /// <summary>
+        /// Lines of the same product at the same price become one consolidated line with the summed
+        /// quantity.
+        /// </summary>
+        private void Consolidate()
+        {
+            foreach (var group in TransactionDetails.GroupBy(d => new { d.ProductId, d.UnitPrice }))
+            {
+                var line = group.First().Copy();
+                line.Quantity = group.Sum(d => d.Quantity);
+                TransactionDetailsConsolidated.Add(line);
+            }
+        }
+
+        /// <summary>
+        /// Adds each tender id once, labels negative tenders of a sale as change due, and sets the
+        /// payment total and the amount due.
+        /// </summary>
+        private void LoadTenders(List<ReceiptTender> tenderList)
+        {
+            foreach (var item in tenderList ?? new List<ReceiptTender>())
+            {
+                if (ReceiptTenders.Any(w => w.Id.Equals(item.Id)))
+                    continue;
+                var t = new ReceiptTenderViewModel(item);
+                if (TransactionTypeId.Equals(1L) && t.Amount < 0)
+                    t.TenderType += " Change Due";
+                ReceiptTenders.Add(t);
+                if ((item.TenderType.Equals("CREDIT CARD") || item.TenderType.Equals("CREDIT/DEBIT")) && item.ReceiptCharges != null && item.ReceiptCharges.Count > 0 && !item.IsRefunded)
+                    EpsResponses.Add(new CardResponseBase(item, item.ReceiptCharges[0]));
+            }
+            TotalPayments = ReceiptTenders.Sum(x => x.Amount);
+            AmountDue = Total - TotalPayments;
+        }
     }
 }

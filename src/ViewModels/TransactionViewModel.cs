@@ -12,7 +12,7 @@ namespace EntityServices.ViewModels
     /// Receipt model built once from a stored transaction, its line rows and its tender rows. It
     /// holds the header, address blocks, line items, tenders and the derived payment totals.
     /// </summary>
-    public class TransactionViewModel : BaseViewModel
+    public partial class TransactionViewModel : BaseViewModel
     {
         public long Id { get; set; }
         public string InvGroupName { get; set; }
@@ -103,7 +103,7 @@ namespace EntityServices.ViewModels
             State = transaction.State;
             Zip = transaction.Zip;
             RecDisplayName = transaction.RecDisplayName;
-            StorePhone = PhoneNumberUtils.FormatNational(transaction.StorePhone);
+            StorePhone = PhoneNumberUtilsBase.FormatNational(transaction.StorePhone);
             // A null StoreCredit or CustomerCode compares as not greater than zero, so the label
             // stays empty.
             StoreCreditLabel = transaction.StoreCredit > 0 ? "Store Credit:" : string.Empty;

@@ -29,7 +29,7 @@ namespace IdeaBlade.Persistence
     /// <summary>The rows of one entity type, inside a manager's DataSet.</summary>
     public class EntityTable : DataTable
     {
-        public EntityTable(Type entityType, PersistenceManager manager) : base(entityType.Name)
+        public EntityTable(Type entityType, PersistenceManager manager) : base(entityType.FullName)
         {
             EntityType = entityType;
             Manager = manager;
@@ -41,8 +41,12 @@ namespace IdeaBlade.Persistence
                 if (column.IsPrimaryKeyColumn) keys.Add(dc);
             }
             if (keys.Count == 0 && Columns.Contains("Id")) keys.Add(Columns["Id"]);
-            if (keys.Count > 0) PrimaryKey = keys.ToArray();
+            // No unique constraint on the cache: like the database, the data source refuses empty
+            // or duplicate keys when the rows are saved.
+            KeyColumns = keys.ToArray();
         }
+
+        public DataColumn[] KeyColumns { get; }
 
         public Type EntityType { get; }
         public PersistenceManager Manager { get; }
@@ -83,6 +87,9 @@ namespace IdeaBlade.Persistence
 
         public PersistenceManager PersistenceManager => (Table as EntityTable)?.Manager;
 
+        /// <summary>The values of the entity's key columns.</summary>
+        public PrimaryKey PrimaryKey => new PrimaryKey(((EntityTable)Table).KeyColumns.Select(c => RowState == DataRowState.Deleted ? this[c, DataRowVersion.Original] : this[c]).ToArray());
+
         protected T GetColumnValue<T>(EntityColumn column)
         {
             var value = RowState == DataRowState.Deleted ? this[column.ColumnName, DataRowVersion.Original] : this[column.ColumnName];
@@ -115,5 +122,21 @@ namespace IdeaBlade.Persistence
     {
         public EntityList() { }
         public EntityList(IEnumerable<T> items) : base(items) { }
+
+        /// <summary>Replaces the whole content of the list with the given items.</summary>
+        public void ReplaceRange(IEnumerable<T> items)
+        {
+            var copy = items?.ToList() ?? new List<T>();
+            Clear();
+            AddRange(copy);
+        }
+    }
+
+    /// <summary>The key values of one entity.</summary>
+    public sealed class PrimaryKey
+    {
+        public PrimaryKey(object[] values) { Values = values; }
+        public object[] Values { get; }
+        public override string ToString() => string.Join(",", Values.Select(v => v is DBNull ? "" : Convert.ToString(v)));
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for IdeaBlade DevForce's PersistenceManager: it holds the entity tables in memory and
 // stands in for the database behind it as well.
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 
@@ -13,12 +14,18 @@ namespace IdeaBlade.Persistence
         /// <summary>Every entity table this manager holds.</summary>
         public DataSet DataSet { get; } = new DataSet("PersistenceManager");
 
+        private readonly Dictionary<Type, EntityTable> _tables = new Dictionary<Type, EntityTable>();
+
         public EntityTable GetTable(Type entityType)
         {
-            if (DataSet.Tables[entityType.Name] is EntityTable table) return table;
-            table = new EntityTable(entityType, this);
-            DataSet.Tables.Add(table);
-            return table;
+            lock (_tables)
+            {
+                if (_tables.TryGetValue(entityType, out var table)) return table;
+                table = new EntityTable(entityType, this);
+                DataSet.Tables.Add(table);
+                _tables.Add(entityType, table);
+                return table;
+            }
         }
 
         /// <summary>A new detached entity of type T; AddToManager puts it into the cache.</summary>

@@ -1,0 +1,18 @@
+using System;
+using System.Data;
+using IdeaBlade.Persistence;
+
+namespace RT2_5.Models
+{
+    public abstract partial class procGetNextAvailableSkuDataRow : Entity
+    {
+        protected procGetNextAvailableSkuDataRow(DataRowBuilder builder) : base(builder) { }
+        public static readonly EntityColumn NextSkuEntityColumn = new EntityColumn(typeof(procGetNextAvailableSku), "NextSku", typeof(string));
+        public string NextSku { get => GetColumnValue<string>(NextSkuEntityColumn); set => SetColumnValue(NextSkuEntityColumn, value); }
+    }
+
+    public sealed partial class procGetNextAvailableSku : procGetNextAvailableSkuDataRow
+    {
+        public procGetNextAvailableSku(DataRowBuilder builder) : base(builder) { }
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+using System.Data;
+using IdeaBlade.Persistence;
+
+namespace RT2_5.Models
+{
+    public abstract partial class procNextRMASequenceDataRow : Entity
+    {
+        protected procNextRMASequenceDataRow(DataRowBuilder builder) : base(builder) { }
+    }
+
+    public sealed partial class procNextRMASequence : procNextRMASequenceDataRow
+    {
+        public procNextRMASequence(DataRowBuilder builder) : base(builder) { }
+    }
+}

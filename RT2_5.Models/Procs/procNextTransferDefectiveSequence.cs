@@ -1,0 +1,16 @@
+using System;
+using System.Data;
+using IdeaBlade.Persistence;
+
+namespace RT2_5.Models
+{
+    public abstract partial class procNextTransferDefectiveSequenceDataRow : Entity
+    {
+        protected procNextTransferDefectiveSequenceDataRow(DataRowBuilder builder) : base(builder) { }
+    }
+
+    public sealed partial class procNextTransferDefectiveSequence : procNextTransferDefectiveSequenceDataRow
+    {
+        public procNextTransferDefectiveSequence(DataRowBuilder builder) : base(builder) { }
+    }
+}

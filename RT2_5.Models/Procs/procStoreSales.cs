@@ -1,0 +1,24 @@
+using System;
+using System.Data;
+using IdeaBlade.Persistence;
+
+namespace RT2_5.Models
+{
+    public abstract partial class procStoreSalesDataRow : Entity
+    {
+        protected procStoreSalesDataRow(DataRowBuilder builder) : base(builder) { }
+        public static readonly EntityColumn StoreEntityColumn = new EntityColumn(typeof(procStoreSales), "Store", typeof(string));
+        public static readonly EntityColumn TotalLineItemsPriceEntityColumn = new EntityColumn(typeof(procStoreSales), "TotalLineItemsPrice", typeof(int?));
+        public static readonly EntityColumn TotalWithTaxEntityColumn = new EntityColumn(typeof(procStoreSales), "TotalWithTax", typeof(int?));
+        public static readonly EntityColumn TotalTaxesEntityColumn = new EntityColumn(typeof(procStoreSales), "TotalTaxes", typeof(int?));
+        public string Store { get => GetColumnValue<string>(StoreEntityColumn); set => SetColumnValue(StoreEntityColumn, value); }
+        public int? TotalLineItemsPrice { get => GetColumnValue<int?>(TotalLineItemsPriceEntityColumn); set => SetColumnValue(TotalLineItemsPriceEntityColumn, value); }
+        public int? TotalWithTax { get => GetColumnValue<int?>(TotalWithTaxEntityColumn); set => SetColumnValue(TotalWithTaxEntityColumn, value); }
+        public int? TotalTaxes { get => GetColumnValue<int?>(TotalTaxesEntityColumn); set => SetColumnValue(TotalTaxesEntityColumn, value); }
+    }
+
+    public sealed partial class procStoreSales : procStoreSalesDataRow
+    {
+        public procStoreSales(DataRowBuilder builder) : base(builder) { }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Data;
+using IdeaBlade.Persistence;
+
+namespace RT2_5.Models
+{
+    public abstract partial class AppPermissionDataRow : Entity
+    {
+        protected AppPermissionDataRow(DataRowBuilder builder) : base(builder) { }
+        public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(AppPermission), "Id", typeof(long), true);
+        public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(AppPermission), "CompanyCode", typeof(long));
+        public long Id { get => GetColumnValue<long>(IdEntityColumn); set => SetColumnValue(IdEntityColumn, value); }
+        public long CompanyCode { get => GetColumnValue<long>(CompanyCodeEntityColumn); set => SetColumnValue(CompanyCodeEntityColumn, value); }
+    }
+
+    public sealed partial class AppPermission : AppPermissionDataRow
+    {
+        public AppPermission(DataRowBuilder builder) : base(builder) { }
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Data;
+using IdeaBlade.Persistence;
+
+namespace RT2_5.Models
+{
+    public abstract partial class MaterialDataRow : Entity
+    {
+        protected MaterialDataRow(DataRowBuilder builder) : base(builder) { }
+        public static readonly EntityColumn MaterialEntityColumn = new EntityColumn(typeof(global::RT2_5.Models.Material), "Material", typeof(string));
+        public string Material { get => GetColumnValue<string>(MaterialEntityColumn); set => SetColumnValue(MaterialEntityColumn, value); }
+    }
+
+    public sealed partial class Material : MaterialDataRow
+    {
+        public Material(DataRowBuilder builder) : base(builder) { }
+    }
+}

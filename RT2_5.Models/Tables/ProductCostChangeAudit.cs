@@ -1,0 +1,22 @@
+using System;
+using System.Data;
+using IdeaBlade.Persistence;
+
+namespace RT2_5.Models
+{
+    public abstract partial class ProductCostChangeAuditDataRow : Entity
+    {
+        protected ProductCostChangeAuditDataRow(DataRowBuilder builder) : base(builder) { }
+        public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(ProductCostChangeAudit), "Id", typeof(long), true);
+        public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(ProductCostChangeAudit), "CompanyCode", typeof(long));
+        public static readonly EntityColumn ProductIdEntityColumn = new EntityColumn(typeof(ProductCostChangeAudit), "ProductId", typeof(long));
+        public long Id { get => GetColumnValue<long>(IdEntityColumn); set => SetColumnValue(IdEntityColumn, value); }
+        public long CompanyCode { get => GetColumnValue<long>(CompanyCodeEntityColumn); set => SetColumnValue(CompanyCodeEntityColumn, value); }
+        public long ProductId { get => GetColumnValue<long>(ProductIdEntityColumn); set => SetColumnValue(ProductIdEntityColumn, value); }
+    }
+
+    public sealed partial class ProductCostChangeAudit : ProductCostChangeAuditDataRow
+    {
+        public ProductCostChangeAudit(DataRowBuilder builder) : base(builder) { }
+    }
+}

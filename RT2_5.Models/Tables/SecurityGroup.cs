@@ -1,0 +1,20 @@
+using System;
+using System.Data;
+using IdeaBlade.Persistence;
+
+namespace RT2_5.Models
+{
+    public abstract partial class SecurityGroupDataRow : Entity
+    {
+        protected SecurityGroupDataRow(DataRowBuilder builder) : base(builder) { }
+        public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(SecurityGroup), "Id", typeof(long), true);
+        public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(SecurityGroup), "CompanyCode", typeof(long));
+        public long Id { get => GetColumnValue<long>(IdEntityColumn); set => SetColumnValue(IdEntityColumn, value); }
+        public long CompanyCode { get => GetColumnValue<long>(CompanyCodeEntityColumn); set => SetColumnValue(CompanyCodeEntityColumn, value); }
+    }
+
+    public sealed partial class SecurityGroup : SecurityGroupDataRow
+    {
+        public SecurityGroup(DataRowBuilder builder) : base(builder) { }
+    }
+}

@@ -1,0 +1,19 @@
+using System.Data;
+using IdeaBlade.Persistence;
+
+namespace RT2_5.Models
+{
+    public abstract partial class viewProductPrimaryVendorCostDataRow : Entity
+    {
+        protected viewProductPrimaryVendorCostDataRow(DataRowBuilder builder) : base(builder) { }
+        public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(viewProductPrimaryVendorCost), "Id", typeof(long), true);
+        public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(viewProductPrimaryVendorCost), "InvGroupId", typeof(long));
+        public long Id { get => GetColumnValue<long>(IdEntityColumn); set => SetColumnValue(IdEntityColumn, value); }
+        public long InvGroupId { get => GetColumnValue<long>(InvGroupIdEntityColumn); set => SetColumnValue(InvGroupIdEntityColumn, value); }
+    }
+
+    public sealed partial class viewProductPrimaryVendorCost : viewProductPrimaryVendorCostDataRow
+    {
+        public viewProductPrimaryVendorCost(DataRowBuilder builder) : base(builder) { }
+    }
+}

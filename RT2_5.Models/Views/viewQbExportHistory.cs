@@ -1,0 +1,21 @@
+using System.Data;
+using IdeaBlade.Persistence;
+
+namespace RT2_5.Models
+{
+    public abstract partial class viewQbExportHistoryDataRow : Entity
+    {
+        protected viewQbExportHistoryDataRow(DataRowBuilder builder) : base(builder) { }
+        public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(viewQbExportHistory), "Id", typeof(long), true);
+        public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(viewQbExportHistory), "CompanyCode", typeof(long));
+        public static readonly EntityColumn QbExportSetIdEntityColumn = new EntityColumn(typeof(viewQbExportHistory), "QbExportSetId", typeof(long));
+        public long Id { get => GetColumnValue<long>(IdEntityColumn); set => SetColumnValue(IdEntityColumn, value); }
+        public long CompanyCode { get => GetColumnValue<long>(CompanyCodeEntityColumn); set => SetColumnValue(CompanyCodeEntityColumn, value); }
+        public long QbExportSetId { get => GetColumnValue<long>(QbExportSetIdEntityColumn); set => SetColumnValue(QbExportSetIdEntityColumn, value); }
+    }
+
+    public sealed partial class viewQbExportHistory : viewQbExportHistoryDataRow
+    {
+        public viewQbExportHistory(DataRowBuilder builder) : base(builder) { }
+    }
+}

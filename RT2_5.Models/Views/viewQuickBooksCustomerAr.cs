@@ -1,0 +1,26 @@
+using System;
+using System.Data;
+using IdeaBlade.Persistence;
+
+namespace RT2_5.Models
+{
+    public abstract partial class viewQuickBooksCustomerArDataRow : Entity
+    {
+        protected viewQuickBooksCustomerArDataRow(DataRowBuilder builder) : base(builder) { }
+        public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(viewQuickBooksCustomerAr), "CompanyCode", typeof(long));
+        public static readonly EntityColumn CustomerIdEntityColumn = new EntityColumn(typeof(viewQuickBooksCustomerAr), "CustomerId", typeof(long));
+        public static readonly EntityColumn EndDateEntityColumn = new EntityColumn(typeof(viewQuickBooksCustomerAr), "EndDate", typeof(DateTime));
+        public static readonly EntityColumn StoreNameEntityColumn = new EntityColumn(typeof(viewQuickBooksCustomerAr), "StoreName", typeof(string));
+        public static readonly EntityColumn TransactionNumberEntityColumn = new EntityColumn(typeof(viewQuickBooksCustomerAr), "TransactionNumber", typeof(string));
+        public long CompanyCode { get => GetColumnValue<long>(CompanyCodeEntityColumn); set => SetColumnValue(CompanyCodeEntityColumn, value); }
+        public long CustomerId { get => GetColumnValue<long>(CustomerIdEntityColumn); set => SetColumnValue(CustomerIdEntityColumn, value); }
+        public DateTime EndDate { get => GetColumnValue<DateTime>(EndDateEntityColumn); set => SetColumnValue(EndDateEntityColumn, value); }
+        public string StoreName { get => GetColumnValue<string>(StoreNameEntityColumn); set => SetColumnValue(StoreNameEntityColumn, value); }
+        public string TransactionNumber { get => GetColumnValue<string>(TransactionNumberEntityColumn); set => SetColumnValue(TransactionNumberEntityColumn, value); }
+    }
+
+    public sealed partial class viewQuickBooksCustomerAr : viewQuickBooksCustomerArDataRow
+    {
+        public viewQuickBooksCustomerAr(DataRowBuilder builder) : base(builder) { }
+    }
+}

@@ -1,0 +1,6 @@
+namespace EntityServices.DTO
+{
+    public class Api2Cart_OrderSearchDTO : BaseSearchDTO
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace EntityServices.DTO
+{
+    public class CustomerCompanySearchDTO : BaseSearchDTO
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace EntityServices.Enums
+{
+public enum DbUpdateTypeEnum
+{
+}
+}

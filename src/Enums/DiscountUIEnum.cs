@@ -1,0 +1,10 @@
+namespace EntityServices.Enums
+{
+public enum DiscountUIEnum
+{
+    None = -1,
+    Advanced,
+    Simple,
+    SelectOnSales,
+}
+}

@@ -1,0 +1,7 @@
+namespace EntityServices.Enums
+{
+public enum LicenseErrorEnum
+{
+    NoError,
+}
+}

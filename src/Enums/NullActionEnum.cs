@@ -1,0 +1,9 @@
+namespace EntityServices.Enums
+{
+public enum NullActionEnum
+{
+    IGNORE,
+    WARN,
+    BLOCK,
+}
+}

@@ -1,0 +1,11 @@
+namespace EntityServices.Enums
+{
+public enum ReceiptSortFieldEnum
+{
+    Sequence,
+    Sku,
+    Skuextended,
+    Description,
+    Notes,
+}
+}

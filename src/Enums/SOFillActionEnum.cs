@@ -1,0 +1,8 @@
+namespace EntityServices.Enums
+{
+public enum SOFillActionEnum
+{
+    NoAction,
+    FillRequest = 2,
+}
+}

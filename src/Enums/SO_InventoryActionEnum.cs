@@ -1,0 +1,9 @@
+namespace EntityServices.Enums
+{
+public enum SO_InventoryActionEnum
+{
+    DeductOnComplete,
+    AllocateOnStart,
+    FillRequestOutOfStock,
+}
+}

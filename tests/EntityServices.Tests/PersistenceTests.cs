@@ -1,0 +1,131 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using EntityServices.DTO;
+using EntityServices.Services;
+using EntityServices.Utilities;
+using IdeaBlade.Persistence;
+using IdeaBlade.Persistence.Rdb;
+using RT2_5.Models;
+using RT2_5.Models.Interfaces;
+using RT2_5.Models.Unmapped;
+using Xunit;
+
+namespace EntityServices.Tests
+{
+    // The IdeaBlade stand-in under the services: searches, paging, stored procedures, saving and
+    // the connection check (J16), on rows a test puts into the data source.
+    public class PersistenceTests
+    {
+        private sealed class TestLogger : ILoggingService
+        {
+            public readonly List<string> Lines = new List<string>();
+            public void LogException(Exception ex, string exInfo = "", string currentClassName = "", string currentMethod = "", string loggingLevel = "",
+                bool useRemoteLoggingIfAvailable = false, string sender = "", string message = "", string extraInfo = "", string exCoreInfo = "",
+                string methodName = "", string sourceFilePath = "", int sourceLineNumber = 0) => Lines.Add("EXC " + ex.Message);
+            public void LogException(Exception ex, ExCoreInfo exCoreInfo, bool crashReport = false, string methodName = "", string sourceFilePath = "", int sourceLineNumber = 0) => Lines.Add("EXC " + ex.Message);
+            public void LogInfo(string message, string loggingLevel) => Lines.Add(message);
+            public void LogInfo(string source, string message, string loggingLevel) => Lines.Add(message);
+            public void LogTrace(string message, string loggingLevel) => Lines.Add(message);
+            public void LogTrace(string source, string message, string loggingLevel) => Lines.Add(message);
+            public void LogWarning(string message, string loggingLevel) => Lines.Add(message);
+        }
+
+        private readonly TestLogger _log = new TestLogger();
+
+        private static Department Dept(PersistenceManager pm, long id, long company, long code, string name, bool inactive)
+        {
+            var d = pm.CreateEntity<Department>();
+            d.Id = id; d.CompanyCode = company; d.DepartmentCode = code; d.Description = name; d.Inactive = inactive;
+            pm.AddToDataSource(d);
+            return d;
+        }
+
+        private static PersistenceManager Departments()
+        {
+            var pm = new PersistenceManager();
+            Dept(pm, 1, 7, 10, "Shoes", false);
+            Dept(pm, 2, 7, 11, "Hats", true);
+            Dept(pm, 3, 8, 10, "Shoes", false);
+            Dept(pm, 4, 7, 12, "Bags", false);
+            Dept(pm, 5, 7, 13, "Belts", false);
+            return pm;
+        }
+
+        [Fact]
+        public void DepartmentSearchAppliesEveryClause()
+        {
+            var pm = Departments();
+            var found = new DepartmentService().SearchBy(pm, new DepartmentSearchDTO(7, null) { ExcludeInactive = true, ExcludeId = 12 }, _log, QueryStrategy.DataSourceThenCache, "");
+            Assert.Equal(new long[] { 1, 5 }, found.Select(d => d.Id).OrderBy(i => i).ToArray());
+
+            // With name, code and inactive filter all given the service joins them with an explicit And.
+            var one = new DepartmentService().SearchBy(pm, new DepartmentSearchDTO(7, "shoes") { DepartmentCode = 10, ExcludeInactive = true }, QueryStrategy.Normal);
+            Assert.Equal(1, Assert.Single(one).Id);
+        }
+
+        [Fact]
+        public void PagedListGathersEachRowOnce()
+        {
+            var pm = Departments();
+            var query = new RdbQuery(typeof(Department));
+            query.AddClause(DepartmentDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, 7L);
+            query.AddOrderBy(DepartmentDataRow.DepartmentCodeEntityColumn, ListSortDirection.Descending);
+            var paged = new PagedRdbQuery(query) { PageSize = 3, PagesShouldOverlap = false };
+
+            var all = new DepartmentService().ToEntityListPaged(pm, _log, paged, QueryStrategy.DataSourceOnly, "");
+
+            Assert.Equal(new long[] { 13, 12, 11, 10 }, all.Select(d => d.DepartmentCode).ToArray());
+            Assert.True(paged.IsLastPage);
+        }
+
+        [Fact]
+        public void StoredProcedureAnswersWithTheRowsTheDataSourceHolds()
+        {
+            var pm = new PersistenceManager();
+            var row = pm.CreateEntity<procIsConnected>();
+            row.IsConnected = 1;
+            pm.AddToDataSource(row);
+
+            Assert.Equal(1, new procIsConnectedService().CheckConnection(pm, _log, QueryStrategy.DataSourceOnly, ""));
+            pm.DataSourceOnline = false;
+            Assert.Equal(0, new procIsConnectedService().CheckConnection(pm, _log, QueryStrategy.DataSourceOnly, ""));
+        }
+
+        [Fact]
+        public void J16_ConnectionCheckAnswersFromTheManager()
+        {
+            Assert.True(PmUtilities.IsConnected(Departments(), _log, ""));
+            Assert.False(PmUtilities.IsConnected(new PersistenceManager { DataSourceOnline = false }, _log, ""));
+            Assert.False(PmUtilities.IsConnected(null, _log, new ExCoreInfo()));
+        }
+
+        [Fact]
+        public void CleanupResavesRowsRefusedForADuplicateKey()
+        {
+            var pm = Departments();
+            var shoes = pm.GetEntity<Department>(new RdbQuery(typeof(Department), DepartmentDataRow.IdEntityColumn, EntityQueryOp.EQ, 1L), QueryStrategy.Normal);
+            shoes.Description = "Sneakers";
+            var copy = pm.CreateEntity<Department>();
+            copy.Id = 4; copy.CompanyCode = 7; copy.Description = "Bags again";
+            copy.AddToManager();
+
+            var ex = Assert.Throws<PersistenceManagerSaveException>(() => pm.SaveChanges());
+            Assert.Same(copy, Assert.Single(ex.SaveResult.EntitiesWithErrors));
+
+            // The refused row is refetched and saved again; it still clashes, so nothing is saved
+            // and the failure is logged.
+            PmCleanUpTools.RunCleanup(pm, ex, _log, new ExCoreInfo());
+            Assert.Contains(_log.Lines, l => l.StartsWith("EXC "));
+            Assert.Equal(DataRowState.Modified, shoes.RowState);
+
+            // Taking the clashing row out lets the pending edit be saved.
+            copy.RemoveFromManager();
+            PmCleanUpTools.FixDuplicatePKErrors(pm, new List<Entity> { shoes }, _log, new ExCoreInfo());
+            Assert.Equal(DataRowState.Unchanged, shoes.RowState);
+            Assert.Equal("Sneakers", shoes.Description);
+        }
+    }
+}
