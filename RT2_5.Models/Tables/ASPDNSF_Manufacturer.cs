@@ -10,12 +10,12 @@ namespace RT2_5.Models
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(ASPDNSF_Manufacturer), "Id", typeof(long), true);
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(ASPDNSF_Manufacturer), "CompanyCode", typeof(long));
         public static readonly EntityColumn ManufacturerIDEntityColumn = new EntityColumn(typeof(ASPDNSF_Manufacturer), "ManufacturerID", typeof(int));
-        public static readonly EntityColumn ManufacturerGUIDEntityColumn = new EntityColumn(typeof(ASPDNSF_Manufacturer), "ManufacturerGUID", typeof(int));
+        public static readonly EntityColumn ManufacturerGUIDEntityColumn = new EntityColumn(typeof(ASPDNSF_Manufacturer), "ManufacturerGUID", typeof(string));
         public static readonly EntityColumn NameEntityColumn = new EntityColumn(typeof(ASPDNSF_Manufacturer), "Name", typeof(string));
         public long Id { get => GetColumnValue<long>(IdEntityColumn); set => SetColumnValue(IdEntityColumn, value); }
         public long CompanyCode { get => GetColumnValue<long>(CompanyCodeEntityColumn); set => SetColumnValue(CompanyCodeEntityColumn, value); }
         public int ManufacturerID { get => GetColumnValue<int>(ManufacturerIDEntityColumn); set => SetColumnValue(ManufacturerIDEntityColumn, value); }
-        public int ManufacturerGUID { get => GetColumnValue<int>(ManufacturerGUIDEntityColumn); set => SetColumnValue(ManufacturerGUIDEntityColumn, value); }
+        public string ManufacturerGUID { get => GetColumnValue<string>(ManufacturerGUIDEntityColumn); set => SetColumnValue(ManufacturerGUIDEntityColumn, value); }
         public string Name { get => GetColumnValue<string>(NameEntityColumn); set => SetColumnValue(NameEntityColumn, value); }
     }
 

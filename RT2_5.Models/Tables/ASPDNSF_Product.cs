@@ -15,7 +15,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn WebProductGUIDEntityColumn = new EntityColumn(typeof(ASPDNSF_Product), "WebProductGUID", typeof(string));
         public static readonly EntityColumn WebNameEntityColumn = new EntityColumn(typeof(ASPDNSF_Product), "WebName", typeof(string));
         public static readonly EntityColumn WebDescriptionEntityColumn = new EntityColumn(typeof(ASPDNSF_Product), "WebDescription", typeof(string));
-        public static readonly EntityColumn PublishedEntityColumn = new EntityColumn(typeof(ASPDNSF_Product), "Published", typeof(string));
+        public static readonly EntityColumn PublishedEntityColumn = new EntityColumn(typeof(ASPDNSF_Product), "Published", typeof(bool));
         public long Id { get => GetColumnValue<long>(IdEntityColumn); set => SetColumnValue(IdEntityColumn, value); }
         public string WebProductId { get => GetColumnValue<string>(WebProductIdEntityColumn); set => SetColumnValue(WebProductIdEntityColumn, value); }
         public long CompanyCode { get => GetColumnValue<long>(CompanyCodeEntityColumn); set => SetColumnValue(CompanyCodeEntityColumn, value); }
@@ -23,7 +23,7 @@ namespace RT2_5.Models
         public string WebProductGUID { get => GetColumnValue<string>(WebProductGUIDEntityColumn); set => SetColumnValue(WebProductGUIDEntityColumn, value); }
         public string WebName { get => GetColumnValue<string>(WebNameEntityColumn); set => SetColumnValue(WebNameEntityColumn, value); }
         public string WebDescription { get => GetColumnValue<string>(WebDescriptionEntityColumn); set => SetColumnValue(WebDescriptionEntityColumn, value); }
-        public string Published { get => GetColumnValue<string>(PublishedEntityColumn); set => SetColumnValue(PublishedEntityColumn, value); }
+        public bool Published { get => GetColumnValue<bool>(PublishedEntityColumn); set => SetColumnValue(PublishedEntityColumn, value); }
     }
 
     public sealed partial class ASPDNSF_Product : ASPDNSF_ProductDataRow

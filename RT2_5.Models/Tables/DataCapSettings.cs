@@ -10,9 +10,9 @@ namespace RT2_5.Models
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(DataCapSettings), "Id", typeof(long), true);
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(DataCapSettings), "CompanyCode", typeof(long));
         public static readonly EntityColumn WorkstationIdEntityColumn = new EntityColumn(typeof(DataCapSettings), "WorkstationId", typeof(long));
-        public static readonly EntityColumn EnableCreditEntityColumn = new EntityColumn(typeof(DataCapSettings), "EnableCredit", typeof(string));
-        public static readonly EntityColumn EnablePrePaidEntityColumn = new EntityColumn(typeof(DataCapSettings), "EnablePrePaid", typeof(string));
-        public static readonly EntityColumn EnableLoyaltyEntityColumn = new EntityColumn(typeof(DataCapSettings), "EnableLoyalty", typeof(string));
+        public static readonly EntityColumn EnableCreditEntityColumn = new EntityColumn(typeof(DataCapSettings), "EnableCredit", typeof(bool));
+        public static readonly EntityColumn EnablePrePaidEntityColumn = new EntityColumn(typeof(DataCapSettings), "EnablePrePaid", typeof(bool));
+        public static readonly EntityColumn EnableLoyaltyEntityColumn = new EntityColumn(typeof(DataCapSettings), "EnableLoyalty", typeof(bool));
         public static readonly EntityColumn Server1EntityColumn = new EntityColumn(typeof(DataCapSettings), "Server1", typeof(string));
         public static readonly EntityColumn IpPortEntityColumn = new EntityColumn(typeof(DataCapSettings), "IpPort", typeof(long));
         public static readonly EntityColumn InactiveEntityColumn = new EntityColumn(typeof(DataCapSettings), "Inactive", typeof(bool));
@@ -21,9 +21,9 @@ namespace RT2_5.Models
         public long Id { get => GetColumnValue<long>(IdEntityColumn); set => SetColumnValue(IdEntityColumn, value); }
         public long CompanyCode { get => GetColumnValue<long>(CompanyCodeEntityColumn); set => SetColumnValue(CompanyCodeEntityColumn, value); }
         public long WorkstationId { get => GetColumnValue<long>(WorkstationIdEntityColumn); set => SetColumnValue(WorkstationIdEntityColumn, value); }
-        public string EnableCredit { get => GetColumnValue<string>(EnableCreditEntityColumn); set => SetColumnValue(EnableCreditEntityColumn, value); }
-        public string EnablePrePaid { get => GetColumnValue<string>(EnablePrePaidEntityColumn); set => SetColumnValue(EnablePrePaidEntityColumn, value); }
-        public string EnableLoyalty { get => GetColumnValue<string>(EnableLoyaltyEntityColumn); set => SetColumnValue(EnableLoyaltyEntityColumn, value); }
+        public bool EnableCredit { get => GetColumnValue<bool>(EnableCreditEntityColumn); set => SetColumnValue(EnableCreditEntityColumn, value); }
+        public bool EnablePrePaid { get => GetColumnValue<bool>(EnablePrePaidEntityColumn); set => SetColumnValue(EnablePrePaidEntityColumn, value); }
+        public bool EnableLoyalty { get => GetColumnValue<bool>(EnableLoyaltyEntityColumn); set => SetColumnValue(EnableLoyaltyEntityColumn, value); }
         public string Server1 { get => GetColumnValue<string>(Server1EntityColumn); set => SetColumnValue(Server1EntityColumn, value); }
         public long IpPort { get => GetColumnValue<long>(IpPortEntityColumn); set => SetColumnValue(IpPortEntityColumn, value); }
         public bool Inactive { get => GetColumnValue<bool>(InactiveEntityColumn); set => SetColumnValue(InactiveEntityColumn, value); }

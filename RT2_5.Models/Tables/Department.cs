@@ -7,12 +7,10 @@ namespace RT2_5.Models
     public abstract partial class DepartmentDataRow : Entity
     {
         protected DepartmentDataRow(DataRowBuilder builder) : base(builder) { }
-        public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(Department), "Id", typeof(long), true);
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(Department), "CompanyCode", typeof(long));
-        public static readonly EntityColumn DepartmentCodeEntityColumn = new EntityColumn(typeof(Department), "DepartmentCode", typeof(long));
+        public static readonly EntityColumn DepartmentCodeEntityColumn = new EntityColumn(typeof(Department), "DepartmentCode", typeof(long), true);
         public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(Department), "Description", typeof(string));
         public static readonly EntityColumn InactiveEntityColumn = new EntityColumn(typeof(Department), "Inactive", typeof(bool));
-        public long Id { get => GetColumnValue<long>(IdEntityColumn); set => SetColumnValue(IdEntityColumn, value); }
         public long CompanyCode { get => GetColumnValue<long>(CompanyCodeEntityColumn); set => SetColumnValue(CompanyCodeEntityColumn, value); }
         public long DepartmentCode { get => GetColumnValue<long>(DepartmentCodeEntityColumn); set => SetColumnValue(DepartmentCodeEntityColumn, value); }
         public string Description { get => GetColumnValue<string>(DescriptionEntityColumn); set => SetColumnValue(DescriptionEntityColumn, value); }
@@ -27,7 +25,6 @@ namespace RT2_5.Models
         public static Department Create(PersistenceManager manager, string description, long companyCode)
         {
             var e = manager.CreateEntity<Department>();
-            manager.GenerateId(e, IdEntityColumn);
             manager.GenerateId(e, DepartmentCodeEntityColumn);
             e.CompanyCode = companyCode;
             e.Description = description;

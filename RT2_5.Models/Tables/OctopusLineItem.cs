@@ -10,7 +10,7 @@ namespace RT2_5.Models
         protected OctopusLineItemDataRow(DataRowBuilder builder) : base(builder) { }
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(OctopusLineItem), "Id", typeof(long), true);
         public static readonly EntityColumn OctopusOrderIdEntityColumn = new EntityColumn(typeof(OctopusLineItem), "OctopusOrderId", typeof(long));
-        public static readonly EntityColumn OctopusIdEntityColumn = new EntityColumn(typeof(OctopusLineItem), "OctopusId", typeof(long?));
+        public static readonly EntityColumn OctopusIdEntityColumn = new EntityColumn(typeof(OctopusLineItem), "OctopusId", typeof(long));
         public static readonly EntityColumn FulfillableQuantitiesEntityColumn = new EntityColumn(typeof(OctopusLineItem), "FulfillableQuantities", typeof(string));
         public static readonly EntityColumn FulfillmentServiceEntityColumn = new EntityColumn(typeof(OctopusLineItem), "FulfillmentService", typeof(string));
         public static readonly EntityColumn FulfillmentStatusEntityColumn = new EntityColumn(typeof(OctopusLineItem), "FulfillmentStatus", typeof(string));
@@ -32,7 +32,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn VendorEntityColumn = new EntityColumn(typeof(OctopusLineItem), "Vendor", typeof(string));
         public long Id { get => GetColumnValue<long>(IdEntityColumn); set => SetColumnValue(IdEntityColumn, value); }
         public long OctopusOrderId { get => GetColumnValue<long>(OctopusOrderIdEntityColumn); set => SetColumnValue(OctopusOrderIdEntityColumn, value); }
-        public long? OctopusId { get => GetColumnValue<long?>(OctopusIdEntityColumn); set => SetColumnValue(OctopusIdEntityColumn, value); }
+        public long OctopusId { get => GetColumnValue<long>(OctopusIdEntityColumn); set => SetColumnValue(OctopusIdEntityColumn, value); }
         public string FulfillableQuantities { get => GetColumnValue<string>(FulfillableQuantitiesEntityColumn); set => SetColumnValue(FulfillableQuantitiesEntityColumn, value); }
         public string FulfillmentService { get => GetColumnValue<string>(FulfillmentServiceEntityColumn); set => SetColumnValue(FulfillmentServiceEntityColumn, value); }
         public string FulfillmentStatus { get => GetColumnValue<string>(FulfillmentStatusEntityColumn); set => SetColumnValue(FulfillmentStatusEntityColumn, value); }

@@ -157,7 +157,7 @@ namespace RT2_5.Models
             {
                 var e = manager.CreateEntity<OctopusOrder>();
                 manager.GenerateId(e, OctopusOrderDataRow.IdEntityColumn);
-                e.CompanyCode = companyCode; e.OctopusId = octopusId;
+                e.CompanyCode = companyCode; e.OctopusId = octopusId; e.ModifyDate = DateTime.Now;
                 e.AddToManager();
                 return e;
             }

@@ -41,7 +41,7 @@ namespace RT2_5.Models
             {
                 var e = manager.CreateEntity<SmsConfig>();
                 manager.GenerateId(e, SmsConfigDataRow.IdEntityColumn);
-                e.CompanyCode = companyCode;
+                e.CompanyCode = companyCode; e.CreateDate = DateTime.Now; e.ModifyDate = DateTime.Now;
                 e.AddToManager();
                 return e;
             }

@@ -40,9 +40,9 @@ namespace RT2_5.Models
         public static readonly EntityColumn SalesScreenCustomSortEntityColumn = new EntityColumn(typeof(Workstation), "SalesScreenCustomSort", typeof(bool));
         public static readonly EntityColumn SpeedMenuIdEntityColumn = new EntityColumn(typeof(Workstation), "SpeedMenuId", typeof(long));
         public static readonly EntityColumn UseSpeedMenuEntityColumn = new EntityColumn(typeof(Workstation), "UseSpeedMenu", typeof(bool));
-        public static readonly EntityColumn WebOrderPackingSlipLayoutEntityColumn = new EntityColumn(typeof(Workstation), "WebOrderPackingSlipLayout", typeof(string));
-        public static readonly EntityColumn WebOrderPickTicketLayoutEntityColumn = new EntityColumn(typeof(Workstation), "WebOrderPickTicketLayout", typeof(string));
-        public static readonly EntityColumn WebOrderReceiptLayoutEntityColumn = new EntityColumn(typeof(Workstation), "WebOrderReceiptLayout", typeof(string));
+        public static readonly EntityColumn WebOrderPackingSlipLayoutEntityColumn = new EntityColumn(typeof(Workstation), "WebOrderPackingSlipLayout", typeof(int?));
+        public static readonly EntityColumn WebOrderPickTicketLayoutEntityColumn = new EntityColumn(typeof(Workstation), "WebOrderPickTicketLayout", typeof(int?));
+        public static readonly EntityColumn WebOrderReceiptLayoutEntityColumn = new EntityColumn(typeof(Workstation), "WebOrderReceiptLayout", typeof(int?));
         public static readonly EntityColumn WorkOrderReceiptLayoutIdEntityColumn = new EntityColumn(typeof(Workstation), "WorkOrderReceiptLayoutId", typeof(long?));
         public static readonly EntityColumn WorkOrderTagLayoutIdEntityColumn = new EntityColumn(typeof(Workstation), "WorkOrderTagLayoutId", typeof(long?));
         public static readonly EntityColumn ZoutLayoutIdEntityColumn = new EntityColumn(typeof(Workstation), "ZoutLayoutId", typeof(long));
@@ -79,9 +79,9 @@ namespace RT2_5.Models
         public bool SalesScreenCustomSort { get => GetColumnValue<bool>(SalesScreenCustomSortEntityColumn); set => SetColumnValue(SalesScreenCustomSortEntityColumn, value); }
         public long SpeedMenuId { get => GetColumnValue<long>(SpeedMenuIdEntityColumn); set => SetColumnValue(SpeedMenuIdEntityColumn, value); }
         public bool UseSpeedMenu { get => GetColumnValue<bool>(UseSpeedMenuEntityColumn); set => SetColumnValue(UseSpeedMenuEntityColumn, value); }
-        public string WebOrderPackingSlipLayout { get => GetColumnValue<string>(WebOrderPackingSlipLayoutEntityColumn); set => SetColumnValue(WebOrderPackingSlipLayoutEntityColumn, value); }
-        public string WebOrderPickTicketLayout { get => GetColumnValue<string>(WebOrderPickTicketLayoutEntityColumn); set => SetColumnValue(WebOrderPickTicketLayoutEntityColumn, value); }
-        public string WebOrderReceiptLayout { get => GetColumnValue<string>(WebOrderReceiptLayoutEntityColumn); set => SetColumnValue(WebOrderReceiptLayoutEntityColumn, value); }
+        public int? WebOrderPackingSlipLayout { get => GetColumnValue<int?>(WebOrderPackingSlipLayoutEntityColumn); set => SetColumnValue(WebOrderPackingSlipLayoutEntityColumn, value); }
+        public int? WebOrderPickTicketLayout { get => GetColumnValue<int?>(WebOrderPickTicketLayoutEntityColumn); set => SetColumnValue(WebOrderPickTicketLayoutEntityColumn, value); }
+        public int? WebOrderReceiptLayout { get => GetColumnValue<int?>(WebOrderReceiptLayoutEntityColumn); set => SetColumnValue(WebOrderReceiptLayoutEntityColumn, value); }
         public long? WorkOrderReceiptLayoutId { get => GetColumnValue<long?>(WorkOrderReceiptLayoutIdEntityColumn); set => SetColumnValue(WorkOrderReceiptLayoutIdEntityColumn, value); }
         public long? WorkOrderTagLayoutId { get => GetColumnValue<long?>(WorkOrderTagLayoutIdEntityColumn); set => SetColumnValue(WorkOrderTagLayoutIdEntityColumn, value); }
         public long ZoutLayoutId { get => GetColumnValue<long>(ZoutLayoutIdEntityColumn); set => SetColumnValue(ZoutLayoutIdEntityColumn, value); }

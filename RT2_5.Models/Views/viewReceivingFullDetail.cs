@@ -7,7 +7,7 @@ namespace RT2_5.Models
     public abstract partial class viewReceivingFullDetailDataRow : Entity
     {
         protected viewReceivingFullDetailDataRow(DataRowBuilder builder) : base(builder) { }
-        public static readonly EntityColumn ReceiveDateTimeEntityColumn = new EntityColumn(typeof(viewReceivingFullDetail), "ReceiveDateTime", typeof(DateTime));
+        public static readonly EntityColumn ReceiveDateTimeEntityColumn = new EntityColumn(typeof(viewReceivingFullDetail), "ReceiveDateTime", typeof(DateTime?));
         public static readonly EntityColumn CompanyNameEntityColumn = new EntityColumn(typeof(viewReceivingFullDetail), "CompanyName", typeof(string));
         public static readonly EntityColumn CreatedByUsernameEntityColumn = new EntityColumn(typeof(viewReceivingFullDetail), "CreatedByUsername", typeof(string));
         public static readonly EntityColumn InvGroupAddress1EntityColumn = new EntityColumn(typeof(viewReceivingFullDetail), "InvGroupAddress1", typeof(string));
@@ -40,7 +40,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn VendorStateEntityColumn = new EntityColumn(typeof(viewReceivingFullDetail), "VendorState", typeof(string));
         public static readonly EntityColumn VendorZipEntityColumn = new EntityColumn(typeof(viewReceivingFullDetail), "VendorZip", typeof(string));
         public static readonly EntityColumn ReceivingDetailIdEntityColumn = new EntityColumn(typeof(viewReceivingFullDetail), "ReceivingDetailId", typeof(long));
-        public DateTime ReceiveDateTime { get => GetColumnValue<DateTime>(ReceiveDateTimeEntityColumn); set => SetColumnValue(ReceiveDateTimeEntityColumn, value); }
+        public DateTime? ReceiveDateTime { get => GetColumnValue<DateTime?>(ReceiveDateTimeEntityColumn); set => SetColumnValue(ReceiveDateTimeEntityColumn, value); }
         public string CompanyName { get => GetColumnValue<string>(CompanyNameEntityColumn); set => SetColumnValue(CompanyNameEntityColumn, value); }
         public string CreatedByUsername { get => GetColumnValue<string>(CreatedByUsernameEntityColumn); set => SetColumnValue(CreatedByUsernameEntityColumn, value); }
         public string InvGroupAddress1 { get => GetColumnValue<string>(InvGroupAddress1EntityColumn); set => SetColumnValue(InvGroupAddress1EntityColumn, value); }

@@ -2,5 +2,6 @@ namespace EntityServices.DTO
 {
     public class ASPDNSF_ShippingMethodSearchDTO : BaseSearchDTO
     {
+        public long CompanyCode { get; set; }
     }
 }

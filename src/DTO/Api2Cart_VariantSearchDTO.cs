@@ -2,5 +2,9 @@ namespace EntityServices.DTO
 {
     public class Api2Cart_VariantSearchDTO : BaseSearchDTO
     {
+        public long CompanyCode { get; set; }
+        public long ProductId { get; set; }
+        public string WebProductId { get; set; }
+        public string WebVariantId { get; set; }
     }
 }

@@ -2,5 +2,8 @@ namespace EntityServices.DTO
 {
     public class CashDrawerCountSearchDTO : BaseSearchDTO
     {
+        public long CompanyCode { get; set; }
+        public long InvGroupid { get; set; }
+        public long WorkstationId { get; set; }
     }
 }

@@ -2,5 +2,6 @@ namespace EntityServices.DTO
 {
     public class viewCategoryProductCountSearchDTO : BaseSearchDTO
     {
+        public long CategoryCode { get; set; }
     }
 }

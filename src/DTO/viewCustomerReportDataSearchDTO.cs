@@ -2,5 +2,6 @@ namespace EntityServices.DTO
 {
     public class viewCustomerReportDataSearchDTO : BaseSearchDTO
     {
+        public bool PositiveStoreCreditOnly { get; set; }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using static EntityServices.DTO.viewDashboardByDeptDTO;
 
 namespace EntityServices.DTO {
     public class viewDashboardByDeptSearchDTO : BaseSearchDTO {

@@ -1,6 +1,4 @@
 using System;
-using static EntityServices.DTO.viewDashboardByDeptDTO;
-using static EntityServices.DTO.viewDashboardByHourDTO;
 
 namespace EntityServices.DTO {
     /// <summary>

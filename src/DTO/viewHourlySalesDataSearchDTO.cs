@@ -1,5 +1,4 @@
 using System;
-using static EntityServices.DTO.viewHourlySalesDataDTO;
 
 namespace EntityServices.DTO {
     public class viewHourlySalesDataSearchDTO : BaseSearchDTO {

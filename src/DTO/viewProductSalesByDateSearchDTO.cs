@@ -1,6 +1,22 @@
+using System;
+using System.Collections.Generic;
+
 namespace EntityServices.DTO
 {
     public class viewProductSalesByDateSearchDTO : BaseSearchDTO
     {
+        /// <summary>
+        /// The lists start empty, so callers can read Count without a null check.
+        /// </summary>
+        public viewProductSalesByDateSearchDTO()
+        {
+            InvGroupIds = new List<long>();
+        }
+
+        public long CompanyCode { get; set; }
+        public DateTime? EndDate { get; set; }
+        public long InvGroupId { get; set; }
+        public List<long> InvGroupIds { get; set; }
+        public DateTime? StartDate { get; set; }
     }
 }

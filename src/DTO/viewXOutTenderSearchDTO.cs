@@ -1,6 +1,25 @@
+using System;
+using System.Collections.Generic;
+
 namespace EntityServices.DTO
 {
     public class viewXOutTenderSearchDTO : BaseSearchDTO
     {
+        /// <summary>
+        /// The lists start empty, so callers can read Count without a null check.
+        /// </summary>
+        public viewXOutTenderSearchDTO()
+        {
+            InvGroupIds = new List<long>();
+            StatusList = new List<string>();
+        }
+
+        public long CompanyCode { get; set; }
+        public DateTime? EndDate { get; set; }
+        public long InvGroupId { get; set; }
+        public List<long> InvGroupIds { get; set; }
+        public DateTime? StartDate { get; set; }
+        public List<string> StatusList { get; set; }
+        public string Status_Not { get; set; }
     }
 }

@@ -1,6 +1,12 @@
+using System;
+
 namespace EntityServices.DTO
 {
     public class viewXOutWorkOrderDepositsSearchDTO : BaseSearchDTO
     {
+        public long CompanyCode { get; set; }
+        public DateTime? EndDate { get; set; }
+        public long InvGroupId { get; set; }
+        public DateTime? StartDate { get; set; }
     }
 }

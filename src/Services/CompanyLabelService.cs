@@ -7,8 +7,6 @@ using MailKit.Search;
 using Newtonsoft.Json;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
-using RT_Shopify_Integration.Services;
-using RT_Shopify_Integration.Utilities;
 using System;
 using System.ComponentModel.Design;
 using System.Data.SqlTypes;

@@ -4,7 +4,6 @@ using IdeaBlade.Persistence;
 using RT2_5.Models;
 using System;
 using RT2_5.Models.Interfaces;
-using ModelEntity_Enums;
 using IdeaBlade.Persistence.Rdb;
 
 namespace EntityServices.Services
@@ -79,7 +78,7 @@ namespace EntityServices.Services
                             query.AddClause(viewStoreQtyAuditDataRow.SkuExtendedEntityColumn, EntityQueryOp.EQ, searchParamsDTO.SkuExtended);
                         }
 
-                        return PmUtilities.GetEntities<viewStoreQtyAudit>(manager, query, strategy, connectionIndex: 1);
+                        return PmUtilities.GetEntities<viewStoreQtyAudit>(manager, query, strategy, retryCount: 1);
                     }
                     catch (Exception ex)
                     {
@@ -106,7 +105,7 @@ namespace EntityServices.Services
 
             try
             {
-                returnVal = PmUtilities.GetEntities<viewStoreQtyAudit>(manager, query, strategy, connectionIndex: 1);
+                returnVal = PmUtilities.GetEntities<viewStoreQtyAudit>(manager, query, strategy, retryCount: 1);
             }
             catch (Exception ex)
             {

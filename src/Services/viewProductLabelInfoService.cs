@@ -2,7 +2,6 @@ using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Util;
 using RT2_5.Models.Unmapped;
-using RT.Models.Interfaces;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
 using EntityServices.Interfaces;

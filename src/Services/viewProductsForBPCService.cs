@@ -1,6 +1,5 @@
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
-using RT.Models.Interfaces;
 using RT2_5.Models.Interfaces;
 using EntityServices.Interfaces;
 using EntityServices.Utilities;

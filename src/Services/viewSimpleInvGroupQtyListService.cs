@@ -9,7 +9,6 @@ using RT2_5.Models.Interfaces;
 using IdeaBlade;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
-using ModelEntity_Enums;
 using RT2_5.Models.Unmapped;
 using IdeaBlade.Util;
 
@@ -97,7 +96,7 @@ namespace EntityServices.Services
                 RdbQuery query = new RdbQuery(typeof(viewSimpleInvGroupQtyList));
                 query.AddClause(viewSimpleInvGroupQtyListDataRow.InvGroupIdEntityColumn, EntityQueryOp.EQ, invGroupId);
                 query.AddClause(viewSimpleInvGroupQtyListDataRow.ProductIdEntityColumn, EntityQueryOp.In, productIds);
-                returnVal = PmUtilities.GetEntities<viewSimpleInvGroupQtyList>(manager, query, strategy, connectionIndex: 1);
+                returnVal = PmUtilities.GetEntities<viewSimpleInvGroupQtyList>(manager, query, strategy, retryCount: 1);
             }
             catch (Exception ex)
             {
@@ -181,7 +180,7 @@ namespace EntityServices.Services
                 subQuery.AddClause(viewSimpleInvGroupQtyListDataRow.ProductIdEntityColumn, EntityQueryOp.In, productIds);
                 subQuery.AddClause(viewSimpleInvGroupQtyListDataRow.InvGroupIdEntityColumn, EntityQueryOp.In, invGroupIds);
 
-                returnVal = PmUtilities.GetEntities<viewSimpleInvGroupQtyList>(manager, subQuery, strategy, connectionIndex: 1);
+                returnVal = PmUtilities.GetEntities<viewSimpleInvGroupQtyList>(manager, subQuery, strategy, retryCount: 1);
             }
             catch (Exception ex)
             {
@@ -237,7 +236,7 @@ namespace EntityServices.Services
 
             try
             {
-                returnVal = PmUtilities.GetEntities<viewSimpleInvGroupQtyList>(manager, query, strategy, connectionIndex: 1);
+                returnVal = PmUtilities.GetEntities<viewSimpleInvGroupQtyList>(manager, query, strategy, retryCount: 1);
             }
             catch (Exception ex)
             {

@@ -4,7 +4,6 @@ using IdeaBlade.Persistence;
 using RT2_5.Models;
 using System;
 using RT2_5.Models.Interfaces;
-using ModelEntity_Enums;
 using IdeaBlade.Persistence.Rdb;
 
 namespace EntityServices.Services
@@ -118,7 +117,7 @@ namespace EntityServices.Services
 
             try
             {
-                returnVal = PmUtilities.GetEntities<viewTransactionDetailSpiff>(manager, query, strategy, connectionIndex: 1);
+                returnVal = PmUtilities.GetEntities<viewTransactionDetailSpiff>(manager, query, strategy, retryCount: 1);
             }
             catch (Exception ex)
             {

@@ -103,7 +103,7 @@ namespace EntityServices.Services
                             query.AddClause(viewWebQtyPushRequest_ASPDNSFDataRow.IsProcessedEntityColumn, EntityQueryOp.EQ, searchDto.IsProcessed);
                         }
 
-                        return PmUtilities.GetEntities<viewWebQtyPushRequest_ASPDNSF>(manager, query, strategy, pagingThreshold: 1);
+                        return PmUtilities.GetEntities<viewWebQtyPushRequest_ASPDNSF>(manager, query, strategy, retryCount: 1);
                     }
                     catch (Exception exception)
                     {
@@ -129,7 +129,7 @@ namespace EntityServices.Services
             var list = new EntityList<viewWebQtyPushRequest_ASPDNSF>();
             try
             {
-                return PmUtilities.GetEntities<viewWebQtyPushRequest_ASPDNSF>(manager, query, strategy, pagingThreshold: 1);
+                return PmUtilities.GetEntities<viewWebQtyPushRequest_ASPDNSF>(manager, query, strategy, retryCount: 1);
             }
             catch (Exception exception)
             {

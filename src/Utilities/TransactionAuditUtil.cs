@@ -5,7 +5,6 @@ using RT2_5.Models.Interfaces;
 using RT2_5.Models.RpcClasses;
 using RT2_5.Models.Unmapped;
 using EntityServices.DTO;
-using Twilio;
 
 namespace EntityServices.Utilities
 {

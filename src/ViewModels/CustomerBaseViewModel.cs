@@ -9,7 +9,6 @@ namespace EntityServices.ViewModels
     /// </summary>
     public class CustomerBaseViewModel : BaseViewModel
     {
-        private long _id;
         private long _customerCode;
         private string _customerId;
         private string _firstName;
@@ -18,7 +17,6 @@ namespace EntityServices.ViewModels
 
         public CustomerBaseViewModel(Customer customer, bool withAddresses = true)
         {
-            Id = customer.Id;
             CustomerCode = customer.CustomerCode;
             CustomerId = customer.CustomerId;
             FirstName = customer.FirstName;
@@ -32,7 +30,6 @@ namespace EntityServices.ViewModels
             }
         }
 
-        public long Id { get => _id; set { _id = value; NotifyPropertyChanged(nameof(Id)); } }
         public long CustomerCode { get => _customerCode; set { _customerCode = value; NotifyPropertyChanged(nameof(CustomerCode)); } }
         public string CustomerId { get => _customerId; set { _customerId = value; NotifyPropertyChanged(nameof(CustomerId)); } }
         public string FirstName { get => _firstName; set { _firstName = value; NotifyPropertyChanged(nameof(FirstName)); NotifyPropertyChanged(nameof(FullName)); } }

@@ -131,6 +131,25 @@ namespace EntityServices.ViewModels
     }
 
     /// <summary>
+    /// Like ToEntityList, for a paged query: every page is read, and a failure is logged and
+    /// gives an empty list.
+    /// </summary>
+    public EntityList<viewFillRequestSo> ToEntityListPaged(PersistenceManager manager,
+      ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+    {
+      EntityList<viewFillRequestSo> retList = new EntityList<viewFillRequestSo>();
+      try
+      {
+        retList = PmUtilities.GetPages<viewFillRequestSo>(manager, query, strategy, int.MaxValue);
+      }
+      catch (Exception ex)
+      {
+        logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+      }
+      return retList;
+    }
+
+    /// <summary>
     /// Returns null when disconnected, when no row matches, or when the query throws.
     /// </summary>
     public viewFillRequestSo GetById(PersistenceManager manager, long Id, ILoggingService logger, 

@@ -35,10 +35,10 @@ namespace EntityServices.Tests
 
         private readonly TestLogger _log = new TestLogger();
 
-        private static Department Dept(PersistenceManager pm, long id, long company, long code, string name, bool inactive)
+        private static Department Dept(PersistenceManager pm, long company, long code, string name, bool inactive)
         {
             var d = pm.CreateEntity<Department>();
-            d.Id = id; d.CompanyCode = company; d.DepartmentCode = code; d.Description = name; d.Inactive = inactive;
+            d.CompanyCode = company; d.DepartmentCode = code; d.Description = name; d.Inactive = inactive;
             pm.AddToDataSource(d);
             return d;
         }
@@ -46,11 +46,11 @@ namespace EntityServices.Tests
         private static PersistenceManager Departments()
         {
             var pm = new PersistenceManager();
-            Dept(pm, 1, 7, 10, "Shoes", false);
-            Dept(pm, 2, 7, 11, "Hats", true);
-            Dept(pm, 3, 8, 10, "Shoes", false);
-            Dept(pm, 4, 7, 12, "Bags", false);
-            Dept(pm, 5, 7, 13, "Belts", false);
+            Dept(pm, 7, 10, "Shoes", false);
+            Dept(pm, 7, 11, "Hats", true);
+            Dept(pm, 8, 20, "Shoes", false);
+            Dept(pm, 7, 12, "Bags", false);
+            Dept(pm, 7, 13, "Belts", false);
             return pm;
         }
 
@@ -59,11 +59,11 @@ namespace EntityServices.Tests
         {
             var pm = Departments();
             var found = new DepartmentService().SearchBy(pm, new DepartmentSearchDTO(7, null) { ExcludeInactive = true, ExcludeId = 12 }, _log, QueryStrategy.DataSourceThenCache, "");
-            Assert.Equal(new long[] { 1, 5 }, found.Select(d => d.Id).OrderBy(i => i).ToArray());
+            Assert.Equal(new long[] { 10, 13 }, found.Select(d => d.DepartmentCode).OrderBy(i => i).ToArray());
 
             // With name, code and inactive filter all given the service joins them with an explicit And.
             var one = new DepartmentService().SearchBy(pm, new DepartmentSearchDTO(7, "shoes") { DepartmentCode = 10, ExcludeInactive = true }, QueryStrategy.Normal);
-            Assert.Equal(1, Assert.Single(one).Id);
+            Assert.Equal(10, Assert.Single(one).DepartmentCode);
         }
 
         [Fact]
@@ -106,10 +106,10 @@ namespace EntityServices.Tests
         public void CleanupResavesRowsRefusedForADuplicateKey()
         {
             var pm = Departments();
-            var shoes = pm.GetEntity<Department>(new RdbQuery(typeof(Department), DepartmentDataRow.IdEntityColumn, EntityQueryOp.EQ, 1L), QueryStrategy.Normal);
+            var shoes = pm.GetEntity<Department>(new RdbQuery(typeof(Department), DepartmentDataRow.DepartmentCodeEntityColumn, EntityQueryOp.EQ, 10L), QueryStrategy.Normal);
             shoes.Description = "Sneakers";
             var copy = pm.CreateEntity<Department>();
-            copy.Id = 4; copy.CompanyCode = 7; copy.Description = "Bags again";
+            copy.DepartmentCode = 12; copy.CompanyCode = 7; copy.Description = "Bags again";
             copy.AddToManager();
 
             var ex = Assert.Throws<PersistenceManagerSaveException>(() => pm.SaveChanges());
@@ -126,6 +126,52 @@ namespace EntityServices.Tests
             PmCleanUpTools.FixDuplicatePKErrors(pm, new List<Entity> { shoes }, _log, new ExCoreInfo());
             Assert.Equal(DataRowState.Unchanged, shoes.RowState);
             Assert.Equal("Sneakers", shoes.Description);
+        }
+
+        [Fact]
+        public void CustomerTransactionsMatchEitherCustomerColumn()
+        {
+            var pm = new PersistenceManager();
+            var day = new DateTime(2024, 5, 10);
+            void Row(long id, DateTime start, string status, long customer, long lineCustomer)
+            {
+                var t = pm.CreateEntity<viewPOSCustomerTransactions>();
+                t.Id = id; t.StartDate = start; t.TransactionStatus = status; t.CustomerCode = customer; t.LineItemCustomerCode = lineCustomer;
+                pm.AddToDataSource(t);
+            }
+            Row(1, day, "Complete", 5, 0);
+            Row(2, day, "Complete", 9, 5);
+            Row(3, day, "Voided", 5, 5);
+            Row(4, day.AddDays(30), "Complete", 5, 5);
+            Row(5, day, "Complete", 9, 9);
+
+            var dto = new viewPOSCustomerTransactionsSearchDTO { CustomerCode = 5, EndDate_begin = day.AddDays(-1), EndDate_end = day.AddDays(1) };
+            var found = new viewPOSCustomerTransactionsService().GetByDateRangeLineItemCustomer(pm, dto, _log, QueryStrategy.DataSourceOnly, new ExCoreInfo());
+
+            Assert.Equal(new long[] { 1, 2 }, found.Select(t => t.Id).OrderBy(i => i).ToArray());
+        }
+
+        [Fact]
+        public void PromotionsOfATransactionComeThroughTheirDetails()
+        {
+            var pm = new PersistenceManager();
+            foreach (var id in new long[] { 1, 2, 3 })
+            {
+                var p = pm.CreateEntity<Promotion>();
+                p.Id = id; p.CompanyCode = 7; p.Name = "P" + id;
+                pm.AddToDataSource(p);
+            }
+            long detailId = 0;
+            foreach (var (tx, promo) in new[] { (100L, 1L), (100L, 1L), (200L, 2L) })
+            {
+                var d = pm.CreateEntity<TransactionDetail>();
+                d.Id = ++detailId; d.TransactionId = tx; d.PromotionId = promo;
+                pm.AddToDataSource(d);
+            }
+
+            var found = new PromotionService().GetByTransactionId(pm, 100, _log, QueryStrategy.Normal, new ExCoreInfo());
+
+            Assert.Equal("P1", Assert.Single(found).Name);
         }
     }
 }

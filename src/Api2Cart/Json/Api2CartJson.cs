@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace EntityServices.Api2Cart.Json
 {
 	/// <summary>
@@ -42,22 +40,16 @@ namespace EntityServices.Api2Cart.Json
 		public string previous { get; set; }
 		public string next { get; set; }
 	}
+	/// <summary>
+	/// A timestamp object of the reply (no field of it is read yet).
+	/// </summary>
 	public class Create_At
 	{
-		public string value { get; set; }
-		public string format { get; set; }
 	}
 	public class Product
 	{
 		public string id { get; set; }
-		public string name { get; set; }
-		public string description { get; set; }
-		public string u_model { get; set; }
-		public string u_sku { get; set; }
-		public decimal? price { get; set; }
-		public decimal? quantity { get; set; }
 		public Product_Options[] product_options { get; set; }
-		public Product_Variants[] product_variants { get; set; }
 		/// <summary>
 		/// Not part of the reply: set by the list calls to the caller's store key.
 		/// </summary>
@@ -71,29 +63,18 @@ namespace EntityServices.Api2Cart.Json
 	{
 		public Option[] option { get; set; }
 	}
-	public class Product_Variants
-	{
-		public Product_Variant[] product_variant { get; set; }
-	}
 	public class Product_Variant
 	{
-		public string id { get; set; }
 		public string name { get; set; }
 		public string u_sku { get; set; }
 		public string u_model { get; set; }
-		public decimal? price { get; set; }
-		public decimal? quantity { get; set; }
 		public Combinations[] combinations { get; set; }
 	}
+	/// <summary>
+	/// A child item (variant) from product.child_item.list (no field of it is read yet).
+	/// </summary>
 	public class Children
 	{
-		public string id { get; set; }
-		public string parent_id { get; set; }
-		public string sku { get; set; }
-		public string name { get; set; }
-		public decimal? price { get; set; }
-		public decimal? quantity { get; set; }
-		public Combination[] combination { get; set; }
 	}
 	public class Combinations
 	{
@@ -101,32 +82,26 @@ namespace EntityServices.Api2Cart.Json
 	}
 	public class Combination
 	{
-		public string option_id { get; set; }
-		public string option_value_id { get; set; }
 		public string value_id { get; set; }
 		public string name { get; set; }
-		public string value { get; set; }
 	}
 	public class Option
 	{
-		public string id { get; set; }
 		public string name { get; set; }
-		public string type { get; set; }
 		public Option_Value[] option_value { get; set; }
 	}
 	public class Option_Value
 	{
 		public Value[] value { get; set; }
 	}
+	/// <summary>
+	/// One value of a product option (no field of it is read yet).
+	/// </summary>
 	public class Value
 	{
-		public string id { get; set; }
-		public string value { get; set; }
 	}
 	public class Order
 	{
-		public string id { get; set; }
-		public string order_id { get; set; }
 		public string modified_at { get; set; }
 		/// <summary>
 		/// Not part of the reply: set by the list calls from the store's credentials.

@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace RT2_5.Models.Api2Cart_v1_1.Json
 {
 	/// <summary>
@@ -33,18 +31,10 @@ namespace RT2_5.Models.Api2Cart_v1_1.Json
 	public class Create_At
 	{
 		public string value { get; set; }
-		public string format { get; set; }
 	}
 	public class Product
 	{
 		public string id { get; set; }
-		public string name { get; set; }
-		public string description { get; set; }
-		public string u_model { get; set; }
-		public string u_sku { get; set; }
-		public decimal? price { get; set; }
-		public decimal? quantity { get; set; }
-		public Create_At create_at { get; set; }
 		public Create_At modified_at { get; set; }
 		public Option[] product_options { get; set; }
 		public Product_Variants[] product_variants { get; set; }
@@ -60,21 +50,13 @@ namespace RT2_5.Models.Api2Cart_v1_1.Json
 	public class Product_Variant
 	{
 		public string id { get; set; }
-		public string name { get; set; }
 		public string u_sku { get; set; }
-		public string u_model { get; set; }
-		public decimal? price { get; set; }
-		public decimal? quantity { get; set; }
 		public Combinations[] combinations { get; set; }
 	}
 	public class Children
 	{
 		public string id { get; set; }
-		public string parent_id { get; set; }
 		public string sku { get; set; }
-		public string name { get; set; }
-		public decimal? price { get; set; }
-		public decimal? quantity { get; set; }
 		public Combination[] combination { get; set; }
 	}
 	public class Combinations
@@ -104,11 +86,11 @@ namespace RT2_5.Models.Api2Cart_v1_1.Json
 		public string id { get; set; }
 		public string name { get; set; }
 	}
+	/// <summary>
+	/// One shipment of order.shipment.list (no field of it is read yet).
+	/// </summary>
 	public class shipment
 	{
-		public string id { get; set; }
-		public string order_id { get; set; }
-		public string tracking_number { get; set; }
 	}
 	public class Carrier_Info
 	{
@@ -137,7 +119,6 @@ namespace RT2_5.Models.Api2Cart_v1_1.Json
 	}
 	public class OrderStatus
 	{
-		public string id { get; set; }
 		public string name { get; set; }
 	}
 	public class OrderAddress
@@ -153,7 +134,6 @@ namespace RT2_5.Models.Api2Cart_v1_1.Json
 	public class OrderState
 	{
 		public string code { get; set; }
-		public string name { get; set; }
 	}
 	public class OrderTotals
 	{
@@ -173,7 +153,6 @@ namespace RT2_5.Models.Api2Cart_v1_1.Json
 		public string id { get; set; }
 		public string status { get; set; }
 		public string tracking_number { get; set; }
-		public string tracking_company { get; set; }
 	}
 	public class OrderProducts
 	{

@@ -11,14 +11,10 @@ namespace EntityServices.Api2Cart_v1_1.Models
     {
         public a2cProductViewModel(Product product)
         {
-            WebId = product.id;
-            Name = product.name;
             // A missing or unparsable date leaves ModifiedAt null.
             ModifiedAt = DateTime.TryParse(product.modified_at?.value, out DateTime modifiedAt) ? modifiedAt : (DateTime?)null;
         }
 
-        public string WebId { get; set; }
-        public string Name { get; set; }
         public DateTime? ModifiedAt { get; set; }
     }
 
@@ -29,7 +25,6 @@ namespace EntityServices.Api2Cart_v1_1.Models
     {
         public a2cVariantViewModel(Product product, Product_Variant variant, List<ProductOptionViewModel> options)
         {
-            WebProductId = product.id;
             WebId = variant.id;
             Sku = variant.u_sku;
             Options = api2CartOptions(variant.combinations, options);
@@ -37,7 +32,6 @@ namespace EntityServices.Api2Cart_v1_1.Models
 
         public a2cVariantViewModel(Children variant, List<ProductOptionViewModel> options)
         {
-            WebProductId = variant.parent_id;
             WebId = variant.id;
             Sku = variant.sku;
             Options = a2cUtilities.ExtractOptionVMs(variant.combination, options);
@@ -52,7 +46,6 @@ namespace EntityServices.Api2Cart_v1_1.Models
             return list;
         }
 
-        public string WebProductId { get; set; }
         public string WebId { get; set; }
         public string Sku { get; set; }
         public List<ProductOptionViewModel> Options { get; set; }
@@ -94,13 +87,11 @@ namespace EntityServices.Api2Cart_v1_1.Models
             WebId = fulfillment.id;
             Status = fulfillment.status;
             TrackingNumber = fulfillment.tracking_number;
-            Carrier = fulfillment.tracking_company;
         }
 
         public string WebId { get; set; }
         public string Status { get; set; }
         public string TrackingNumber { get; set; }
-        public string Carrier { get; set; }
     }
 
     /// <summary>

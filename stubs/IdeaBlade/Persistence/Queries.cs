@@ -51,12 +51,21 @@ namespace IdeaBlade.Persistence
     public interface IEntityQuery
     {
         Type EntityType { get; }
+        void AddClause(EntityColumn column, EntityQueryOp op, params object[] values);
+        void AddSpan(EntityRelation relation);
     }
 
     public abstract class EntityQuery : IEntityQuery
     {
         protected EntityQuery(Type entityType) { EntityType = entityType; }
         public Type EntityType { get; }
+
+        void IEntityQuery.AddClause(EntityColumn column, EntityQueryOp op, params object[] values) => AddClauseCore(column, op, values);
+        void IEntityQuery.AddSpan(EntityRelation relation) => AddSpanCore(relation);
+        internal virtual void AddClauseCore(EntityColumn column, EntityQueryOp op, object[] values) =>
+            throw new NotSupportedException($"A {GetType().Name} takes no clauses.");
+        internal virtual void AddSpanCore(EntityRelation relation) =>
+            throw new NotSupportedException($"A {GetType().Name} takes no spans.");
 
         /// <summary>The rows the query yields, in order.</summary>
         internal abstract IEnumerable<DataRow> Run(PersistenceManager manager, QueryStrategy strategy);
@@ -100,6 +109,8 @@ namespace IdeaBlade.Persistence
         public EntityColumn Column { get; }
         public EntityQueryOp Op { get; }
         public object[] Values { get; }
+
+        public override string ToString() => $"{Column.ColumnName} {Op} {string.Join(",", Values.Select(v => v ?? "null"))}".TrimEnd();
 
         public bool Matches(DataRow row)
         {
@@ -178,6 +189,12 @@ namespace IdeaBlade.Persistence.Rdb
             return sub;
         }
 
+        internal override void AddClauseCore(EntityColumn column, EntityQueryOp op, object[] values) => AddClause(column, op, values);
+        internal override void AddSpanCore(EntityRelation relation) => AddSpan(relation);
+
+        /// <summary>The query in postfix form, for logs.</summary>
+        public override string ToString() => $"{EntityType.Name}: {string.Join(" ", _terms)}";
+
         internal bool HasConditions => _terms.Count > 0 || Subqueries.Any(s => s.HasConditions);
 
         internal bool Matches(DataRow row, PersistenceManager manager, QueryStrategy strategy)
@@ -252,6 +269,9 @@ namespace IdeaBlade.Persistence.Rdb
         public bool IsLastPage { get; private set; }
 
         public void NextPage() => CurrentPage++;
+
+        internal override void AddClauseCore(EntityColumn column, EntityQueryOp op, object[] values) => ((IEntityQuery)Query).AddClause(column, op, values);
+        internal override void AddSpanCore(EntityRelation relation) => ((IEntityQuery)Query).AddSpan(relation);
 
         internal override IEnumerable<DataRow> Run(PersistenceManager manager, QueryStrategy strategy)
         {

@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Threading;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraReports.UI;
+using EntityServices.Reports.Labels;
+using EntityServices.Utilities;
+using EntityServices.ViewModels;
+using IdeaBlade.Persistence;
+using IdeaBlade.Persistence.Rdb;
+using RT2_5.Models;
+using RT2_5.Models.Interfaces;
+using RT2_5.Models.Unmapped;
+using Xunit;
+
+namespace EntityServices.Tests
+{
+    // Receipts, purchase orders, transfer and address labels printed from rows put into the
+    // IdeaBlade stand-in; the DevExpress stand-in hands the printed text to PrintOutput.
+    public class ReportTests
+    {
+        private sealed class TestLogger : ILoggingService
+        {
+            public readonly List<string> Lines = new List<string>();
+            public void LogException(Exception ex, string exInfo = "", string currentClassName = "", string currentMethod = "", string loggingLevel = "",
+                bool useRemoteLoggingIfAvailable = false, string sender = "", string message = "", string extraInfo = "", string exCoreInfo = "",
+                string methodName = "", string sourceFilePath = "", int sourceLineNumber = 0) => Lines.Add("EXC " + ex);
+            public void LogException(Exception ex, ExCoreInfo exCoreInfo, bool crashReport = false, string methodName = "", string sourceFilePath = "", int sourceLineNumber = 0) => Lines.Add("EXC " + ex);
+            public void LogInfo(string message, string loggingLevel) => Lines.Add(message);
+            public void LogInfo(string source, string message, string loggingLevel) => Lines.Add(message);
+            public void LogTrace(string message, string loggingLevel) => Lines.Add(message);
+            public void LogTrace(string source, string message, string loggingLevel) => Lines.Add(message);
+            public void LogWarning(string message, string loggingLevel) => Lines.Add(message);
+        }
+
+        private readonly TestLogger _log = new TestLogger();
+
+        /// <summary>Waits for a print (some paths print on a pool thread) whose text holds the mark.</summary>
+        private static string WaitForOutput(string mark)
+        {
+            for (int i = 0; i < 100 && (PrintOutput.LastOutput == null || !PrintOutput.LastOutput.Contains(mark)); i++) Thread.Sleep(100);
+            return PrintOutput.LastOutput ?? string.Empty;
+        }
+
+        [Fact]
+        public void J23_Avery5160LabelsPrintNameAndAddressOfEachCustomer()
+        {
+            var pm = new PersistenceManager();
+            foreach (var (code, name, a1, city) in new[] { (1L, "Ada Byron", "12 Main St", "Springfield"), (2L, "Alan Turing", "7 Park Ave", "Bletchley") })
+            {
+                var customer = pm.CreateEntity<Customer>();
+                customer.Id = code; customer.CustomerCode = code; customer.FullName = name;
+                var address = pm.CreateEntity<CustomerAddress>();
+                address.Id = code; address.CustomerCode = code; address.Address1 = a1; address.City = city; address.State = "IL"; address.Zip = "62701";
+                pm.AddToDataSource(customer, address);
+            }
+            var labels = pm.GetEntities<CustomerAddress>(QueryStrategy.DataSourceOnly).Select(a => new AddressPrintLabelViewModel
+            {
+                CustomerFullName = pm.GetEntity<Customer>(new RdbQuery(typeof(Customer), CustomerDataRow.CustomerCodeEntityColumn, EntityQueryOp.EQ, a.CustomerCode)).FullName,
+                Address1 = a.Address1, Address2 = a.Address2, City = a.City, State = a.State, Zip = a.Zip
+            }).ToList();
+
+            var report = new CustomerAddressAvery5160Label { DataSource = labels };
+            report.Print("LabelPrinter");
+
+            var lines = PrintOutput.LastOutput.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+            Assert.Equal(new[] { "Ada Byron", "12 Main St", "Springfield, IL 62701", "Alan Turing", "7 Park Ave", "Bletchley, IL 62701" },
+                lines.Where(l => l.Length > 0).ToArray());
+        }
+
+        [Fact]
+        public void J26_ProductLabelsPrintTheShortestBarcodeOfEachProduct()
+        {
+            var pm = new PersistenceManager();
+            foreach (var (id, barcode) in new[] { (1L, "0001"), (2L, "22") })
+            {
+                var row = pm.CreateEntity<viewProductShortestBarcode>();
+                row.Id = id; row.Barcode = barcode;
+                pm.AddToDataSource(row);
+            }
+            var labels = new List<ProductLabelViewModel> { new ProductLabelViewModel { Id = 2, Barcode = "2222222" }, new ProductLabelViewModel { Id = 1 }, new ProductLabelViewModel { Id = 3, Barcode = "333" } };
+
+            PrinterTools.LoadShortestBarcodes(pm, labels, QueryStrategy.DataSourceOnly, _log, string.Empty);
+            PrinterTools.SendLabelsToPrinter(labels, "Avery 5160 Product Labels", "Zebra");
+
+            Assert.Equal("22\n0001\n333", string.Join("\n", PrintOutput.LastOutput.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries)));
+        }
+
+        [Fact]
+        public void J25_ReceiptLogoComesFromTheStoredImage()
+        {
+            var pm = new PersistenceManager();
+            var image = pm.CreateEntity<RtImage>();
+            image.Id = 5; image.Inactive = false;
+            image.ImageData = ImageUtils.Instance.ImageToBinary(new Bitmap(3, 2));
+            pm.AddToDataSource(image);
+            var settings = pm.CreateEntity<CompanySettings>();
+            settings.ReceiptLogoImageId = 5;
+
+            ImageUtils.Instance.LoadRequiredData(pm.CreateEntity<CompanyInfo>(), settings, pm.CreateEntity<InvGroup>(), _log, new ExCoreInfo(), QueryStrategy.DataSourceOnly);
+            ImageUtils.Instance.LoadRtImages(pm);
+            var picture = new XRPictureBox();
+
+            Assert.True(ImageUtils.Instance.LoadReceiptLogo(ref picture));
+            Assert.Equal(new Size(3, 2), picture.ImageSource.Image.Size);
+        }
+    }
+}

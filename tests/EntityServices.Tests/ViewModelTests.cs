@@ -1,0 +1,60 @@
+using EntityServices.Enums;
+using EntityServices.ViewModels;
+using IdeaBlade.Persistence;
+using RT2_5.Models;
+using Xunit;
+
+namespace EntityServices.Tests
+{
+    // J31: view models of the product's screens that compute.
+    public class ViewModelTests
+    {
+        [Fact]
+        public void CashDrawerCountTotalsEveryDenomination()
+        {
+            var count = new CashDrawerCountViewModel
+            {
+                OneDollarCount = 2, TwentyDollarCount = 1, TwentyFiveCentCount = 3, TenCentCount = 1, OtherDenomCount = 0.50M
+            };
+            count.SetTotalDenomAmount();
+            Assert.Equal(23.35M, count.TotalDenomAmount);
+        }
+
+        [Fact]
+        public void CommissionIsRecalculatedFromNewPriceAndQuantity()
+        {
+            var employee = new PersistenceManager().CreateEntity<Employee>();
+            employee.FirstName = "Ann";
+            employee.LastName = "Lee";
+            var commission = new CommissionViewModel(employee, 0.05M, 1, 100M, 0.5M, 2M);
+            Assert.Equal(5.00M, commission.CommissionAmount);
+
+            commission.UpdateAndRecalculate(40M, 3M);
+            Assert.Equal(40M, commission.UnitPrice);
+            Assert.Equal(3.00M, commission.CommissionAmount);
+        }
+
+        [Fact]
+        public void PriceLevelFormulaAddsPercentAndRoundsToEnding()
+        {
+            var formula = new PriceLevelFormulaViewModel
+            {
+                BaseField = BaseFieldEnum.CatalogPrice, CatalogPrice = 10M, AverageCost = 4M, Percent = 23.7M, Operator = OperatorEnum.Add
+            };
+            formula.Recalculate();
+            Assert.Equal(12.37M, formula.Result);
+
+            formula.Round = true;
+            formula.RoundTo = 0.99M;
+            formula.Recalculate();
+            Assert.Equal(12.99M, formula.Result);
+
+            formula.Round = false;
+            formula.BaseField = BaseFieldEnum.AverageCost;
+            formula.Operator = OperatorEnum.Subtract;
+            formula.Percent = 25M;
+            formula.Recalculate();
+            Assert.Equal(3M, formula.Result);
+        }
+    }
+}
