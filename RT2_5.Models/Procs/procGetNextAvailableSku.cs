@@ -6,8 +6,8 @@ namespace RT2_5.Models
     public abstract partial class procGetNextAvailableSkuDataRow : Entity
     {
         protected procGetNextAvailableSkuDataRow(DataRowBuilder builder) : base(builder) { }
-        public static readonly EntityColumn NextSkuEntityColumn = new EntityColumn(typeof(procGetNextAvailableSku), "NextSku", typeof(string));
-        public string NextSku { get => GetColumnValue<string>(NextSkuEntityColumn); set => SetColumnValue(NextSkuEntityColumn, value); }
+        public static readonly EntityColumn NextSkuEntityColumn = new EntityColumn(typeof(procGetNextAvailableSku), "NextSku", typeof(long?));
+        public long? NextSku { get => GetColumnValue<long?>(NextSkuEntityColumn); set => SetColumnValue(NextSkuEntityColumn, value); }
     }
 
     public sealed partial class procGetNextAvailableSku : procGetNextAvailableSkuDataRow

@@ -62,5 +62,45 @@ namespace RT2_5.Models.RpcClasses
             }
             return result;
         }
+        /// <summary>Runs GetInvStoreQtys on the server for the products (id to extended SKU) in one store of the company.</summary>
+        public static MethodResult<Entity> GetInvStoreQtys_StartRPC(PersistenceManager manager, Dictionary<long, string> productDetails, long invGroupId, long companyCode) =>
+            (MethodResult<Entity>)manager.InvokeServerMethod(GetInvStoreQtys, productDetails, invGroupId, companyCode);
+
+        /// <summary>Server method: args are the products (Dictionary of product id to extended SKU), the store (InvGroupId) and
+        /// the company code. Makes sure every product has a store quantity row in the store: missing rows are created with
+        /// zero quantities and saved together. Answers a MethodResult&lt;Entity&gt; holding the store quantity rows of the products.</summary>
+        public static object GetInvStoreQtys(PersistenceManager manager, params object[] args)
+        {
+            var result = new MethodResult<Entity> { ResultList = new List<Entity>(), Log = "GetInvStoreQtys" };
+            try
+            {
+                var productDetails = args[0] as Dictionary<long, string> ?? new Dictionary<long, string>();
+                long invGroupId = Convert.ToInt64(args[1]);
+                long companyCode = Convert.ToInt64(args[2]);
+                var created = new EntityList<Entity>();
+                if (productDetails.Count > 0)
+                {
+                    var query = new RdbQuery(typeof(InvStoreQty), InvStoreQtyDataRow.ProductIdEntityColumn, EntityQueryOp.In, productDetails.Keys.ToList());
+                    query.AddClause(InvStoreQtyDataRow.InvGroupIdEntityColumn, EntityQueryOp.EQ, invGroupId);
+                    var existing = manager.GetEntities<InvStoreQty>(query, QueryStrategy.DataSourceOnly);
+                    result.ResultList.AddRange(existing);
+                    foreach (var product in productDetails.Where(p => !existing.Any(e => e.ProductId == p.Key)))
+                    {
+                        var qty = InvStoreQty.Create(manager, companyCode, invGroupId, product.Key, product.Value, 0, 0, 0, 0, 0);
+                        created.Add(qty);
+                        result.ResultList.Add(qty);
+                    }
+                    if (created.Count > 0) manager.SaveChanges(created);
+                }
+                result.ContinueOn = true;
+                result.Log += $"{Environment.NewLine}Existing: {result.ResultList.Count - created.Count}, created: {created.Count}";
+            }
+            catch (Exception ex)
+            {
+                result.Exception = ex;
+                result.Log += Environment.NewLine + "Exception Thrown:" + ex.Message;
+            }
+            return result;
+        }
     }
 }

@@ -9,6 +9,7 @@ namespace RT2_5.Models
     public abstract partial class ProductStatusDataRow : Entity
     {
         protected ProductStatusDataRow(DataRowBuilder builder) : base(builder) { }
+        public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(ProductStatus), "Id", typeof(long), true);
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(ProductStatus), "CompanyCode", typeof(long));
         public static readonly EntityColumn NameEntityColumn = new EntityColumn(typeof(ProductStatus), "Name", typeof(string));
         public static readonly EntityColumn AllowOnNormPoEntityColumn = new EntityColumn(typeof(ProductStatus), "AllowOnNormPo", typeof(bool));
@@ -17,9 +18,9 @@ namespace RT2_5.Models
         public static readonly EntityColumn AllowOnSalesPoEntityColumn = new EntityColumn(typeof(ProductStatus), "AllowOnSalesPo", typeof(bool));
         public static readonly EntityColumn AllowOnServiceOrderEntityColumn = new EntityColumn(typeof(ProductStatus), "AllowOnServiceOrder", typeof(bool));
         public static readonly EntityColumn AllowOnTransferEntityColumn = new EntityColumn(typeof(ProductStatus), "AllowOnTransfer", typeof(bool));
-        public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(ProductStatus), "Id", typeof(long), true);
         public static readonly EntityColumn InactiveEntityColumn = new EntityColumn(typeof(ProductStatus), "Inactive", typeof(bool));
         public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(ProductStatus), "Description", typeof(string));
+        public long Id { get => GetColumnValue<long>(IdEntityColumn); set => SetColumnValue(IdEntityColumn, value); }
         public long CompanyCode { get => GetColumnValue<long>(CompanyCodeEntityColumn); set => SetColumnValue(CompanyCodeEntityColumn, value); }
         public string Name { get => GetColumnValue<string>(NameEntityColumn); set => SetColumnValue(NameEntityColumn, value); }
         public bool AllowOnNormPo { get => GetColumnValue<bool>(AllowOnNormPoEntityColumn); set => SetColumnValue(AllowOnNormPoEntityColumn, value); }
@@ -28,7 +29,6 @@ namespace RT2_5.Models
         public bool AllowOnSalesPo { get => GetColumnValue<bool>(AllowOnSalesPoEntityColumn); set => SetColumnValue(AllowOnSalesPoEntityColumn, value); }
         public bool AllowOnServiceOrder { get => GetColumnValue<bool>(AllowOnServiceOrderEntityColumn); set => SetColumnValue(AllowOnServiceOrderEntityColumn, value); }
         public bool AllowOnTransfer { get => GetColumnValue<bool>(AllowOnTransferEntityColumn); set => SetColumnValue(AllowOnTransferEntityColumn, value); }
-        public long Id { get => GetColumnValue<long>(IdEntityColumn); set => SetColumnValue(IdEntityColumn, value); }
         public bool Inactive { get => GetColumnValue<bool>(InactiveEntityColumn); set => SetColumnValue(InactiveEntityColumn, value); }
         public string Description { get => GetColumnValue<string>(DescriptionEntityColumn); set => SetColumnValue(DescriptionEntityColumn, value); }
     }

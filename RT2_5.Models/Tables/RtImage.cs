@@ -8,13 +8,13 @@ namespace RT2_5.Models
     public abstract partial class RtImageDataRow : Entity
     {
         protected RtImageDataRow(DataRowBuilder builder) : base(builder) { }
+        public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(RtImage), "Id", typeof(long), true);
         public static readonly EntityColumn InactiveEntityColumn = new EntityColumn(typeof(RtImage), "Inactive", typeof(bool));
         public static readonly EntityColumn ModifyDateEntityColumn = new EntityColumn(typeof(RtImage), "ModifyDate", typeof(DateTime));
-        public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(RtImage), "Id", typeof(long), true);
         public static readonly EntityColumn ImageDataEntityColumn = new EntityColumn(typeof(RtImage), "ImageData", typeof(byte[]));
+        public long Id { get => GetColumnValue<long>(IdEntityColumn); set => SetColumnValue(IdEntityColumn, value); }
         public bool Inactive { get => GetColumnValue<bool>(InactiveEntityColumn); set => SetColumnValue(InactiveEntityColumn, value); }
         public DateTime ModifyDate { get => GetColumnValue<DateTime>(ModifyDateEntityColumn); set => SetColumnValue(ModifyDateEntityColumn, value); }
-        public long Id { get => GetColumnValue<long>(IdEntityColumn); set => SetColumnValue(IdEntityColumn, value); }
         public byte[] ImageData { get => GetColumnValue<byte[]>(ImageDataEntityColumn); set => SetColumnValue(ImageDataEntityColumn, value); }
     }
 

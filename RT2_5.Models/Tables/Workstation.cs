@@ -7,11 +7,11 @@ namespace RT2_5.Models
     public abstract partial class WorkstationDataRow : Entity
     {
         protected WorkstationDataRow(DataRowBuilder builder) : base(builder) { }
+        public static readonly EntityColumn WorkstationIdEntityColumn = new EntityColumn(typeof(Workstation), "WorkstationId", typeof(long), true);
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(Workstation), "CompanyCode", typeof(long));
         public static readonly EntityColumn InactiveEntityColumn = new EntityColumn(typeof(Workstation), "Inactive", typeof(bool));
         public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(Workstation), "InvGroupId", typeof(long));
         public static readonly EntityColumn IsWebModuleEntityColumn = new EntityColumn(typeof(Workstation), "IsWebModule", typeof(bool));
-        public static readonly EntityColumn WorkstationIdEntityColumn = new EntityColumn(typeof(Workstation), "WorkstationId", typeof(long), true);
         public static readonly EntityColumn WorkstationNameEntityColumn = new EntityColumn(typeof(Workstation), "WorkstationName", typeof(string));
         public static readonly EntityColumn ActiveSalesOrderScreenEntityColumn = new EntityColumn(typeof(Workstation), "ActiveSalesOrderScreen", typeof(int));
         public static readonly EntityColumn ActiveSalesScreenEntityColumn = new EntityColumn(typeof(Workstation), "ActiveSalesScreen", typeof(int));
@@ -46,11 +46,11 @@ namespace RT2_5.Models
         public static readonly EntityColumn WorkOrderReceiptLayoutIdEntityColumn = new EntityColumn(typeof(Workstation), "WorkOrderReceiptLayoutId", typeof(long?));
         public static readonly EntityColumn WorkOrderTagLayoutIdEntityColumn = new EntityColumn(typeof(Workstation), "WorkOrderTagLayoutId", typeof(long?));
         public static readonly EntityColumn ZoutLayoutIdEntityColumn = new EntityColumn(typeof(Workstation), "ZoutLayoutId", typeof(long));
+        public long WorkstationId { get => GetColumnValue<long>(WorkstationIdEntityColumn); set => SetColumnValue(WorkstationIdEntityColumn, value); }
         public long CompanyCode { get => GetColumnValue<long>(CompanyCodeEntityColumn); set => SetColumnValue(CompanyCodeEntityColumn, value); }
         public bool Inactive { get => GetColumnValue<bool>(InactiveEntityColumn); set => SetColumnValue(InactiveEntityColumn, value); }
         public long InvGroupId { get => GetColumnValue<long>(InvGroupIdEntityColumn); set => SetColumnValue(InvGroupIdEntityColumn, value); }
         public bool IsWebModule { get => GetColumnValue<bool>(IsWebModuleEntityColumn); set => SetColumnValue(IsWebModuleEntityColumn, value); }
-        public long WorkstationId { get => GetColumnValue<long>(WorkstationIdEntityColumn); set => SetColumnValue(WorkstationIdEntityColumn, value); }
         public string WorkstationName { get => GetColumnValue<string>(WorkstationNameEntityColumn); set => SetColumnValue(WorkstationNameEntityColumn, value); }
         public int ActiveSalesOrderScreen { get => GetColumnValue<int>(ActiveSalesOrderScreenEntityColumn); set => SetColumnValue(ActiveSalesOrderScreenEntityColumn, value); }
         public int ActiveSalesScreen { get => GetColumnValue<int>(ActiveSalesScreenEntityColumn); set => SetColumnValue(ActiveSalesScreenEntityColumn, value); }

@@ -7,7 +7,7 @@ namespace RT2_5.Models
     public abstract partial class viewInvStoreQtyProductDetailDataRow : Entity
     {
         protected viewInvStoreQtyProductDetailDataRow(DataRowBuilder builder) : base(builder) { }
-        public static readonly EntityColumn AllowOnTransferEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "AllowOnTransfer", typeof(bool));
+        public static readonly EntityColumn AllowOnTransferEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "AllowOnTransfer", typeof(bool?));
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "CompanyCode", typeof(long));
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "Id", typeof(long), true);
         public static readonly EntityColumn InactiveEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "Inactive", typeof(bool));
@@ -109,7 +109,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn LabelLayoutIdEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "LabelLayoutId", typeof(long?));
         public static readonly EntityColumn ProductTypeEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "ProductType", typeof(long));
         public static readonly EntityColumn LastRcvdEntityColumn = new EntityColumn(typeof(viewInvStoreQtyProductDetail), "LastRcvd", typeof(DateTime?));
-        public bool AllowOnTransfer { get => GetColumnValue<bool>(AllowOnTransferEntityColumn); set => SetColumnValue(AllowOnTransferEntityColumn, value); }
+        public bool? AllowOnTransfer { get => GetColumnValue<bool?>(AllowOnTransferEntityColumn); set => SetColumnValue(AllowOnTransferEntityColumn, value); }
         public long CompanyCode { get => GetColumnValue<long>(CompanyCodeEntityColumn); set => SetColumnValue(CompanyCodeEntityColumn, value); }
         public long Id { get => GetColumnValue<long>(IdEntityColumn); set => SetColumnValue(IdEntityColumn, value); }
         public bool Inactive { get => GetColumnValue<bool>(InactiveEntityColumn); set => SetColumnValue(InactiveEntityColumn, value); }

@@ -191,5 +191,23 @@ namespace EntityServices.Services
         }
         #endregion
 
+
+        public EntityList<Color> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<Color>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<Color>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<Color>();
+        }
     }
 }

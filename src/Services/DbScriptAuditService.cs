@@ -81,5 +81,18 @@ namespace EntityServices.Services {
 			}
 			return entityList;
 		}
+
+		public RT2_5.Models.DbScriptAudit GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel) {
+			try {
+				if (PmUtilities.IsConnected(manager, logger, loggingLevel)) {
+					var query = new RdbQuery(typeof(RT2_5.Models.DbScriptAudit));
+					query.AddClause(RT2_5.Models.DbScriptAuditDataRow.IdEntityColumn, EntityQueryOp.EQ, Id);
+					return PmUtilities.GetEntity<RT2_5.Models.DbScriptAudit>(manager, query, strategy, 1);
+				}
+			} catch (Exception e) {
+				logger.LogException(e, string.Empty, string.Empty, string.Empty, loggingLevel);
+			}
+			return null;
+		}
 	}
 }

@@ -242,5 +242,23 @@ namespace EntityServices.Services
 
             return new EntityList<FillRequest>();
         }
+
+        public EntityList<FillRequest> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<FillRequest>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<FillRequest>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<FillRequest>();
+        }
     }
 }

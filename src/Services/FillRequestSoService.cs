@@ -396,5 +396,23 @@ namespace EntityServices.Services
 
             return new EntityList<FillRequestSo>();
         }
+
+        public EntityList<FillRequestSo> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<FillRequestSo>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<FillRequestSo>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<FillRequestSo>();
+        }
     }
 }

@@ -1,9 +1,6 @@
 using System;
 using System.Web;
 using EntityServices.DTO;
-using EntityServices.Extensions;
-using EntityServices.Extensions.Mappers;
-using EntityServices.Extensions.Services;
 using EntityServices.Interfaces;
 using EntityServices.Models;
 using EntityServices.Utilities;
@@ -17,8 +14,8 @@ using RT2_5.Models.Interfaces;
 namespace EntityServices.Services
 {
     /// <summary>
-    /// Runs dbo.GetPriceLevelFormula for one product and price level. Only SearchBy works; the
-    /// other IPersistenceService members throw.
+    /// Runs dbo.GetPriceLevelFormula for one product and price level through SearchBy; the
+    /// procedure result has no key, so GetById gives null.
     /// </summary>
     public class GetPriceLevelFormulaService : IPersistenceService<GetPriceLevelFormula>
     {
@@ -33,9 +30,8 @@ namespace EntityServices.Services
             QueryStrategy strategy,
             string loggingLevel)
         {
-            // Always throws NotSupportedException; use SearchBy with a
-            // GetPriceLevelFormulaSearchDTO.
-            throw new NotSupportedException();
+            // A procedure result has no key column, so there is no row to find by Id.
+            return null;
         }
 
         /// <summary>
@@ -101,7 +97,20 @@ namespace EntityServices.Services
             QueryStrategy strategy,
             string loggingLevel)
         {
-            throw new NotSupportedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<GetPriceLevelFormula>();
+            }
+            try
+            {
+                return PmUtilities.GetEntities<GetPriceLevelFormula>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<GetPriceLevelFormula>();
         }
 
         public EntityList<GetPriceLevelFormula> ToEntityListPaged(
@@ -111,7 +120,20 @@ namespace EntityServices.Services
             QueryStrategy strategy,
             string loggingLevel)
         {
-            throw new NotSupportedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<GetPriceLevelFormula>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<GetPriceLevelFormula>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<GetPriceLevelFormula>();
         }
     }
 }

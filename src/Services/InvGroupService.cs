@@ -302,5 +302,23 @@ namespace EntityServices.Services
                 return new EntityList<InvGroup>();
             }
         }
+
+        public EntityList<InvGroup> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<InvGroup>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<InvGroup>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<InvGroup>();
+        }
     }
 }

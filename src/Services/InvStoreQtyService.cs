@@ -1,6 +1,5 @@
 using EntityServices.DTO;
 using EntityServices.Interfaces;
-using EntityServices.Locator;
 using EntityServices.Utilities;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Linq;

@@ -1,13 +1,11 @@
 using EntityServices.DTO;
 using EntityServices.Interfaces;
-using EntityServices.Messaging.Requests;
 using EntityServices.Utilities;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
 using System;
-using static EntityServices.Messaging.Requests.GetLayoutRequest;
 
 namespace EntityServices.Services
 {
@@ -37,7 +35,7 @@ namespace EntityServices.Services
                 {
                     var q = new RdbQuery(typeof(Layout));
                     q.AddClause(LayoutDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
-                    return PmUtilities.GetEntities<Layout>(manager, q, strategy, true);
+                    return PmUtilities.GetEntities<Layout>(manager, q, strategy, 1);
                 }
 
             }
@@ -79,7 +77,7 @@ namespace EntityServices.Services
                         }
 
                         if (conditionCount > 2) q.AddOperator(EntityBooleanOp.And);
-                        return PmUtilities.GetEntities<Layout>(manager, q, strategy, true);
+                        return PmUtilities.GetEntities<Layout>(manager, q, strategy, 1);
                     }
                     catch (Exception e)
                     {
@@ -104,7 +102,7 @@ namespace EntityServices.Services
             EntityList<Layout> ent = new EntityList<Layout>();
             try
             {
-                return PmUtilities.GetEntities<Layout>(manager, query, strategy, true);
+                return PmUtilities.GetEntities<Layout>(manager, query, strategy, 1);
             }
             catch (Exception e)
             {
@@ -139,5 +137,23 @@ namespace EntityServices.Services
 
 
         #endregion        
+
+        public EntityList<Layout> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<Layout>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<Layout>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<Layout>();
+        }
     }
 }

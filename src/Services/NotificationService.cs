@@ -1,6 +1,5 @@
 using EntityServices.DTO;
 using EntityServices.Interfaces;
-using EntityServices.Messaging.Requests;
 using EntityServices.Utilities;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
@@ -106,7 +105,7 @@ namespace EntityServices.Services
                         }
 
 
-                        return PmUtilities.GetEntities<Notification>(manager, q, strategy, true);
+                        return PmUtilities.GetEntities<Notification>(manager, q, strategy, 1);
                     }
                     catch (Exception e)
                     {
@@ -133,7 +132,7 @@ namespace EntityServices.Services
 
             try
             {
-                return PmUtilities.GetEntities<Notification>(manager, query, strategy, true);
+                return PmUtilities.GetEntities<Notification>(manager, query, strategy, 1);
             }
             catch (Exception e)
             {
@@ -147,5 +146,41 @@ namespace EntityServices.Services
         #endregion
 
 
+
+        public Notification GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+        {
+            try
+            {
+                if (PmUtilities.IsConnected(manager, logger, loggingLevel))
+                {
+                    var query = new RdbQuery(typeof(Notification));
+                    query.AddClause(NotificationDataRow.IdEntityColumn, EntityQueryOp.EQ, Id);
+                    return PmUtilities.GetEntity<Notification>(manager, query, strategy, 1);
+                }
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return null;
+        }
+
+        public EntityList<Notification> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<Notification>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<Notification>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<Notification>();
+        }
     }
 }

@@ -140,7 +140,20 @@ namespace EntityServices.Services
 
         public EntityList<OTBPSDeptAllotment> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotImplementedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<OTBPSDeptAllotment>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<OTBPSDeptAllotment>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<OTBPSDeptAllotment>();
         }
     }
 }

@@ -323,5 +323,23 @@ namespace EntityServices.Services
                 return asyncToken;
             });
         }
+
+        public EntityList<OctopusOrder> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<OctopusOrder>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<OctopusOrder>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<OctopusOrder>();
+        }
     }
 }

@@ -157,7 +157,20 @@ namespace EntityServices.Services
 
         public EntityList<PoleDisplayInactiveImage> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotImplementedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<PoleDisplayInactiveImage>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<PoleDisplayInactiveImage>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<PoleDisplayInactiveImage>();
         }
     }
 }

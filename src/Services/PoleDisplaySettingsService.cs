@@ -1,6 +1,5 @@
 using System;
 using EntityServices.Interfaces;
-using EntityServices.Unmapped;
 using EntityServices.Utilities;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
@@ -161,6 +160,24 @@ namespace EntityServices.Services
         /// </summary>
         public void Dispose()
         {
+        }
+
+        public EntityList<PoleDisplaySettings> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<PoleDisplaySettings>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<PoleDisplaySettings>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<PoleDisplaySettings>();
         }
     }
 }

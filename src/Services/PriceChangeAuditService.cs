@@ -1,6 +1,4 @@
 using EntityServices.DTO;
-using EntityServices.DTOMappers;
-using EntityServices.DTOs;
 using EntityServices.Interfaces;
 using EntityServices.Utilities;
 using IdeaBlade.Persistence;
@@ -37,7 +35,7 @@ namespace EntityServices.Services
                 {
                     var q = new RdbQuery(typeof(PriceChangeAudit));
                     q.AddClause(PriceChangeAuditDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
-                    return PmUtilities.GetEntities<PriceChangeAudit>(manager, q, strategy, true);
+                    return PmUtilities.GetEntities<PriceChangeAudit>(manager, q, strategy, 1);
                 }
                 
             }catch (Exception e)
@@ -92,7 +90,7 @@ namespace EntityServices.Services
                             conditionCount++;
                         }
 
-                        return PmUtilities.GetEntities<PriceChangeAudit>(manager, q, strategy, true);
+                        return PmUtilities.GetEntities<PriceChangeAudit>(manager, q, strategy, 1);
                     }
                     catch (Exception e)
                     {
@@ -118,7 +116,7 @@ namespace EntityServices.Services
 
             try
             {                
-                return PmUtilities.GetEntities<PriceChangeAudit>(manager, query, strategy, true);
+                return PmUtilities.GetEntities<PriceChangeAudit>(manager, query, strategy, 1);
             }
             catch (Exception e)
             {
@@ -151,5 +149,23 @@ namespace EntityServices.Services
 
 
         #endregion        
+
+        public EntityList<PriceChangeAudit> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<PriceChangeAudit>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<PriceChangeAudit>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<PriceChangeAudit>();
+        }
     }
 }

@@ -1,5 +1,4 @@
 using EntityServices.DTO;
-using EntityServices.Extensions;
 using EntityServices.Interfaces;
 using EntityServices.Utilities;
 using IdeaBlade.Messaging;

@@ -79,5 +79,41 @@ namespace EntityServices.Services
                 return oReturnlist;
             }
         }
+
+        public ProductAttributeCombination GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+        {
+            try
+            {
+                if (PmUtilities.IsConnected(manager, logger, loggingLevel))
+                {
+                    var query = new RdbQuery(typeof(ProductAttributeCombination));
+                    query.AddClause(ProductAttributeCombinationDataRow.IdEntityColumn, EntityQueryOp.EQ, Id);
+                    return PmUtilities.GetEntity<ProductAttributeCombination>(manager, query, strategy, 1);
+                }
+            }
+            catch (System.Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return null;
+        }
+
+        public EntityList<ProductAttributeCombination> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<ProductAttributeCombination>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<ProductAttributeCombination>(manager, query, strategy);
+            }
+            catch (System.Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<ProductAttributeCombination>();
+        }
     }
 }

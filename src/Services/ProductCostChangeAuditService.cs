@@ -8,7 +8,7 @@ using EntityServices.Interfaces;
 namespace EntityServices.Services
 {
     /// <summary>
-    /// Lists cost-change audit records. GetById and ToEntityListPaged throw NotSupportedException.
+    /// Lists cost-change audit records.
     /// </summary>
     public class ProductCostChangeAuditService : IPersistenceService<ProductCostChangeAudit>, IDisposable
     {
@@ -137,12 +137,38 @@ namespace EntityServices.Services
 
         public ProductCostChangeAudit GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotSupportedException();
+            try
+            {
+                if (PmUtilities.IsConnected(manager, logger, loggingLevel))
+                {
+                    var query = new IdeaBlade.Persistence.Rdb.RdbQuery(typeof(ProductCostChangeAudit));
+                    query.AddClause(ProductCostChangeAuditDataRow.IdEntityColumn, EntityQueryOp.EQ, Id);
+                    return PmUtilities.GetEntity<ProductCostChangeAudit>(manager, query, strategy, 1);
+                }
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return null;
         }
 
         public EntityList<ProductCostChangeAudit> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, IdeaBlade.Persistence.Rdb.PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotSupportedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<ProductCostChangeAudit>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<ProductCostChangeAudit>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<ProductCostChangeAudit>();
         }
     }
 }

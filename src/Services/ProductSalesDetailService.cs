@@ -88,5 +88,41 @@ namespace EntityServices.Services
         {
             //Using query strategies so no need to clean up query object
         }
+
+        public ProductSalesDetail GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+        {
+            try
+            {
+                if (PmUtilities.IsConnected(manager, logger, loggingLevel))
+                {
+                    var query = new RdbQuery(typeof(ProductSalesDetail));
+                    query.AddClause(ProductSalesDetailDataRow.IdEntityColumn, EntityQueryOp.EQ, Id);
+                    return PmUtilities.GetEntity<ProductSalesDetail>(manager, query, strategy, 1);
+                }
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return null;
+        }
+
+        public EntityList<ProductSalesDetail> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<ProductSalesDetail>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<ProductSalesDetail>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<ProductSalesDetail>();
+        }
     }
 }

@@ -214,5 +214,23 @@ namespace EntityServices.Services
             }
             return productList;
         }
+
+        public EntityList<ProductStatus> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<ProductStatus>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<ProductStatus>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<ProductStatus>();
+        }
     }
 }

@@ -130,5 +130,23 @@ namespace EntityServices.Services
 
 		#endregion
 
+
+		public EntityList<PromotionPackageDetail> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, IdeaBlade.Persistence.Rdb.PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+		{
+			if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+			{
+				logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+				return new EntityList<PromotionPackageDetail>();
+			}
+			try
+			{
+				return PmUtilities.GetPages<PromotionPackageDetail>(manager, query, strategy);
+			}
+			catch (Exception ex)
+			{
+				logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+			}
+			return new EntityList<PromotionPackageDetail>();
+		}
 	}
 }

@@ -188,12 +188,22 @@ namespace EntityServices.Services
             return null;
         }
 
-        /// <summary>
-        /// Always throws NotSupportedException, and nothing here catches it.
-        /// </summary>
         public EntityList<PurchaseOrder> ToEntityListPaged(PersistenceManager manager, RT2_5.Models.Interfaces.ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotSupportedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<PurchaseOrder>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<PurchaseOrder>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<PurchaseOrder>();
         }
     }
 }

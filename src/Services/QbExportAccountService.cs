@@ -8,7 +8,6 @@ using RT2_5.Models.Interfaces;
 
 using EntityServices.Utilities;
 using EntityServices.DTO;
-using EntityServices.Messaging;
 using EntityServices.Interfaces;
 
 namespace EntityServices.Services

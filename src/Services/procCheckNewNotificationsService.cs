@@ -49,14 +49,8 @@ namespace EntityServices.Services
                     query.Parameters.Add(new RdbParameter("@invGroupId", DbType.Int64) { Value = filter.InvGroupId });
                     query.Parameters.Add(new RdbParameter("@wkstId", DbType.Int64) { Value = filter.WorkstationId });
 
-                    // define transaction settings that handle potential timeout and use read committed isolation level
-                    var transactionSettings = new TransactionSettings(UseDTCOption.False, System.Transactions.IsolationLevel.ReadCommitted, new TimeSpan(0, 2, 0));
-
-                    // apply the transaction settings to the given QueryStrategy in order to create a new strategy
-                    var queryStrategy = new QueryStrategy(strategy, transactionSettings);
-
                     // execute the query and return the results
-                    entityList = PmUtilities.GetEntities<RT2_5.Models.procCheckNewNotifications>(manager, query, queryStrategy);
+                    entityList = PmUtilities.GetEntities<RT2_5.Models.procCheckNewNotifications>(manager, query, strategy);
                 }
             }
             catch (Exception ex)

@@ -1,6 +1,5 @@
 using System;
 using EntityServices.Interfaces;
-using EntityServices.Unmapped;
 using EntityServices.Utilities;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;

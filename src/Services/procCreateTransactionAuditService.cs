@@ -1,6 +1,5 @@
 using System;
 using EntityServices.DTO;
-using EntityServices.Extensions.Services;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Rdb;

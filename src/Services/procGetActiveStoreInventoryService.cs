@@ -1,6 +1,5 @@
 using System;
 using EntityServices.Interfaces;
-using EntityServices.Unmapped;
 using EntityServices.Utilities;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
@@ -51,6 +50,48 @@ namespace EntityServices.Services
 
         public void Dispose()
         {
+        }
+
+        public procGetActiveStoreInventory GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+        {
+            // A procedure result has no key column, so there is no row to find by Id.
+            return null;
+        }
+
+        public EntityList<procGetActiveStoreInventory> ToEntityList(PersistenceManager manager, ILoggingService logger, RdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<procGetActiveStoreInventory>();
+            }
+            try
+            {
+                return PmUtilities.GetEntities<procGetActiveStoreInventory>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<procGetActiveStoreInventory>();
+        }
+
+        public EntityList<procGetActiveStoreInventory> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<procGetActiveStoreInventory>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<procGetActiveStoreInventory>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<procGetActiveStoreInventory>();
         }
     }
 }

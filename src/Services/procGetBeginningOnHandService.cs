@@ -69,5 +69,47 @@ namespace EntityServices.Services
         {
             //Using query strategies so no need to clean up query object
         }
+
+        public procGetBeginningOnHand GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+        {
+            // A procedure result has no key column, so there is no row to find by Id.
+            return null;
+        }
+
+        public EntityList<procGetBeginningOnHand> ToEntityList(PersistenceManager manager, ILoggingService logger, RdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<procGetBeginningOnHand>();
+            }
+            try
+            {
+                return PmUtilities.GetEntities<procGetBeginningOnHand>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<procGetBeginningOnHand>();
+        }
+
+        public EntityList<procGetBeginningOnHand> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<procGetBeginningOnHand>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<procGetBeginningOnHand>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<procGetBeginningOnHand>();
+        }
     }
 }

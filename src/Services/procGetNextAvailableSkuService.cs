@@ -6,7 +6,6 @@ using RT2_5.Models;
 using EntityServices.Interfaces;
 using EntityServices.Models;
 using EntityServices.DTO;
-using EntityServices.Extensions.Services;
 using RT2_5.Models.Unmapped;
 using EntityServices.Utilities;
 using RT2_5.Models.Interfaces;

@@ -1,9 +1,6 @@
 using System;
 using System.Web;
 using EntityServices.DTO;
-using EntityServices.Extensions;
-using EntityServices.Extensions.Mappers;
-using EntityServices.Extensions.Services;
 using EntityServices.Interfaces;
 using EntityServices.Models;
 using EntityServices.Utilities;
@@ -17,8 +14,8 @@ using RT2_5.Models.Interfaces;
 namespace EntityServices.Services
 {
     /// <summary>
-    /// Runs dbo.procGetShift4InvoiceNumAndIncrement. Of the IPersistenceService members, only
-    /// SearchBy works.
+    /// Runs dbo.procGetShift4InvoiceNumAndIncrement. SearchBy runs it; the procedure result has
+    /// no key, so GetById gives null.
     /// </summary>
     public class procGetShift4InvoiceNumAndIncrementService : IPersistenceService<procGetShift4InvoiceNumAndIncrement>
     {
@@ -33,8 +30,8 @@ namespace EntityServices.Services
             QueryStrategy strategy,
             string loggingLevel)
         {
-            // Always throws. Lookups must go through SearchBy.
-            throw new NotSupportedException();
+            // A procedure result has no key column, so there is no row to find by Id.
+            return null;
         }
 
         /// <summary>
@@ -94,8 +91,20 @@ namespace EntityServices.Services
             QueryStrategy strategy,
             string loggingLevel)
         {
-            // Always throws. Arbitrary queries are not run through this service.
-            throw new NotSupportedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<procGetShift4InvoiceNumAndIncrement>();
+            }
+            try
+            {
+                return PmUtilities.GetEntities<procGetShift4InvoiceNumAndIncrement>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<procGetShift4InvoiceNumAndIncrement>();
         }
 
         public EntityList<procGetShift4InvoiceNumAndIncrement> ToEntityListPaged(
@@ -105,7 +114,20 @@ namespace EntityServices.Services
             QueryStrategy strategy,
             string loggingLevel)
         {
-            throw new NotSupportedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<procGetShift4InvoiceNumAndIncrement>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<procGetShift4InvoiceNumAndIncrement>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<procGetShift4InvoiceNumAndIncrement>();
         }
     }
 }

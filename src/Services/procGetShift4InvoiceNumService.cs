@@ -1,9 +1,6 @@
 using System;
 using System.Web;
 using EntityServices.DTO;
-using EntityServices.Extensions;
-using EntityServices.Extensions.Mappers;
-using EntityServices.Extensions.Services;
 using EntityServices.Interfaces;
 using EntityServices.Models;
 using EntityServices.Utilities;
@@ -17,8 +14,8 @@ using RT2_5.Models.Interfaces;
 namespace EntityServices.Services
 {
     /// <summary>
-    /// Runs dbo.procGetShift4InvoiceNum for one company code. Only SearchBy works; the other
-    /// IPersistenceService members throw.
+    /// Runs dbo.procGetShift4InvoiceNum for one company code through SearchBy; the procedure
+    /// result has no key, so GetById gives null.
     /// </summary>
     public class procGetShift4InvoiceNumService : IPersistenceService<procGetShift4InvoiceNum>
     {
@@ -33,8 +30,8 @@ namespace EntityServices.Services
             QueryStrategy strategy,
             string loggingLevel)
         {
-            // Always throws NotSupportedException, so there is no lookup by Id.
-            throw new NotSupportedException();
+            // A procedure result has no key column, so there is no row to find by Id.
+            return null;
         }
 
         /// <summary>
@@ -95,7 +92,20 @@ namespace EntityServices.Services
             QueryStrategy strategy,
             string loggingLevel)
         {
-            throw new NotSupportedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<procGetShift4InvoiceNum>();
+            }
+            try
+            {
+                return PmUtilities.GetEntities<procGetShift4InvoiceNum>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<procGetShift4InvoiceNum>();
         }
 
         public EntityList<procGetShift4InvoiceNum> ToEntityListPaged(
@@ -105,7 +115,20 @@ namespace EntityServices.Services
             QueryStrategy strategy,
             string loggingLevel)
         {
-            throw new NotSupportedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<procGetShift4InvoiceNum>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<procGetShift4InvoiceNum>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<procGetShift4InvoiceNum>();
         }
     }
 }

@@ -1,9 +1,6 @@
 using System;
 using System.Web;
 using EntityServices.DTO;
-using EntityServices.Extensions;
-using EntityServices.Extensions.Mappers;
-using EntityServices.Extensions.Services;
 using EntityServices.Interfaces;
 using EntityServices.Models;
 using EntityServices.Utilities;
@@ -17,8 +14,8 @@ using RT2_5.Models.Interfaces;
 namespace EntityServices.Services
 {
     /// <summary>
-    /// Runs dbo.procGetStylesByInvGroupId. Only SearchBy is implemented; the other
-    /// IPersistenceService members throw NotSupportedException.
+    /// Runs dbo.procGetStylesByInvGroupId. SearchBy runs it; the procedure result has no
+    /// key, so GetById gives null.
     /// </summary>
     public class procGetStylesByInvGroupIdService : IPersistenceService<procGetStylesByInvGroupId>
     {
@@ -33,8 +30,8 @@ namespace EntityServices.Services
             QueryStrategy strategy,
             string loggingLevel)
         {
-            // Always throws. Styles are fetched by inventory group through SearchBy.
-            throw new NotSupportedException();
+            // A procedure result has no key column, so there is no row to find by Id.
+            return null;
         }
 
         /// <summary>
@@ -95,7 +92,20 @@ namespace EntityServices.Services
             QueryStrategy strategy,
             string loggingLevel)
         {
-            throw new NotSupportedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<procGetStylesByInvGroupId>();
+            }
+            try
+            {
+                return PmUtilities.GetEntities<procGetStylesByInvGroupId>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<procGetStylesByInvGroupId>();
         }
 
         public EntityList<procGetStylesByInvGroupId> ToEntityListPaged(
@@ -105,7 +115,20 @@ namespace EntityServices.Services
             QueryStrategy strategy,
             string loggingLevel)
         {
-            throw new NotSupportedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<procGetStylesByInvGroupId>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<procGetStylesByInvGroupId>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<procGetStylesByInvGroupId>();
         }
     }
 }

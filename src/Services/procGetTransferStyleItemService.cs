@@ -12,8 +12,8 @@ using EntityServices.Utilities;
 namespace EntityServices.Services
 {
     /// <summary>
-    /// Runs procGetTransferStyleItems for one SKU between two inventory groups. Only SearchBy is
-    /// supported; the other interface members throw NotSupportedException.
+    /// Runs procGetTransferStyleItems for one SKU between two inventory groups. SearchBy runs
+    /// it; the procedure result has no key, so GetById gives null.
     /// </summary>
     public class procGetTransferStyleItemService : IPersistenceService<procGetTransferStyleItem>, IDisposable
     {
@@ -23,7 +23,8 @@ namespace EntityServices.Services
 
         public procGetTransferStyleItem GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotSupportedException();
+            // A procedure result has no key column, so there is no row to find by Id.
+            return null;
         }
 
         public EntityList<procGetTransferStyleItem> SearchBy(PersistenceManager manager, IDataTransmissionObject searchParams, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
@@ -66,12 +67,38 @@ namespace EntityServices.Services
 
         public EntityList<procGetTransferStyleItem> ToEntityList(PersistenceManager manager, ILoggingService logger, RdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotSupportedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<procGetTransferStyleItem>();
+            }
+            try
+            {
+                return PmUtilities.GetEntities<procGetTransferStyleItem>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<procGetTransferStyleItem>();
         }
 
         public EntityList<procGetTransferStyleItem> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotSupportedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<procGetTransferStyleItem>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<procGetTransferStyleItem>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<procGetTransferStyleItem>();
         }
     }
 }

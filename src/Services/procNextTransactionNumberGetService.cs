@@ -97,5 +97,47 @@ namespace EntityServices.Services
 
             return el;
         }
+
+        public procNextTransactionNumberGet GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+        {
+            // A procedure result has no key column, so there is no row to find by Id.
+            return null;
+        }
+
+        public EntityList<procNextTransactionNumberGet> ToEntityList(PersistenceManager manager, ILoggingService logger, RdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<procNextTransactionNumberGet>();
+            }
+            try
+            {
+                return PmUtilities.GetEntities<procNextTransactionNumberGet>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<procNextTransactionNumberGet>();
+        }
+
+        public EntityList<procNextTransactionNumberGet> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<procNextTransactionNumberGet>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<procNextTransactionNumberGet>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<procNextTransactionNumberGet>();
+        }
     }
 }

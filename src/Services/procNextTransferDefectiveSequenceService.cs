@@ -12,8 +12,8 @@ using System.Data;
 namespace EntityServices.Services
 {
     /// <summary>
-    /// Wraps the dbo.procNextTransferDefectiveSequence stored procedure. Only SearchBy does any
-    /// work.
+    /// Wraps the dbo.procNextTransferDefectiveSequence stored procedure. SearchBy runs it; GetById
+    /// gives null, as the procedure result has no key.
     /// </summary>
     public class procNextTransferDefectiveSequenceService : IPersistenceService<procNextTransferDefectiveSequence>
     {
@@ -22,7 +22,8 @@ namespace EntityServices.Services
         }
         public procNextTransferDefectiveSequence GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotImplementedException();
+            // A procedure result has no key column, so there is no row to find by Id.
+            return null;
         }
 
         /// <summary>
@@ -65,12 +66,38 @@ namespace EntityServices.Services
 
         public EntityList<procNextTransferDefectiveSequence> ToEntityList(PersistenceManager manager, ILoggingService logger, RdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotImplementedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<procNextTransferDefectiveSequence>();
+            }
+            try
+            {
+                return PmUtilities.GetEntities<procNextTransferDefectiveSequence>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<procNextTransferDefectiveSequence>();
         }
 
         public EntityList<procNextTransferDefectiveSequence> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotImplementedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<procNextTransferDefectiveSequence>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<procNextTransferDefectiveSequence>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<procNextTransferDefectiveSequence>();
         }
     }
 }

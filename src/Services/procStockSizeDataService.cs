@@ -28,7 +28,8 @@ namespace EntityServices.Services
 
         public procStockSizeData GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotImplementedException();
+            // A procedure result has no key column, so there is no row to find by Id.
+            return null;
         }
 
         /// <summary>
@@ -244,12 +245,38 @@ namespace EntityServices.Services
 
         public EntityList<procStockSizeData> ToEntityList(PersistenceManager manager, ILoggingService logger, RdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotImplementedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<procStockSizeData>();
+            }
+            try
+            {
+                return PmUtilities.GetEntities<procStockSizeData>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<procStockSizeData>();
         }
 
         public EntityList<procStockSizeData> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotImplementedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<procStockSizeData>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<procStockSizeData>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<procStockSizeData>();
         }
     }
 }

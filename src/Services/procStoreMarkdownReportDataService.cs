@@ -22,7 +22,8 @@ namespace EntityServices.Services
 
         public procStoreMarkdownReportData GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotImplementedException();
+            // A procedure result has no key column, so there is no row to find by Id.
+            return null;
         }
 
         /// <summary>
@@ -74,12 +75,38 @@ namespace EntityServices.Services
 
         public EntityList<procStoreMarkdownReportData> ToEntityList(PersistenceManager manager, ILoggingService logger, RdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotImplementedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<procStoreMarkdownReportData>();
+            }
+            try
+            {
+                return PmUtilities.GetEntities<procStoreMarkdownReportData>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<procStoreMarkdownReportData>();
         }
 
         public EntityList<procStoreMarkdownReportData> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotImplementedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<procStoreMarkdownReportData>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<procStoreMarkdownReportData>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<procStoreMarkdownReportData>();
         }
     }
 }

@@ -89,5 +89,47 @@ namespace EntityServices.Services
                 return results;
             }
         }
+
+        public procTaxesByStore_ByEndDateTime GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+        {
+            // A procedure result has no key column, so there is no row to find by Id.
+            return null;
+        }
+
+        public EntityList<procTaxesByStore_ByEndDateTime> ToEntityList(PersistenceManager manager, ILoggingService logger, RdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!EntityServices.Utilities.PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<procTaxesByStore_ByEndDateTime>();
+            }
+            try
+            {
+                return EntityServices.Utilities.PmUtilities.GetEntities<procTaxesByStore_ByEndDateTime>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<procTaxesByStore_ByEndDateTime>();
+        }
+
+        public EntityList<procTaxesByStore_ByEndDateTime> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!EntityServices.Utilities.PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<procTaxesByStore_ByEndDateTime>();
+            }
+            try
+            {
+                return EntityServices.Utilities.PmUtilities.GetPages<procTaxesByStore_ByEndDateTime>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<procTaxesByStore_ByEndDateTime>();
+        }
     }
 }

@@ -91,5 +91,47 @@ namespace EntityServices.Services
             }
             return retList;
         }
+
+        public procTopDepartmentsBySales GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+        {
+            // A procedure result has no key column, so there is no row to find by Id.
+            return null;
+        }
+
+        public EntityList<procTopDepartmentsBySales> ToEntityList(PersistenceManager manager, ILoggingService logger, RdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<procTopDepartmentsBySales>();
+            }
+            try
+            {
+                return PmUtilities.GetEntities<procTopDepartmentsBySales>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<procTopDepartmentsBySales>();
+        }
+
+        public EntityList<procTopDepartmentsBySales> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<procTopDepartmentsBySales>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<procTopDepartmentsBySales>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<procTopDepartmentsBySales>();
+        }
     }
 }

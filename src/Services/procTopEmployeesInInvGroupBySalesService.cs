@@ -100,5 +100,47 @@ namespace EntityServices.Services
             }
             return retList;
         }
+
+        public procTopEmployeesInInvGroupBySales GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+        {
+            // A procedure result has no key column, so there is no row to find by Id.
+            return null;
+        }
+
+        public EntityList<procTopEmployeesInInvGroupBySales> ToEntityList(PersistenceManager manager, ILoggingService logger, RdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<procTopEmployeesInInvGroupBySales>();
+            }
+            try
+            {
+                return PmUtilities.GetEntities<procTopEmployeesInInvGroupBySales>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<procTopEmployeesInInvGroupBySales>();
+        }
+
+        public EntityList<procTopEmployeesInInvGroupBySales> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<procTopEmployeesInInvGroupBySales>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<procTopEmployeesInInvGroupBySales>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<procTopEmployeesInInvGroupBySales>();
+        }
     }
 }

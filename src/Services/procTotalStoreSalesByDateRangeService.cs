@@ -4,7 +4,6 @@ using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Rdb;
 using System.Data;
 using RT2_5.Models;
-using EntityServices.Services.DependentServices;
 using EntityServices.Interfaces;
 using EntityServices.Utilities;
 using EntityServices.DTO;

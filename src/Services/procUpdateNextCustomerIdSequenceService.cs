@@ -1,6 +1,5 @@
 using EntityServices.Interfaces;
 using EntityServices.Utilities;
-using EntityServices.Utilities.Messaging;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Rdb;
@@ -77,6 +76,48 @@ namespace EntityServices.Services
                 logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel, false);
                 return results;
             }
+        }
+
+        public procUpdateNextCustomerIdSequence GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+        {
+            // A procedure result has no key column, so there is no row to find by Id.
+            return null;
+        }
+
+        public EntityList<procUpdateNextCustomerIdSequence> ToEntityList(PersistenceManager manager, ILoggingService logger, RdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<procUpdateNextCustomerIdSequence>();
+            }
+            try
+            {
+                return PmUtilities.GetEntities<procUpdateNextCustomerIdSequence>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<procUpdateNextCustomerIdSequence>();
+        }
+
+        public EntityList<procUpdateNextCustomerIdSequence> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<procUpdateNextCustomerIdSequence>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<procUpdateNextCustomerIdSequence>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<procUpdateNextCustomerIdSequence>();
         }
     }
 }

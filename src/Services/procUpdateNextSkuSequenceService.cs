@@ -9,8 +9,8 @@ using System.Data;
 namespace EntityServices.Services
 {
     /// <summary>
-    /// Runs the stored procedure that advances a company's next SKU sequence. Only SearchBy is
-    /// implemented; the other interface members throw NotSupportedException.
+    /// Runs the stored procedure that advances a company's next SKU sequence. SearchBy runs it;
+    /// the procedure result has no key, so GetById gives null.
     /// </summary>
     public class procUpdateNextSkuSequenceService : IPersistenceService<procUpdateNextSkuSequence>, IDisposable
     {
@@ -20,7 +20,8 @@ namespace EntityServices.Services
 
         public procUpdateNextSkuSequence GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotSupportedException();
+            // A procedure result has no key column, so there is no row to find by Id.
+            return null;
         }
 
         /// <summary>
@@ -61,12 +62,38 @@ namespace EntityServices.Services
 
         public EntityList<procUpdateNextSkuSequence> ToEntityList(PersistenceManager manager, ILoggingService logger, IdeaBlade.Persistence.Rdb.RdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotSupportedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<procUpdateNextSkuSequence>();
+            }
+            try
+            {
+                return PmUtilities.GetEntities<procUpdateNextSkuSequence>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<procUpdateNextSkuSequence>();
         }
 
         public EntityList<procUpdateNextSkuSequence> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, IdeaBlade.Persistence.Rdb.PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotSupportedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<procUpdateNextSkuSequence>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<procUpdateNextSkuSequence>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<procUpdateNextSkuSequence>();
         }
     }
 }

@@ -14,7 +14,7 @@ namespace EntityServices.Services
     /// Service for product counts per category. Like the other view services, it returns null or an
     /// empty list on a missing connection or a failed query.
     /// </summary>
-    public class viewCategoryProductCountService : IPersistenceService<viewCategoryProductCount>
+    public class viewCategoryProductCountService : IPersistenceService<viewCategoryProductCount>, IDisposable
     {
         public viewCategoryProductCount GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {

@@ -11,7 +11,7 @@ namespace EntityServices.Utilities
             var toRt = new ObservableCollection<GeneralLookupViewModel>();
 
             // Ids are handed out by position, so a disabled feature shifts every later id down.
-            // With every feature on, Theft gets 19; with all four optional types off, it gets 15.
+            // With every feature on, Theft gets 19; with all four optional types off, it gets 14.
             // Do not store these ids as fixed codes.
             var i = 0;
 

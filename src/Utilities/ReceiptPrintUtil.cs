@@ -114,7 +114,7 @@ namespace EntityServices.Utilities
 
             using (var service = new DocTrailerTemplateService())
             {
-                var search = new DocTrailerTemplateSearchDTO(_companyCode);
+                var search = new DocTrailerTemplateSearchDTO(companyInfo.CompanyCode);
                 search.ExcludeInactive = true;
                 _docTrailers = service.SearchBy(manager, search, _logger, _strategy, _exCoreInfo.LoggingLevel);
             }
@@ -867,15 +867,15 @@ namespace EntityServices.Utilities
             if (transactions.Count == 1)
             {
                 var tnx = transactions[0];
-                if (txnTypeId.Equals("Return"))
+                if (txnTypeId == 2)
                 {
                     tnx.ReceiptTitleText = "Return";
                 }
-                else if (txnTypeId.Equals("Sales") && (tnx.ReturnItemCount == tnx.SalesItemCount && tnx.TransactionDetails.Select(i => i.Id).Distinct()?.Count() == 1))
+                else if (txnTypeId == 1 && (tnx.ReturnItemCount == tnx.SalesItemCount && tnx.TransactionDetails.Select(i => i.Id).Distinct()?.Count() == 1))
                 {
                     tnx.ReceiptTitleText = "Exchange";
                 }
-                else if (txnTypeId.Equals("Sales") && tnx.ReturnItemCount > 0 && tnx.SalesItemCount > 0)
+                else if (txnTypeId == 1 && tnx.ReturnItemCount > 0 && tnx.SalesItemCount > 0)
                 {
                     //Exchange
                     tnx.ReceiptTitleText = "Exchange";
@@ -954,15 +954,15 @@ namespace EntityServices.Utilities
             if (transactions.Count == 1)
             {
                 var tnx = transactions[0];
-                if (txnTypeId.Equals("Return"))
+                if (txnTypeId == 2)
                 {
                     tnx.ReceiptTitleText = "Return";
                 }
-                else if (txnTypeId.Equals("Sales") && (tnx.ReturnItemCount == tnx.SalesItemCount && tnx.TransactionDetails.Select(i => i.Id).Distinct()?.Count() == 1))
+                else if (txnTypeId == 1 && (tnx.ReturnItemCount == tnx.SalesItemCount && tnx.TransactionDetails.Select(i => i.Id).Distinct()?.Count() == 1))
                 {
                     tnx.ReceiptTitleText = "Exchange";
                 }
-                else if (txnTypeId.Equals("Sales") && tnx.ReturnItemCount > 0 && tnx.SalesItemCount > 0)
+                else if (txnTypeId == 1 && tnx.ReturnItemCount > 0 && tnx.SalesItemCount > 0)
                 {
                     //Exchange
                     tnx.ReceiptTitleText = "Exchange";

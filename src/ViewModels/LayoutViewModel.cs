@@ -23,7 +23,7 @@ namespace EntityServices.ViewModels
         }
 
         public long Id { get; set; }
-        public bool IsNew => Id <= 0;
+        public new bool IsNew => Id <= 0;
         public string LayoutName { get; set; }
         public bool IsUserLayout { get; set; }
         public string LayoutJson { get; set; }

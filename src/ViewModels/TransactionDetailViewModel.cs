@@ -83,6 +83,11 @@ namespace EntityServices.ViewModels
         /// The line's serial numbers, comma separated.
         /// </summary>
         public string SerialNumbers { get => _serialNumbers; set { _serialNumbers = value; NotifyPropertyChanged(nameof(SerialNumbers)); } }
+        /// <summary>
+        /// Printed values of the receipt layouts.
+        /// </summary>
+        public string QuantityPrint => Quantity.ToString("0.#####");
+        public decimal ExtPrice => ExtendedPrice;
         public string InvGroupName { get; set; }
         public PrinterLayout PrinterLayout { get; set; }
         public CompanyLabel CompanyLabel { get; set; }

@@ -194,6 +194,28 @@ namespace EntityServices.ViewModels
         public string DocTrailer { get; set; }
 
         /// <summary>
+        /// Printed values of the receipt layouts. A note's label is the company's label for it,
+        /// shown only when the note has text; the cashier prints only when the company prints
+        /// user names, the AR balance only when the store shows it, and discounts only when they
+        /// are not hidden.
+        /// </summary>
+        public string Notes1Label => string.IsNullOrWhiteSpace(Notes1) ? string.Empty : Notes1LabelValue;
+        public string Notes2Label => string.IsNullOrWhiteSpace(Notes2) ? string.Empty : Notes2LabelValue;
+        public string Notes3Label => string.IsNullOrWhiteSpace(Notes3) ? string.Empty : Notes3LabelValue;
+        public string Notes4Label => string.IsNullOrWhiteSpace(Notes4) ? string.Empty : Notes4LabelValue;
+        public string NotesLongLabel => string.IsNullOrWhiteSpace(NotesLong) ? string.Empty : NotesLongLabelValue;
+        public string CashierUsername_Print => PrintUsernameOnReceipt ? CashierUsername : string.Empty;
+        public string StartDatePrint => StartDate.ToString("g");
+        public string EndDatePrint => EndDate?.ToString("g") ?? string.Empty;
+        public string DueDatePrint => DueDate?.ToShortDateString() ?? string.Empty;
+        public decimal? ARBalancePrint => ShowArBalanceOnReceipt ? ARBalance : null;
+        public int? LoyaltyEarnedPrint => LoyaltyEarned > 0 ? LoyaltyEarned : (int?)null;
+        public decimal? TotalDiscountsPrint => HideTotalDiscounts ? (decimal?)null : TotalDiscounts;
+        public decimal AmountDuePrint => AmountDue;
+        public string ReceiptTenderTypes => ReceiptTenders == null ? string.Empty : string.Join(Environment.NewLine, ReceiptTenders.Select(t => t.TenderType));
+        public string ReceiptTenderAmounts => ReceiptTenders == null ? string.Empty : string.Join(Environment.NewLine, ReceiptTenders.Select(t => t.Amount.ToString("C2")));
+
+        /// <summary>
         /// "City, State Zip" of the store.
         /// </summary>
         public string CityStateZip => City + ", " + State + " " + Zip;

@@ -18,7 +18,7 @@ namespace EntityServices.ViewModels
   /// Data access for the viewFillRequestSo view. Every public method catches and logs its own
   /// exceptions, so callers get an empty list, or null from GetById, instead of an exception.
   /// </summary>
-  public class viewFillRequestSoService : IPersistenceService<viewFillRequestSo>
+  public class viewFillRequestSoService : IPersistenceService<viewFillRequestSo>, IDisposable
   {
     public void Dispose()
     { 

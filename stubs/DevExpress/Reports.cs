@@ -308,6 +308,7 @@ namespace DevExpress.XtraReports.UI
         private readonly XtraReport _report;
         private readonly PageList _pages = new PageList();
         private readonly Dictionary<Band, int> _entries = new Dictionary<Band, int>();
+        private bool _breakPending;
 
         private DocumentBuilder(XtraReport report) { _report = report; }
 
@@ -419,7 +420,10 @@ namespace DevExpress.XtraReports.UI
             if (e.Cancel || !band.Visible) return;
             _entries.TryGetValue(band, out int entry);
             _entries[band] = entry + 1;
-            if (band.PageBreak == PageBreak.BeforeBand || (band.PageBreak == PageBreak.BeforeBandExceptFirstEntry && entry > 0)) BreakPage(row);
+            // A break after a band takes effect only when more content follows it.
+            bool pending = _breakPending && !(band is TopMarginBand || band is BottomMarginBand || band is PageHeaderBand || band is PageFooterBand);
+            if (pending) _breakPending = false;
+            if (pending || band.PageBreak == PageBreak.BeforeBand || (band.PageBreak == PageBreak.BeforeBandExceptFirstEntry && entry > 0)) BreakPage(row);
 
             var items = new List<(float Y, float X, string Text)>();
             foreach (var control in band.Controls) Collect(control, row, 0, 0, items);
@@ -427,7 +431,7 @@ namespace DevExpress.XtraReports.UI
                 .SelectMany(g => string.Join(" ", g.OrderBy(i => i.X).Select(i => i.Text)).Split(new[] { "\r\n", "\n" }, StringSplitOptions.None));
             _pages[_pages.Count - 1].Lines.AddRange(lines);
 
-            if (band.PageBreak == PageBreak.AfterBand) BreakPage(row);
+            if (band.PageBreak == PageBreak.AfterBand) _breakPending = true;
             band.RaiseAfterPrint();
         }
 

@@ -1,6 +1,8 @@
 using System;
 using EntityServices.Utilities;
 using EntityServices.ViewModels;
+using IdeaBlade.Persistence;
+using RT2_5.Models;
 using Xunit;
 
 namespace EntityServices.Tests
@@ -27,6 +29,13 @@ namespace EntityServices.Tests
             Assert.False(AddressUtils.CompareAddresses(a, b));
 
             Assert.Equal("Other", ReturnReasonUtility.GetReturnReasonList()[3].Display);
+
+            // Document type ids follow position, so disabled features shift the later ids down.
+            var companyInfo = new PersistenceManager().CreateEntity<CompanyInfo>();
+            Assert.Equal(14, GeneralLookupUtility.GetDocTypes(companyInfo)[14].Id);
+            Assert.Equal("Theft", GeneralLookupUtility.GetDocTypes(companyInfo)[14].Display);
+            companyInfo.EnableTransfers = true;
+            Assert.Equal("Transfer", GeneralLookupUtility.GetDocTypes(companyInfo)[3].Display);
         }
     }
 }

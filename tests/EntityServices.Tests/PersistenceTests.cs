@@ -103,7 +103,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void CleanupResavesRowsRefusedForADuplicateKey()
+        public void J15_CleanupResavesRowsRefusedForADuplicateKey()
         {
             var pm = Departments();
             var shoes = pm.GetEntity<Department>(new RdbQuery(typeof(Department), DepartmentDataRow.DepartmentCodeEntityColumn, EntityQueryOp.EQ, 10L), QueryStrategy.Normal);
@@ -172,6 +172,25 @@ namespace EntityServices.Tests
             var found = new PromotionService().GetByTransactionId(pm, 100, _log, QueryStrategy.Normal, new ExCoreInfo());
 
             Assert.Equal("P1", Assert.Single(found).Name);
+        }
+
+        [Fact]
+        public void FailedOrderImportRollsBackAndRejectsPendingEdits()
+        {
+            var pm = Departments();
+            var shoes = pm.GetEntity<Department>(new RdbQuery(typeof(Department), DepartmentDataRow.DepartmentCodeEntityColumn, EntityQueryOp.EQ, 10L), QueryStrategy.CacheOnly);
+            shoes.Description = "Unsaved";
+            var order = new ZendeVoModels.Order { Id = 55, LineItems = new List<ZendeVoModels.LineItem> { new ZendeVoModels.LineItem { Id = 1 } } };
+
+            // The line item has no origin location, so building it fails after the order and the
+            // item were created.
+            var built = ZendeVoModelAdapter.BuildOctopusOrder(pm, 7, order, _log, "");
+
+            Assert.Null(built.Order);
+            Assert.Empty(pm.GetEntities<OctopusOrder>(QueryStrategy.CacheOnly));
+            Assert.Empty(pm.GetEntities<OctopusLineItem>(QueryStrategy.CacheOnly));
+            Assert.Equal(DataRowState.Unchanged, shoes.RowState);
+            Assert.Equal("Shoes", shoes.Description);
         }
     }
 }

@@ -106,5 +106,27 @@ namespace EntityServices.Tests
             Assert.True(ImageUtils.Instance.LoadReceiptLogo(ref picture));
             Assert.Equal(new Size(3, 2), picture.ImageSource.Image.Size);
         }
+
+        [Fact]
+        public void J24_SavedGridLayoutIsRestoredForTheSameEmployee()
+        {
+            var pm = new PersistenceManager();
+            var info = new ExCoreInfo { CompanyCode = 7, EmployeeId = 9, CustomLayoutLevel = 0 };
+            DevExpress.XtraGrid.Views.Grid.GridView Grid(int skuWidth, bool priceVisible)
+            {
+                var view = new DevExpress.XtraGrid.Views.Grid.GridView { Name = "gvProducts" };
+                view.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn { Name = "colSku", FieldName = "Sku", Width = skuWidth, VisibleIndex = 0 });
+                view.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn { Name = "colPrice", FieldName = "Price", Visible = priceVisible, VisibleIndex = priceVisible ? 1 : -1 });
+                return view;
+            }
+
+            LayoutsManager.SaveCustomLayout(pm, Grid(140, false), "My layout", QueryStrategy.Normal, _log, info);
+            var restored = Grid(75, true);
+            var layout = LayoutsManager.LoadCustomLayout(pm, restored, true, QueryStrategy.Normal, _log, info);
+
+            Assert.Equal("My layout", layout.LayoutName);
+            Assert.Equal(140, restored.Columns[0].Width);
+            Assert.False(restored.Columns[1].Visible);
+        }
     }
 }
