@@ -7,6 +7,8 @@ namespace RT2_5.Models
     public abstract partial class ProductAttributeCombinationDataRow : Entity
     {
         protected ProductAttributeCombinationDataRow(DataRowBuilder builder) : base(builder) { }
+        public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(ProductAttributeCombination), "Id", typeof(long), true);
+        public long Id { get => GetColumnValue<long>(IdEntityColumn); set => SetColumnValue(IdEntityColumn, value); }
     }
 
     public sealed partial class ProductAttributeCombination : ProductAttributeCombinationDataRow

@@ -10,7 +10,7 @@ using System.Linq;
 
 namespace EntityServices.Services
 {
-    public partial class BarcodeService : Interfaces.IPersistenceService<ProductBarcode>
+    public partial class BarcodeService : Interfaces.IPersistenceService<ProductBarcode>, IDisposable
     {
         public void Dispose() { }
 

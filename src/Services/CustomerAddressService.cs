@@ -15,7 +15,7 @@ namespace EntityServices.Services {
 	/// the error is logged and not rethrown. GetById then returns null; the list methods return an
 	/// empty list.
 	/// </summary>
-	public class CustomerAddressService : IPersistenceService<RT2_5.Models.CustomerAddress> {
+	public class CustomerAddressService : IPersistenceService<RT2_5.Models.CustomerAddress>, IDisposable {
 		public void Dispose() {
 		}
 

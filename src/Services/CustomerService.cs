@@ -17,7 +17,7 @@ namespace EntityServices.Services
     /// throwing and return an empty list, or null for single lookups. Dispose has nothing to
     /// release.
     /// </summary>
-    public class CustomerService : IPersistenceService<Customer>
+    public class CustomerService : IPersistenceService<Customer>, IDisposable
     {
         public void Dispose()
         { }

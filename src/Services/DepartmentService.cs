@@ -13,7 +13,7 @@ namespace EntityServices.Services
     /// Data access for departments. Public methods log failures and return an empty list or null
     /// instead of throwing, except the SearchBy overload that takes no logger.
     /// </summary>
-    public class DepartmentService: IPersistenceService<Department>
+    public class DepartmentService: IPersistenceService<Department>, IDisposable
     {
         public void Dispose()
         {

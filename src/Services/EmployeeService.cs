@@ -12,7 +12,7 @@ namespace EntityServices.Services
     /// Data access for employees. It also hashes passwords through IEncryption with the same
     /// utility that LogIn uses to check them.
     /// </summary>
-    public class EmployeeService : IPersistenceService<Employee>, IEncryption
+    public class EmployeeService : IPersistenceService<Employee>, IDisposable, IEncryption
     {
         public EntityList<Employee> GetByCompanyCode(PersistenceManager manager, long companyCode, RT2_5.Models.Interfaces.ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {

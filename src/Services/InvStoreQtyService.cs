@@ -25,7 +25,7 @@ namespace EntityServices.Services
     /// swallowed. List methods hand back an empty list on failure, while GetById and
     /// getByIdListAndInvGroupId can return null, so callers must check for it.
     /// </summary>
-    public class InvStoreQtyService : IPersistenceService<InvStoreQty>
+    public class InvStoreQtyService : IPersistenceService<InvStoreQty>, IDisposable
     {
         // CLOSE CONNECTION
         public void Dispose()

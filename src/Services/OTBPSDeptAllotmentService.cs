@@ -13,7 +13,7 @@ namespace EntityServices.Services
     /// <summary>
     /// Failures are logged and turned into an empty list or null, never rethrown to the caller.
     /// </summary>
-    public class OTBPSDeptAllotmentService : IPersistenceService<OTBPSDeptAllotment>
+    public class OTBPSDeptAllotmentService : IPersistenceService<OTBPSDeptAllotment>, IDisposable
     {
         /// <summary>
         /// Nothing to release; the caller owns the PersistenceManager.

@@ -15,7 +15,7 @@ namespace EntityServices.Services
     /// Each public method swallows its own failures, logs them and returns an empty list or null,
     /// so callers cannot tell "no rows" from "query failed".
     /// </summary>
-    public class OpenToBuySnapshotService : IPersistenceService<OpenToBuySnapshot>
+    public class OpenToBuySnapshotService : IPersistenceService<OpenToBuySnapshot>, IDisposable
     {
         /// <summary>
         /// Holds no resources; the PersistenceManager is passed into every call and stays owned by

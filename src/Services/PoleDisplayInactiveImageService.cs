@@ -13,7 +13,7 @@ namespace EntityServices.Services
     /// <summary>
     /// Declared without an access modifier, so this service is internal to its assembly.
     /// </summary>
-    class PoleDisplayInactiveImageService : IPersistenceService<PoleDisplayInactiveImage>
+    class PoleDisplayInactiveImageService : IPersistenceService<PoleDisplayInactiveImage>, IDisposable
     {
         /// <summary>
         /// No state to dispose; the PersistenceManager belongs to the caller.

@@ -17,7 +17,7 @@ namespace EntityServices.Services
     /// Reads ProductImage entities. Each method checks the connection first and returns an empty
     /// list instead of throwing.
     /// </summary>
-    public class ProductImageService : IPersistenceService<ProductImage>
+    public class ProductImageService : IPersistenceService<ProductImage>, IDisposable
     {
         public EntityList<ProductImage> GetByCompanyCode
         (

@@ -16,7 +16,7 @@ namespace EntityServices.Services
     /// that take a logger never throw: they log the failure and return an empty list or null, so
     /// callers cannot tell a failure from "no rows".
     /// </summary>
-    public class ProductService : IPersistenceService<Product>
+    public class ProductService : IPersistenceService<Product>, IDisposable
     {
         /// <summary>
         /// Nothing to release: the class holds no fields, and the manager belongs to the caller.

@@ -21,7 +21,7 @@ namespace EntityServices.Services
 	/// disconnected or the query throws. The exception is logged and swallowed, so an empty result
 	/// does not prove that no rows exist.
 	/// </summary>
-	public class ProductVendorService : IPersistenceService<ProductVendor>
+	public class ProductVendorService : IPersistenceService<ProductVendor>, IDisposable
 	{
 		#region IDisposable
 		public void Dispose(){ }

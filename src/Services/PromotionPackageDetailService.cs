@@ -22,7 +22,7 @@ namespace EntityServices.Services
 	/// connection before querying and returns null or an empty list when a query fails, so callers
 	/// never receive an exception.
 	/// </summary>
-	public class PromotionPackageDetailService : IPersistenceService<PromotionPackageDetail>
+	public class PromotionPackageDetailService : IPersistenceService<PromotionPackageDetail>, IDisposable
 	{
 		public void Dispose()
 		{

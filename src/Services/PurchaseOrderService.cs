@@ -13,7 +13,7 @@ namespace EntityServices.Services
     /// Stateless query service for purchase orders. Every method takes the persistence manager from
     /// the caller and never keeps it, so one instance can serve any number of managers.
     /// </summary>
-    public class PurchaseOrderService : EntityServices.Interfaces.IPersistenceService<RT2_5.Models.PurchaseOrder>
+    public class PurchaseOrderService : EntityServices.Interfaces.IPersistenceService<RT2_5.Models.PurchaseOrder>, IDisposable
     {
         /// <summary>
         /// Nothing to release, since the class holds no fields. Disposing the service leaves the

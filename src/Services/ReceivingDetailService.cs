@@ -227,5 +227,23 @@ namespace EntityServices.Services
                 return new EntityList<ReceivingDetail>();
             }
         }
+
+        public EntityList<ReceivingDetail> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<ReceivingDetail>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<ReceivingDetail>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<ReceivingDetail>();
+        }
     }
 }

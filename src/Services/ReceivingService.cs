@@ -186,5 +186,23 @@ namespace EntityServices.Services
 
             return results;
         }
+
+        public EntityList<Receiving> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<Receiving>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<Receiving>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<Receiving>();
+        }
     }
 }

@@ -14,7 +14,7 @@ namespace EntityServices.Services
     /// Loads saved report definitions, either all of them or filtered by company, id or search DTO.
     /// Includes an async variant that returns a tag for the pending fetch.
     /// </summary>
-    public class ReportDefinitionService : IPersistenceService<ReportDefinition>
+    public class ReportDefinitionService : IPersistenceService<ReportDefinition>, IDisposable
     {
         public void Dispose() { }
 
@@ -227,6 +227,24 @@ namespace EntityServices.Services
 
                 return tag;
             });    
+        }
+
+        public EntityList<ReportDefinition> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<ReportDefinition>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<ReportDefinition>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<ReportDefinition>();
         }
     }
 }

@@ -177,5 +177,23 @@ namespace EntityServices.Services
 
         public void Dispose()
         { }
+
+        public EntityList<ReturnReason> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<ReturnReason>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<ReturnReason>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<ReturnReason>();
+        }
     }
 }

@@ -15,7 +15,7 @@ namespace EntityServices.Services
     /// logged through the supplied logger at the given logging level, and the method returns an
     /// empty list or null.
     /// </summary>
-    public class ReturnTypeService : IPersistenceService<ReturnType>
+    public class ReturnTypeService : IPersistenceService<ReturnType>, IDisposable
     {
         #region Constructor
         public ReturnTypeService()

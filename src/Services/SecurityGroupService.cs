@@ -15,7 +15,7 @@ namespace EntityServices.Services
     /// Read-only access to security groups, filtered by company code or id. Failures are logged and
     /// become an empty list, or null for single lookups.
     /// </summary>
-    public class SecurityGroupService : IPersistenceService<SecurityGroup>
+    public class SecurityGroupService : IPersistenceService<SecurityGroup>, IDisposable
     {
 
         /// <summary>
@@ -185,12 +185,22 @@ namespace EntityServices.Services
             return null;
         }
 
-        /// <summary>
-        /// Paging is not offered for security groups; callers must use ToEntityList instead.
-        /// </summary>
         public EntityList<SecurityGroup> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotSupportedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<SecurityGroup>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<SecurityGroup>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<SecurityGroup>();
         }
     }
 }

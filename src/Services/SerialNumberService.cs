@@ -375,12 +375,22 @@ namespace EntityServices.Services
             return sn;
         }
 
-        /// <summary>
-        /// Paging is not offered by this service, and this call always throws.
-        /// </summary>
         public EntityList<SerialNumber> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotSupportedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<SerialNumber>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<SerialNumber>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<SerialNumber>();
         }
 
         #endregion

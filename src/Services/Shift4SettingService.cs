@@ -13,7 +13,7 @@ namespace EntityServices.Services
     /// Stateless wrapper over the caller's PersistenceManager for Shift4Setting rows. No method
     /// throws: errors are logged and become null or an empty list.
     /// </summary>
-    public class Shift4SettingService : IPersistenceService<Shift4Setting>
+    public class Shift4SettingService : IPersistenceService<Shift4Setting>, IDisposable
     {
         /// <summary>
         /// Nothing to release. The manager passed to each method is owned and closed by the caller.

@@ -10,8 +10,7 @@ using System;
 namespace EntityServices.Services
 {
     /// <summary>
-    /// Only the two SearchBy overloads query. GetById, ToEntityList and ToEntityListPaged always
-    /// throw NotSupportedException.
+    /// Failures are logged and give an empty list or null.
     /// </summary>
     public class ShippingMethodService : IPersistenceService<ShippingMethod>
     {
@@ -21,7 +20,20 @@ namespace EntityServices.Services
 
         public ShippingMethod GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotSupportedException();
+            try
+            {
+                if (PmUtilities.IsConnected(manager, logger, loggingLevel))
+                {
+                    var query = new RdbQuery(typeof(ShippingMethod));
+                    query.AddClause(ShippingMethodDataRow.IdEntityColumn, EntityQueryOp.EQ, Id);
+                    return PmUtilities.GetEntity<ShippingMethod>(manager, query, strategy, 1);
+                }
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return null;
         }
 
         /// <summary>
@@ -129,12 +141,38 @@ namespace EntityServices.Services
 
         public EntityList<ShippingMethod> ToEntityList(PersistenceManager manager, ILoggingService logger, RdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotSupportedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<ShippingMethod>();
+            }
+            try
+            {
+                return PmUtilities.GetEntities<ShippingMethod>(manager, query, strategy, 1);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<ShippingMethod>();
         }
 
         public EntityList<ShippingMethod> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotSupportedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<ShippingMethod>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<ShippingMethod>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<ShippingMethod>();
         }
     }
 }

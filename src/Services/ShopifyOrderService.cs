@@ -13,7 +13,7 @@ using System.Linq;
 
 namespace EntityServices.Services
 {
-    public class ShopifyOrderService : IPersistenceService<ShopifyOrder>
+    public class ShopifyOrderService : IPersistenceService<ShopifyOrder>, IDisposable
     {
         /// <summary>
         /// Goes through manager.IsConnected directly instead of PmUtilities, so when disconnected

@@ -168,5 +168,40 @@ namespace EntityServices.Services
 
         #endregion
 
+        public SizeTemplate GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+        {
+            try
+            {
+                if (PmUtilities.IsConnected(manager, logger, loggingLevel))
+                {
+                    var query = new RdbQuery(typeof(SizeTemplate));
+                    query.AddClause(SizeTemplateDataRow.IdEntityColumn, EntityQueryOp.EQ, Id);
+                    return PmUtilities.GetEntity<SizeTemplate>(manager, query, strategy, 1);
+                }
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return null;
+        }
+
+        public EntityList<SizeTemplate> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<SizeTemplate>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<SizeTemplate>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<SizeTemplate>();
+        }
     }
 }

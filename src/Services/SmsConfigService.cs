@@ -15,7 +15,7 @@ namespace EntityServices.Services;
 /// Lookups for SmsConfig rows. Every failure is logged and turned into null or an empty list rather
 /// than thrown.
 /// </summary>
-public class SmsConfigService : IPersistenceService<SmsConfig>
+public class SmsConfigService : IPersistenceService<SmsConfig>, IDisposable
 {
 
     #region CRUD

@@ -13,7 +13,7 @@ namespace EntityServices.Services
 {
     /// <summary>
     /// Failures are logged and answered with an empty list or null, except GetById, which lets
-    /// query exceptions reach the caller, and paging, which always throws.
+    /// query exceptions reach the caller.
     /// </summary>
     public class SpeedMenuPageItemService : IPersistenceService<SpeedMenuPageItem>, IDisposable
     {
@@ -181,8 +181,20 @@ namespace EntityServices.Services
 
         public EntityList<SpeedMenuPageItem> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            // Always throws; callers must use ToEntityList for speed menu page items.
-            throw new NotSupportedException("Paged queries are not supported for speed menu page items.");
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<SpeedMenuPageItem>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<SpeedMenuPageItem>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<SpeedMenuPageItem>();
         }
     }
 }

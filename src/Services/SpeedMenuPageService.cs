@@ -14,7 +14,7 @@ namespace EntityServices.Services
     /// Read-only lookups of SpeedMenuPage rows; every method returns an empty list or null instead
     /// of throwing when the manager is not connected.
     /// </summary>
-    public class SpeedMenuPageService : IPersistenceService<SpeedMenuPage>
+    public class SpeedMenuPageService : IPersistenceService<SpeedMenuPage>, IDisposable
     {
         public void Dispose() { }
 
@@ -159,6 +159,24 @@ namespace EntityServices.Services
 
             // No try block here, so query errors reach the caller, unlike in the other methods.
             return manager.GetEntity<SpeedMenuPage>(query, strategy);
+        }
+
+        public EntityList<SpeedMenuPage> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<SpeedMenuPage>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<SpeedMenuPage>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<SpeedMenuPage>();
         }
     }
 }

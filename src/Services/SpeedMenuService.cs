@@ -14,7 +14,7 @@ namespace EntityServices.Services
     /// Data access for SpeedMenu rows. Every method checks the connection first, and on no
     /// connection or an error it logs and returns an empty list or null rather than throwing.
     /// </summary>
-    public class SpeedMenuService : IPersistenceService<SpeedMenu>
+    public class SpeedMenuService : IPersistenceService<SpeedMenu>, IDisposable
     {
         /// <summary>
         /// Empty because the service holds no resources of its own; the caller owns the

@@ -243,5 +243,40 @@ namespace EntityServices.Services
 
         #endregion
 
+        public StoreCreditAudit GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+        {
+            try
+            {
+                if (PmUtilities.IsConnected(manager, logger, loggingLevel))
+                {
+                    var query = new RdbQuery(typeof(StoreCreditAudit));
+                    query.AddClause(StoreCreditAuditDataRow.IdEntityColumn, EntityQueryOp.EQ, Id);
+                    return PmUtilities.GetEntity<StoreCreditAudit>(manager, query, strategy, 1);
+                }
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return null;
+        }
+
+        public EntityList<StoreCreditAudit> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<StoreCreditAudit>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<StoreCreditAudit>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<StoreCreditAudit>();
+        }
     }
 }

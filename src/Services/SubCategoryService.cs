@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using EntityServices.DTO;
-using EntityServices.Repositories;
 
 namespace EntityServices.Services
 {
@@ -239,10 +238,9 @@ namespace EntityServices.Services
                 string sql = $"SELECT COUNT(p.Id) FROM Products AS p WHERE p.SubCategoryCode = {id} AND p.Inactive = 0";
                 string passThruName = "GetSubCategoryItemCount";
                 Type type = null;
-                // CreateType is an extension method, so calling it on the null variable is
-                // allowed. Its result replaces the variable and supplies the row type for the
+                // CreateType's result replaces the variable and supplies the row type for the
                 // passthrough query.
-                type = type.CreateType(passThruName, LoggingService.Instance, exCoreInfo.LoggingLevel);
+                type = EntityTools.CreateType(type, passThruName, LoggingService.Instance, exCoreInfo.LoggingLevel);
                 PassthruRdbQuery query = new PassthruRdbQuery(type, sql);
                 IList<DynamicEntity> entityList = manager.GetEntities<DynamicEntity>(query);
                 if (entityList != null)
@@ -441,9 +439,20 @@ namespace EntityServices.Services
 
         public EntityList<SubCategory> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            // Paged queries are not available for subcategories. Callers must use ToEntityList or
-            // ToEntityListAsync.
-            throw new NotSupportedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<SubCategory>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<SubCategory>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<SubCategory>();
         }
 
         #endregion

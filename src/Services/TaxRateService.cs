@@ -349,15 +349,38 @@ namespace EntityServices.Services
 
         public TaxRate GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
-            // Lookup by ID is not available for tax rates. Use GetByIdList with a single ID
-            // instead.
-            throw new NotSupportedException();
+            try
+            {
+                if (PmUtilities.IsConnected(manager, logger, loggingLevel))
+                {
+                    var query = new RdbQuery(typeof(TaxRate));
+                    query.AddClause(TaxRateDataRow.IdEntityColumn, EntityQueryOp.EQ, Id);
+                    return PmUtilities.GetEntity<TaxRate>(manager, query, strategy, 1);
+                }
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return null;
         }
 
         public EntityList<TaxRate> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            // Paged queries are not available for tax rates. ToEntityList takes the query unpaged.
-            throw new NotSupportedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<TaxRate>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<TaxRate>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<TaxRate>();
         }
         #endregion
     }

@@ -13,7 +13,7 @@ namespace EntityServices.Services
     /// Data access for TextMagicConfig rows. This file has no nullable context, so GetById
     /// returning null carries no annotation.
     /// </summary>
-    public class TextMagicConfigService : IPersistenceService<TextMagicConfig>
+    public class TextMagicConfigService : IPersistenceService<TextMagicConfig>, IDisposable
     {
         public void Dispose()
         {

@@ -13,9 +13,8 @@ using System.Linq;
 namespace EntityServices.Services
 {
     /// <summary>
-    /// Reads till adjustments from the store database. Every lookup that is implemented logs
-    /// problems and returns an empty list rather than throwing; only the members that throw
-    /// NotSupportedException reach the caller with an exception.
+    /// Reads till adjustments from the store database. Every lookup logs problems and returns an
+    /// empty list or null rather than throwing.
     /// </summary>
     public class TillAdjustService : IPersistenceService<TillAdjust>
     {
@@ -27,9 +26,20 @@ namespace EntityServices.Services
 
         public TillAdjust GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
-            // Lookup by id is not offered for till adjustments; use the date-range or search
-            // methods.
-            throw new NotSupportedException();
+            try
+            {
+                if (PmUtilities.IsConnected(manager, logger, loggingLevel))
+                {
+                    var query = new RdbQuery(typeof(TillAdjust));
+                    query.AddClause(TillAdjustDataRow.IdEntityColumn, EntityQueryOp.EQ, Id);
+                    return PmUtilities.GetEntity<TillAdjust>(manager, query, strategy, 1);
+                }
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return null;
         }
 
         /// <summary>
@@ -127,12 +137,38 @@ namespace EntityServices.Services
 
         public EntityList<TillAdjust> ToEntityList(PersistenceManager manager, ILoggingService logger, RdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotSupportedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<TillAdjust>();
+            }
+            try
+            {
+                return PmUtilities.GetEntities<TillAdjust>(manager, query, strategy, 1);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<TillAdjust>();
         }
 
         public EntityList<TillAdjust> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotSupportedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<TillAdjust>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<TillAdjust>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<TillAdjust>();
         }
     }
 }

@@ -13,7 +13,7 @@ namespace EntityServices.Services
     /// Loads Timecard entities for a company. Public methods return an empty list instead of
     /// throwing when the manager is not connected or the query fails, and the failure is logged.
     /// </summary>
-    public class TimecardService : IPersistenceService<Timecard>
+    public class TimecardService : IPersistenceService<Timecard>, IDisposable
     {
         #region Disposable Support
 
@@ -180,6 +180,24 @@ namespace EntityServices.Services
             }
 
             return entityList;
+        }
+
+        public Timecard GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+        {
+            try
+            {
+                if (PmUtilities.IsConnected(manager, logger, loggingLevel))
+                {
+                    var query = new RdbQuery(typeof(Timecard));
+                    query.AddClause(TimecardDataRow.IdEntityColumn, EntityQueryOp.EQ, Id);
+                    return PmUtilities.GetEntity<Timecard>(manager, query, strategy, 1);
+                }
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return null;
         }
     }
 }

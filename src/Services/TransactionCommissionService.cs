@@ -10,7 +10,7 @@ using System;
 
 namespace EntityServices.Services
 {
-    public class TransactionCommissionService : IPersistenceService<TransactionCommission>
+    public class TransactionCommissionService : IPersistenceService<TransactionCommission>, IDisposable
     {
         /// <summary>
         /// This is an explicit implementation, so Dispose is reachable only through IDisposable,
@@ -138,7 +138,20 @@ namespace EntityServices.Services
 
         public EntityList<TransactionCommission> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotSupportedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<TransactionCommission>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<TransactionCommission>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<TransactionCommission>();
         }
     }
 }

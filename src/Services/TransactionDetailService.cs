@@ -18,7 +18,7 @@ namespace EntityServices.Services
     /// methods log failures and return an empty list. GetById and ToEntityListAsync behave
     /// differently, as noted on them.
     /// </summary>
-    public class TransactionDetailService : IPersistenceService<TransactionDetail>
+    public class TransactionDetailService : IPersistenceService<TransactionDetail>, IDisposable
     {
         #region static methods
         public EntityList<TransactionDetail> GetByCompanyCode(PersistenceManager manager, long companyCode, ILoggingService logger, QueryStrategy strategy, string loggingLevel)

@@ -94,5 +94,41 @@ namespace EntityServices.Services
 
             return list;
         }
+
+        public EntityList<TransactionShippingDetail> ToEntityList(PersistenceManager manager, ILoggingService logger, RdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<TransactionShippingDetail>();
+            }
+            try
+            {
+                return PmUtilities.GetEntities<TransactionShippingDetail>(manager, query, strategy, 1);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<TransactionShippingDetail>();
+        }
+
+        public EntityList<TransactionShippingDetail> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<TransactionShippingDetail>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<TransactionShippingDetail>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<TransactionShippingDetail>();
+        }
     }
 }

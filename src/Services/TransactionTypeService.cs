@@ -16,7 +16,7 @@ namespace EntityServices.Services
     /// Unlike the other services, most methods here skip PmUtilities.IsConnected. A disconnected
     /// manager is therefore not logged as such.
     /// </summary>
-    public class TransactionTypeService : IPersistenceService<TransactionType>
+    public class TransactionTypeService : IPersistenceService<TransactionType>, IDisposable
     {
         public void Dispose()
         {

@@ -15,7 +15,7 @@ namespace EntityServices.Services
     /// Transfer line items. Besides the shared interface, this service adds lookup by a list of ids
     /// and by owning transfer.
     /// </summary>
-    public class TransferDetailService : IPersistenceService<TransferDetail>
+    public class TransferDetailService : IPersistenceService<TransferDetail>, IDisposable
     {
         public void Dispose()
         {
@@ -174,12 +174,22 @@ namespace EntityServices.Services
             return null;
         }
 
-        /// <summary>
-        /// Paging is not offered for transfer details; callers must use ToEntityList instead.
-        /// </summary>
         public EntityList<TransferDetail> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotSupportedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<TransferDetail>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<TransferDetail>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<TransferDetail>();
         }
 
         /// <summary>

@@ -10,9 +10,9 @@ namespace EntityServices.Services
 {
 	/// <summary>
 	/// Stateless wrapper over Transfer queries. Failures are logged and give an empty list or null
-	/// instead of an exception, except in ToEntityListPaged.
+	/// instead of an exception.
 	/// </summary>
-	public class TransferService:IPersistenceService<Transfer>
+	public class TransferService:IPersistenceService<Transfer>, IDisposable
 	{
         public void Dispose()
 		{
@@ -112,13 +112,22 @@ namespace EntityServices.Services
 			return null;
 		}
 
-		/// <summary>
-		/// Paged retrieval is not offered for transfers, so every call throws
-		/// NotSupportedException.
-		/// </summary>
 		public IdeaBlade.Persistence.EntityList<Transfer> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
 		{
-			throw new NotSupportedException();
+			if (!EntityServices.Utilities.PmUtilities.IsConnected(manager, logger, loggingLevel))
+			{
+				logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+				return new EntityList<Transfer>();
+			}
+			try
+			{
+				return EntityServices.Utilities.PmUtilities.GetPages<Transfer>(manager, query, strategy);
+			}
+			catch (Exception ex)
+			{
+				logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+			}
+			return new EntityList<Transfer>();
 		}
 	}
 }

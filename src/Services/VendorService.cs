@@ -16,7 +16,7 @@ namespace EntityServices.Services
 	/// Stateless wrapper over Vendor queries. It holds no resources, so Dispose does nothing and
 	/// the manager stays with the caller.
 	/// </summary>
-	public class VendorService:IPersistenceService<Vendor>
+	public class VendorService:IPersistenceService<Vendor>, IDisposable
 	{
 		public void Dispose()
 		{

@@ -8,7 +8,6 @@ using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using EntityServices.Utilities;
 using EntityServices.DTO;
-using EntityServices.LoggingServices;
 
 namespace EntityServices.Services {
     /// <summary>

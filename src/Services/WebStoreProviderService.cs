@@ -7,14 +7,13 @@ using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using EntityServices.Utilities;
 using EntityServices.DTO;
-using EntityServices.LoggingServices;
 
 namespace EntityServices.Services {
     /// <summary>
     /// Query service for WebStoreProvider rows. The logging SearchBy returns an empty list on
     /// failure, but ToEntityList returns null.
     /// </summary>
-    public class WebStoreProviderService : IPersistenceService<WebStoreProvider> {
+    public class WebStoreProviderService : IPersistenceService<WebStoreProvider>, IDisposable {
         public void Dispose() {
         }
 
@@ -100,6 +99,42 @@ namespace EntityServices.Services {
                 logger.LogException(ex, String.Empty, String.Empty, String.Empty, loggingLevel);
             }
             return null;
+        }
+
+        public WebStoreProvider GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+        {
+            try
+            {
+                if (PmUtilities.IsConnected(manager, logger, loggingLevel))
+                {
+                    var query = new RdbQuery(typeof(WebStoreProvider));
+                    query.AddClause(WebStoreProviderDataRow.IdEntityColumn, EntityQueryOp.EQ, Id);
+                    return PmUtilities.GetEntity<WebStoreProvider>(manager, query, strategy, 1);
+                }
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return null;
+        }
+
+        public EntityList<WebStoreProvider> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<WebStoreProvider>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<WebStoreProvider>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<WebStoreProvider>();
         }
     }
 }

@@ -13,7 +13,7 @@ namespace EntityServices.Services
     /// Stateless service: each method gets its PersistenceManager and logger from the caller.
     /// Failures are logged and turned into an empty list or null, never thrown.
     /// </summary>
-    public class WorkOrderDetailService : IPersistenceService<WorkOrderDetail>
+    public class WorkOrderDetailService : IPersistenceService<WorkOrderDetail>, IDisposable
     {
         /// <summary>
         /// Holds no resources, so there is nothing to release.

@@ -12,7 +12,7 @@ namespace EntityServices.Services
     /// <summary>
     /// Service class for retrieving and persisting WorkOrderImage entities.
     /// </summary>
-    public class WorkOrderImageService : IPersistenceService<WorkOrderImage>
+    public class WorkOrderImageService : IPersistenceService<WorkOrderImage>, IDisposable
     {
         /**********
          * Basic CRUD Methods
@@ -153,6 +153,24 @@ namespace EntityServices.Services
         public void Dispose()
         {
             // Pass unless needing additional clean-up
+        }
+
+        public EntityList<WorkOrderImage> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<WorkOrderImage>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<WorkOrderImage>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<WorkOrderImage>();
         }
     }
 }

@@ -14,7 +14,7 @@ namespace EntityServices.Services
     /// manager, logger and query strategy from the caller. Query failures are logged and never
     /// rethrown.
     /// </summary>
-    public class WorkstationPrinterLayoutService : IPersistenceService<WorkstationPrinterLayout>
+    public class WorkstationPrinterLayoutService : IPersistenceService<WorkstationPrinterLayout>, IDisposable
     {
         /// <summary>
         /// Nothing to release here, because the persistence manager is passed into each call and

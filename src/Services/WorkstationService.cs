@@ -15,7 +15,7 @@ namespace EntityServices.Services
     /// null results. The exception is the SearchBy overload without a logger, where they reach the
     /// caller.
     /// </summary>
-    public class WorkstationService : IPersistenceService<Workstation>
+    public class WorkstationService : IPersistenceService<Workstation>, IDisposable
     {
         /// <summary>
         /// Returns an empty list when disconnected or when the query throws.

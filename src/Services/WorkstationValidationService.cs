@@ -180,7 +180,20 @@ namespace EntityServices.Services
         }
         public EntityList<WorkstationValidation> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotImplementedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<WorkstationValidation>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<WorkstationValidation>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<WorkstationValidation>();
         }
     }
 }

@@ -13,7 +13,7 @@ namespace EntityServices.Services
     /// and logs exceptions instead of rethrowing. A failure therefore returns null or an empty
     /// list, exactly like a query with no match.
     /// </summary>
-    public class viewA2Cv1_1_TransactionDetailsService : IPersistenceService<viewA2Cv1_1_TransactionDetails>
+    public class viewA2Cv1_1_TransactionDetailsService : IPersistenceService<viewA2Cv1_1_TransactionDetails>, IDisposable
     {
         public void Dispose() { }
         public viewA2Cv1_1_TransactionDetails GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)

@@ -7,8 +7,6 @@ using IdeaBlade.Persistence.Rdb;
 using EntityServices.Interfaces;
 using EntityServices.Utilities;
 using EntityServices.DTO;
-using EntityServices.Repositories;
-using EntityServices.Exceptions;
 
 namespace EntityServices.Services
 {
@@ -21,7 +19,20 @@ namespace EntityServices.Services
         public void Dispose() { }
         public viewCashDrawerCount GetById(PersistenceManager manager, Int64 Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotImplementedException();
+            try
+            {
+                if (PmUtilities.IsConnected(manager, logger, loggingLevel))
+                {
+                    var query = new RdbQuery(typeof(viewCashDrawerCount));
+                    query.AddClause(viewCashDrawerCountDataRow.IdEntityColumn, EntityQueryOp.EQ, Id);
+                    return PmUtilities.GetEntity<viewCashDrawerCount>(manager, query, strategy, 1);
+                }
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return null;
         }
         public EntityList<viewCashDrawerCount> SearchBy(PersistenceManager manager, IDataTransmissionObject searchParams, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
@@ -78,11 +89,37 @@ namespace EntityServices.Services
         }
         public EntityList<viewCashDrawerCount> ToEntityList(PersistenceManager manager, ILoggingService logger, RdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotImplementedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<viewCashDrawerCount>();
+            }
+            try
+            {
+                return PmUtilities.GetEntities<viewCashDrawerCount>(manager, query, strategy, 1);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<viewCashDrawerCount>();
         }
         public EntityList<viewCashDrawerCount> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotImplementedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<viewCashDrawerCount>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<viewCashDrawerCount>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<viewCashDrawerCount>();
         }
     }
 }

@@ -7,8 +7,6 @@ using IdeaBlade.Persistence.Rdb;
 using EntityServices.Interfaces;
 using EntityServices.Utilities;
 using EntityServices.DTO;
-using EntityServices.Repositories;
-using EntityServices.Exceptions;
 
 namespace EntityServices.Services
 {
@@ -21,7 +19,8 @@ namespace EntityServices.Services
         public void Dispose() { }
         public viewCategoryConcatDeptName GetById(PersistenceManager manager, Int64 Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotImplementedException();
+            // The view has no key column, so there is no row to find by Id.
+            return null;
         }
         public EntityList<viewCategoryConcatDeptName> SearchBy(PersistenceManager manager, IDataTransmissionObject searchParams, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
@@ -85,7 +84,20 @@ namespace EntityServices.Services
         }
         public EntityList<viewCategoryConcatDeptName> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotImplementedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<viewCategoryConcatDeptName>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<viewCategoryConcatDeptName>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<viewCategoryConcatDeptName>();
         }
     }
 }

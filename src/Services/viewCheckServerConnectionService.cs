@@ -8,7 +8,6 @@ using RT2_5.Models.Interfaces;
 using RT2_5.Models.Unmapped;
 using System;
 using System.Linq;
-using static EntityServices.Utilities.LoggingUtilities;
 
 namespace EntityServices.Services
 {

@@ -7,8 +7,6 @@ using IdeaBlade.Persistence.Rdb;
 using EntityServices.Interfaces;
 using EntityServices.Utilities;
 using EntityServices.DTO;
-using EntityServices.Repositories;
-using EntityServices.Exceptions;
 
 namespace EntityServices.Services
 {
@@ -21,7 +19,20 @@ namespace EntityServices.Services
         public void Dispose() { }
         public viewCommissionDetail GetById(PersistenceManager manager, Int64 Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotImplementedException();
+            try
+            {
+                if (PmUtilities.IsConnected(manager, logger, loggingLevel))
+                {
+                    var query = new RdbQuery(typeof(viewCommissionDetail));
+                    query.AddClause(viewCommissionDetailDataRow.IdEntityColumn, EntityQueryOp.EQ, Id);
+                    return PmUtilities.GetEntity<viewCommissionDetail>(manager, query, strategy, 1);
+                }
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return null;
         }
         public EntityList<viewCommissionDetail> SearchBy(PersistenceManager manager, IDataTransmissionObject searchParams, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {

@@ -9,7 +9,6 @@ using RT2_5.Models.Unmapped;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static EntityServices.Utilities.LoggingUtilities;
 
 namespace EntityServices.Services
 {

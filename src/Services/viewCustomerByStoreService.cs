@@ -7,7 +7,6 @@ using RT2_5.Models;
 using RT2_5.Models.Interfaces;
 using RT2_5.Models.Unmapped;
 using System;
-using static EntityServices.Utilities.LoggingUtilities;
 
 namespace EntityServices.Services
 {

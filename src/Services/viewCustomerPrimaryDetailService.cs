@@ -17,7 +17,7 @@ namespace EntityServices.Services
     /// a disconnected manager and returns null or an empty list instead of throwing. An empty
     /// result can therefore mean a failed query as well as no matching rows.
     /// </summary>
-    public class viewCustomerPrimaryDetailService : IPersistenceService<viewCustomerPrimaryDetail>
+    public class viewCustomerPrimaryDetailService : IPersistenceService<viewCustomerPrimaryDetail>, IDisposable
     {
         #region Creation
         #region Destructor

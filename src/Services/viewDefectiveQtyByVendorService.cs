@@ -123,5 +123,29 @@ namespace EntityServices.Services
             
             return entities;
         }
+
+        public viewDefectiveQtyByVendor GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+        {
+            // The view has no key column, so there is no row to find by Id.
+            return null;
+        }
+
+        public EntityList<viewDefectiveQtyByVendor> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<viewDefectiveQtyByVendor>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<viewDefectiveQtyByVendor>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<viewDefectiveQtyByVendor>();
+        }
     }
 }

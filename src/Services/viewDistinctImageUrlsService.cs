@@ -143,5 +143,29 @@ namespace EntityServices.Services
 
             return ret;
         }
+
+        public viewDistinctImageUrl GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+        {
+            // The view has no key column, so there is no row to find by Id.
+            return null;
+        }
+
+        public EntityList<viewDistinctImageUrl> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<viewDistinctImageUrl>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<viewDistinctImageUrl>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<viewDistinctImageUrl>();
+        }
     }
 }

@@ -4,7 +4,6 @@ using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Persistence.Linq;
 using System.Linq.Expressions;
 using EntityServices.DTO;
-using EntityServices.Extensions;
 using EntityServices.Interfaces;
 using EntityServices.Utilities;
 using RT2_5.Models;

@@ -5,7 +5,6 @@ using RT2_5.Models;
 using RT2_5.Models.Interfaces;
 using RT2_5.Models.Unmapped;
 using EntityServices.DTO;
-using EntityServices.Resources.CustomCode.Services;
 using EntityServices.Interfaces;
 using EntityServices.Utilities;
 

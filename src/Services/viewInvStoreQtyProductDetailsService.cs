@@ -15,7 +15,7 @@ namespace EntityServices.Services
     /// by the caller on every call, so this class holds no state. Every method logs failures and
     /// returns an empty list or null instead of throwing.
     /// </summary>
-    public class viewInvStoreQtyProductDetailsService : IPersistenceService<viewInvStoreQtyProductDetail>
+    public class viewInvStoreQtyProductDetailsService : IPersistenceService<viewInvStoreQtyProductDetail>, IDisposable
     {
         public void Dispose()
         {

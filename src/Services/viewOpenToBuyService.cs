@@ -12,7 +12,7 @@ namespace EntityServices.Services
 {
     /// <summary>
     /// Persistence service over viewOpenToBuy rows. Only SearchBy checks the connection before
-    /// querying. The ToEntityList methods go straight to the query, and GetById is not supported.
+    /// querying. The ToEntityList methods go straight to the query, and GetById always gives null.
     /// </summary>
     public class viewOpenToBuyService : IPersistenceService<viewOpenToBuy>
     {
@@ -38,9 +38,8 @@ namespace EntityServices.Services
         //      A use for this presists.
         public viewOpenToBuy GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
-            // Any caller that goes through the interface's GetById gets this exception at run
-            // time.
-            throw new NotSupportedException();
+            // The view has no key column, so there is no row to find by Id.
+            return null;
         }
 
         /// <summary>

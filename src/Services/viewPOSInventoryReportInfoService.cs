@@ -94,5 +94,23 @@ namespace EntityServices.Services
             return entities;
         }
         #endregion Methods
+
+        public IdeaBlade.Persistence.EntityList<viewPOSInventoryReportInfo> ToEntityListPaged(IdeaBlade.Persistence.PersistenceManager manager, RT2_5.Models.Interfaces.ILoggingService logger, IdeaBlade.Persistence.Rdb.PagedRdbQuery query, IdeaBlade.Persistence.QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new IdeaBlade.Persistence.EntityList<viewPOSInventoryReportInfo>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<viewPOSInventoryReportInfo>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new IdeaBlade.Persistence.EntityList<viewPOSInventoryReportInfo>();
+        }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using EntityServices.DTO;
-using EntityServices.Extensions;
 using EntityServices.Interfaces;
 using EntityServices.Utilities;
 using IdeaBlade.Persistence;

@@ -151,5 +151,23 @@ namespace EntityServices.Services
 
             return null;
         }
+
+        public EntityList<viewPriceChangeAuditDetail> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<viewPriceChangeAuditDetail>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<viewPriceChangeAuditDetail>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<viewPriceChangeAuditDetail>();
+        }
     }
 }

@@ -14,7 +14,7 @@ namespace EntityServices.Services
     /// Reads viewPrintReceipt rows for printing. It can optionally load the related detail and
     /// tender rows in the same fetch.
     /// </summary>
-    public class viewPrintReceiptService : IPersistenceService<viewPrintReceipt>
+    public class viewPrintReceiptService : IPersistenceService<viewPrintReceipt>, IDisposable
     {
         /// <summary>
         /// The manager is owned by the caller and never held, so there is nothing to release.

@@ -276,5 +276,11 @@ namespace EntityServices.Services
 
             return viewProductBarcodeList;
         }
+
+        public viewProductBarcode GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+        {
+            // The view has no key column, so there is no row to find by Id.
+            return null;
+        }
     }
 }

@@ -159,5 +159,23 @@ namespace EntityServices.Services
             }
         }
         #endregion GetByIdList
+
+        public EntityList<viewProductCompanyQty> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<viewProductCompanyQty>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<viewProductCompanyQty>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<viewProductCompanyQty>();
+        }
     }
 }

@@ -49,7 +49,26 @@ namespace EntityServices.Services
 
         public EntityList<viewProductDefaultBarcode> SearchBy(PersistenceManager manager, IDataTransmissionObject searchParams, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotImplementedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<viewProductDefaultBarcode>();
+            }
+            try
+            {
+                if (searchParams is EntityServices.DTO.viewProductDefaultBarcodeSearchDTO dto)
+                {
+                    RdbQuery query = new RdbQuery(typeof(viewProductDefaultBarcode));
+                    query.AddClause(viewProductDefaultBarcodeDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, dto.CompanyCode);
+                    query.AddClause(viewProductDefaultBarcodeDataRow.ProductIdEntityColumn, EntityQueryOp.EQ, dto.ProductId);
+                    return PmUtilities.GetEntities<viewProductDefaultBarcode>(manager, query, strategy, 1);
+                }
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<viewProductDefaultBarcode>();
         }
 
         /// <summary>
@@ -125,12 +144,38 @@ namespace EntityServices.Services
 
         public viewProductDefaultBarcode GetById(PersistenceManager manager, long Id, RT2_5.Models.Interfaces.ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotImplementedException();
+            try
+            {
+                if (PmUtilities.IsConnected(manager, logger, loggingLevel))
+                {
+                    var query = new RdbQuery(typeof(viewProductDefaultBarcode));
+                    query.AddClause(viewProductDefaultBarcodeDataRow.IdEntityColumn, EntityQueryOp.EQ, Id);
+                    return PmUtilities.GetEntity<viewProductDefaultBarcode>(manager, query, strategy, 1);
+                }
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return null;
         }
 
         public EntityList<viewProductDefaultBarcode> ToEntityListPaged(PersistenceManager manager, RT2_5.Models.Interfaces.ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotImplementedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<viewProductDefaultBarcode>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<viewProductDefaultBarcode>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<viewProductDefaultBarcode>();
         }
     }
 }

@@ -9,7 +9,6 @@ using EntityServices.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static EntityServices.Constants.Helpers.Constants;
 
 namespace EntityServices.Services
 {
@@ -221,6 +220,24 @@ namespace EntityServices.Services
 
 
             return result;
+        }
+
+        public EntityList<viewProductLabelInfo> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<viewProductLabelInfo>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<viewProductLabelInfo>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<viewProductLabelInfo>();
         }
     }
 }

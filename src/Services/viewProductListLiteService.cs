@@ -11,7 +11,7 @@ using RT2_5.Models.Interfaces;
 
 namespace EntityServices.Services
 {
-    public partial class viewProductListLiteService : IPersistenceService<viewProductListLite>
+    public partial class viewProductListLiteService : IPersistenceService<viewProductListLite>, IDisposable
     {
         #region IDisposable Implimentation
 
@@ -248,5 +248,23 @@ namespace EntityServices.Services
         }
 
         #endregion
+
+        public viewProductListLite GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+        {
+            try
+            {
+                if (PmUtilities.IsConnected(manager, logger, loggingLevel))
+                {
+                    var query = new RdbQuery(typeof(viewProductListLite));
+                    query.AddClause(viewProductListLiteDataRow.IdEntityColumn, EntityQueryOp.EQ, Id);
+                    return PmUtilities.GetEntity<viewProductListLite>(manager, query, strategy, 1);
+                }
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return null;
+        }
     }
 }

@@ -44,7 +44,8 @@ namespace EntityServices.Services
 
         public viewProductMinMax GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotImplementedException();
+            // The view has no key column, so there is no row to find by Id.
+            return null;
         }
 
         /// <summary>

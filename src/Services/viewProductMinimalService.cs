@@ -18,7 +18,7 @@ namespace EntityServices.Services
     /// Read-only lookups on viewProductMinimal. Failures are logged and give null or an empty list
     /// rather than an exception.
     /// </summary>
-    public class viewProductMinimalService : IPersistenceService<viewProductMinimal>
+    public class viewProductMinimalService : IPersistenceService<viewProductMinimal>, IDisposable
     {
         public void Dispose() { }
 

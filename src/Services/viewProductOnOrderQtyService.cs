@@ -6,10 +6,7 @@ using System;
 using RT2_5.Models.Unmapped;
 using EntityServices.Interfaces;
 using RT2_5.Models.Interfaces;
-using EntityServices.Work;
-using EntityServices.DTO.Menus;
 using Microsoft.Win32;
-using EntityServices.DTO.ItemMasterDTO;
 using EntityServices.DTO;
 
 #pragma warning disable CS1591   // Suppress warnings for missing XML comments in auto-generated code

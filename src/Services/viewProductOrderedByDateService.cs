@@ -78,5 +78,47 @@ namespace EntityServices.Services
 
             return returnValue;
         }
+
+        public viewProductOrderedByDate GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+        {
+            // The view has no key column, so there is no row to find by Id.
+            return null;
+        }
+
+        public EntityList<viewProductOrderedByDate> ToEntityList(PersistenceManager manager, ILoggingService logger, RdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<viewProductOrderedByDate>();
+            }
+            try
+            {
+                return PmUtilities.GetEntities<viewProductOrderedByDate>(manager, query, strategy, 1);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<viewProductOrderedByDate>();
+        }
+
+        public EntityList<viewProductOrderedByDate> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<viewProductOrderedByDate>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<viewProductOrderedByDate>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<viewProductOrderedByDate>();
+        }
     }
 }

@@ -16,7 +16,7 @@ namespace EntityServices.Services
     /// Read-only lookups on viewProductPriceById. Every method logs failures and returns null or an
     /// empty list instead of throwing.
     /// </summary>
-    public class viewProductPriceByIdService : IPersistenceService<viewProductPriceById>
+    public class viewProductPriceByIdService : IPersistenceService<viewProductPriceById>, IDisposable
     {
         public void Dispose() { }
 

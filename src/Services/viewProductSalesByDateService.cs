@@ -86,5 +86,47 @@ namespace EntityServices.Services
         }
 
         #endregion
+
+        public viewProductSalesByDate GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+        {
+            // The view has no key column, so there is no row to find by Id.
+            return null;
+        }
+
+        public EntityList<viewProductSalesByDate> ToEntityList(PersistenceManager manager, ILoggingService logger, RdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<viewProductSalesByDate>();
+            }
+            try
+            {
+                return PmUtilities.GetEntities<viewProductSalesByDate>(manager, query, strategy, 1);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<viewProductSalesByDate>();
+        }
+
+        public EntityList<viewProductSalesByDate> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<viewProductSalesByDate>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<viewProductSalesByDate>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<viewProductSalesByDate>();
+        }
     }
 }

@@ -90,5 +90,28 @@ namespace EntityServices.Services
     }
     #endregion Methods
 
+      public viewProductSizeColorCombination GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+      {
+          // The view has no key column, so there is no row to find by Id.
+          return null;
+      }
+
+      public EntityList<viewProductSizeColorCombination> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+      {
+          if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+          {
+              logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+              return new EntityList<viewProductSizeColorCombination>();
+          }
+          try
+          {
+              return PmUtilities.GetPages<viewProductSizeColorCombination>(manager, query, strategy);
+          }
+          catch (Exception ex)
+          {
+              logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+          }
+          return new EntityList<viewProductSizeColorCombination>();
+      }
   }
 }

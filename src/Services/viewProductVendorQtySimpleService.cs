@@ -120,7 +120,7 @@ namespace EntityServices.Services
         /// <summary>
         /// Returns null when disconnected or when the query throws.
         /// </summary>
-        public viewProductVendorQtySimple GetById(PersistenceManager manager, long id, LoggingService logger, QueryStrategy strategy, string loggingLevel)
+        public viewProductVendorQtySimple GetById(PersistenceManager manager, long id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
             if (!manager.IsConnected) { logger.LogInfo("Persistence Manager is not connected!", loggingLevel); return null; }
 
@@ -131,6 +131,24 @@ namespace EntityServices.Services
                 return manager.GetEntity<viewProductVendorQtySimple>(query, strategy);
             }
             catch (Exception ex) { logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel, false); return null; }
+        }
+
+        public EntityList<viewProductVendorQtySimple> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<viewProductVendorQtySimple>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<viewProductVendorQtySimple>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<viewProductVendorQtySimple>();
         }
     }
 }

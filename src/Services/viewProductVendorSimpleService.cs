@@ -149,7 +149,7 @@ namespace EntityServices.Services
         /// Returns null rather than an empty entity when the manager is disconnected or the lookup
         /// throws. The match is on the product-vendor id.
         /// </summary>
-        public viewProductVendorSimple GetById(PersistenceManager manager, long id, LoggingService logger, QueryStrategy strategy, string loggingLevel)
+        public viewProductVendorSimple GetById(PersistenceManager manager, long id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
             if (!manager.IsConnected)
             {

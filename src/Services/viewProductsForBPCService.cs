@@ -5,7 +5,6 @@ using EntityServices.Interfaces;
 using EntityServices.Utilities;
 using System;
 using System.Linq;
-using static EntityServices.Constants.Helpers.Constants;
 
 namespace EntityServices.Services
 {

@@ -4,7 +4,6 @@ using RT2_5.Models.Interfaces;
 using EntityServices.Interfaces;
 using EntityServices.Utilities;
 using System;
-using static EntityServices.Constants.Helpers.Constants;
 
 namespace EntityServices.Services
 {

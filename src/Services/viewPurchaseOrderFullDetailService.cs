@@ -38,7 +38,8 @@ namespace EntityServices.Services
 
         public RT2_5.Models.viewPurchaseOrdersFullDetail GetById(IdeaBlade.Persistence.PersistenceManager manager, long Id, RT2_5.Models.Interfaces.ILoggingService logger, IdeaBlade.Persistence.QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotImplementedException();
+            // The view has no key column, so there is no row to find by Id.
+            return null;
         }
 
         /// <summary>

@@ -7,7 +7,6 @@ using IdeaBlade.Persistence.Rdb;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
 using RT2_5.Models.Unmapped;
-using EntityServices.Extensions;
 using EntityServices.Interfaces;
 using EntityServices.Utilities;
 using EntityServices.DTO;

@@ -13,7 +13,7 @@ namespace EntityServices.Services
 {
     /// <summary>
     /// Read-only lookups over the daily receiving-cost view. Every query method logs a failure and
-    /// returns an empty list instead of throwing; GetById and paged queries are not supported.
+    /// returns an empty list instead of throwing; GetById always gives null (the view has no key).
     /// </summary>
     public class viewReceivingCostsByDayService : IPersistenceService<viewReceivingCostsByDay>
     {
@@ -41,7 +41,8 @@ namespace EntityServices.Services
 
         public viewReceivingCostsByDay GetById(PersistenceManager manager, long Id, RT2_5.Models.Interfaces.ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotSupportedException();
+            // The view has no key column, so there is no row to find by Id.
+            return null;
         }
 
         /// <summary>
@@ -203,7 +204,20 @@ namespace EntityServices.Services
 
         public EntityList<viewReceivingCostsByDay> ToEntityListPaged(PersistenceManager manager, RT2_5.Models.Interfaces.ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotSupportedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<viewReceivingCostsByDay>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<viewReceivingCostsByDay>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<viewReceivingCostsByDay>();
         }
 
 

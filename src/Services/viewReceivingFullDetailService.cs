@@ -11,7 +11,7 @@ namespace EntityServices.Services
 {
     /// <summary>
     /// Read-only lookups over the full receiving-detail view. Failures are logged and an empty list
-    /// is returned; GetById and paged queries are not supported.
+    /// is returned; GetById always gives null (the view has no key).
     /// </summary>
     public class viewReceivingFullDetailService : IPersistenceService<viewReceivingFullDetail>
     {
@@ -39,7 +39,8 @@ namespace EntityServices.Services
 
         public viewReceivingFullDetail GetById(PersistenceManager manager, long Id, RT2_5.Models.Interfaces.ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotSupportedException();
+            // The view has no key column, so there is no row to find by Id.
+            return null;
         }
 
         public EntityList<viewReceivingFullDetail> SearchBy(PersistenceManager manager, IDataTransmissionObject searchParams, RT2_5.Models.Interfaces.ILoggingService logger, QueryStrategy strategy, string loggingLevel)
@@ -120,7 +121,20 @@ namespace EntityServices.Services
 
         public EntityList<viewReceivingFullDetail> ToEntityListPaged(PersistenceManager manager, RT2_5.Models.Interfaces.ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotSupportedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<viewReceivingFullDetail>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<viewReceivingFullDetail>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<viewReceivingFullDetail>();
         }
 
 

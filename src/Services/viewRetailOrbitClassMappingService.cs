@@ -134,5 +134,23 @@ namespace EntityServices.Services
             }
 
         }
+
+        public EntityList<viewRetailOrbitClassMapping> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<viewRetailOrbitClassMapping>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<viewRetailOrbitClassMapping>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<viewRetailOrbitClassMapping>();
+        }
     }
 }

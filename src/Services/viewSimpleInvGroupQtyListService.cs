@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using EntityServices.Interfaces;
 using EntityServices.Utilities;
-using EntityServices.Workers.Interfaces;
 using RT2_5.Models;
 using RT2_5.Models.Interfaces;
 using IdeaBlade;
@@ -45,7 +44,8 @@ namespace EntityServices.Services
 
         public viewSimpleInvGroupQtyList GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotSupportedException();
+            // The view has no key column, so there is no row to find by Id.
+            return null;
         }
 
         /// <summary>
@@ -248,7 +248,20 @@ namespace EntityServices.Services
 
         public EntityList<viewSimpleInvGroupQtyList> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotSupportedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<viewSimpleInvGroupQtyList>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<viewSimpleInvGroupQtyList>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<viewSimpleInvGroupQtyList>();
         }
     }
 }

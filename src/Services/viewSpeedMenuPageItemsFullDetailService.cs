@@ -13,7 +13,7 @@ namespace EntityServices.Services
     /// Service over the speed menu page item detail view. Unlike the other services here, its
     /// methods check the connection themselves or do not check it at all.
     /// </summary>
-    public class viewSpeedMenuPageItemsFullDetailService : IPersistenceService<viewSpeedMenuPageItemsFullDetail>
+    public class viewSpeedMenuPageItemsFullDetailService : IPersistenceService<viewSpeedMenuPageItemsFullDetail>, IDisposable
     {
 
         public void Dispose()

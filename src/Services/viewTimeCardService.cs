@@ -154,5 +154,23 @@ namespace EntityServices.Services
         }
 
         #endregion
+
+        public EntityList<viewTimeCard> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<viewTimeCard>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<viewTimeCard>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<viewTimeCard>();
+        }
     }
 }

@@ -13,7 +13,7 @@ namespace EntityServices.Services
     /// Reads transaction audit records. Holds no state; the persistence manager is supplied on each
     /// call and is not disposed here.
     /// </summary>
-    public class viewTransactionAuditsService : IPersistenceService<viewTransactionAudits>
+    public class viewTransactionAuditsService : IPersistenceService<viewTransactionAudits>, IDisposable
     {
         public void Dispose()
         {

@@ -129,7 +129,20 @@ namespace EntityServices.Services
 
         public EntityList<viewTransactionDetailSpiff> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotSupportedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<viewTransactionDetailSpiff>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<viewTransactionDetailSpiff>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<viewTransactionDetailSpiff>();
         }
     }
 }

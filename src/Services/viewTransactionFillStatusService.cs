@@ -42,8 +42,8 @@ namespace EntityServices.Services
 
         public viewTransactionFillStatus GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
-            // This is not caught here, so callers receive the exception.
-            throw new NotSupportedException();
+            // The view has no key column, so there is no row to find by Id.
+            return null;
         }
 
         public EntityList<viewTransactionFillStatus> SearchBy(PersistenceManager manager, IDataTransmissionObject searchParams, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
@@ -154,8 +154,20 @@ namespace EntityServices.Services
 
         public EntityList<viewTransactionFillStatus> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            // Paged queries are not supported for this view, and the exception reaches the caller.
-            throw new NotSupportedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<viewTransactionFillStatus>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<viewTransactionFillStatus>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<viewTransactionFillStatus>();
         }
     }
 }

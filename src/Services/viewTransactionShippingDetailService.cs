@@ -12,7 +12,7 @@ using System.Linq;
 
 namespace EntityServices.Services
 {
-    public partial class viewTransactionShippingDetailService : IPersistenceService<viewTransactionShippingDetail>
+    public partial class viewTransactionShippingDetailService : IPersistenceService<viewTransactionShippingDetail>, IDisposable
     {
         #region IDisposble
         public void Dispose()
@@ -183,6 +183,42 @@ namespace EntityServices.Services
                 logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
                 return ret;
             }
+        }
+
+        public viewTransactionShippingDetail GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+        {
+            try
+            {
+                if (PmUtilities.IsConnected(manager, logger, loggingLevel))
+                {
+                    var query = new RdbQuery(typeof(viewTransactionShippingDetail));
+                    query.AddClause(viewTransactionShippingDetailDataRow.IdEntityColumn, EntityQueryOp.EQ, Id);
+                    return PmUtilities.GetEntity<viewTransactionShippingDetail>(manager, query, strategy, 1);
+                }
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return null;
+        }
+
+        public EntityList<viewTransactionShippingDetail> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<viewTransactionShippingDetail>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<viewTransactionShippingDetail>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<viewTransactionShippingDetail>();
         }
     }
 }

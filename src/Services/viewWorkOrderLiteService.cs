@@ -1,5 +1,4 @@
 using System;
-using EntityServices.Extensions;
 using EntityServices.Interfaces;
 using EntityServices.Utilities;
 using IdeaBlade.Persistence;

@@ -132,5 +132,23 @@ namespace EntityServices.Services
             }
             return newEntityList;
         }
+
+        public EntityList<viewWorkstationLastZoutTime> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<viewWorkstationLastZoutTime>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<viewWorkstationLastZoutTime>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<viewWorkstationLastZoutTime>();
+        }
     }
 }

@@ -175,5 +175,23 @@ namespace EntityServices.Services
             }
             return null;
         }
+
+        public EntityList<viewWorkstationName> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<viewWorkstationName>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<viewWorkstationName>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<viewWorkstationName>();
+        }
     }
 }

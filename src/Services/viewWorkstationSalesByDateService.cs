@@ -113,5 +113,47 @@ namespace EntityServices.Services
 
             return viewProductSalesByDate;
         }
+
+        public viewWorkstationSalesByDate GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+        {
+            // The view has no key column, so there is no row to find by Id.
+            return null;
+        }
+
+        public EntityList<viewWorkstationSalesByDate> ToEntityList(PersistenceManager manager, ILoggingService logger, RdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<viewWorkstationSalesByDate>();
+            }
+            try
+            {
+                return PmUtilities.GetEntities<viewWorkstationSalesByDate>(manager, query, strategy, 1);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<viewWorkstationSalesByDate>();
+        }
+
+        public EntityList<viewWorkstationSalesByDate> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
+        {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<viewWorkstationSalesByDate>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<viewWorkstationSalesByDate>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<viewWorkstationSalesByDate>();
+        }
     }
 }

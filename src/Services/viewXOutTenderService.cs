@@ -12,9 +12,8 @@ using EntityServices.Utilities;
 namespace EntityServices.Services
 {
     /// <summary>
-    /// Read-only service over viewXOutTender rows. GetById and paged loading throw
-    /// NotSupportedException. Every other method logs failures and returns an empty list instead of
-    /// throwing.
+    /// Read-only service over viewXOutTender rows. GetById always gives null (the view has no key).
+    /// Every other method logs failures and returns an empty list instead of throwing.
     /// </summary>
     public class viewXOutTenderService : IPersistenceService<viewXOutTender>, IDisposable
     {
@@ -31,7 +30,8 @@ namespace EntityServices.Services
 
         public viewXOutTender GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotSupportedException();
+            // The view has no key column, so there is no row to find by Id.
+            return null;
         }
 
         #endregion
@@ -201,7 +201,20 @@ namespace EntityServices.Services
         }
         public EntityList<viewXOutTender> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotSupportedException();
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<viewXOutTender>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<viewXOutTender>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
+            return new EntityList<viewXOutTender>();
         }
         #endregion
     }

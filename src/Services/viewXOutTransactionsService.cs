@@ -30,7 +30,8 @@ namespace EntityServices.Services
 
         public viewXOutTransaction GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
-            throw new NotSupportedException();
+            // The view has no key column, so there is no row to find by Id.
+            return null;
         }
 
         #endregion

@@ -9,8 +9,8 @@ using System;
 namespace EntityServices.Services
 {
 	/// <summary>
-	/// Read access to the in-transit quantity view. Lookup by id and paged retrieval throw
-	/// NotSupportedException.
+	/// Read access to the in-transit quantity view. Lookup by id always gives null (the view has
+	/// no key).
 	/// </summary>
 	public class viewinTransitQtyService:IPersistenceService<viewInTransitQty>
 	{
@@ -39,7 +39,8 @@ namespace EntityServices.Services
 
 		public viewInTransitQty GetById(PersistenceManager manager, long Id, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
 		{
-			throw new NotSupportedException();
+			// The view has no key column, so there is no row to find by Id.
+			return null;
 		}
 
 		public IdeaBlade.Persistence.EntityList<viewInTransitQty> SearchBy(PersistenceManager manager, IDataTransmissionObject searchParams, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
@@ -90,7 +91,20 @@ namespace EntityServices.Services
 		
 		public IdeaBlade.Persistence.EntityList<viewInTransitQty> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
 		{
-			throw new NotSupportedException();
+			if (!EntityServices.Utilities.PmUtilities.IsConnected(manager, logger, loggingLevel))
+			{
+				logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+				return new EntityList<viewInTransitQty>();
+			}
+			try
+			{
+				return EntityServices.Utilities.PmUtilities.GetPages<viewInTransitQty>(manager, query, strategy);
+			}
+			catch (Exception ex)
+			{
+				logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+			}
+			return new EntityList<viewInTransitQty>();
 		}
 	}
 }

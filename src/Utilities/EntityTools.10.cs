@@ -132,7 +132,7 @@ namespace EntityServices.Utilities
                         // 140000, 150000 and 160000.
                         var cnt = (int)(info?.NextSku ?? 1000);
                         var sequenceSize = 10000;
-                        var openSkus = ProductUtils.GetNextOpenSkus(manager, queryStrategy, logger, exCoreInfo, cnt, sequenceSize);
+                        var openSkus = ProductUtilities.GetNextOpenSkus(manager, queryStrategy, logger, exCoreInfo, cnt, sequenceSize);
 
                         // This searches five windows at most, 50000 codes in all. If all five come
                         // back empty, the sequence moves to the start of the sixth window (170000
@@ -148,7 +148,7 @@ namespace EntityServices.Utilities
                                 return string.Empty;
                             }
 
-                            openSkus = ProductUtils.GetNextOpenSkus(manager, queryStrategy, logger, exCoreInfo, cnt, sequenceSize);
+                            openSkus = ProductUtilities.GetNextOpenSkus(manager, queryStrategy, logger, exCoreInfo, cnt, sequenceSize);
                         }
 
                         // Take the lowest open code and write it back as the company's sequence.

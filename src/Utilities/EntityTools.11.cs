@@ -13,7 +13,7 @@ using System.Linq;
 
 namespace EntityServices.Utilities
 {
-    public static class EntityTools
+    public static partial class EntityTools
     {
         public static EntityList<viewGetOnHandQty> GetOnHandFromStoresByProductIds(PersistenceManager manager, List<long> invGroupIds, List<long> productIds, QueryStrategy strategy, ILoggingService logger, ExCoreInfo exCoreInfo)
         {
@@ -116,5 +116,8 @@ namespace EntityServices.Utilities
 	        SELECT @nextId = @newId + 1;
 	        UPDATE CompanySequenceNum SET NextId = @nextId WHERE Name = @name AND CompanyCode = @group;
 	        SELECT @newId;";
+
+        /// <summary>Sequence names in CompanySequenceNum used by the next-number scripts.</summary>
+        public enum TransferNumber_KeyGenType { TRANSFER }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using EntityServices.DTO;
+using EntityServices.Enums;
 using EntityServices.Services;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
@@ -28,7 +29,7 @@ namespace EntityServices.Utilities
                 {
                     IsWebModule = true
                 };
-                var foundWebMod = wsSvc.SearchBy(manager, wsu);
+                var foundWebMod = wsSvc.SearchBy(manager, wsu, QueryStrategy.Normal);
                 // A null result from SearchBy gives null rather than an exception.
                 _webModule = foundWebMod?.FirstOrDefault();
             }

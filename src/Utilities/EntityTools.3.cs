@@ -445,7 +445,7 @@ namespace EntityServices.Utilities
                         // existence check as any other value.
                         long intValue = val.GetValueOrDefault(retValue);
 
-                        if (CustomerIdExists(manager, queryStrategy, exCoreInfo, intValue.ToString()))
+                        if (CustomerIdExists(manager, queryStrategy, exCoreInfo, intValue.ToString(), null))
                         {
                             //Customer Id exists, get the next available sequence
                             int loops = 5;

@@ -32,7 +32,7 @@ namespace EntityServices.Utilities
 				{
 					RdbQuery query = new RdbQuery(typeof(InvGroup));
 					query.AddClause(InvGroupDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
-					return PmUtilities.GetEntities<InvGroup>(manager, query, strategy, includeMarkedForDeletion: false);
+					return PmUtilities.GetEntities<InvGroup>(manager, query, strategy);
 				}
 			}
 			catch (Exception ex)
@@ -51,7 +51,7 @@ namespace EntityServices.Utilities
 				using (InvGroupService invGroupService = new InvGroupService())
 				{
 					RdbQuery query = new RdbQuery(typeof(viewInvGroupDetails));
-					return PmUtilities.GetEntities<viewInvGroupDetails>(manager, query, strategy, includeMarkedForDeletion: false);
+					return PmUtilities.GetEntities<viewInvGroupDetails>(manager, query, strategy);
 				}
 			}
 			catch (Exception ex)
@@ -80,7 +80,7 @@ namespace EntityServices.Utilities
 				{
 					RdbQuery query = new RdbQuery(typeof(Workstation));
 					query.AddClause(WorkstationDataRow.InvGroupIdEntityColumn, EntityQueryOp.EQ, invGroupId);
-					return PmUtilities.GetEntities<Workstation>(manager, query, strategy, includeMarkedForDeletion: false);
+					return PmUtilities.GetEntities<Workstation>(manager, query, strategy);
 				}
 			}
 			catch (Exception ex)
@@ -97,7 +97,7 @@ namespace EntityServices.Utilities
 			{
 				RdbQuery query = new RdbQuery(typeof(WorkOrderPrintSetting));
 				query.AddClause(WorkOrderPrintSettingDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
-				return PmUtilities.GetEntities<WorkOrderPrintSetting>(manager, query, strategy, includeMarkedForDeletion: false);
+				return PmUtilities.GetEntities<WorkOrderPrintSetting>(manager, query, strategy);
 			}
 			catch (Exception ex)
 			{
@@ -126,7 +126,7 @@ namespace EntityServices.Utilities
 			query.AddSpan(EntityRelations.Department_Category);
 			query.AddSpan(EntityRelations.Department_Product);
 
-			return PmUtilities.GetEntity<Department>(manager, query, strategy, includeMarkedForDeletion: false);
+			return PmUtilities.GetEntity<Department>(manager, query, strategy);
 		}
 
 		/// <summary>
@@ -187,7 +187,7 @@ namespace EntityServices.Utilities
 		public static CompanyInfo GetCompanyInfo(PersistenceManager manager, QueryStrategy strategy)
 		{
 			RdbQuery query = new RdbQuery(typeof(CompanyInfo));
-			return PmUtilities.GetEntities<CompanyInfo>(manager, query, strategy, includeMarkedForDeletion: false)?.FirstOrDefault();
+			return PmUtilities.GetEntities<CompanyInfo>(manager, query, strategy)?.FirstOrDefault();
 		}
 
 		public static CompanyInfo GetCompanyByCompanyCode(PersistenceManager manager, long companyCode, QueryStrategy strategy, ILoggingService logger, string loggingLevel)
@@ -320,7 +320,7 @@ namespace EntityServices.Utilities
 				RdbQuery query = new RdbQuery(typeof(InvStoreQty));
 				query.AddClause(InvStoreQtyDataRow.ProductIdEntityColumn, EntityQueryOp.EQ, productId);
 				query.AddSpan(EntityRelations.Product_InvStoreQty);
-				return PmUtilities.GetEntities<InvStoreQty>(manager, query, strategy, includeMarkedForDeletion: false);
+				return PmUtilities.GetEntities<InvStoreQty>(manager, query, strategy);
 			}
 			catch (Exception ex)
 			{
@@ -412,7 +412,7 @@ namespace EntityServices.Utilities
 				query.AddClause(InvStoreQtyDataRow.InvGroupIdEntityColumn, EntityQueryOp.EQ, invGroupId);
 				query.AddClause(InvStoreQtyDataRow.ProductIdEntityColumn, EntityQueryOp.In, productIds);
 				query.AddSpan(EntityRelations.Product_InvStoreQty);
-				return PmUtilities.GetEntities<InvStoreQty>(manager, query, strategy, includeMarkedForDeletion: false);
+				return PmUtilities.GetEntities<InvStoreQty>(manager, query, strategy);
 			}
 			catch (Exception ex)
 			{
@@ -450,7 +450,7 @@ namespace EntityServices.Utilities
 				RdbQuery query = new RdbQuery(typeof(viewInvStoreQtyProductDetail));
 				query.AddClause(viewInvStoreQtyProductDetailDataRow.InvGroupIdEntityColumn, EntityQueryOp.EQ, invGroupId);
 				query.AddClause(viewInvStoreQtyProductDetailDataRow.IdEntityColumn, EntityQueryOp.EQ, productId);
-				return PmUtilities.GetEntities<viewInvStoreQtyProductDetail>(manager, query, strategy, includeMarkedForDeletion: false);
+				return PmUtilities.GetEntities<viewInvStoreQtyProductDetail>(manager, query, strategy);
 			}
 			catch (Exception ex)
 			{

@@ -18,7 +18,7 @@ using System.IO;
 
 namespace EntityServices.Utilities
 {
-    public static class EntityTools
+    public static partial class EntityTools
     {
         /// <summary>
         /// Stock rows for one product across the given inventory groups.

@@ -60,7 +60,7 @@ namespace EntityServices.Utilities
         query.AddClause(EConduitSettingsDataRow.WorkstationIdEntityColumn, EntityQueryOp.EQ, workStationId);
         // Both ?. operators let a null result from GetEntities fall through to a null return
         // instead of throwing.
-        var data = manager.GetEntities<EConduitSettings>(query, queryStrategy, 1)?.ToList();
+        var data = PmUtilities.GetEntities<EConduitSettings>(manager, query, queryStrategy, 1)?.ToList();
         return data?.FirstOrDefault();
       }
       catch (Exception exception)
@@ -222,7 +222,7 @@ namespace EntityServices.Utilities
         var query = new RdbQuery(typeof(ProductStatus));
         query.AddClause(ProductStatusDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
         query.AddClause(ProductStatusDataRow.NameEntityColumn, EntityQueryOp.EQ, "CORE");
-        return persistenceManager.GetEntities<ProductStatus>(query, strategy, 1)?.FirstOrDefault();
+        return PmUtilities.GetEntities<ProductStatus>(persistenceManager, query, strategy, 1)?.FirstOrDefault();
       }
     }
     /// <summary>
@@ -235,7 +235,7 @@ namespace EntityServices.Utilities
         var query = new RdbQuery(typeof(ProductType));
         query.AddClause(ProductTypeDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
         query.AddClause(ProductTypeDataRow.TypeNameEntityColumn, EntityQueryOp.EQ, "[DEFAULT]");
-        return persistenceManager.GetEntities<ProductType>(query, strategy, 1)?.FirstOrDefault();
+        return PmUtilities.GetEntities<ProductType>(persistenceManager, query, strategy, 1)?.FirstOrDefault();
       }
     }
     /// <summary>
@@ -247,7 +247,7 @@ namespace EntityServices.Utilities
         var query = new RdbQuery(typeof(Department));
         query.AddClause(DepartmentDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
         query.AddClause(DepartmentDataRow.DescriptionEntityColumn, EntityQueryOp.EQ, "DEFAULT");
-        return persistenceManager.GetEntities<Department>(query, strategy, 1)?.FirstOrDefault();
+        return PmUtilities.GetEntities<Department>(persistenceManager, query, strategy, 1)?.FirstOrDefault();
       }
     }
     public static EntityList<SecurityGroup> GetSecurityGroups(PersistenceManager persistenceManager, long companyCode, QueryStrategy strategy, Services.LoggingService logger, string loggingLevel)
@@ -279,7 +279,7 @@ namespace EntityServices.Utilities
     {
       var query = new RdbQuery(typeof(WebPricePushRequest));
       query.AddClause(WebPricePushRequestDataRow.ProductIdEntityColumn, EntityQueryOp.In, ids);
-      return pm.GetEntities<WebPricePushRequest>(query, strategy, 1);
+      return PmUtilities.GetEntities<WebPricePushRequest>(pm, query, strategy, 1);
     }
     public static WorkOrderDetail GetWorkOrderDetailById(PersistenceManager manager, long workOrderDetailId, QueryStrategy strategy, ILoggingService instance, ExCoreInfo exCoreInfo)
     {
@@ -314,7 +314,7 @@ namespace EntityServices.Utilities
           query.AddSpan(EntityRelations.Product_WorkOrderDetail);
           // Several details may share a transaction detail id. Only the first match is returned,
           // or null.
-          return manager.GetEntities<WorkOrderDetail>(query, strategy, 1)?.FirstOrDefault();
+          return PmUtilities.GetEntities<WorkOrderDetail>(manager, query, strategy, 1)?.FirstOrDefault();
         }
       }
       catch (Exception exception)
@@ -331,7 +331,7 @@ namespace EntityServices.Utilities
         query.AddClause(SpeedMenuDataRow.IdEntityColumn, EntityQueryOp.EQ, id);
         // The span loads the menu's pages along with the menu.
         query.AddSpan(EntityRelations.SpeedMenu_SpeedMenuPage);
-        return manager.GetEntities<SpeedMenu>(query, strategy, 1)?.FirstOrDefault();
+        return PmUtilities.GetEntities<SpeedMenu>(manager, query, strategy, 1)?.FirstOrDefault();
       }
     }
     public static SpeedMenuPage GetSpeedMenuPageById(PersistenceManager manager, QueryStrategy strategy, long id)
@@ -343,7 +343,7 @@ namespace EntityServices.Utilities
         // Both spans load the page's parent menu and its items together with the page.
         query.AddSpan(EntityRelations.SpeedMenu_SpeedMenuPage);
         query.AddSpan(EntityRelations.SpeedMenuPage_SpeedMenuPageItem);
-        return manager.GetEntities<SpeedMenuPage>(query, strategy, 1)?.FirstOrDefault();
+        return PmUtilities.GetEntities<SpeedMenuPage>(manager, query, strategy, 1)?.FirstOrDefault();
       }
     }
     public static SpeedMenuPageItem GetSpeedMenuPageItemById(PersistenceManager manager, QueryStrategy strategy, long id)
@@ -352,7 +352,7 @@ namespace EntityServices.Utilities
       {
         var query = new RdbQuery(typeof(SpeedMenuPageItem));
         query.AddClause(SpeedMenuPageItemDataRow.IdEntityColumn, EntityQueryOp.EQ, id);
-        return manager.GetEntities<SpeedMenuPageItem>(query, strategy, 1)?.FirstOrDefault();
+        return PmUtilities.GetEntities<SpeedMenuPageItem>(manager, query, strategy, 1)?.FirstOrDefault();
       }
     }
     /// <summary>
@@ -364,7 +364,7 @@ namespace EntityServices.Utilities
       {
         var query = new RdbQuery(typeof(SpeedMenuPageItem));
         query.AddClause(SpeedMenuPageItemDataRow.IdEntityColumn, EntityQueryOp.In, ids);
-        return manager.GetEntities<SpeedMenuPageItem>(query, strategy, 1);
+        return PmUtilities.GetEntities<SpeedMenuPageItem>(manager, query, strategy, 1);
       }
     }
     public static PromotionPackageDetail GetPromotionPackageDetailById(PersistenceManager persistenceManager, long id, QueryStrategy strategy, ILoggingService instance, string loggingLevel)

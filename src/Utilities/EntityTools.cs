@@ -10,15 +10,8 @@ using System.Linq;
 
 namespace EntityServices.Utilities
 {
-    public static class EntityTools
+    public static partial class EntityTools
     {
-        /// <summary>
-        /// Format string for GetNextTransferRun: {0} receives the TRANSFER key-gen type name and
-        /// {1} the company code. It must be assigned before that call; if it is null, string.Format
-        /// throws and the caller gets 1001. Literal braces in the SQL must be written as {{ and }}.
-        /// </summary>
-        public static string TransferNumber_SqlScript;
-
         /// <summary>
         /// Creates a navigation type to use with dynamic types.
         /// </summary>

@@ -651,9 +651,9 @@ namespace EntityServices.Utilities
 				var invStoreQtys = new EntityList<InvStoreQty>();
 				using (var service = new EntityServices.Services.InvStoreQtyService())
 				{
-					// Reads from the data source first when the "default" key is valid, and
+					// Reads from the data source first when the "default" key is available, and
 					// otherwise uses the normal strategy.
-					QueryStrategy strategy = manager.CheckDataSourceKey("default") == DataSourceKeyStatus.Valid ? QueryStrategy.DataSourceThenCache : QueryStrategy.Normal;
+					QueryStrategy strategy = manager.CheckDataSourceKey("default") == DataSourceKeyStatus.Available ? QueryStrategy.DataSourceThenCache : QueryStrategy.Normal;
 					var dto = new EntityServices.DTO.InvStoreQtySearchDTO(exCoreInfo.CompanyCode, 0, invGroupId);
 					invStoreQtys.AddRange(service.SearchBy(manager, dto, logger, strategy, exCoreInfo.LoggingLevel));
 				}
@@ -704,7 +704,7 @@ namespace EntityServices.Utilities
 			{
 				using (var viewInvStoreQtyProductDetailsService = new EntityServices.Services.viewInvStoreQtyProductDetailsService())
 				{
-					QueryStrategy strategy = manager.CheckDataSourceKey("default") == DataSourceKeyStatus.Valid ? QueryStrategy.DataSourceThenCache : QueryStrategy.Normal;
+					QueryStrategy strategy = manager.CheckDataSourceKey("default") == DataSourceKeyStatus.Available ? QueryStrategy.DataSourceThenCache : QueryStrategy.Normal;
 					var query = new RdbQuery(typeof(DefectiveItem));
 					query.AddClause(DefectiveItemDataRow.ProcessedEntityColumn, EntityQueryOp.EQ, false);
 					// Loads each item's Product along with it.

@@ -128,5 +128,74 @@ namespace EntityServices.Tests
             Assert.Equal(140, restored.Columns[0].Width);
             Assert.False(restored.Columns[1].Visible);
         }
+
+        [Fact]
+        public void J22_PrintReceiptPrintsTheTransactionOnTheWorkstationsReceiptPrinter()
+        {
+            var pm = new PersistenceManager();
+            var workstation = pm.CreateEntity<Workstation>(); workstation.WorkstationId = 3; workstation.SalesReceiptLayoutId = 10;
+            var layout = pm.CreateEntity<PrinterLayout>(); layout.Id = 10; layout.Name = "40col Receipt";
+            var printer = pm.CreateEntity<WorkstationPrinterLayout>(); printer.Id = 1; printer.WorkstationId = 3; printer.PrinterLayoutId = 10; printer.IsEnabled = true; printer.PrinterName = "FrontCounter";
+            var type = pm.CreateEntity<TransactionType>(); type.Id = 1; type.ReceiptTitleText = "Sales Receipt";
+            var receipt = pm.CreateEntity<viewPrintReceipt>(); receipt.Id = 100; receipt.TransactionNumber = "R-100"; receipt.TransactionTypeId = 1; receipt.Subtotal = 25m; receipt.Taxes = 2m; receipt.Total = 27m;
+            var line = pm.CreateEntity<viewPrintReceiptDetail>(); line.Id = 1; line.TransactionId = 100; line.Quantity = 2; line.UnitPrice = 12.5m;
+            var tender = pm.CreateEntity<viewPrintReceiptTender>(); tender.Id = 1; tender.TransactionId = 100; tender.TenderType = "CASH"; tender.Amount = 27m;
+            var otherTrailer = pm.CreateEntity<DocTrailerTemplate>(); otherTrailer.Id = 1; otherTrailer.CompanyCode = 8; otherTrailer.DocTypeId = 1; otherTrailer.DocTrailer = "Other company"; otherTrailer.Inactive = false;
+            var trailer = pm.CreateEntity<DocTrailerTemplate>(); trailer.Id = 2; trailer.CompanyCode = 7; trailer.DocTypeId = 1; trailer.DocTrailer = "Thank you"; trailer.Inactive = false;
+            pm.AddToDataSource(workstation, layout, printer, type, receipt, line, tender, otherTrailer, trailer);
+            var companyInfo = pm.CreateEntity<CompanyInfo>(); companyInfo.CompanyCode = 7;
+            var label = pm.CreateEntity<CompanyLabel>(); label.TaxLabel = "GST";
+            PrintOutput.Folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "reports-" + Guid.NewGuid().ToString("N"));
+
+            ReceiptPrintUtil.Instance.LoadRequiredData(pm, companyInfo, null, pm.CreateEntity<InvGroup>(), workstation, label, _log, QueryStrategy.Normal, new ExCoreInfo());
+            ReceiptPrintUtil.Instance.PrintReceipt(pm, 100, label);
+            var text = WaitForOutput("R-100");
+            string[] printed = new string[0];
+            for (int i = 0; i < 50 && printed.Length == 0; i++) { Thread.Sleep(100); printed = System.IO.Directory.GetFiles(PrintOutput.Folder); }
+            System.IO.Directory.Delete(PrintOutput.Folder, true);
+            PrintOutput.Folder = null;
+
+            Assert.Single(printed);
+            Assert.EndsWith("-FrontCounter.txt", printed[0]);
+            Assert.Equal("Sales Receipt", text.Split(new[] { Environment.NewLine }, StringSplitOptions.None).First(l => l.Length > 0));
+            Assert.Contains("GST:", text);
+            Assert.Contains("CASH", text);
+            Assert.Contains("27.00", text);
+            // The trailer is the one of the company whose settings were loaded.
+            Assert.Contains("Thank you", text);
+            Assert.DoesNotContain("Other company", text);
+        }
+
+        [Fact]
+        public void J21_TransferShippingLabelShowsTheTransferNumber()
+        {
+            var pm = new PersistenceManager();
+            var transfer = pm.CreateEntity<Transfer>(); transfer.Id = 30; transfer.CompanyCode = 7; transfer.TransferNumber = "T-30"; transfer.Status = "Shipped";
+            pm.AddToDataSource(transfer);
+
+            TransferOperations.PrintShippingLabel(pm, 30, null, _log, new ExCoreInfo());
+
+            var text = WaitForOutput("T-30");
+            Assert.Contains("Transfer #: T-30", text);
+            Assert.Contains("Status: Shipped", text);
+        }
+
+        [Fact]
+        public void J20_PrintPurchaseOrderPreviewsTheOrderWithItsLines()
+        {
+            var pm = new PersistenceManager();
+            var vendor = pm.CreateEntity<Vendor>(); vendor.VendorId = 4; vendor.Name = "Acme Supply";
+            var po = pm.CreateEntity<PurchaseOrder>(); po.Id = 50; po.CompanyCode = 7; po.PONumber = "PO-50"; po.VendorId = 4; po.OrderTotal = 10m;
+            var line = pm.CreateEntity<viewPurchaseOrdersFullDetail>(); line.CompanyCode = 7; line.POId = 50; line.PurchaseOrderDetailId = 1; line.OrderQuantity = 4; line.UnitCost = 2.5m;
+            pm.AddToDataSource(vendor, po, line);
+            var info = new ExCoreInfo { CompanyCode = 7 };
+
+            Assert.True(PurchaseOrderOperations.PrintPurchaseOrder(pm, pm.CreateEntity<Workstation>(), QueryStrategy.Normal, po, _log, info, null));
+
+            var text = WaitForOutput("PO-50");
+            Assert.Contains("Acme Supply", text);
+            Assert.Contains("Purchase Order", text);
+            Assert.Contains("10.00", text);
+        }
     }
 }

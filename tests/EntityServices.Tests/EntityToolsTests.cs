@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using EntityServices.Services;
+using EntityServices.Utilities;
+using IdeaBlade.Persistence;
+using RT2_5.Models;
+using RT2_5.Models.Unmapped;
+using Xunit;
+
+namespace EntityServices.Tests
+{
+    // Utilities under the jobs J13, J15, J17, J18, J19 (EntityTools, TechnicianFunctions, InvStoreQtyUtil,
+    // WebQtyPushUtility, procStorePriceMigrateUtil), run on rows put into the IdeaBlade stand-in's data source.
+    public class EntityToolsTests
+    {
+        private const QueryStrategy N = QueryStrategy.Normal;
+        private readonly LoggingService _log = new LoggingService { LogFolder = Path.Combine(Path.GetTempPath(), "tools-logs", Guid.NewGuid().ToString("N")) };
+        private readonly PersistenceManager _pm = new PersistenceManager();
+        private readonly ExCoreInfo _info = new ExCoreInfo { CompanyCode = 7, LoggingLevel = "INFO" };
+
+        private T Row<T>(Action<T> set) where T : Entity
+        {
+            var e = _pm.CreateEntity<T>();
+            set(e);
+            _pm.AddToDataSource(e);
+            return e;
+        }
+
+        [Fact]
+        public void J13_NextSkuSkipsTakenCodesAndNextTransferRunReadsTheSequence()
+        {
+            Row<procGetNextSku>(p => p.NextSku = 5000);
+            Row<viewSkuList>(v => { v.Sku = "5000"; v.SkuAsNumeric = 5000; });
+            Row<viewSkuList>(v => { v.Sku = "5001"; v.SkuAsNumeric = 5001; });
+            Assert.Equal("5002", EntityTools.GetNextAvailableSkuWithRetry(_pm, 7, N, true, _log, _info));
+
+            // The pass-through script answers one row whose first column is the next run number.
+            var table = _pm.GetTable(EntityTools.CreateType(typeof(int), "CompanyWideSequenceNumType"));
+            table.Columns.Add("NextId", typeof(long));
+            var row = (Entity)table.NewRow();
+            row["NextId"] = 1500L;
+            _pm.AddToDataSource(row);
+            Assert.Equal(1500, EntityTools.GetNextTransferRun(_pm, N, _info));
+        }
+
+        [Fact]
+        public void J15_DefaultDepartmentIsCreatedOnceThenFound()
+        {
+            var created = TechnicianFunctions.ConfirmDefaultDepartment(_pm, 7, N, _log, _info);
+            Assert.Equal("DEFAULT", created.Description);
+            Assert.Equal(System.Data.DataRowState.Unchanged, created.RowState);
+            Assert.Same(created, TechnicianFunctions.ConfirmDefaultDepartment(_pm, 7, N, _log, _info));
+            Assert.Single(_pm.GetEntities<Department>(N));
+        }
+
+        [Fact]
+        public void J17_StoreQuantityRecordAuditAndAllocationRpc()
+        {
+            var qty = InvStoreQtyUtil.CreateStoreQuantity(_pm, 7, 3, 10, "100-RED", 1, 5, _log, _info);
+            Assert.Equal((0, 1, 5), (qty.StoreQuantity, qty.Min, qty.Max));
+            var audit = EntityTools.CreateQuantityAuditRecord(_pm, 7, 3, qty.Id, 10, 2, 9, null, 4, 0, true, 1, 0, "RCV", 2m, 5m, _log, "");
+            Assert.Equal((qty.Id, 4, 2L), (audit.InvStoreQtyId, audit.QuantityChanged, audit.WorkstationId));
+
+            procUpdateAllocatedForSalesService.SendUpdates(_pm, 7, new List<UpdateAllocatedForSalesViewModel> { new UpdateAllocatedForSalesViewModel { InvStoreQtyId = qty.Id, QuantityChange = 2, ActionType = 0 } }, _log, _info);
+            var sw = Stopwatch.StartNew();
+            while (qty.AllocatedSalesOrderQty != 2 && sw.ElapsedMilliseconds < 5000) Thread.Sleep(20);
+            Assert.Equal(2, qty.AllocatedSalesOrderQty);
+        }
+
+        [Fact]
+        public void J18_QueuedIdsGoToTheServerOnceThenTheQueueIsEmpty()
+        {
+            // With the server unreachable, each batch sent is logged as "not connected".
+            _pm.DataSourceOnline = false;
+            var push = WebQtyPushUtility.Instance;
+            push.SetInvGroupId(3);
+            push.AddRequest(11);
+            push.AddRequest(12);
+            push.ProcessAll(_pm, _log, _info);
+            push.ProcessAll(_pm, _log, _info);
+            Assert.Single(File.ReadAllLines(_log.LogFilePath), l => l.Contains("Persistence Manager is not connected!"));
+        }
+
+        [Fact]
+        public void J19_DefaultPriceLevelFormulaAndStorePriceMigration()
+        {
+            var formula = EntityTools.GetDefaultPriceLevelFormula(_pm, 7, 2, N, _log, _info);
+            Assert.Equal((2, (long?)null), (formula.PriceLevel, formula.ProductId));
+            Assert.Same(formula, EntityTools.GetDefaultPriceLevelFormula(_pm, 7, 2, N, _log, _info));
+
+            Assert.False(procStorePriceMigrateUtil.MigrateStorePrices(_pm, 50, _log, N, _info));
+            Row<procStorePriceMigrateCount>(c => c.UnmigratedCount = 3);
+            Row<procStorePriceMigrateProcess>(p => { p.CountCreate = 2; p.CountUpdate = 1; });
+            Assert.True(procStorePriceMigrateUtil.MigrateStorePrices(_pm, 50, _log, N, _info));
+        }
+    }
+}

@@ -1,0 +1,193 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using EntityServices.DTO;
+using EntityServices.Interfaces;
+using EntityServices.Services;
+using IdeaBlade.Persistence;
+using IdeaBlade.Persistence.Rdb;
+using RT2_5.Models;
+using RT2_5.Models.Unmapped;
+using Xunit;
+
+namespace EntityServices.Tests
+{
+    // Entity services ReceivingDetail..Z, proc* and view* (src/Services, second half): one lookup
+    // per job through the real service, on rows put into the IdeaBlade stand-in's data source.
+    public class ServiceTests2
+    {
+        private const QueryStrategy N = QueryStrategy.Normal;
+        private readonly LoggingService _log = new LoggingService { LogFolder = Path.Combine(Path.GetTempPath(), "svc2-logs") };
+        private readonly PersistenceManager _pm = new PersistenceManager();
+
+        private T Row<T>(Action<T> set) where T : Entity
+        {
+            var e = _pm.CreateEntity<T>();
+            set(e);
+            _pm.AddToDataSource(e);
+            return e;
+        }
+
+        [Fact]
+        public void J2_SerialNumbersBySerialAndBySaleLine()
+        {
+            Row<SerialNumber>(s => { s.CompanyCode = 7; s.SerialNumber = "SN1"; s.TransactionDetailId = 40; });
+            Row<SerialNumber>(s => { s.CompanyCode = 8; s.SerialNumber = "SN1"; s.TransactionDetailId = 41; });
+            var svc = new SerialNumberService();
+            Assert.Equal(40, svc.SearchBy(_pm, new SerialNumberSearchDTO { CompanyCode = 7, SerialNumber = "SN1" }, _log, N, "").Single().TransactionDetailId);
+            Assert.Equal(8, svc.GetByTransactionDetailIdList(_pm, new List<long> { 41, 42 }, _log, N, new ExCoreInfo()).Single().CompanyCode);
+        }
+
+        [Fact]
+        public void J4_SaleLinesOfATransactionAndItsReceipt()
+        {
+            Row<TransactionDetail>(d => { d.Id = 1; d.CompanyCode = 7; d.TransactionId = 40; });
+            Row<TransactionDetail>(d => { d.Id = 2; d.CompanyCode = 7; d.TransactionId = 41; });
+            Row<viewPrintReceipt>(r => r.Id = 40);
+            Row<viewPrintReceipt>(r => r.Id = 41);
+            Assert.Equal(1, new TransactionDetailService().SearchBy(_pm, new TransactionDetailSearchDTO { CompanyCode = 7, TransactionId = 40 }, _log, N, "").Single().Id);
+            Assert.Equal(41, new viewPrintReceiptService().SearchBy(_pm, new viewPrintReceiptSearchDTO { TransactionId = 41 }, _log, N, "").Single().Id);
+        }
+
+        [Fact]
+        public void J5_ReceivingsOfAPoAndVendorByName()
+        {
+            Row<Receiving>(r => { r.Id = 1; r.CompanyCode = 7; r.PONum = "1234"; });
+            Row<Receiving>(r => { r.Id = 2; r.CompanyCode = 7; r.PONum = "1235"; });
+            Row<Vendor>(v => { v.VendorId = 3; v.CompanyCode = 7; v.Name = "Acme"; v.Inactive = false; });
+            Row<Vendor>(v => { v.VendorId = 4; v.CompanyCode = 7; v.Name = "Acme"; v.Inactive = true; });
+            Assert.Equal(2, new ReceivingService().SearchBy(_pm, new ReceivingSearchDTO(7, 0, 0, "1235"), _log, N, "").Single().Id);
+            var vendors = new VendorService().SearchBy(_pm, new VendorSearchDTO { CompanyCode = 7, CompanyName = "Acme", CompanyNameOp = EntityQueryOp.EQ, ExcludeInactive = true }, _log, N, "");
+            Assert.Equal(3, vendors.Single().VendorId);
+        }
+
+        [Fact]
+        public void J6_TransferByIdAndRmasPaged()
+        {
+            Row<Transfer>(t => { t.Id = 1; t.CompanyCode = 7; });
+            Row<Transfer>(t => { t.Id = 2; t.CompanyCode = 7; });
+            Assert.Equal(2, new TransferService().SearchBy(_pm, new TransferSearchDTO { CompanyCode = 7, Id = 2 }, _log, N, "").Single().Id);
+            for (long i = 1; i <= 3; i++) Row<RMA>(r => { r.Id = i; r.CompanyCode = 7; });
+            IPersistenceService<RMA> rmas = new RMAService();
+            Assert.Equal(3, rmas.ToEntityListPaged(_pm, _log, new PagedRdbQuery(new RdbQuery(typeof(RMA))) { PageSize = 2 }, N, "").Count);
+            Assert.Equal(2, rmas.GetById(_pm, 2, _log, N, "").Id);
+        }
+
+        [Fact]
+        public void J7_WorkOrderOfASaleServicedItemAndAppointments()
+        {
+            Row<WorkOrder>(w => { w.Id = 1; w.CompanyCode = 7; w.TransactionId = 40; });
+            Row<WorkOrder>(w => { w.Id = 2; w.CompanyCode = 7; w.TransactionId = 41; });
+            Row<ServicedItem>(s => { s.Id = 5; s.CompanyCode = 7; s.IdNumber = "VIN9"; });
+            Row<RtScheduleAppt>(a => { a.Id = 6; a.CompanyCode = 7; a.EmployeeId = 3; });
+            Row<RtScheduleAppt>(a => { a.Id = 7; a.CompanyCode = 7; a.EmployeeId = 4; });
+            Assert.Equal(2, new WorkOrderService().SearchBy(_pm, new WorkOrderSearchDTO { CompanyCode = 7, TransactionId = 41 }, _log, N, "").Single().Id);
+            Assert.Equal(5, new ServicedItemService().SearchBy(_pm, new ServicedItemSearchDTO { CompanyCode = 7, IdNumber = "VIN9" }, _log, N, "").Single().Id);
+            Assert.Equal(7, new RtScheduleApptService().SearchBy(_pm, new RtScheduleApptSearchDTO { CompanyCode = 7, EmployeeId = 4 }, _log, N, "").Single().Id);
+        }
+
+        [Fact]
+        public void J8_TillAdjustsOfAWorkstationAndXOutTendersInADay()
+        {
+            Row<TillAdjust>(t => { t.CompanyCode = 7; t.WorkstationId = 3; t.EmployeeId = 1; });
+            Row<TillAdjust>(t => { t.CompanyCode = 7; t.WorkstationId = 4; t.EmployeeId = 2; });
+            Row<viewXOutTender>(t => { t.CompanyCode = 7; t.TenderTimeStamp = new DateTime(2026, 3, 1, 10, 0, 0); t.WorkstationId = 3; });
+            Row<viewXOutTender>(t => { t.CompanyCode = 7; t.TenderTimeStamp = new DateTime(2026, 3, 2, 10, 0, 0); t.WorkstationId = 4; });
+            Assert.Equal(1, new TillAdjustService().SearchBy(_pm, new TillAdjustSearchDTO { CompanyCode = 7, WorkstationId = 3 }, _log, N, "").Single().EmployeeId);
+            var day = new viewXOutTenderSearchDTO { CompanyCode = 7, StartDate = new DateTime(2026, 3, 2), EndDate = new DateTime(2026, 3, 3) };
+            Assert.Equal(4, new viewXOutTenderService().SearchBy(_pm, day, _log, N, "").Single().WorkstationId);
+        }
+
+        [Fact]
+        public void J9_SecurityGroupsTimecardsOfAStoreAndCommissionsOfASale()
+        {
+            Row<Timecard>(t => { t.Id = 3; t.CompanyCode = 7; t.InvGroupId = 4; });
+            Row<Timecard>(t => { t.Id = 4; t.CompanyCode = 7; t.InvGroupId = 5; });
+            Row<SecurityGroup>(g => { g.Id = 1; g.CompanyCode = 7; });
+            Row<SecurityGroup>(g => { g.Id = 2; g.CompanyCode = 8; });
+            Row<TransactionDetail>(d => { d.Id = 1; d.TransactionId = 40; });
+            Row<TransactionDetail>(d => { d.Id = 2; d.TransactionId = 41; });
+            Row<TransactionCommission>(c => { c.Id = 5; c.TransactionDetailId = 1; });
+            Row<TransactionCommission>(c => { c.Id = 6; c.TransactionDetailId = 2; });
+            Assert.Equal(1, new SecurityGroupService().GetByCompanyCode(_pm, 7, _log, N, "").Single().Id);
+            Assert.Equal(4, new TimecardService().SearchBy(_pm, new TimecardSearchDTO(7, 5), _log, N, "").Single().Id);
+            using (var commissions = new TransactionCommissionService())
+                Assert.Equal(6, commissions.GetByTransactionId(_pm, 41, _log, N, new ExCoreInfo()).Single().Id);
+        }
+
+        [Fact]
+        public void J10_WorkstationsOfAStoreSpeedMenusAndNotifications()
+        {
+            Row<Workstation>(w => { w.WorkstationId = 1; w.CompanyCode = 7; w.InvGroupId = 3; });
+            Row<Workstation>(w => { w.WorkstationId = 2; w.CompanyCode = 7; w.InvGroupId = 4; });
+            Row<SpeedMenu>(m => { m.Id = 5; m.CompanyCode = 7; });
+            Row<procCheckNewNotifications>(n => { });
+            Assert.Equal(2, new WorkstationService().GetByInvGroupId(_pm, 4, _log, N, "").Single().WorkstationId);
+            Assert.Equal(5, new SpeedMenuService().GetByCompanyCode(_pm, 7, _log, N, "").Single().Id);
+            Assert.Single(new procCheckNewNotificationsService().SearchBy(_pm, new procCheckNewNotificationsSearchDTO { UserId = 1, InvGroupId = 3, WorkstationId = 1 }, _log, N, ""));
+        }
+
+        [Fact]
+        public void J11_QuickBooksTendersInADateRange()
+        {
+            Row<viewQuickBooksTender>(t => { t.Id = 1; t.CompanyCode = 7; t.TenderTimeStamp = new DateTime(2026, 3, 1); });
+            Row<viewQuickBooksTender>(t => { t.Id = 2; t.CompanyCode = 7; t.TenderTimeStamp = new DateTime(2026, 3, 5); });
+            var found = new viewQuickBooksTenderService().SearchBy(_pm, new viewQuickBooksTenderSearchDTO(7) { DateRangeStart = new DateTime(2026, 3, 4), DateRangeEnd = new DateTime(2026, 3, 6) }, _log, N, "");
+            Assert.Equal(2, found.Single().Id);
+        }
+
+        [Fact]
+        public void J12_OpenWebQtyPushRequestsSelectedWebStoreAndShopifyOrderById()
+        {
+            Row<WebStoreProvider>(w => { w.Id = 1; w.CompanyCode = 7; w.Name = "Shopify"; w.Selected = true; });
+            Row<WebStoreProvider>(w => { w.Id = 2; w.CompanyCode = 7; w.Name = "Api2Cart"; w.Selected = false; });
+            Row<WebQtyPushRequest>(r => { r.Id = 1; r.CompanyCode = 7; r.ProductId = 10; r.IsProcessed = false; });
+            Row<WebQtyPushRequest>(r => { r.Id = 2; r.CompanyCode = 7; r.ProductId = 10; r.IsProcessed = true; });
+            Row<ShopifyOrder>(o => o.RTPKId = 9);
+            Assert.Equal(1, new WebQtyPushRequestService().SearchBy(_pm, new WebQtyPushRequestSearchDTO { CompanyCode = 7, ProductId = 10, IsProcessed = false }, _log, N, "").Single().Id);
+            Assert.Equal(9, new ShopifyOrderService().GetById(_pm, 9, _log, N, "").RTPKId);
+            Assert.Equal("Shopify", new WebStoreProviderService().SearchBy(_pm, new WebStoreProviderSearchDTO(7) { Selected = true }, _log, N, "").Single().Name);
+        }
+
+        [Fact]
+        public void J13_NextTransactionNumberAndShift4InvoiceNumber()
+        {
+            Row<procNextTransactionNumberGetAndIncrement>(n => { });
+            Row<procGetShift4InvoiceNumAndIncrement>(n => n.NextInvoiceNumber = 77);
+            var next = new procNextTransactionNumberGetAndIncrementService();
+            Assert.Single(next.SearchBy(_pm, new procNextTransactionNumberGetSearchDTO(3), _log, N, ""));
+            Assert.Equal(77, new procGetShift4InvoiceNumAndIncrementService().SearchBy(_pm, new procGetShift4InvoiceNumSearchDTO(7), _log, N, "").Single().NextInvoiceNumber);
+            _pm.DataSourceOnline = false;
+            Assert.Empty(next.SearchBy(_pm, new procNextTransactionNumberGetSearchDTO(3), _log, N, ""));
+        }
+
+        [Fact]
+        public void J14_StoreSalesReport()
+        {
+            Row<procStoreSales>(s => { s.Store = "Main"; s.TotalWithTax = 120; });
+            var dto = new procStoreSalesSearchDTO(7, "C", new DateTime(2026, 3, 1), new DateTime(2026, 3, 31));
+            Assert.Equal(120, new procStoreSalesService().SearchBy(_pm, dto, _log, N, "").Single(s => s.Store == "Main").TotalWithTax);
+        }
+
+        [Fact]
+        public void J15_RepairProceduresAnswerWithTheirRows()
+        {
+            Row<procOnOrderQtyFix>(f => { });
+            Row<procDupTransactionNumFix>(f => { });
+            Assert.Single(new procOnOrderQtyFixService().RunFix(_pm, _log, N, ""));
+            Assert.Single(new procDupTransactionNumFixService().SearchBy(_pm, new procDupTransactionNumFixSearchDTO { CompanyCode = 7 }, _log, N, ""));
+            Assert.Empty(new procDupTransactionNumFixService().SearchBy(_pm, new SerialNumberSearchDTO(), _log, N, ""));
+        }
+
+        [Fact]
+        public void J16_ServerConnectionCheckReadsTheCompanyCode()
+        {
+            Row<viewCheckServerConnection>(c => c.CompanyCode = 7);
+            var svc = new viewCheckServerConnectionService();
+            Assert.Equal(7, svc.GetCompanyCode(_pm));
+            _pm.DataSourceOnline = false;
+            Assert.Throws<PersistenceServerException>(() => svc.GetCompanyCode(_pm));
+        }
+    }
+}
