@@ -129,26 +129,42 @@ namespace EntityServices.Tests
             Assert.False(restored.Columns[1].Visible);
         }
 
-        [Fact]
-        public void J22_PrintReceiptPrintsTheTransactionOnTheWorkstationsReceiptPrinter()
+        /// <summary>A transaction (type 1) with lines of the given quantities, printed on "FrontCounter" with the named layout; the print settings are loaded for company 7.</summary>
+        private PersistenceManager ReceiptRows(string transactionNumber, string layoutName, params decimal[] quantities)
         {
             var pm = new PersistenceManager();
             var workstation = pm.CreateEntity<Workstation>(); workstation.WorkstationId = 3; workstation.SalesReceiptLayoutId = 10;
-            var layout = pm.CreateEntity<PrinterLayout>(); layout.Id = 10; layout.Name = "40col Receipt";
+            var layout = pm.CreateEntity<PrinterLayout>(); layout.Id = 10; layout.Name = layoutName;
             var printer = pm.CreateEntity<WorkstationPrinterLayout>(); printer.Id = 1; printer.WorkstationId = 3; printer.PrinterLayoutId = 10; printer.IsEnabled = true; printer.PrinterName = "FrontCounter";
             var type = pm.CreateEntity<TransactionType>(); type.Id = 1; type.ReceiptTitleText = "Sales Receipt";
-            var receipt = pm.CreateEntity<viewPrintReceipt>(); receipt.Id = 100; receipt.TransactionNumber = "R-100"; receipt.TransactionTypeId = 1; receipt.Subtotal = 25m; receipt.Taxes = 2m; receipt.Total = 27m;
-            var line = pm.CreateEntity<viewPrintReceiptDetail>(); line.Id = 1; line.TransactionId = 100; line.Quantity = 2; line.UnitPrice = 12.5m;
+            var receipt = pm.CreateEntity<viewPrintReceipt>(); receipt.Id = 100; receipt.TransactionNumber = transactionNumber; receipt.TransactionTypeId = 1; receipt.Subtotal = 25m; receipt.Taxes = 2m; receipt.Total = 27m;
             var tender = pm.CreateEntity<viewPrintReceiptTender>(); tender.Id = 1; tender.TransactionId = 100; tender.TenderType = "CASH"; tender.Amount = 27m;
             var otherTrailer = pm.CreateEntity<DocTrailerTemplate>(); otherTrailer.Id = 1; otherTrailer.CompanyCode = 8; otherTrailer.DocTypeId = 1; otherTrailer.DocTrailer = "Other company"; otherTrailer.Inactive = false;
             var trailer = pm.CreateEntity<DocTrailerTemplate>(); trailer.Id = 2; trailer.CompanyCode = 7; trailer.DocTypeId = 1; trailer.DocTrailer = "Thank you"; trailer.Inactive = false;
-            pm.AddToDataSource(workstation, layout, printer, type, receipt, line, tender, otherTrailer, trailer);
+            pm.AddToDataSource(workstation, layout, printer, type, receipt, tender, otherTrailer, trailer);
+            for (int i = 0; i < quantities.Length; i++)
+            {
+                var line = pm.CreateEntity<viewPrintReceiptDetail>(); line.Id = i + 1; line.TransactionId = 100; line.Quantity = quantities[i]; line.UnitPrice = 12.5m;
+                pm.AddToDataSource(line);
+            }
             var companyInfo = pm.CreateEntity<CompanyInfo>(); companyInfo.CompanyCode = 7;
+            ReceiptPrintUtil.Instance.LoadRequiredData(pm, companyInfo, null, pm.CreateEntity<InvGroup>(), workstation, Label(pm), _log, QueryStrategy.Normal, new ExCoreInfo());
+            return pm;
+        }
+
+        private static CompanyLabel Label(PersistenceManager pm)
+        {
             var label = pm.CreateEntity<CompanyLabel>(); label.TaxLabel = "GST";
+            return label;
+        }
+
+        [Fact]
+        public void J22_PrintReceiptPrintsTheTransactionOnTheWorkstationsReceiptPrinter()
+        {
+            var pm = ReceiptRows("R-100", "40col Receipt", 2);
             PrintOutput.Folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "reports-" + Guid.NewGuid().ToString("N"));
 
-            ReceiptPrintUtil.Instance.LoadRequiredData(pm, companyInfo, null, pm.CreateEntity<InvGroup>(), workstation, label, _log, QueryStrategy.Normal, new ExCoreInfo());
-            ReceiptPrintUtil.Instance.PrintReceipt(pm, 100, label);
+            ReceiptPrintUtil.Instance.PrintReceipt(pm, 100, Label(pm));
             var text = WaitForOutput("R-100");
             string[] printed = new string[0];
             for (int i = 0; i < 50 && printed.Length == 0; i++) { Thread.Sleep(100); printed = System.IO.Directory.GetFiles(PrintOutput.Folder); }
@@ -164,6 +180,17 @@ namespace EntityServices.Tests
             // The trailer is the one of the company whose settings were loaded.
             Assert.Contains("Thank you", text);
             Assert.DoesNotContain("Other company", text);
+        }
+
+        [Fact]
+        public void LetterReceiptOfASaleWithAReturnedItemIsTitledExchange()
+        {
+            var pm = ReceiptRows("R-101", "Letter Receipt", 1, -1);
+
+            ReceiptPrintUtil.Instance.PrintReceipt(pm, 100, Label(pm));
+
+            var text = WaitForOutput("R-101");
+            Assert.Equal("Exchange", text.Split(new[] { Environment.NewLine }, StringSplitOptions.None).First(l => l.Length > 0));
         }
 
         [Fact]
