@@ -15,7 +15,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn AesIvEntityColumn = new EntityColumn(typeof(EmailConfig), "AesIv", typeof(string));
         public static readonly EntityColumn CheckCertificateRevocationEntityColumn = new EntityColumn(typeof(EmailConfig), "CheckCertificateRevocation", typeof(bool));
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(EmailConfig), "CompanyCode", typeof(long));
-        public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(EmailConfig), "InvGroupId", typeof(long));
+        public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(EmailConfig), "InvGroupId", typeof(long?));
         public long Id { get => GetColumnValue<long>(IdEntityColumn); set => SetColumnValue(IdEntityColumn, value); }
         public string SmtpServer { get => GetColumnValue<string>(SmtpServerEntityColumn); set => SetColumnValue(SmtpServerEntityColumn, value); }
         public int SmtpPort { get => GetColumnValue<int>(SmtpPortEntityColumn); set => SetColumnValue(SmtpPortEntityColumn, value); }
@@ -24,7 +24,7 @@ namespace RT2_5.Models
         public string AesIv { get => GetColumnValue<string>(AesIvEntityColumn); set => SetColumnValue(AesIvEntityColumn, value); }
         public bool CheckCertificateRevocation { get => GetColumnValue<bool>(CheckCertificateRevocationEntityColumn); set => SetColumnValue(CheckCertificateRevocationEntityColumn, value); }
         public long CompanyCode { get => GetColumnValue<long>(CompanyCodeEntityColumn); set => SetColumnValue(CompanyCodeEntityColumn, value); }
-        public long InvGroupId { get => GetColumnValue<long>(InvGroupIdEntityColumn); set => SetColumnValue(InvGroupIdEntityColumn, value); }
+        public long? InvGroupId { get => GetColumnValue<long?>(InvGroupIdEntityColumn); set => SetColumnValue(InvGroupIdEntityColumn, value); }
     }
 
     public sealed partial class EmailConfig : EmailConfigDataRow

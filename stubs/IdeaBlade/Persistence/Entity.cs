@@ -16,6 +16,7 @@ namespace IdeaBlade.Persistence
             EntityType = entityType;
             ColumnName = columnName;
             DataType = Nullable.GetUnderlyingType(dataType) ?? dataType;
+            IsNullable = !dataType.IsValueType || dataType != DataType;
             IsPrimaryKeyColumn = isPrimaryKey;
         }
 
@@ -23,6 +24,7 @@ namespace IdeaBlade.Persistence
         public string ColumnName { get; }
         public Type DataType { get; }
         public bool IsPrimaryKeyColumn { get; }
+        public bool IsNullable { get; }
         public override string ToString() => ColumnName;
     }
 
@@ -39,6 +41,8 @@ namespace IdeaBlade.Persistence
                 var dc = Columns.Add(column.ColumnName, column.DataType);
                 dc.AllowDBNull = true;
                 if (column.IsPrimaryKeyColumn) keys.Add(dc);
+                // Like the database's column defaults: a new row starts with 0/false in non-nullable value columns.
+                else if (!column.IsNullable) dc.DefaultValue = Activator.CreateInstance(column.DataType);
             }
             if (keys.Count == 0 && Columns.Contains("Id")) keys.Add(Columns["Id"]);
             // No unique constraint on the cache: like the database, the data source refuses empty
