@@ -28,6 +28,18 @@ namespace EntityServices {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https")]
+        public string Shift4_UrlScheme {
+            get {
+                return ((string)(this["Shift4_UrlScheme"]));
+            }
+            set {
+                this["Shift4_UrlScheme"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("https://api.api2cart.com/v1.0/")]
         public string Api2Cart_BaseUrl_v1_0 {
             get {

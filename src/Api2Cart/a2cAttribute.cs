@@ -69,7 +69,7 @@ namespace EntityServices.Api2Cart
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
             return attrList;
         }
@@ -110,7 +110,7 @@ namespace EntityServices.Api2Cart
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
             api.writeLog(0, "OK");
             if (next_cursor != null && next_cursor != "")

@@ -73,7 +73,7 @@ namespace EntityServices.Api2Cart
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel, string.Empty, string.Empty, string.Empty, false);
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel, false);
             }
             return lst;
         }
@@ -137,7 +137,7 @@ namespace EntityServices.Api2Cart
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel, string.Empty, string.Empty, string.Empty, false);
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel, false);
                 resuleInfo.LogString += Environment.NewLine + "Exception: " + ex.Message;
             }
             return resuleInfo;
@@ -185,7 +185,7 @@ namespace EntityServices.Api2Cart
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel, string.Empty, string.Empty, string.Empty, false);
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel, false);
             }
 
             // nextPage stays empty when the response could not be read or had no pagination, and
@@ -235,7 +235,7 @@ namespace EntityServices.Api2Cart
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel, string.Empty, string.Empty, string.Empty, false);
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel, false);
             }
             return result; 
         }
@@ -268,7 +268,7 @@ namespace EntityServices.Api2Cart
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel, string.Empty, string.Empty, string.Empty, false);
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel, false);
             }
             return result;
         }

@@ -53,7 +53,7 @@ namespace EntityServices.Api2Cart
             }
             catch (System.Exception ex)
             {
-                logger.LogException(ex, loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
             return product_id;
         } // public static string add
@@ -93,7 +93,7 @@ namespace EntityServices.Api2Cart
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
             return product_id;
         } // public static string add_json
@@ -133,7 +133,7 @@ namespace EntityServices.Api2Cart
             }
             catch (System.Exception ex)
             {
-                logger.LogException(ex, loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
 
             return list;
@@ -227,7 +227,7 @@ namespace EntityServices.Api2Cart
             }
             catch (System.Exception ex)
             {
-                logger.LogException(ex, loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
 
             return list;
@@ -369,7 +369,7 @@ namespace EntityServices.Api2Cart
             }
             catch (System.Exception ex)
             {
-                logger.LogException(ex, loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
 
             return list;
@@ -427,7 +427,7 @@ namespace EntityServices.Api2Cart
             }
             catch (System.Exception ex)
             {
-                logger.LogException(ex, loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
             // "OK" is written even when the request or deserialization failed.
             api.writeLog(0, "OK");
@@ -483,7 +483,7 @@ namespace EntityServices.Api2Cart
             }
             catch (System.Exception ex)
             {
-                logger.LogException(ex, loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
             api.writeLog(0, "OK");
             return list;
@@ -538,7 +538,7 @@ namespace EntityServices.Api2Cart
             }
             catch (System.Exception ex)
             {
-                logger.LogException(ex, loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
             api.writeLog(0, "OK");
             if (page_cursor != null && page_cursor != "")
@@ -582,7 +582,7 @@ string loggingLevel)
             }
             catch (System.Exception ex)
             {
-                logger.LogException(ex, loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
             return option_id;
         }
@@ -615,7 +615,7 @@ string loggingLevel)
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
 
             return list;
@@ -652,7 +652,7 @@ string loggingLevel)
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
         }
 
@@ -682,7 +682,7 @@ string loggingLevel)
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
 
             return list;
@@ -720,7 +720,7 @@ string loggingLevel)
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
 
             return option_value_id;
@@ -757,7 +757,7 @@ string loggingLevel)
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
 
             return option_value_id;
@@ -799,7 +799,7 @@ string loggingLevel)
             }
             catch (System.Exception ex)
             {
-                logger.LogException(ex, loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
             return result;
         } // public static string manufacturer_add
@@ -925,7 +925,7 @@ string loggingLevel)
             }
             catch (System.Exception ex)
             {
-                logger.LogException(ex, loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
             return result;
         } // public static string update
@@ -964,7 +964,7 @@ string loggingLevel)
             }
             catch (System.Exception ex)
             {
-                logger.LogException(ex, loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
             return result;
         }

@@ -110,7 +110,7 @@ namespace EntityServices.Api2Cart
             }
             catch (Exception e)
             {
-                logger.LogException(e, loggingLevel, string.Empty, string.Empty, string.Empty, false);
+                logger.LogException(e, string.Empty, string.Empty, string.Empty, loggingLevel, false);
 
 
             }
@@ -226,7 +226,7 @@ namespace EntityServices.Api2Cart
             }
             catch (Exception e)
             {
-                logger.LogException(e, loggingLevel, string.Empty, string.Empty, string.Empty, false);
+                logger.LogException(e, string.Empty, string.Empty, string.Empty, loggingLevel, false);
 
                 resultInfo.LogString += System.Environment.NewLine + "Api2Cart- Exception: " + e.Message;
                 resultInfo.Exception = e;

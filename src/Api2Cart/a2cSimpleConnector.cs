@@ -98,6 +98,7 @@ namespace EntityServices.Api2Cart
 
             logger.LogTrace($"Api2Cart result: {Environment.NewLine}{responseBody}", loggingLevel);
 
+            response.Close();
             return responseBody;
         }
 
@@ -143,6 +144,7 @@ namespace EntityServices.Api2Cart
 
             logger.LogTrace($"Api2Cart result: {Environment.NewLine}{responseBody}", loggingLevel);
 
+            response.Close();
             return responseBody;
         }
 
@@ -211,6 +213,7 @@ namespace EntityServices.Api2Cart
 
             logger.LogTrace($"Api2Cart result: {Environment.NewLine}{responseBody}", loggingLevel);
 
+            response.Close();
             return responseBody;
         }
 

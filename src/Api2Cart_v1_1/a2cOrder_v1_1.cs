@@ -80,7 +80,7 @@ namespace EntityServices.Api2Cart_v1_1
             }
             catch (Exception exc)
             {
-                logger.LogException(exc, loggingLevel);
+                logger.LogException(exc, loggingLevel: loggingLevel);
             }
 
             // This is empty when the response is null, holds no orders, or deserializing fails.
@@ -179,7 +179,7 @@ namespace EntityServices.Api2Cart_v1_1
                 // An exception from any later page's request also ends up here, because the cursor
                 // overload does not catch failures in its own request. All pages fetched so far
                 // are then dropped, and OrderList stays null.
-                logger.LogException(exc, loggingLevel);
+                logger.LogException(exc, loggingLevel: loggingLevel);
                 resultInfo.LogString += Environment.NewLine + "Exception: " + exc.Message;
                 FetchException = exc.Message;
 
@@ -257,7 +257,7 @@ namespace EntityServices.Api2Cart_v1_1
             {
                 // next is read before the orders are, so if handling the orders fails after that,
                 // paging still goes on to the next cursor.
-                logger.LogException(exc, loggingLevel);
+                logger.LogException(exc, loggingLevel: loggingLevel);
             }
 
             // check if there is more, if so recall this function
@@ -322,7 +322,7 @@ namespace EntityServices.Api2Cart_v1_1
             {
                 // Only this one request is made. On failure the list returned is whatever was
                 // gathered, normally empty.
-                logger.LogException(exc, loggingLevel);
+                logger.LogException(exc, loggingLevel: loggingLevel);
                 FetchException = exc.Message;
             }
             return tmpshipmentlist;

@@ -76,7 +76,7 @@ namespace EntityServices.Api2Cart_v1_1
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
             // This runs after every page, including one whose handling threw and was logged.
             api.writeLog(0, "OK");

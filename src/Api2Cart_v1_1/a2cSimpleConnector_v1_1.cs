@@ -115,6 +115,7 @@ namespace EntityServices.Api2Cart_v1_1
                 retString.AppendLine(line);
             }
 
+            response.Close();
             return retString;
         }
 
@@ -152,6 +153,7 @@ namespace EntityServices.Api2Cart_v1_1
                 retString.AppendLine(line);
             }
 
+            response.Close();
             return retString;
         }
 
@@ -213,6 +215,7 @@ namespace EntityServices.Api2Cart_v1_1
                 retString.AppendLine(line);
             }
 
+            httpResponse.Close();
             return retString;
         }
 
@@ -266,6 +269,7 @@ namespace EntityServices.Api2Cart_v1_1
                 retString.AppendLine(line);
             }
 
+            httpResponse.Close();
             return retString;
         }
 

@@ -7,10 +7,10 @@ namespace EntityServices.RenvaNo
 	/// </summary>
 	public class UpdateConnectionStringRequest
 	{
-		[JsonProperty("clientId'")]
+		[JsonProperty("clientId")]
 		public string ClientId { get; set; }
 
-		[JsonProperty("connectionString'")]
+		[JsonProperty("connectionString")]
 		public string ConnectionString { get; set; }
 	}
 }

@@ -36,7 +36,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel, "", "", "", true, "AppPermissionService.GetByCompanyCode HeadOffice 2.5", string.Format("CompanyCode: {0} ,\r\nException:{1} ,\r\nStack Trace:{2}", companyCode, ex.Message, ex.StackTrace));
+                logger.LogException(ex, "", "", "", loggingLevel, true, "AppPermissionService.GetByCompanyCode HeadOffice 2.5", string.Format("CompanyCode: {0} ,\r\nException:{1} ,\r\nStack Trace:{2}", companyCode, ex.Message, ex.StackTrace));
             }
             return new EntityList<AppPermission>();
         }
@@ -68,13 +68,13 @@ namespace EntityServices.Services
                     {
                         // DisplayName can be read here because searchParams has already passed the
                         // type test, so it is not null.
-                        logger.LogException(ex, loggingLevel, "", "", "", true, "AppPermissionService.SearchBy HeadOffice 2.5", "Permission: " + searchParams.DisplayName + " ,\r\nException:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
+                        logger.LogException(ex, "", "", "", loggingLevel, true, "AppPermissionService.SearchBy HeadOffice 2.5", "Permission: " + searchParams.DisplayName + " ,\r\nException:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
                     }
                 }
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel, "", "", "", true, "AppPermissionService.SearchBy HeadOffice 2.5", "Permission: " + searchParams.DisplayName + " ,\r\nException:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
+                logger.LogException(ex, "", "", "", loggingLevel, true, "AppPermissionService.SearchBy HeadOffice 2.5", "Permission: " + searchParams.DisplayName + " ,\r\nException:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
             }
             return list;
         }
@@ -97,7 +97,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel, "", "", "", true, "AppPermissionService.ToEntityList HeadOffice 2.5", "Exception:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
+                logger.LogException(ex, "", "", "", loggingLevel, true, "AppPermissionService.ToEntityList HeadOffice 2.5", "Exception:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
             }
             return list;
         }
@@ -122,7 +122,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel, "", "", "", true, "AppPermissionService.GetById HeadOffice 2.5", "Exception:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace, clickUpApiKey);
+                logger.LogException(ex, "", "", "", loggingLevel, true, "AppPermissionService.GetById HeadOffice 2.5", "Exception:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace, clickUpApiKey);
                 return null;
             }
         }

@@ -33,7 +33,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel, "", "", "", true, "BarcodeService.GetByCompanyCode HeadOffice 2.5", "query: " + query.ToString() + " ,\r\nException:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
+                logger.LogException(ex, "", "", "", loggingLevel, true, "BarcodeService.GetByCompanyCode HeadOffice 2.5", "query: " + query.ToString() + " ,\r\nException:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
             }
             // Reached both when not connected, which is not logged here, and after a logged
             // exception.

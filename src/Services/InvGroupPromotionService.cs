@@ -67,7 +67,7 @@ namespace EntityServices.Services
                     {
                         // The failure is logged with the search Id, and the method then returns
                         // the empty list, not null.
-                        logger.LogException(e, loggingLevel, string.Empty, string.Empty, String.Empty, true, "InvGroupPromotionService.SearchBy HeadOffice 2.5",
+                        logger.LogException(e, string.Empty, string.Empty, String.Empty, loggingLevel, true, "InvGroupPromotionService.SearchBy HeadOffice 2.5",
                             string.Format("InvGroupPromotion.Id: {0} ,\r\nException:{1} ,\r\nStack Trace:{2}", searchParams.Id,
                                  e.Message, e.StackTrace));
                     }
@@ -75,7 +75,7 @@ namespace EntityServices.Services
             }
             catch (Exception e)
             {
-                logger.LogException(e, loggingLevel, string.Empty, string.Empty, String.Empty, true, "InvGroupPromotionService.SearchBy HeadOffice 2.5",
+                logger.LogException(e, string.Empty, string.Empty, String.Empty, loggingLevel, true, "InvGroupPromotionService.SearchBy HeadOffice 2.5",
                     "InvGroupPromotion,\r\nException:" + e.Message + " ,\r\nStack Trace:" + e.StackTrace);
             }
 
@@ -99,7 +99,7 @@ namespace EntityServices.Services
             }
             catch (Exception e)
             {
-                logger.LogException(e, loggingLevel, string.Empty, string.Empty, String.Empty, true, "InvGroupPromotionService.ToEntityList HeadOffice 2.5",
+                logger.LogException(e, string.Empty, string.Empty, String.Empty, loggingLevel, true, "InvGroupPromotionService.ToEntityList HeadOffice 2.5",
                     "Exception:" + e.Message + " ,\r\nStack Trace:" + e.StackTrace);
             }
 
@@ -126,7 +126,7 @@ namespace EntityServices.Services
             }
             catch (Exception e)
             {
-                logger.LogException(e, loggingLevel, string.Empty, string.Empty, String.Empty, true, "InvGroupPromotionService.GetById HeadOffice 2.5",
+                logger.LogException(e, string.Empty, string.Empty, String.Empty, loggingLevel, true, "InvGroupPromotionService.GetById HeadOffice 2.5",
                     "Exception:" + e.Message + " ,\r\nStack Trace:" + e.StackTrace);
                 return null;
             }
@@ -166,7 +166,7 @@ namespace EntityServices.Services
             catch (Exception e)
             {
                 // Items from batches already fetched stay in the returned list.
-                logger.LogException(e, loggingLevel, string.Empty, string.Empty, String.Empty);
+                logger.LogException(e, string.Empty, string.Empty, String.Empty, loggingLevel);
             }
 
             return itemList;
@@ -193,7 +193,7 @@ namespace EntityServices.Services
             }
             catch (Exception e)
             {
-                logger.LogException(e, loggingLevel, string.Empty, string.Empty, String.Empty);
+                logger.LogException(e, string.Empty, string.Empty, String.Empty, loggingLevel);
             }
             return itemList;
         }
@@ -218,7 +218,7 @@ namespace EntityServices.Services
             }
             catch (Exception e)
             {
-                logger.LogException(e, loggingLevel, string.Empty, string.Empty, String.Empty);
+                logger.LogException(e, string.Empty, string.Empty, String.Empty, loggingLevel);
             }
 
             return tempList;

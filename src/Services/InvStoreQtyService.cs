@@ -170,7 +170,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
 
             return entities;
@@ -203,7 +203,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
 
             return entities;

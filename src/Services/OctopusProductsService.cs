@@ -47,7 +47,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel, "", "", "", true, $"OctopusProductService.GetByCompanyCode HeadOffice 2.5", $"CompanyCode: {companyCode} ,\r\nException:{ex.Message} ,\r\nStack Trace:{ex.StackTrace}");
+                logger.LogException(ex, "", "", "", loggingLevel, true, $"OctopusProductService.GetByCompanyCode HeadOffice 2.5", $"CompanyCode: {companyCode} ,\r\nException:{ex.Message} ,\r\nStack Trace:{ex.StackTrace}");
             }
             return new EntityList<OctopusProduct>();
         }
@@ -91,14 +91,14 @@ namespace EntityServices.Services
                     }
                     catch (Exception ex)
                     {
-                        logger.LogException(ex, loggingLevel, "", "", "", true, $"OctopusProductService.SearchBy HeadOffice 2.5", "Permission: " + searchParams.DisplayName + " ,\r\nException:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
+                        logger.LogException(ex, "", "", "", loggingLevel, true, $"OctopusProductService.SearchBy HeadOffice 2.5", "Permission: " + searchParams.DisplayName + " ,\r\nException:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
                     }
                 }
 
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel, "", "", "", true, $"OctopusProductService.SearchBy HeadOffice 2.5", "Permission: " + searchParams.DisplayName + " ,\r\nException:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
+                logger.LogException(ex, "", "", "", loggingLevel, true, $"OctopusProductService.SearchBy HeadOffice 2.5", "Permission: " + searchParams.DisplayName + " ,\r\nException:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
             }
 
             return result;
@@ -123,7 +123,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel, "", "", "", true, $"OctopusProductService.ToEntityList HeadOffice 2.5", "Exception:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
+                logger.LogException(ex, "", "", "", loggingLevel, true, $"OctopusProductService.ToEntityList HeadOffice 2.5", "Exception:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
             }
             return result;
         }
@@ -151,7 +151,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel, "", "", "", true, $"OctopusProductService.GetById HeadOffice 2.5", "Exception:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
+                logger.LogException(ex, "", "", "", loggingLevel, true, $"OctopusProductService.GetById HeadOffice 2.5", "Exception:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
             }
             return null;
         }

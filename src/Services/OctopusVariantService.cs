@@ -48,7 +48,7 @@ namespace EntityServices.Services
                 // The caller still receives an empty list, so a failed query looks the same as a
                 // company with no variants. Only the log records the company code and the stack
                 // trace.
-                logger.LogException(ex, loggingLevel, "", "", "", true, "OctopusVariantService.GetByCompanyCode HeadOffice 2.5", string.Format("CompanyCode: {0} ,\r\nException:{1} ,\r\nStack Trace:{2}", companyCode, ex.Message, ex.StackTrace));
+                logger.LogException(ex, "", "", "", loggingLevel, true, "OctopusVariantService.GetByCompanyCode HeadOffice 2.5", string.Format("CompanyCode: {0} ,\r\nException:{1} ,\r\nStack Trace:{2}", companyCode, ex.Message, ex.StackTrace));
             }
             return new EntityList<OctopusVariant>();
         }
@@ -92,14 +92,14 @@ namespace EntityServices.Services
                     {
                         // searchParams cannot be null here because the is test passed, so
                         // DisplayName can be read for the log.
-                        logger.LogException(e, loggingLevel, "", "", "", true, "OctopusVariantService.SearchBy HeadOffice 2.5", "Permission: " + searchParams.DisplayName + " ,\r\nException:" + e.Message + " ,\r\nStack Trace:" + e.StackTrace);
+                        logger.LogException(e, "", "", "", loggingLevel, true, "OctopusVariantService.SearchBy HeadOffice 2.5", "Permission: " + searchParams.DisplayName + " ,\r\nException:" + e.Message + " ,\r\nStack Trace:" + e.StackTrace);
                     }
                 }
 
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel, "", "", "", true, "OctopusVariantService.SearchBy HeadOffice 2.5", "Permission: " + searchParams.DisplayName + " ,\r\nException:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
+                logger.LogException(ex, "", "", "", loggingLevel, true, "OctopusVariantService.SearchBy HeadOffice 2.5", "Permission: " + searchParams.DisplayName + " ,\r\nException:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
             }
             return blank;
         }
@@ -124,7 +124,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel, "", "", "", true, "OctopusVariantService.ToEntityList HeadOffice 2.5", "Exception:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
+                logger.LogException(ex, "", "", "", loggingLevel, true, "OctopusVariantService.ToEntityList HeadOffice 2.5", "Exception:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
                 return entityList;
             }
         }
@@ -160,7 +160,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel, "", "", "", true, "OctopusVariantService.GetById HeadOffice 2.5", "Exception:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
+                logger.LogException(ex, "", "", "", loggingLevel, true, "OctopusVariantService.GetById HeadOffice 2.5", "Exception:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
                 return null;
             }
         }

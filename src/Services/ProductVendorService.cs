@@ -110,7 +110,7 @@ namespace EntityServices.Services
 			}
 			catch (Exception ex)
 			{
-				logger.LogException(ex, loggingLevel, string.Empty, string.Empty, string.Empty);
+				logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
 			}
 
 			return list;
@@ -143,7 +143,7 @@ namespace EntityServices.Services
 			}
 			catch (Exception ex)
 			{
-				logger.LogException(ex, loggingLevel, string.Empty, string.Empty, string.Empty);
+				logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
 			}
 
 			return list;
@@ -406,7 +406,7 @@ namespace EntityServices.Services
 			}
 			catch (Exception ex)
 			{
-				logger.LogException(ex, loggingLevel, string.Empty, string.Empty, string.Empty);
+				logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
 			}
 
 			return list;
@@ -436,7 +436,7 @@ namespace EntityServices.Services
 			}
 			catch (Exception ex)
 			{
-				logger.LogException(ex, loggingLevel, string.Empty, string.Empty, string.Empty);
+				logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
 			}
 
 			return list;

@@ -60,8 +60,8 @@ namespace EntityServices.Services
             {
                 // This overload records a source label, the query text, the message and the stack
                 // trace.
-                logger.LogException(ex, loggingLevel,
-                         "", "", "", true, "SpeedMenuPageItemService.GetByCompanyCode HeadOffice 2.5",
+                logger.LogException(ex, "", "", "",
+                         loggingLevel, true, "SpeedMenuPageItemService.GetByCompanyCode HeadOffice 2.5",
                          "query: " + qry.ToString() + " ,\r\n" + "Exception:" + ex.Message + " ,\r\n"
                          + "Stack Trace:" + ex.StackTrace);
             }

@@ -46,7 +46,7 @@ namespace EntityServices.Services
             {
                 // The text query is kept in the logged details so a failed lookup can be replayed
                 // against the database.
-                logger.LogException(ex, loggingLevel, "", "", "",  
+                logger.LogException(ex, "", "", "", loggingLevel,  
                     true, "SpeedMenuPageService.GetByCompanyCode HeadOffice 2.5", "query: " + resultQuery.ToString() + " ,\r\n" +
                     "Exception:" + ex.Message + " ,\r\n" +
                     "Stack Trace:" + ex.StackTrace, "", "", "GetByCompanyCode");

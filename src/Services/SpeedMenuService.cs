@@ -56,7 +56,7 @@ namespace EntityServices.Services
             {
                 // Unlike the other methods, this one logs with a source tag and the query text, so
                 // a failure can be traced to this call.
-                logger.LogException(ex, loggingLevel, "", "", "", true, $"SpeedMenuService.GetByCompanyCode HeadOffice 2.5", $"query: {query.ToString()} ,\r\nException:{ex.Message} ,\r\nStack Trace:{ex.StackTrace}");
+                logger.LogException(ex, "", "", "", loggingLevel, true, $"SpeedMenuService.GetByCompanyCode HeadOffice 2.5", $"query: {query.ToString()} ,\r\nException:{ex.Message} ,\r\nStack Trace:{ex.StackTrace}");
             }
             return new EntityList<SpeedMenu>();
         }

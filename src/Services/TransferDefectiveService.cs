@@ -60,7 +60,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel, "", "", "", true, $"TransferDefectiveService.GetByCompanyCode HeadOffice 2.5", $"CompanyCode: {companyCode} ,\r\nException:{ex.Message} ,\r\nStack Trace:{ex.StackTrace}");
+                logger.LogException(ex, "", "", "", loggingLevel, true, $"TransferDefectiveService.GetByCompanyCode HeadOffice 2.5", $"CompanyCode: {companyCode} ,\r\nException:{ex.Message} ,\r\nStack Trace:{ex.StackTrace}");
             }
             return new EntityList<TransferDefective>();
         }
@@ -100,13 +100,13 @@ namespace EntityServices.Services
                     {
                         // The log names searchParams by DisplayName; both catch blocks write the
                         // same message.
-                        logger.LogException(ex, loggingLevel, "", "", "", true, $"TransferDefectiveService.SearchBy HeadOffice 2.5", "Permission: " + searchParams.DisplayName + " ,\r\nException:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
+                        logger.LogException(ex, "", "", "", loggingLevel, true, $"TransferDefectiveService.SearchBy HeadOffice 2.5", "Permission: " + searchParams.DisplayName + " ,\r\nException:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
                     }
                 }
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel, "", "", "", true, $"TransferDefectiveService.SearchBy HeadOffice 2.5", "Permission: " + searchParams.DisplayName + " ,\r\nException:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
+                logger.LogException(ex, "", "", "", loggingLevel, true, $"TransferDefectiveService.SearchBy HeadOffice 2.5", "Permission: " + searchParams.DisplayName + " ,\r\nException:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
             }
 
             return retVal;
@@ -133,7 +133,7 @@ namespace EntityServices.Services
             }
             catch(Exception ex)
             {
-                logger.LogException(ex, loggingLevel, "", "", "", true, $"TransferDefectiveService.ToEntityList HeadOffice 2.5", "Exception:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
+                logger.LogException(ex, "", "", "", loggingLevel, true, $"TransferDefectiveService.ToEntityList HeadOffice 2.5", "Exception:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
 
             }
             return retVal;
@@ -166,7 +166,7 @@ namespace EntityServices.Services
             catch (Exception ex)
             {
                 // This call passes false where the other methods in this file pass true.
-                logger.LogException(ex, loggingLevel, "", "", "", false, $"TransferDefectiveService.GetById HeadOffice 2.5", "Exception:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
+                logger.LogException(ex, "", "", "", loggingLevel, false, $"TransferDefectiveService.GetById HeadOffice 2.5", "Exception:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
 
             }
             return null;
@@ -193,7 +193,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel, "", "", "", true, $"TransferDefectiveService.ToEntityListPaged HeadOffice 2.5", "Exception:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
+                logger.LogException(ex, "", "", "", loggingLevel, true, $"TransferDefectiveService.ToEntityListPaged HeadOffice 2.5", "Exception:" + ex.Message + " ,\r\nStack Trace:" + ex.StackTrace);
             }
 
             return retVal;

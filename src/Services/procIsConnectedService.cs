@@ -91,7 +91,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel, string.Empty, string.Empty, string.Empty);
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
             }
 
             // A value that is still null means the wait timed out or the check failed, and either
@@ -112,7 +112,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel, string.Empty, string.Empty, string.Empty);
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
             }
 
             return true;

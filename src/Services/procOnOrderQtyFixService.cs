@@ -35,7 +35,7 @@ namespace EntityServices.Services
             catch (Exception ex)
             {
                 // Errors are logged and swallowed, and an empty list is returned.
-                logger.LogException(ex, loggingLevel, string.Empty, string.Empty, string.Empty);
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
             }
 
             return entities;

@@ -108,7 +108,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                LoggingService.Instance.LogException(ex, loggingLevel, string.Empty, string.Empty, string.Empty);
+                LoggingService.Instance.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
             }
 
             return results;

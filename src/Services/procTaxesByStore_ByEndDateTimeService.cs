@@ -85,7 +85,7 @@ namespace EntityServices.Services
             {
                 // Failures are logged and swallowed. Callers get the same empty list as for a span
                 // with no rows.
-                logger.LogException(ex, loggingLevel, string.Empty, string.Empty, string.Empty, false);
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel, false);
                 return results;
             }
         }

@@ -59,7 +59,7 @@ namespace EntityServices.Services
             {
                 // An empty list means either that the procedure returned no rows or that it
                 // failed. Only the log tells them apart.
-                logger.LogException(ex, loggingLevel, string.Empty, string.Empty, string.Empty, false);
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel, false);
                 return results;
             }
         }
@@ -102,7 +102,7 @@ namespace EntityServices.Services
             catch (Exception ex)
             {
                 // As above, a failure and a run with no rows both yield an empty list.
-                logger.LogException(ex, loggingLevel, string.Empty, string.Empty, string.Empty, false);
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel, false);
                 return results;
             }
         }

@@ -456,7 +456,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel, string.Empty, string.Empty, string.Empty, false);
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel, false);
             }
 
             return payload;

@@ -64,7 +64,7 @@ namespace EntityServices.Services
             {
                 // Only errors from batching itself land here; results already added from earlier
                 // batches are kept and returned.
-                logger.LogException(ex, loggingLevel, string.Empty, string.Empty, string.Empty);
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
             }
 
             // Never null; an empty list means no matches or a failure, and the two cannot be told
@@ -92,7 +92,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel, string.Empty, string.Empty, string.Empty);
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
             }
 
             //Always return entity reference, even empty

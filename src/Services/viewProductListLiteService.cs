@@ -74,7 +74,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel, string.Empty, string.Empty, string.Empty);
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
             }
 
             return retVal;
@@ -97,7 +97,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel, string.Empty, string.Empty, string.Empty);
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
             }
 
             return retVal;
@@ -128,7 +128,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel, string.Empty, string.Empty, string.Empty);
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
             }
 
             return retVal;
@@ -147,7 +147,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel, string.Empty, string.Empty, string.Empty);
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
             }
 
             return retVal;

@@ -60,14 +60,14 @@ namespace EntityServices.Services
                     {
                         // The id is read through the interface so the log entry still identifies
                         // the request.
-                        logger.LogException(x, loggingLevel, "", "", "", true, "viewPromotionsService.SearchBy HeadOffice 2.5", $"viewPromotion.Id: {searchParams.Id} ,\r\nException:{x.Message} ,\r\nStack Trace:{x.StackTrace}"
+                        logger.LogException(x, "", "", "", loggingLevel, true, "viewPromotionsService.SearchBy HeadOffice 2.5", $"viewPromotion.Id: {searchParams.Id} ,\r\nException:{x.Message} ,\r\nStack Trace:{x.StackTrace}"
                             , "", "", "SearchBy");
                     }
                 }
             }
             catch (Exception x)
             {
-                logger.LogException(x, loggingLevel, "", "", "", true, "viewPromotionsService.SearchBy HeadOffice 2.5", "viewPromotionsService,\r\nException:" + x.Message + " ,\r\nStack Trace:" + x.StackTrace
+                logger.LogException(x, "", "", "", loggingLevel, true, "viewPromotionsService.SearchBy HeadOffice 2.5", "viewPromotionsService,\r\nException:" + x.Message + " ,\r\nStack Trace:" + x.StackTrace
                     , "", "", "SearchBy");
             }
             return promotionsList;
@@ -86,7 +86,7 @@ namespace EntityServices.Services
             }
             catch (Exception x)
             {
-                logger.LogException(x, loggingLevel, "", "", "", true, "viewPromotionsService.ToEntityList HeadOffice 2.5", "Exception:" + x.Message + " ,\r\nStack Trace:" + x.StackTrace
+                logger.LogException(x, "", "", "", loggingLevel, true, "viewPromotionsService.ToEntityList HeadOffice 2.5", "Exception:" + x.Message + " ,\r\nStack Trace:" + x.StackTrace
                     , "", "", "ToEntityList");
             }
             return returnEntityList;
@@ -111,7 +111,7 @@ namespace EntityServices.Services
             }
             catch (Exception x)
             {
-                logger.LogException(x, loggingLevel, "", "", "", true, "viewPromotionsService.GetById HeadOffice 2.5", "Exception:" + x.Message + " ,\r\nStack Trace:" + x.StackTrace
+                logger.LogException(x, "", "", "", loggingLevel, true, "viewPromotionsService.GetById HeadOffice 2.5", "Exception:" + x.Message + " ,\r\nStack Trace:" + x.StackTrace
                     , "", "", "GetById");
             }
             return null;
@@ -128,7 +128,7 @@ namespace EntityServices.Services
             }
             catch (Exception x)
             {
-                logger.LogException(x, loggingLevel, "", "", "", true, "viewPromotionsService.ToEntityListPaged HeadOffice 2.5", "Exception:" + x.Message + " ,\r\nStack Trace:" + x.StackTrace
+                logger.LogException(x, "", "", "", loggingLevel, true, "viewPromotionsService.ToEntityListPaged HeadOffice 2.5", "Exception:" + x.Message + " ,\r\nStack Trace:" + x.StackTrace
                     , "", "", "ToEntityListPaged");
             }
             return returnEntityList;

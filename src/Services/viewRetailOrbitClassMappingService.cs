@@ -74,7 +74,7 @@ namespace EntityServices.Services
                     {
                         // The detail text includes searchParams.Id, read through the interface
                         // rather than the cast DTO.
-                        logger.LogException(exc, loggingLevel, String.Empty, String.Empty, String.Empty, true, "viewRetailOrbitClassMappingsService.SearchBy HeadOffice 2.5",
+                        logger.LogException(exc, String.Empty, String.Empty, String.Empty, loggingLevel, true, "viewRetailOrbitClassMappingsService.SearchBy HeadOffice 2.5",
                                                 $"viewRetailOrbitClassMapping.Id: {searchParams.Id} ,\r\nException:{exc.Message} ,\r\nStack Trace:{exc.StackTrace}",
                                                        String.Empty, String.Empty);
                     }
@@ -82,7 +82,7 @@ namespace EntityServices.Services
             }
             catch (Exception exc)
             {
-                logger.LogException(exc, loggingLevel, String.Empty, String.Empty, String.Empty, true, "viewRetailOrbitClassMappingsService.SearchBy HeadOffice 2.5",
+                logger.LogException(exc, String.Empty, String.Empty, String.Empty, loggingLevel, true, "viewRetailOrbitClassMappingsService.SearchBy HeadOffice 2.5",
                                                 "viewRetailOrbitClassMappingsService," +
                                                        "\r\nException:" + exc.Message + " ,\r\nStack Trace:" + exc.StackTrace,
                                                        String.Empty, String.Empty);
@@ -100,7 +100,7 @@ namespace EntityServices.Services
             }
             catch (Exception exc)
             {
-                logger.LogException(exc, loggingLevel, String.Empty, String.Empty, String.Empty, true, "viewRetailOrbitClassMappingsService.ToEntityList HeadOffice 2.5",
+                logger.LogException(exc, String.Empty, String.Empty, String.Empty, loggingLevel, true, "viewRetailOrbitClassMappingsService.ToEntityList HeadOffice 2.5",
                                          "Exception:" + exc.Message + " ,\r\nStack Trace:" + exc.StackTrace,
                                                String.Empty, String.Empty);
                 return list;
@@ -126,7 +126,7 @@ namespace EntityServices.Services
             }
             catch (Exception exc)
             {
-                logger.LogException(exc, loggingLevel, String.Empty, String.Empty, String.Empty, true, "viewRetailOrbitClassMappingsService.GetById HeadOffice 2.5",
+                logger.LogException(exc, String.Empty, String.Empty, String.Empty, loggingLevel, true, "viewRetailOrbitClassMappingsService.GetById HeadOffice 2.5",
                                         "Exception:" + exc.Message + " ,\r\nStack Trace:" + exc.StackTrace,
                                                  String.Empty, String.Empty);
                 // Null on failure, the same result as when no mapping has this id.

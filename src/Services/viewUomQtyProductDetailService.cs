@@ -56,7 +56,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
             return result;
         }
@@ -82,7 +82,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
             return result;
         }

@@ -76,7 +76,7 @@ namespace EntityServices.Services
             {
                 // A failure in a later chunk is logged and the chunks already fetched are still
                 // returned, so the result can be partial.
-                logger.LogException(ex, loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
 
             return returnList;
@@ -95,7 +95,7 @@ namespace EntityServices.Services
             {
                 // Returns an empty list on failure so the caller's AddRange keeps going with the
                 // other chunks.
-                logger.LogException(ex, loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
 
             return returnList;

@@ -29,7 +29,7 @@ namespace EntityServices.Utilities
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel);
+                logger.LogException(ex, loggingLevel: loggingLevel);
             }
 
             return null;
@@ -62,7 +62,7 @@ namespace EntityServices.Utilities
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel, string.Empty, string.Empty, string.Empty);
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
             }
 
             return null;

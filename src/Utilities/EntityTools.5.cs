@@ -283,7 +283,7 @@ namespace EntityServices.Utilities
 			}
 			catch (Exception ex)
 			{
-				logger.LogException(ex, loggingLevel, string.Empty, string.Empty, string.Empty, false, "", "", "", "", "CreateNotification", "C:\\RT2_5 Dev\\RT2_5-ALPHA\\EntityServices\\Utilities\\EntityTools.cs", 1766);
+				logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel, false, "", "", "", "", "CreateNotification", "C:\\RT2_5 Dev\\RT2_5-ALPHA\\EntityServices\\Utilities\\EntityTools.cs", 1766);
 				return null;
 			}
 		}

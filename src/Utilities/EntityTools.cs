@@ -215,7 +215,7 @@ namespace EntityServices.Utilities
             }
             catch (Exception ce)
             {
-                logger.LogException(ce, loggingLevel, string.Empty, string.Empty, string.Empty, false, "", "", "", "", "GetRTShopifyLocationById", "C:\\RT2_5 Dev\\RT2_5-ALPHA\\EntityServices\\Utilities\\EntityTools.cs", 222);
+                logger.LogException(ce, string.Empty, string.Empty, string.Empty, loggingLevel, false, "", "", "", "", "GetRTShopifyLocationById", "C:\\RT2_5 Dev\\RT2_5-ALPHA\\EntityServices\\Utilities\\EntityTools.cs", 222);
             }
             return null;
         }
@@ -275,7 +275,7 @@ namespace EntityServices.Utilities
             }
             catch (Exception ce)
             {
-                logger.LogException(ce, loggingLevel, string.Empty, string.Empty, string.Empty, false, "", "", "", "", "GetShopifyStoresByAdminId", "C:\\RT2_5 Dev\\RT2_5-ALPHA\\EntityServices\\Utilities\\EntityTools.cs", 278);
+                logger.LogException(ce, string.Empty, string.Empty, string.Empty, loggingLevel, false, "", "", "", "", "GetShopifyStoresByAdminId", "C:\\RT2_5 Dev\\RT2_5-ALPHA\\EntityServices\\Utilities\\EntityTools.cs", 278);
             }
             return null;
         }

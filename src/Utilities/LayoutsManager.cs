@@ -84,7 +84,7 @@ namespace EntityServices.Utilities {
                 var serializer = new JsonSerializer();
                 jsonResult = JsonConvert.SerializeObject(obj, Newtonsoft.Json.Formatting.Indented);
             }
-            catch (Exception ex) { logger.LogException(ex, loggingLevel, ""); }
+            catch (Exception ex) { logger.LogException(ex, "", loggingLevel: loggingLevel); }
 
             return jsonResult;
         }
@@ -212,7 +212,7 @@ namespace EntityServices.Utilities {
                     }
                 }
             }
-            catch (Exception ex) { logger.LogException(ex, loggingLevel, ""); }
+            catch (Exception ex) { logger.LogException(ex, "", loggingLevel: loggingLevel); }
 
             // A failed parse still returns a non-null list, so callers can check Count without a
             // null test.

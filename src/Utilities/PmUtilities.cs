@@ -90,7 +90,7 @@ namespace EntityServices.Utilities
             }
             catch (Exception exc)
             {
-                logger.LogException(exc, loggingLevel, string.Empty, string.Empty, string.Empty);
+                logger.LogException(exc, string.Empty, string.Empty, string.Empty, loggingLevel);
                 return false;
             }
         }

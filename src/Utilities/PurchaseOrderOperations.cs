@@ -79,13 +79,13 @@ namespace EntityServices.Utilities
                     catch (PersistenceServerException ex)
                     {
                         #region Log
-                        logger.LogException(ex, loggingLevel, string.Empty, string.Empty, string.Empty);
+                        logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
                         #endregion
                     }
                     catch (Exception ex)
                     {
                         #region Log
-                        logger.LogException(ex, loggingLevel, string.Empty, string.Empty, string.Empty);
+                        logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
                         #endregion
                     }
                 }
@@ -404,7 +404,7 @@ namespace EntityServices.Utilities
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel, string.Empty, string.Empty, string.Empty);
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
             }
 
 

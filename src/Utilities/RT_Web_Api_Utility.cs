@@ -505,7 +505,7 @@ namespace EntityServices.Utilities
         /// <returns></returns>
         public static async Task<MethodResult<ReturnType>> GetReturnTypes(string uri)
         {
-            MethodResult<ReturnType> mr = new MethodResult<ReturnType> { Log = "Entering GetProductTypes", ContinueOn = true };
+            MethodResult<ReturnType> mr = new MethodResult<ReturnType> { Log = "Entering GetReturnTypes()", ContinueOn = true };
 
             try
             {
@@ -866,13 +866,13 @@ namespace EntityServices.Utilities
                     // log entry.
                     if (methodResult?.Exception != null)
                     {
-                        logger.LogException(methodResult.Exception, loggingLevel, string.Empty, string.Empty, string.Empty);
+                        logger.LogException(methodResult.Exception, string.Empty, string.Empty, string.Empty, loggingLevel);
                     }
                 }
             }
             catch (Exception ex)
             {
-                logger.LogException(ex, loggingLevel, string.Empty, string.Empty, string.Empty);
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
             }
 
             //Return

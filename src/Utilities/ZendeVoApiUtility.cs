@@ -203,7 +203,7 @@ namespace EntityServices.Utilities
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls |
                                                       SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 
-                var getEndPoint = MidUrlString + "products/product.json?";
+                var getEndPoint = MidUrlString + "products/product.json?ids=";
 
                 foreach (var id in ids)
                 {
@@ -461,7 +461,7 @@ namespace EntityServices.Utilities
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls |
                                                        SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 
-                var getEndPoint = MidUrlString + "products/count.json";
+                var getEndPoint = MidUrlString + "custom_collections/count.json";
                 var response = httpClient.GetAsync(getEndPoint).Result;
 
                 if (response != null)
@@ -1032,7 +1032,7 @@ namespace EntityServices.Utilities
                     returnItem.Success = true;
                 }
 
-                returnItem.LogString = Environment.NewLine + "Raw Response:" + raw;
+                returnItem.LogString += Environment.NewLine + "Raw Response:" + raw;
                 return returnItem;
             }
 

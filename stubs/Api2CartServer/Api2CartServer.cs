@@ -150,6 +150,7 @@ namespace Api2CartServer
         {
             byte[] data = Encoding.UTF8.GetBytes(body.ToString(Formatting.Indented));
             ctx.Response.StatusCode = status;
+            ctx.Response.KeepAlive = false;
             ctx.Response.ContentType = "application/json";
             ctx.Response.ContentLength64 = data.Length;
             ctx.Response.OutputStream.Write(data, 0, data.Length);
@@ -469,7 +470,10 @@ namespace Api2CartServer
             string qty = q["quantity"] ?? (string)jsonBody?["quantity"];
             if (qty != null) v.Quantity = Dec(qty);
             // "attributes[Size][L]=0" arrives as its own key after the connector decodes it.
-            foreach (string k in q.AllKeys.Where(k => k != null))
+            // An undecoded list stays one value of the key "attributes".
+            var attrs = q.AllKeys.Where(k => k != null).ToList();
+            if (q["attributes"] != null) attrs.AddRange(q["attributes"].Split('&').Select(a => a.Split('=')[0]));
+            foreach (string k in attrs)
             {
                 var m = AttrKey.Match(k);
                 if (m.Success) v.Combination[m.Groups[1].Value] = m.Groups[2].Value.Trim();

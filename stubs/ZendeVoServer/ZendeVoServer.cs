@@ -85,8 +85,19 @@ namespace ZendeVoServer
                     decimal qty = (decimal?)li["quantity"] ?? 0m;
                     li["fulfillable_quantity"] = qty.ToString(CultureInfo.InvariantCulture);
                     sum += price * qty;
+                    // The line as the store records it: product, sku and names from the variant, shipped from the shop's first location.
                     var variant = Products.SelectMany(Variants).FirstOrDefault(v => (long)v["id"] == ((long?)li["variant_id"] ?? 0));
-                    if (variant != null) { li["product_id"] = variant["product_id"]; li["sku"] = variant["sku"]; }
+                    var product = variant == null ? null : Products.First(p => (long)p["id"] == (long)variant["product_id"]);
+                    if (variant != null)
+                    {
+                        li["product_id"] = variant["product_id"]; li["sku"] = variant["sku"]; li["variant_title"] = variant["title"];
+                        li["title"] = product["title"]; li["vendor"] = product["vendor"];
+                        li["name"] = (string)product["title"] + ((string)variant["title"] == "Default Title" ? "" : " - " + (string)variant["title"]);
+                    }
+                    if (li["origin_location"] == null && Locations.Count > 0)
+                        li["origin_location"] = new JObject { ["id"] = Locations[0]["id"], ["name"] = Locations[0]["name"] };
+                    if (li["fulfillment_service"] == null) li["fulfillment_service"] = "manual";
+                    if (li["requires_shipping"] == null) li["requires_shipping"] = "true";
                 }
                 decimal tax = decimal.Parse((string)order["total_tax"] ?? "0", CultureInfo.InvariantCulture);
                 order["subtotal_price"] = order["total_line_items_price"] = sum.ToString("0.00", CultureInfo.InvariantCulture);
@@ -433,9 +444,9 @@ namespace ZendeVoServer
         private Answer SetInventoryLevel(JObject body)
         {
             // The client sends ids and quantity as text.
-            long locationId, itemId; decimal available;
+            long locationId, itemId, available;
             if (body == null || !long.TryParse((string)body["location_id"], out locationId) || !long.TryParse((string)body["inventory_item_id"], out itemId)
-                || !decimal.TryParse((string)body["available"], NumberStyles.Number, CultureInfo.InvariantCulture, out available))
+                || !long.TryParse((string)body["available"], NumberStyles.Integer, CultureInfo.InvariantCulture, out available))
                 return new Answer(new JObject { ["errors"] = new JArray("location_id, inventory_item_id and available are required") }, 422);
             var variant = Products.SelectMany(Variants).FirstOrDefault(v => (long)v["inventory_item_id"] == itemId);
             if (variant == null || Locations.All(l => (long)l["id"] != locationId))
@@ -444,7 +455,7 @@ namespace ZendeVoServer
             if (level == null) { level = new JObject { ["inventory_item_id"] = itemId, ["location_id"] = locationId }; InventoryLevels.Add(level); }
             level["available"] = available;
             level["updated_at"] = Now();
-            variant["inventory_quantity"] = InventoryLevels.Where(l => (long)l["inventory_item_id"] == itemId).Sum(l => (decimal)l["available"]);
+            variant["inventory_quantity"] = InventoryLevels.Where(l => (long)l["inventory_item_id"] == itemId).Sum(l => (long)l["available"]);
             return new Answer(new JObject { ["inventory_level"] = level });
         }
     }

@@ -29,14 +29,31 @@ namespace EntityServices.Tests
             return e;
         }
 
+        // A row of a passthrough query's result, as the database would send it: one column per
+        // value, boxed as the procedure's column type (shape: l long, i int, h short, d decimal,
+        // b bit, anything else nullable).
+        private void PassthruRow(string typeName, string shape, params (int, object)[] values)
+        {
+            var table = _pm.GetTable(DynamicEntityTypeBuilder.CreateType(typeName, "Default"));
+            for (int i = table.Columns.Count; i < shape.Length; i++) table.Columns.Add("c" + i, typeof(object));
+            var row = (Entity)table.NewRow();
+            row.ItemArray = shape.Select(c => c == 'l' ? 0L : c == 'i' ? 0 : c == 'h' ? (short)0 : c == 'd' ? 0m : c == 'b' ? (object)false : DBNull.Value).ToArray();
+            foreach (var (i, v) in values) row[i] = v;
+            _pm.AddToDataSource(row);
+        }
+
         [Fact]
-        public void J2_SerialNumbersBySerialAndBySaleLine()
+        public void J2_BarcodePassthroughSearchAndSerialNumbers()
         {
             Row<SerialNumber>(s => { s.CompanyCode = 7; s.SerialNumber = "SN1"; s.TransactionDetailId = 40; });
             Row<SerialNumber>(s => { s.CompanyCode = 8; s.SerialNumber = "SN1"; s.TransactionDetailId = 41; });
             var svc = new SerialNumberService();
             Assert.Equal(40, svc.SearchBy(_pm, new SerialNumberSearchDTO { CompanyCode = 7, SerialNumber = "SN1" }, _log, N, "").Single().TransactionDetailId);
             Assert.Equal(8, svc.GetByTransactionDetailIdList(_pm, new List<long> { 41, 42 }, _log, N, new ExCoreInfo()).Single().CompanyCode);
+            PassthruRow("procInvStoreBarcodeDetails", "lllsssddddiddddddiiiiiiiiiillbssddssssslslslsssssssssssssssssbdiittsbbbbdlbbbbbbbbbbbbbibdsslssbbbssbbssbbbbdssdhblbbsdddbsbiissssssssssb",
+                (2, 10L), (3, "100"), (5, "0123"), (10, 4));
+            var found = new viewInvStoreBarcodeDetailsService().PassthruProc(_pm, 7, 3, "0123", _log, N, new ExCoreInfo()).Single();
+            Assert.Equal((10L, "100", "0123", 4), (found.Id, found.Sku, found.Barcode, found.StoreQuantity));
         }
 
         [Fact]
@@ -163,8 +180,11 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J14_StoreSalesReport()
+        public void J14_StoreSalesReportAndSalesArchiveDateRange()
         {
+            PassthruRow("SalesArchive_GetMinMaxTransactionDate", "ss", (0, new DateTime(2019, 1, 2)), (1, new DateTime(2021, 5, 6)));
+            var range = new SalesArchiveService().GetMaxDateRange(_pm, _log, N, new ExCoreInfo());
+            Assert.Equal((new DateTime(2019, 1, 2), new DateTime(2021, 5, 6)), (range.TransactionDate_Start, range.TransactionDate_End));
             Row<procStoreSales>(s => { s.Store = "Main"; s.TotalWithTax = 120; });
             var dto = new procStoreSalesSearchDTO(7, "C", new DateTime(2026, 3, 1), new DateTime(2026, 3, 31));
             Assert.Equal(120, new procStoreSalesService().SearchBy(_pm, dto, _log, N, "").Single(s => s.Store == "Main").TotalWithTax);

@@ -29,6 +29,7 @@ namespace RT2_5.Models.Api2Cart_v1_1.RequestJson
 	/// </summary>
 	public class childItemListParams
 	{
+		public int start { get; set; }
 		public int count { get; set; }
 		public string product_ids { get; set; }
 		public string page_cursor { get; set; }

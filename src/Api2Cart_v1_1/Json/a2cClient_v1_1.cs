@@ -50,6 +50,7 @@ namespace RT2_5.Models.Api2Cart_v1_1
 		{
 			var query = new Dictionary<string, string>();
 			query["params"] = "force_all";
+			if (listParams.start > 0) query["start"] = listParams.start.ToString(CultureInfo.InvariantCulture);
 			query["count"] = listParams.count.ToString(CultureInfo.InvariantCulture);
 			if (!string.IsNullOrEmpty(listParams.product_ids)) query["product_ids"] = listParams.product_ids;
 			if (!string.IsNullOrEmpty(listParams.page_cursor)) query["page_cursor"] = listParams.page_cursor;

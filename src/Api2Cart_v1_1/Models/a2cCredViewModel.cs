@@ -530,7 +530,7 @@ namespace EntityServices.Api2Cart_v1_1.Models
             PullVariants_PageCount++;
 
             var pageNext = res.PageNext;
-            var count = res.ProductList.Count;
+            var count = res.ChildrenList.Count;
             
             // add the results to our result set
             PullVariants_Results.AddRange(res.ChildrenList);
@@ -551,10 +551,10 @@ namespace EntityServices.Api2Cart_v1_1.Models
             {
                 // if not using a cursor, we need to page through the results manually
                 // by adding the number of elements returned to our start to get the next through of results
-                _pullProducts_ListParams.Start += count;
+                _pullVariants_Params.start += count;
 
                 // if the oount is not the same as accumulated results, then we are done
-                moreData = (count >= _pullProducts_PageSize);
+                moreData = (count >= _pullVariants_Params.count);
             }
 
             return moreData;
