@@ -171,7 +171,7 @@ namespace EntityServices.Shift4Classes
         public static string BuildUrl(string pathType, string method)
         {
             string port = (UtgPort_credit > 0) ? $":{UtgPort_credit}" : string.Empty;
-            string uri = $"https://{UrlBase_credit}{port}/{BaseUrlPath}/{pathType}/{method}";
+            string uri = $"{EntityDevSettings.Default.Shift4_UrlScheme}://{UrlBase_credit}{port}/{BaseUrlPath}/{pathType}/{method}";
             return uri;
         }
 

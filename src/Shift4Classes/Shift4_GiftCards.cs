@@ -76,7 +76,7 @@ namespace EntityServices.Shift4Classes
                     var isDataSource = manager.CheckDataSourceKey("default") == DataSourceKeyStatus.Available;
                     transactionInfo.InvoiceNum = Shift4_Base.GetNextInvoiceNumberAndIncrement(manager, logger, isDataSource ? QueryStrategy.DataSourceThenCache : QueryStrategy.Normal, exCoreInfo);
 
-                    var headerInfo = new Shift4HeaderInfo(Shift4_Base.AccessToken_credit, transactionInfo.TimeoutSeconds);
+                    var headerInfo = new Shift4HeaderInfo(Shift4_Base.AccessToken_prepaid, transactionInfo.TimeoutSeconds);
                     string requestJSON = BuildJSONBody_Allocate(transactionInfo, logger, exCoreInfo);
                     string shift4Result = Shift4_Base.SendRequest_Post(postURL, headerInfo, requestJSON, logger, exCoreInfo);
 
@@ -109,7 +109,7 @@ namespace EntityServices.Shift4Classes
                     var isDataSource = manager.CheckDataSourceKey("default") == DataSourceKeyStatus.Available;
                     transactionInfo.InvoiceNum = Shift4_Base.GetNextInvoiceNumberAndIncrement(manager, logger, isDataSource ? QueryStrategy.DataSourceThenCache : QueryStrategy.Normal, exCoreInfo);
 
-                    var headerInfo = new Shift4HeaderInfo(Shift4_Base.AccessToken_credit, transactionInfo.TimeoutSeconds);
+                    var headerInfo = new Shift4HeaderInfo(Shift4_Base.AccessToken_prepaid, transactionInfo.TimeoutSeconds);
                     string requestJSON = BuildJSONBody_Deactivate(transactionInfo, deactivationReason, logger, exCoreInfo);
                     string shift4Result = Shift4_Base.SendRequest_Post(postURL, headerInfo, requestJSON, logger, exCoreInfo);
 
@@ -142,7 +142,7 @@ namespace EntityServices.Shift4Classes
                     var isDataSource = manager.CheckDataSourceKey("default") == DataSourceKeyStatus.Available;
                     transactionInfo.InvoiceNum = Shift4_Base.GetNextInvoiceNumberAndIncrement(manager, logger, isDataSource ? QueryStrategy.DataSourceThenCache : QueryStrategy.Normal, exCoreInfo);
 
-                    var headerInfo = new Shift4HeaderInfo(Shift4_Base.AccessToken_credit, transactionInfo.TimeoutSeconds);
+                    var headerInfo = new Shift4HeaderInfo(Shift4_Base.AccessToken_prepaid, transactionInfo.TimeoutSeconds);
                     string requestJSON = BuildJSONBody_Cashout(transactionInfo, deactivationReason, logger, exCoreInfo);
                     string shift4Result = Shift4_Base.SendRequest_Post(postURL, headerInfo, requestJSON, logger, exCoreInfo);
 
@@ -175,7 +175,7 @@ namespace EntityServices.Shift4Classes
                     var isDataSource = manager.CheckDataSourceKey("default") == DataSourceKeyStatus.Available;
                     transactionInfo.InvoiceNum = Shift4_Base.GetNextInvoiceNumberAndIncrement(manager, logger, isDataSource ? QueryStrategy.DataSourceThenCache : QueryStrategy.Normal, exCoreInfo);
 
-                    var headerInfo = new Shift4HeaderInfo(Shift4_Base.AccessToken_credit, transactionInfo.TimeoutSeconds);
+                    var headerInfo = new Shift4HeaderInfo(Shift4_Base.AccessToken_prepaid, transactionInfo.TimeoutSeconds);
                     string requestJSON = BuildJSONBody_Reactivate(transactionInfo, logger, exCoreInfo);
                     string shift4Result = Shift4_Base.SendRequest_Post(postURL, headerInfo, requestJSON, logger, exCoreInfo);
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using EntityServices.Api2Cart;
+using EntityServices.Api2Cart_v1_1.Models;
 using EntityServices.Utilities;
 using EntityServices.ViewModels;
 using IdeaBlade.Persistence;
@@ -37,23 +38,14 @@ namespace EntityServices.Tests
 
         private readonly TestLogger _log = new TestLogger();
 
-        // EntityDevSettings is internal to EntityServices: its public settings indexer is reached
-        // through reflection.
-        private static void SetSetting(string name, string value)
-        {
-            var type = typeof(a2cInterface).Assembly.GetType("EntityServices.EntityDevSettings");
-            var settings = type.GetProperty("Default").GetValue(null);
-            type.GetProperty("Item", new[] { typeof(string) }).SetValue(settings, value, new object[] { name });
-        }
-
         // J32: find a product by SKU, pull the orders and the catalogue, push a quantity.
         [Fact]
         public void Api2CartFindsPullsAndPushesQuantity()
         {
             using (var server = new Api2CartServer.Api2CartServer("store-1", "api-1"))
             {
-                SetSetting("Api2Cart_BaseUrl_v1_0", server.BaseUrl_v1_0);
-                SetSetting("Api2Cart_BaseUrl_v1_1", server.BaseUrl_v1_1);
+                EntityDevSettings.Default.Api2Cart_BaseUrl_v1_0 = server.BaseUrl_v1_0;
+                EntityDevSettings.Default.Api2Cart_BaseUrl_v1_1 = server.BaseUrl_v1_1;
                 var api = new a2cSimpleConnector("store-1", "api-1", "json");
                 var shirt = new a2cProductUpdate { name = "Shirt", model = "SH-1", description = "Cotton", price = 20m };
                 string shirtId = a2cProduct.add(api, shirt, _log, "");
@@ -75,6 +67,15 @@ namespace EntityServices.Tests
                 Assert.Single(orders.OrderList);
                 Assert.Equal("store-1", orders.OrderList[0].store_Key);
                 Assert.Equal(5, a2cInterface.getProductList(pm, provider, _log, "").Count);
+                // v1.1: the credentials screen pages the catalogue and the orders by cursor.
+                var cred = new a2cCredViewModel { StoreKey = "store-1", ApiKey = "api-1", CartType = "Shopify" };
+                cred.PullProducts_Initialize(_log, "");
+                while (cred.PullProducts_GetPage(_log, "")) { }
+                Assert.Equal(5, cred.PullProducts_Results.Count);
+                Assert.Equal(100m, cred.PullProducts_Progress);
+                cred.PullOrders_Initialize();
+                while (cred.PullOrders_GetPage()) { }
+                Assert.Equal(variantId, cred.PullOrders_Orders.Single().order_products.Single().variant_id);
 
                 var row = pm.CreateEntity<viewWebQtyPushRequest_Api2Cart>();
                 row.ProductId = 7; row.WebProductId = shirtId; row.WebVariantId = variantId;
@@ -91,7 +92,7 @@ namespace EntityServices.Tests
         {
             using (var server = new ZendeVoServer.ZendeVoServer("shop", "token-1"))
             {
-                SetSetting("ZendeVo_ApiBaseUrl", server.BaseUrl);
+                EntityDevSettings.Default.ZendeVo_ApiBaseUrl = server.BaseUrl;
                 var location = server.AddLocation("Main");
                 var created = ZendeVoApiUtility.CreateProduct("shop", "token-1", new ZvProduct { Title = "Mug", Vendor = "Acme", Variants = new List<ZvVariant> { new ZvVariant() } }, _log, "").Result;
                 Assert.True(created.Id > 0);
@@ -120,7 +121,7 @@ namespace EntityServices.Tests
             using (var server = new RetailOrbitServer.RetailOrbitServer())
             {
                 server.Clients["C1"] = "guid-1";
-                SetSetting("RetailOrbit_UploadUrl_Sandbox", server.UploadUrl);
+                EntityDevSettings.Default.RetailOrbit_UploadUrl_Sandbox = server.UploadUrl;
                 var pm = new PersistenceManager();
                 var setting = pm.CreateEntity<RetailOrbitSetting>(); setting.CompanyCode = 5; pm.AddToDataSource(setting);
                 var cls = pm.CreateEntity<RetailOrbitClass>(); cls.Id = 1; cls.ClassCode = "10"; cls.ClassName = "Shoes"; pm.AddToDataSource(cls);
