@@ -6,6 +6,9 @@ using EntityServices.Utilities;
 using IdeaBlade.Util;
 using Xunit;
 
+// Forms, message loops and the local servers share process-wide state under Mono: run one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace EntityServices.Tests
 {
     public class FormsAndEncryptionTests
