@@ -178,7 +178,7 @@ namespace EntityServices.ViewModels
         public decimal? ShippingCharge { get; set; }
         public decimal ShippingTaxes { get; set; }
         public string ReceiptTitleText { get; set; }
-        public ObservableCollection<TransactionShippingDetailViewModel> ShippingDetails { get; set; }
+        public ObservableCollection<TransactionShippingDetailViewModel> ShippingDetails { get; set; } = new ObservableCollection<TransactionShippingDetailViewModel>();
         public bool ShowArBalanceOnReceipt { get; set; }
         public bool HideTotalDiscounts { get; set; }
         public bool PrintUsernameOnReceipt { get; set; }
@@ -212,6 +212,9 @@ namespace EntityServices.ViewModels
         public int? LoyaltyEarnedPrint => LoyaltyEarned > 0 ? LoyaltyEarned : (int?)null;
         public decimal? TotalDiscountsPrint => HideTotalDiscounts ? (decimal?)null : TotalDiscounts;
         public decimal AmountDuePrint => AmountDue;
+        public decimal TaxesStandard => Taxes;
+        public string TotalLabel => "Total:";
+        public string TotalPaymentsLabel => "Total Payments:";
         public string ReceiptTenderTypes => ReceiptTenders == null ? string.Empty : string.Join(Environment.NewLine, ReceiptTenders.Select(t => t.TenderType));
         public string ReceiptTenderAmounts => ReceiptTenders == null ? string.Empty : string.Join(Environment.NewLine, ReceiptTenders.Select(t => t.Amount.ToString("C2")));
 
