@@ -109,8 +109,8 @@ namespace EntityServices.Example
             Row<viewPrintReceipt>(r => { r.Id = 100; r.CompanyCode = CompanyCode; r.InvGroupId = StoreId; r.TransactionNumber = "R-100"; r.TransactionTypeId = 1;
                 r.RecDisplayName = "Downtown"; r.Address1 = "12 Main St"; r.City = "Springfield"; r.State = "IL"; r.Zip = "62701"; r.StorePhone = "217-555-0100";
                 r.StartDate = new DateTime(2026, 12, 14, 10, 30, 0); r.EndDate = new DateTime(2026, 12, 14, 10, 32, 0); r.Subtotal = 149.49m; r.Taxes = 11.96m; r.Total = 161.45m; });
-            Row<viewPrintReceiptDetail>(d => { d.Id = 1; d.TransactionId = 100; d.ProductId = 1; d.Quantity = 1; d.UnitPrice = 59.99m; d.TotalLineItemPrice = 59.99m; });
-            Row<viewPrintReceiptDetail>(d => { d.Id = 2; d.TransactionId = 100; d.ProductId = 2; d.Quantity = 1; d.UnitPrice = 89.50m; d.TotalLineItemPrice = 89.50m; });
+            Row<viewPrintReceiptDetail>(d => { d.Id = 1; d.TransactionId = 100; d.ProductId = 1; d.Sku = "1001"; d.SkuExtended = "1001-RED"; d.Description = "Trail shoe"; d.Quantity = 1; d.UnitPrice = 59.99m; d.TotalLineItemPrice = 59.99m; });
+            Row<viewPrintReceiptDetail>(d => { d.Id = 2; d.TransactionId = 100; d.ProductId = 2; d.Sku = "1002"; d.SkuExtended = "1002-BLU"; d.Description = "Rain jacket"; d.Quantity = 1; d.UnitPrice = 89.50m; d.TotalLineItemPrice = 89.50m; });
             Row<viewPrintReceiptTender>(t => { t.Id = 1; t.TransactionId = 100; t.TenderType = "CASH"; t.Amount = 161.45m; });
         }
     }

@@ -35,7 +35,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn CustomerPhoneEntityColumn = new EntityColumn(typeof(viewPrintReceipt), "CustomerPhone", typeof(string));
         public static readonly EntityColumn CustomerStateEntityColumn = new EntityColumn(typeof(viewPrintReceipt), "CustomerState", typeof(string));
         public static readonly EntityColumn CustomerZipEntityColumn = new EntityColumn(typeof(viewPrintReceipt), "CustomerZip", typeof(string));
-        public static readonly EntityColumn DueDateEntityColumn = new EntityColumn(typeof(viewPrintReceipt), "DueDate", typeof(DateTime));
+        public static readonly EntityColumn DueDateEntityColumn = new EntityColumn(typeof(viewPrintReceipt), "DueDate", typeof(DateTime?));
         public static readonly EntityColumn EndDateEntityColumn = new EntityColumn(typeof(viewPrintReceipt), "EndDate", typeof(DateTime));
         public static readonly EntityColumn HeaderUdf1EntityColumn = new EntityColumn(typeof(viewPrintReceipt), "HeaderUdf1", typeof(string));
         public static readonly EntityColumn HeaderUdf2EntityColumn = new EntityColumn(typeof(viewPrintReceipt), "HeaderUdf2", typeof(string));
@@ -73,6 +73,8 @@ namespace RT2_5.Models
         public static readonly EntityColumn WorkstationIdEntityColumn = new EntityColumn(typeof(viewPrintReceipt), "WorkstationId", typeof(long));
         public static readonly EntityColumn WorkstationNameEntityColumn = new EntityColumn(typeof(viewPrintReceipt), "WorkstationName", typeof(string));
         public static readonly EntityColumn ZipEntityColumn = new EntityColumn(typeof(viewPrintReceipt), "Zip", typeof(string));
+        public static readonly EntityColumn TobaccoTaxEntityColumn = new EntityColumn(typeof(viewPrintReceipt), "TobaccoTax", typeof(decimal));
+        public static readonly EntityColumn SupplementalTaxEntityColumn = new EntityColumn(typeof(viewPrintReceipt), "SupplementalTax", typeof(decimal));
         public long Id { get => GetColumnValue<long>(IdEntityColumn); set => SetColumnValue(IdEntityColumn, value); }
         public decimal ARBalance { get => GetColumnValue<decimal>(ARBalanceEntityColumn); set => SetColumnValue(ARBalanceEntityColumn, value); }
         public string Address1 { get => GetColumnValue<string>(Address1EntityColumn); set => SetColumnValue(Address1EntityColumn, value); }
@@ -100,7 +102,7 @@ namespace RT2_5.Models
         public string CustomerPhone { get => GetColumnValue<string>(CustomerPhoneEntityColumn); set => SetColumnValue(CustomerPhoneEntityColumn, value); }
         public string CustomerState { get => GetColumnValue<string>(CustomerStateEntityColumn); set => SetColumnValue(CustomerStateEntityColumn, value); }
         public string CustomerZip { get => GetColumnValue<string>(CustomerZipEntityColumn); set => SetColumnValue(CustomerZipEntityColumn, value); }
-        public DateTime DueDate { get => GetColumnValue<DateTime>(DueDateEntityColumn); set => SetColumnValue(DueDateEntityColumn, value); }
+        public DateTime? DueDate { get => GetColumnValue<DateTime?>(DueDateEntityColumn); set => SetColumnValue(DueDateEntityColumn, value); }
         public DateTime EndDate { get => GetColumnValue<DateTime>(EndDateEntityColumn); set => SetColumnValue(EndDateEntityColumn, value); }
         public string HeaderUdf1 { get => GetColumnValue<string>(HeaderUdf1EntityColumn); set => SetColumnValue(HeaderUdf1EntityColumn, value); }
         public string HeaderUdf2 { get => GetColumnValue<string>(HeaderUdf2EntityColumn); set => SetColumnValue(HeaderUdf2EntityColumn, value); }
@@ -138,6 +140,8 @@ namespace RT2_5.Models
         public long WorkstationId { get => GetColumnValue<long>(WorkstationIdEntityColumn); set => SetColumnValue(WorkstationIdEntityColumn, value); }
         public string WorkstationName { get => GetColumnValue<string>(WorkstationNameEntityColumn); set => SetColumnValue(WorkstationNameEntityColumn, value); }
         public string Zip { get => GetColumnValue<string>(ZipEntityColumn); set => SetColumnValue(ZipEntityColumn, value); }
+        public decimal TobaccoTax { get => GetColumnValue<decimal>(TobaccoTaxEntityColumn); set => SetColumnValue(TobaccoTaxEntityColumn, value); }
+        public decimal SupplementalTax { get => GetColumnValue<decimal>(SupplementalTaxEntityColumn); set => SetColumnValue(SupplementalTaxEntityColumn, value); }
     }
 
     public sealed partial class viewPrintReceipt : viewPrintReceiptDataRow

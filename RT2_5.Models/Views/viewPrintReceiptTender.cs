@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using IdeaBlade.Persistence;
 
@@ -24,6 +25,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn TenderTypeEntityColumn = new EntityColumn(typeof(viewPrintReceiptTender), "TenderType", typeof(string));
         public static readonly EntityColumn TransactionIdEntityColumn = new EntityColumn(typeof(viewPrintReceiptTender), "TransactionId", typeof(long));
         public static readonly EntityColumn EpsSurchargeAmtEntityColumn = new EntityColumn(typeof(viewPrintReceiptTender), "EpsSurchargeAmt", typeof(decimal));
+        public static readonly EntityColumn TenderDateEntityColumn = new EntityColumn(typeof(viewPrintReceiptTender), "TenderDate", typeof(DateTime?));
         public long Id { get => GetColumnValue<long>(IdEntityColumn); set => SetColumnValue(IdEntityColumn, value); }
         public string AID { get => GetColumnValue<string>(AIDEntityColumn); set => SetColumnValue(AIDEntityColumn, value); }
         public string ARC { get => GetColumnValue<string>(ARCEntityColumn); set => SetColumnValue(ARCEntityColumn, value); }
@@ -42,6 +44,7 @@ namespace RT2_5.Models
         public string TenderType { get => GetColumnValue<string>(TenderTypeEntityColumn); set => SetColumnValue(TenderTypeEntityColumn, value); }
         public long TransactionId { get => GetColumnValue<long>(TransactionIdEntityColumn); set => SetColumnValue(TransactionIdEntityColumn, value); }
         public decimal EpsSurchargeAmt { get => GetColumnValue<decimal>(EpsSurchargeAmtEntityColumn); set => SetColumnValue(EpsSurchargeAmtEntityColumn, value); }
+        public DateTime? TenderDate { get => GetColumnValue<DateTime?>(TenderDateEntityColumn); set => SetColumnValue(TenderDateEntityColumn, value); }
     }
 
     public sealed partial class viewPrintReceiptTender : viewPrintReceiptTenderDataRow

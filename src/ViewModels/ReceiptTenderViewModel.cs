@@ -20,6 +20,7 @@ namespace EntityServices.ViewModels
             Amount = item.Amount;
             CashAdvantageAmt = item.CashAdvantageAmt;
             EpsSurchargeAmt = item.EpsSurchargeAmt;
+            TenderDate = item.TenderDate;
         }
 
         public ReceiptTenderViewModel(ReceiptTender item)
@@ -36,5 +37,6 @@ namespace EntityServices.ViewModels
         public decimal Amount { get => _amount; set { _amount = value; NotifyPropertyChanged(nameof(Amount)); } }
         public decimal CashAdvantageAmt { get => _cashAdvantageAmt; set { _cashAdvantageAmt = value; NotifyPropertyChanged(nameof(CashAdvantageAmt)); } }
         public decimal EpsSurchargeAmt { get => _epsSurchargeAmt; set { _epsSurchargeAmt = value; NotifyPropertyChanged(nameof(EpsSurchargeAmt)); } }
+        public System.DateTime? TenderDate { get; set; }
     }
 }

@@ -29,6 +29,20 @@ namespace EntityServices.ViewModels
             PrinterLayout = printerLayout;
             CompanyLabel = companyLabel;
             HideLineDiscount = hideLineDiscount;
+            Sku = item.Sku;
+            SkuExtended = item.SkuExtended;
+            DescriptionPrint = item.Description;
+            ReturnReasonPrint = item.ReturnReason;
+            DeliveryInfoString = item.DeliveryInfo;
+            DiscountPrintInfo = item.DiscountInfo;
+            LineItemCustomer = item.LineItemCustomer;
+            WorkOrderNumPrint = item.WorkOrderNum;
+            WO_Notes_Print = item.WO_Notes;
+            SI_IDNumber_Print = item.SI_IDNumber;
+            SI_Desc1_Print = item.SI_Desc1;
+            SI_Desc2_Print = item.SI_Desc2;
+            SI_Desc3_Print = item.SI_Desc3;
+            SI_Desc4_Print = item.SI_Desc4;
             if (!string.IsNullOrWhiteSpace(item.SerialNumber))
                 LoadSerialNumbers(new List<string> { item.SerialNumber });
         }
@@ -93,6 +107,27 @@ namespace EntityServices.ViewModels
         public CompanyLabel CompanyLabel { get; set; }
         public bool HideLineDiscount { get; set; }
         public bool ShowSkuExt { get; set; }
+        public string Sku { get; set; }
+        public string SkuExtended { get; set; }
+        /// <summary>
+        /// The SKU extended when the layout shows it, otherwise the SKU.
+        /// </summary>
+        public string SkuPrint => ShowSkuExt ? SkuExtended : Sku;
+        /// <summary>The extended SKU under the name the receipts sort their lines by.</summary>
+        public string ProductSkuExtended => SkuExtended;
+        public string DescriptionPrint { get; set; }
+        public string SerialNumberPrintLabel => SerialNumbers;
+        public string ReturnReasonPrint { get; set; }
+        public string DeliveryInfoString { get; set; }
+        public string DiscountPrintInfo { get; set; }
+        public string LineItemCustomer { get; set; }
+        public string WorkOrderNumPrint { get; set; }
+        public string WO_Notes_Print { get; set; }
+        public string SI_IDNumber_Print { get; set; }
+        public string SI_Desc1_Print { get; set; }
+        public string SI_Desc2_Print { get; set; }
+        public string SI_Desc3_Print { get; set; }
+        public string SI_Desc4_Print { get; set; }
 
         /// <summary>
         /// A separate line with the same values.

@@ -215,6 +215,36 @@ namespace EntityServices.ViewModels
         public decimal TaxesStandard => Taxes;
         public string TotalLabel => "Total:";
         public string TotalPaymentsLabel => "Total Payments:";
+        public string ARBalanceLabel => ARBalancePrint == null ? string.Empty : "AR Balance:";
+        public string BillToLabel => string.IsNullOrWhiteSpace(BillToAddressInfo) ? string.Empty : "Bill To:";
+        public string ShipToLabel => string.IsNullOrWhiteSpace(ShipToAddressInfo) ? string.Empty : "Ship To:";
+        public string CustomerReceiptPrintInfo => string.IsNullOrEmpty(CustomerLabel) ? string.Empty : CustomerName;
+        public string CashierUsername_Label => PrintUsernameOnReceipt ? "Cashier:" : string.Empty;
+        public string EndDateLabel => EndDate == null ? string.Empty : "Completed on:";
+        public string DueDateLabel => DueDate == null ? string.Empty : "Due Date:";
+        public string LoyaltyEarnedLabel => LoyaltyEarnedPrint == null ? string.Empty : "Loyalty Earned:";
+        public string TotalDiscountsLabel => HideTotalDiscounts ? string.Empty : "Total Discounts:";
+        public string ShippingChargeLabel => ShippingCharge == null ? string.Empty : "Shipping:";
+        public decimal? TobaccoTaxPrint => TobaccoTax != 0 ? TobaccoTax : (decimal?)null;
+        public string TobaccoTaxLabel => TobaccoTax != 0 ? "Tobacco Tax:" : string.Empty;
+        public decimal? SupplementalTaxPrint => SupplementalTax != 0 ? SupplementalTax : (decimal?)null;
+        public string SupplementalTaxLabel => SupplementalTax != 0 ? "Supplemental Tax:" : string.Empty;
+        /// <summary>
+        /// The total a non-cash tender pays: the total plus the cash-advantage fee, shown only when
+        /// there is a fee.
+        /// </summary>
+        public decimal? TotalNonCashPrint => CashAdvantageAmt != 0 ? Total + CashAdvantageAmt : (decimal?)null;
+        public string TotalNonCashLabel => CashAdvantageAmt != 0 ? "Total Non-Cash:" : string.Empty;
+        public string LineItemCustomerHeader => (TransactionDetails ?? new ObservableCollection<TransactionDetailViewModel>()).Concat(TransactionDetailsConsolidated ?? new ObservableCollection<TransactionDetailViewModel>())
+            .Any(d => !string.IsNullOrWhiteSpace(d.LineItemCustomer)) ? "Assn. Customer" : string.Empty;
+        /// <summary>
+        /// The tenders the print view gives a date (the tender history), one per line.
+        /// </summary>
+        private List<ReceiptTenderViewModel> TenderHistory => ReceiptTenders?.Where(t => t.TenderDate.HasValue).ToList() ?? new List<ReceiptTenderViewModel>();
+        public string PrintTenderHistory_Header => TenderHistory.Count > 0 ? "Payment History" : string.Empty;
+        public string PrintTenderHistory_Date => string.Join(Environment.NewLine, TenderHistory.Select(t => t.TenderDate.Value.ToShortDateString()));
+        public string PrintTenderHistory_Type => string.Join(Environment.NewLine, TenderHistory.Select(t => t.TenderType));
+        public string PrintTenderHistory_Amount => string.Join(Environment.NewLine, TenderHistory.Select(t => t.Amount.ToString("C2")));
         public string ReceiptTenderTypes => ReceiptTenders == null ? string.Empty : string.Join(Environment.NewLine, ReceiptTenders.Select(t => t.TenderType));
         public string ReceiptTenderAmounts => ReceiptTenders == null ? string.Empty : string.Join(Environment.NewLine, ReceiptTenders.Select(t => t.Amount.ToString("C2")));
 

@@ -81,6 +81,8 @@ namespace EntityServices.ViewModels
         public int LoyaltyEarned { get; set; }
         public string HeaderUDF1 { get; set; }
         public string HeaderUDF2 { get; set; }
+        public decimal TobaccoTax { get; set; }
+        public decimal SupplementalTax { get; set; }
 
         /// <summary>
         /// The layout, label and hideLineDiscount arguments are passed unchanged to every line row.
@@ -192,6 +194,8 @@ namespace EntityServices.ViewModels
             TotalDiscounts = transaction.TotalDiscounts;
             Total = transaction.Total;
             Taxes = transaction.Taxes;
+            TobaccoTax = transaction.TobaccoTax;
+            SupplementalTax = transaction.SupplementalTax;
             Subtotal = transaction.Subtotal;
             CashAdvantageAmt = transaction.CashAdvantageAmt;
             StartDate = transaction.StartDate;

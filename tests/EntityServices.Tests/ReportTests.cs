@@ -144,7 +144,7 @@ namespace EntityServices.Tests
             pm.AddToDataSource(workstation, layout, printer, type, receipt, tender, otherTrailer, trailer);
             for (int i = 0; i < quantities.Length; i++)
             {
-                var line = pm.CreateEntity<viewPrintReceiptDetail>(); line.Id = i + 1; line.TransactionId = 100; line.Quantity = quantities[i]; line.UnitPrice = 12.5m;
+                var line = pm.CreateEntity<viewPrintReceiptDetail>(); line.Id = i + 1; line.TransactionId = 100; line.Quantity = quantities[i]; line.UnitPrice = 12.5m; line.Sku = "SKU-" + (i + 1); line.Description = "Widget " + (i + 1);
                 pm.AddToDataSource(line);
             }
             var companyInfo = pm.CreateEntity<CompanyInfo>(); companyInfo.CompanyCode = 7;
@@ -177,6 +177,8 @@ namespace EntityServices.Tests
             Assert.Contains("GST:", text);
             Assert.Contains("CASH", text);
             Assert.Contains("27.00", text);
+            Assert.Contains("SKU-1", text);
+            Assert.Contains("Widget 1", text);
             // The trailer is the one of the company whose settings were loaded.
             Assert.Contains("Thank you", text);
             Assert.DoesNotContain("Other company", text);
