@@ -22,19 +22,6 @@ namespace EntityServices.Tests
     // stand-in servers on 127.0.0.1, started here; the base URLs go through EntityDevSettings.
     public class WebStoreTests
     {
-        private sealed class TestLogger : ILoggingService
-        {
-            public readonly List<string> Lines = new List<string>();
-            public void LogException(Exception ex, string exInfo = "", string currentClassName = "", string currentMethod = "", string loggingLevel = "",
-                bool useRemoteLoggingIfAvailable = false, string sender = "", string message = "", string extraInfo = "", string exCoreInfo = "",
-                string methodName = "", string sourceFilePath = "", int sourceLineNumber = 0) => Lines.Add("EXC " + ex.Message);
-            public void LogException(Exception ex, ExCoreInfo exCoreInfo, bool crashReport = false, string methodName = "", string sourceFilePath = "", int sourceLineNumber = 0) => Lines.Add("EXC " + ex.Message);
-            public void LogInfo(string message, string loggingLevel) => Lines.Add(message);
-            public void LogInfo(string source, string message, string loggingLevel) => Lines.Add(message);
-            public void LogTrace(string message, string loggingLevel) => Lines.Add(message);
-            public void LogTrace(string source, string message, string loggingLevel) => Lines.Add(message);
-            public void LogWarning(string message, string loggingLevel) => Lines.Add(message);
-        }
 
         private readonly TestLogger _log = new TestLogger();
 
