@@ -167,6 +167,19 @@ namespace EntityServices.Services
 
         public EntityList<OctopusVariant> ToEntityListPaged(PersistenceManager manager, ILoggingService logger, PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
+            if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
+            {
+                logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
+                return new EntityList<OctopusVariant>();
+            }
+            try
+            {
+                return PmUtilities.GetPages<OctopusVariant>(manager, query, strategy);
+            }
+            catch (Exception ex)
+            {
+                logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
+            }
             return new EntityList<OctopusVariant>();
         }
         /// <summary>

@@ -42,12 +42,10 @@ namespace EntityServices.Services
                 // returns an empty list.
                 if (manager.IsConnected)
                 {
-                    // The company filter below uses a column from CompanyInfoDataRow, not
-                    // TransferDefectiveDataRow as in SearchBy.
                     var query = new RdbQuery(typeof(TransferDefective));
 
                     // add company code as filter
-                    query.AddClause(CompanyInfoDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+                    query.AddClause(TransferDefectiveDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
 
                     // add related entity from the query
                     query.AddSpan(EntityRelations.TransferDefective_TransferDefectiveItem);

@@ -27,7 +27,9 @@ namespace EntityServices.Services
 				if (!Utilities.PmUtilities.IsConnected(manager, logger, loggingLevel)) { logger.LogInfo("Persistence Manager is not connected!", loggingLevel); return new EntityList<Transfer>(); }
 				if (manager.IsConnected)
 				{
-					return manager.GetEntities<Transfer>(strategy);
+					RdbQuery query = new RdbQuery(typeof(Transfer));
+					query.AddClause(TransferDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+					return manager.GetEntities<Transfer>(query, strategy);
 				}
             }
 			catch (Exception ex)

@@ -33,6 +33,7 @@ namespace EntityServices.Services
                 if (manager.IsConnected)
                 {
                     RdbQuery query = new RdbQuery(typeof(viewTransactionFullDetail));
+                    query.AddClause(viewTransactionFullDetailDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
 
                     return PmUtilities.GetEntities<viewTransactionFullDetail>(manager, query, strategy, 1);
                 }

@@ -61,6 +61,9 @@ namespace EntityServices.Tests
             Row<Customer>(c => { c.Id = 3; c.CompanyCode = 8; c.LastName = "Moss"; });
             var found = new CustomerService().SearchBy(_pm, new CustomerSearchDTO { CompanyCode = 7, LastName = "Moss", ExcludeInactive = true }, _log, N, "");
             Assert.Equal(new long[] { 1 }, found.Select(c => c.Id));
+            Row<StoreCreditAudit>(a => { a.Id = 5; a.CompanyCode = 7; a.CustomerId = 1; });
+            Row<StoreCreditAudit>(a => { a.Id = 6; a.CompanyCode = 7; a.CustomerId = 2; });
+            Assert.Equal(5, new StoreCreditAuditService().SearchBy(_pm, new StoreCreditAuditSearchDTO { CompanyCode = 7, CustomerId = 1 }, _log, N, "").Single().Id);
         }
 
         [Fact]
@@ -142,6 +145,8 @@ namespace EntityServices.Tests
             var svc = new OctopusProductsService();
             Assert.Equal(900, svc.SearchBy(_pm, new OctopusProductSearchDTO { CompanyCode = 7, Sku = "A1" }, _log, N, "").Single().WebProductId);
             Assert.Equal(2, svc.ToEntityListPaged(_pm, _log, new PagedRdbQuery(new RdbQuery(typeof(OctopusProduct))) { PageSize = 1 }, N, "").Count);
+            for (long i = 1; i <= 3; i++) Row<OctopusVariant>(v => { v.Id = i; v.CompanyCode = 7; });
+            Assert.Equal(3, new OctopusVariantService().ToEntityListPaged(_pm, _log, new PagedRdbQuery(new RdbQuery(typeof(OctopusVariant))) { PageSize = 2 }, N, "").Count);
         }
 
         [Fact]

@@ -92,6 +92,20 @@ namespace EntityServices.Tests
         }
 
         [Fact]
+        public void J4_J6_ByCompanyCodeGivesThatCompanysRowsOnly()
+        {
+            foreach (long c in new long[] { 7, 8 })
+            {
+                Row<Transfer>(t => { t.Id = c; t.CompanyCode = c; });
+                Row<TransferDefective>(t => { t.Id = c; t.CompanyCode = c; });
+                Row<viewTransactionFullDetail>(v => { v.TransactionId = c; v.CompanyCode = c; });
+            }
+            Assert.Equal(8, new TransferService().GetByCompanyCode(_pm, 8, _log, N, "").Single().Id);
+            Assert.Equal(8, new TransferDefectiveService().GetByCompanyCode(_pm, 8, _log, N, "").Single().Id);
+            Assert.Equal(8, new viewTransactionFullDetailService().GetByCompanyCode(_pm, 8, _log, N, "").Single().TransactionId);
+        }
+
+        [Fact]
         public void J7_WorkOrderOfASaleServicedItemAndAppointments()
         {
             Row<WorkOrder>(w => { w.Id = 1; w.CompanyCode = 7; w.TransactionId = 40; });
