@@ -129,6 +129,17 @@ namespace EntityServices.EmailClasses
             }
             _message.Body = builder.ToMessageBody();
         }
+        /// <summary>
+        /// Attaches the caller's attachment under its own name and content type. The stream is
+        /// read from its current position.
+        /// </summary>
+        public void AddAttachment(System.Net.Mail.Attachment attachment)
+        {
+            var builder = new BodyBuilder();
+            builder.HtmlBody = _htmlBody;
+            builder.Attachments.Add(attachment.Name, attachment.ContentStream, MimeKit.ContentType.Parse(attachment.ContentType.MediaType));
+            _message.Body = builder.ToMessageBody();
+        }
         public void Dispose()
         {
         }
@@ -159,7 +170,7 @@ namespace EntityServices.EmailClasses
                     client.SslProtocols = SslProtocols.Tls12 | SslProtocols.Tls13;
                     result.Step = "Connecting To Server";
                     // Auto lets MailKit pick SSL-on-connect or STARTTLS from the port and server.
-                    await client.ConnectAsync(_smtpServer, _smtpPort, SecureSocketOptions.Auto);
+                    await client.ConnectAsync(_smtpServer, _smtpPort, SecureSocketOptions.Auto).ConfigureAwait(false);
                     result.Step = "Authenticating";
                     // Decoding happens after connecting. Invalid base64 throws FormatException,
                     // which only the final catch handles, with Step "Authenticating".
@@ -167,9 +178,9 @@ namespace EntityServices.EmailClasses
                     byte[] passEncrypt = Convert.FromBase64String(_passwordEncrypted);
                     byte[] ivEncrypt = Convert.FromBase64String(_ivEncrypted);
                     // The same IV decrypts both the username and the password.
-                    await client.AuthenticateAsync(AesHelper.Decrypt(userEncrypt, ivEncrypt), AesHelper.Decrypt(passEncrypt, ivEncrypt));
+                    await client.AuthenticateAsync(AesHelper.Decrypt(userEncrypt, ivEncrypt), AesHelper.Decrypt(passEncrypt, ivEncrypt)).ConfigureAwait(false);
                     result.Step = "Sending";
-                    await client.SendAsync(_message);
+                    await client.SendAsync(_message).ConfigureAwait(false);
                     result.Step = "Send Complete";
                     result.Message = "Send Email Complete";
                     result.IsSuccess = true;
@@ -257,7 +268,7 @@ namespace EntityServices.EmailClasses
                 finally
                 {
                     // Runs on success and on failure. The true argument sends QUIT before closing.
-                    await client.DisconnectAsync(true);
+                    await client.DisconnectAsync(true).ConfigureAwait(false);
                 }
             }
             return result;

@@ -14,8 +14,9 @@ namespace EntityServices.Utilities
     public static class EmailOperations
     {
         /// <summary>
-        /// Sends the message of emailInfo, with the report attached as a PDF when attachReport is
-        /// set. Returns false after logging when the mail could not be sent.
+        /// Sends the message of emailInfo with the caller's attachment under its name, or else with
+        /// the report attached as a PDF when attachReport is set. Returns false after logging when
+        /// the mail could not be sent.
         /// </summary>
         public static bool SendEmail(EmailConfigViewModel emailConfig, EmailSubjectBodyInfo emailInfo, XtraReport report, bool attachReport,
             Attachment attachment, ILoggingService logger, string loggingLevel)
@@ -24,7 +25,9 @@ namespace EntityServices.Utilities
             {
                 using (var email = new RtEmail(emailConfig, emailInfo))
                 {
-                    if (attachReport)
+                    if (attachment != null)
+                        email.AddAttachment(attachment);
+                    else if (attachReport)
                         email.AddAttachment(report);
                     var result = email.SendAsync().GetAwaiter().GetResult();
                     if (!result.IsSuccess)

@@ -34,7 +34,7 @@ namespace StandInServers
         public Dictionary<string, JObject> AwsS3Settings { get; } = new Dictionary<string, JObject>();
         /// <summary>The inventory group each client last chose through update-invGroup.</summary>
         public Dictionary<string, long> CurrentInventoryGroup { get; } = new Dictionary<string, long>();
-        /// <summary>Database update scripts (Id, Name, ScriptType, ScriptPayload, AllowAlpha, AllowBeta, AllowProd).</summary>
+        /// <summary>Database update scripts (Id, Name, ScriptType: 0 table, 1 view, 2 stored procedure, ScriptPayload, AllowAlpha, AllowBeta, AllowProd).</summary>
         public List<JObject> DbUpdateScripts { get; } = new List<JObject>();
         /// <summary>"METHOD /path" of every request received.</summary>
         public List<string> Requests { get; } = new List<string>();
@@ -129,7 +129,10 @@ namespace StandInServers
                     case "/dbupdatescripts/get-scripts":
                         {
                             bool alpha = (bool?)req["isAlpha"] ?? false, beta = (bool?)req["isBeta"] ?? false, prod = (bool?)req["isProd"] ?? false;
-                            var scripts = DbUpdateScripts.Where(s => (alpha && (bool)s["AllowAlpha"]) || (beta && (bool)s["AllowBeta"]) || (prod && (bool)s["AllowProd"]));
+                            // Only scripts past the last id the client applied of their kind (ScriptType 0 table, 1 view, 2 stored procedure).
+                            int[] last = { (int?)req["lastTableUpdateId"] ?? 0, (int?)req["lastViewUpdateId"] ?? 0, (int?)req["lastStoredProcUpdateId"] ?? 0 };
+                            var scripts = DbUpdateScripts.Where(s => (alpha && (bool)s["AllowAlpha"]) || (beta && (bool)s["AllowBeta"]) || (prod && (bool)s["AllowProd"]))
+                                .Where(s => (int)s["Id"] > last[(int)s["ScriptType"]]);
                             Write(ctx, 200, new JArray(scripts).ToString());
                             return;
                         }

@@ -4,10 +4,12 @@ using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Xml.Linq;
 using DevExpress.XtraReports.UI;
 using EntityServices.EmailClasses;
+using EntityServices.Models;
 using EntityServices.Services;
 using EntityServices.Shift4Classes;
 using EntityServices.Utilities;
@@ -51,6 +53,12 @@ namespace EntityServices.Tests
                 Assert.Null(api.Workstations.Single()["machineName"]);
                 Assert.Equal("Corner Shop", company.CompanyName);
                 Assert.Equal(new[] { "Cash", "Card" }, tenders.ResultList.Select(t => t.Name));
+
+                // Update scripts: each kind (0 table, 1 view, 2 procedure) past the client's own last id.
+                int[] kinds = { 0, 1, 2, 0, 1, 2 };
+                for (int id = 1; id <= 6; id++) api.DbUpdateScripts.Add(new JObject { ["Id"] = id, ["Name"] = "s" + id, ["ScriptType"] = kinds[id - 1], ["AllowAlpha"] = false, ["AllowBeta"] = false, ["AllowProd"] = true });
+                var updates = await RT_Web_Api_Utility.GetDbUpdates(api.BaseUrl, "CLIENT-0001", 4, 0, 2, _log, _info, false, false, true);
+                Assert.Equal(new[] { 3, 5, 6 }, updates.Select(u => u.Id));
             }
         }
 
@@ -125,6 +133,7 @@ namespace EntityServices.Tests
         }
 
         // J39: RtEmail logs in and sends a message with a report attached as PDF; it lands in the folder.
+        // J20: a purchase order's e-mail sent from a screen's (WinForms) thread arrives with the caller's attachment.
         [Fact]
         public async Task J39_RtEmailSendsAReportAsPdfIntoTheMailFolder()
         {
@@ -166,6 +175,27 @@ namespace EntityServices.Tests
                 {
                     pdf.Content.DecodeTo(content);
                     Assert.Contains("Receipt 42 total 9.99", Encoding.UTF8.GetString(content.ToArray()));
+                }
+
+                var poConfig = new EmailConfigViewModel { SmtpServer = smtp.Host, SmtpPort = smtp.Port, EncryptedUsername = config.UsernameEncrypted, EncryptedPassword = config.PasswordEncrypted, AES_IV = config.AES_IV, CheckCertificateRevocation = false, SmtpEmailAddress = "shop@example.test", SmtpEmailFromName = "Corner Shop" };
+                var pdfStream = new MemoryStream(Encoding.UTF8.GetBytes("PO 17 from the caller"));
+                bool sent = false;
+                var screen = new Thread(() =>
+                {
+                    SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+                    sent = EmailOperations.SendEmail(poConfig, new EmailSubjectBodyInfo { Address = "vendor@example.test", Subject = "Purchase order", Body = "<p>PO</p>" },
+                        report, true, new System.Net.Mail.Attachment(pdfStream, "PurchaseOrder.Pdf", "application/pdf"), _log, "INFO");
+                }) { IsBackground = true };
+                screen.SetApartmentState(ApartmentState.STA);
+                screen.Start();
+                Assert.True(screen.Join(TimeSpan.FromSeconds(30)), "SendEmail did not return on a WinForms thread");
+                Assert.True(sent);
+                var po = MimeMessage.Load(smtp.Messages.Last()).Attachments.OfType<MimePart>().Single();
+                Assert.Equal("PurchaseOrder.Pdf", po.FileName);
+                using (var content = new MemoryStream())
+                {
+                    po.Content.DecodeTo(content);
+                    Assert.Equal("PO 17 from the caller", Encoding.UTF8.GetString(content.ToArray()));
                 }
             }
         }

@@ -1,5 +1,8 @@
 using System;
+using System.IO;
+using System.Linq;
 using EntityServices.Utilities;
+using RT2_5.Models.Unmapped;
 using Xunit;
 
 namespace EntityServices.Tests
@@ -32,6 +35,23 @@ namespace EntityServices.Tests
             Assert.False(items.GetBoolean(5));
             Assert.Equal(new DateTime(2024, 1, 2), items.GetDateTime(1));
             Assert.Equal(new DateTime(2022, 1, 1), items.GetDateTime(9));
+        }
+
+        [Fact]
+        public void LanguageFileGivesEachFormItsNameAndLabels()
+        {
+            string code = "t" + Guid.NewGuid().ToString("N");
+            string dir = Path.Combine(Environment.CurrentDirectory, "Languages", code);
+            Directory.CreateDirectory(dir);
+            try
+            {
+                File.WriteAllText(Path.Combine(dir, "data.json"), "[{\"Name\":\"frmLogin\",\"Labels\":{\"btnOk\":\"Aceptar\"}},{\"Name\":\"frmSales\",\"Labels\":{\"lblTotal\":\"Total\",\"btnPay\":\"Pagar\"}}]");
+                var forms = LanguageService.GetLanguageLabels(code, new TestLogger(), new ExCoreInfo());
+                Assert.Equal(new[] { "frmLogin", "frmSales" }, forms.Select(f => f.Name));
+                Assert.Equal("Aceptar", forms[0].Labels["btnOk"]);
+                Assert.Equal("Pagar", forms[1].Labels["btnPay"]);
+            }
+            finally { Directory.Delete(dir, true); }
         }
     }
 }
