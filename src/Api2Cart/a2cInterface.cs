@@ -216,7 +216,7 @@ namespace EntityServices.Api2Cart
 
                         // A modified_at that cannot be parsed gives DateTime.MinValue, which never
                         // exceeds lastTS, so that order does not move the watermark.
-                        DateTime.TryParse(webOrder.modified_at, out strOrderTime);
+                        DateTime.TryParse(webOrder.modified_at?.value, out strOrderTime);
                         if (strOrderTime > lastTS)
                             lastTS = strOrderTime;
                     }
@@ -269,7 +269,7 @@ namespace EntityServices.Api2Cart
             {
                 DateTime strOrderTime;
 
-                DateTime.TryParse(webOrder.modified_at, out strOrderTime);
+                DateTime.TryParse(webOrder.modified_at?.value, out strOrderTime);
                 if (strOrderTime > lastTS)
                     lastTS = strOrderTime;
             }

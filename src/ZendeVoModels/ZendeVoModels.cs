@@ -8,6 +8,8 @@ namespace EntityServices.ZendeVoModels
 
     public class Shop
     {
+        [JsonProperty("name")] public string Name { get; set; }
+        [JsonProperty("myshopify_domain")] public string MyshopifyDomain { get; set; }
     }
 
     public class Product
@@ -18,26 +20,52 @@ namespace EntityServices.ZendeVoModels
         [JsonProperty("variants")] public List<Variant> Variants { get; set; }
     }
 
+    /// <summary>
+    /// The store gives the ids and the inventory item id; fields left unset are not sent.
+    /// </summary>
     public class Variant
     {
         [JsonProperty("id", DefaultValueHandling = DefaultValueHandling.Ignore)] public long Id { get; set; }
+        [JsonProperty("product_id", DefaultValueHandling = DefaultValueHandling.Ignore)] public long ProductId { get; set; }
+        [JsonProperty("title", DefaultValueHandling = DefaultValueHandling.Ignore)] public string Title { get; set; }
+        [JsonProperty("price", DefaultValueHandling = DefaultValueHandling.Ignore)] public string Price { get; set; }
+        [JsonProperty("sku", DefaultValueHandling = DefaultValueHandling.Ignore)] public string Sku { get; set; }
+        [JsonProperty("option1", DefaultValueHandling = DefaultValueHandling.Ignore)] public string Option1 { get; set; }
+        [JsonProperty("option2", DefaultValueHandling = DefaultValueHandling.Ignore)] public string Option2 { get; set; }
+        [JsonProperty("option3", DefaultValueHandling = DefaultValueHandling.Ignore)] public string Option3 { get; set; }
+        [JsonProperty("inventory_item_id", DefaultValueHandling = DefaultValueHandling.Ignore)] public long InventoryItemId { get; set; }
     }
 
     /// <summary>
-    /// The fields of a variant update.
+    /// The fields of a variant update; fields left unset are not sent.
     /// </summary>
     public class UpdateVariant
     {
         [JsonProperty("id")] public long Id { get; set; }
+        [JsonProperty("price", DefaultValueHandling = DefaultValueHandling.Ignore)] public string Price { get; set; }
+        [JsonProperty("sku", DefaultValueHandling = DefaultValueHandling.Ignore)] public string Sku { get; set; }
+        [JsonProperty("option1", DefaultValueHandling = DefaultValueHandling.Ignore)] public string Option1 { get; set; }
+        [JsonProperty("option2", DefaultValueHandling = DefaultValueHandling.Ignore)] public string Option2 { get; set; }
+        [JsonProperty("option3", DefaultValueHandling = DefaultValueHandling.Ignore)] public string Option3 { get; set; }
     }
 
+    /// <summary>
+    /// An image is created from a src URL or from a base64 attachment.
+    /// </summary>
     public class Image
     {
         [JsonProperty("id", DefaultValueHandling = DefaultValueHandling.Ignore)] public long Id { get; set; }
+        [JsonProperty("product_id", DefaultValueHandling = DefaultValueHandling.Ignore)] public long ProductId { get; set; }
+        [JsonProperty("position", DefaultValueHandling = DefaultValueHandling.Ignore)] public int Position { get; set; }
+        [JsonProperty("src", DefaultValueHandling = DefaultValueHandling.Ignore)] public string Src { get; set; }
+        [JsonProperty("attachment", DefaultValueHandling = DefaultValueHandling.Ignore)] public string Attachment { get; set; }
     }
 
     public class CustomCollection
     {
+        [JsonProperty("id", DefaultValueHandling = DefaultValueHandling.Ignore)] public long Id { get; set; }
+        [JsonProperty("title")] public string Title { get; set; }
+        [JsonProperty("body_html", DefaultValueHandling = DefaultValueHandling.Ignore)] public string BodyHtml { get; set; }
     }
 
     /// <summary>
@@ -45,10 +73,16 @@ namespace EntityServices.ZendeVoModels
     /// </summary>
     public class Collect
     {
+        [JsonProperty("id", DefaultValueHandling = DefaultValueHandling.Ignore)] public long Id { get; set; }
+        [JsonProperty("product_id")] public long ProductId { get; set; }
+        [JsonProperty("collection_id")] public long CollectionId { get; set; }
     }
 
     public class Location
     {
+        [JsonProperty("id")] public long Id { get; set; }
+        [JsonProperty("name")] public string Name { get; set; }
+        [JsonProperty("active")] public bool Active { get; set; }
     }
 
     /// <summary>
@@ -64,10 +98,21 @@ namespace EntityServices.ZendeVoModels
 
     public class Customer
     {
+        [JsonProperty("id")] public long Id { get; set; }
+        [JsonProperty("email")] public string Email { get; set; }
+        [JsonProperty("first_name")] public string FirstName { get; set; }
+        [JsonProperty("last_name")] public string LastName { get; set; }
+        [JsonProperty("phone")] public string Phone { get; set; }
     }
 
     public class Transaction
     {
+        [JsonProperty("id")] public long Id { get; set; }
+        [JsonProperty("order_id")] public long OrderId { get; set; }
+        [JsonProperty("kind")] public string Kind { get; set; }
+        [JsonProperty("gateway")] public string Gateway { get; set; }
+        [JsonProperty("status")] public string Status { get; set; }
+        [JsonProperty("amount")] public string Amount { get; set; }
     }
 
     public class Address

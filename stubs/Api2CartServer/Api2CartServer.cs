@@ -229,7 +229,7 @@ namespace Api2CartServer
                         {
                             var v = Products.SelectMany(p => p.Variants).FirstOrDefault(x => x.Id == (string)e["id"]);
                             if (v == null) continue;
-                            if (e["quantity"] != null) v.Quantity = (decimal)e["quantity"];
+                            if ((decimal?)e["quantity"] != null) v.Quantity = (decimal)e["quantity"];
                             v.Modified = DateTime.Now; n++;
                         }
                         return Reply(0, "", new JObject { ["updated_items"] = n });
@@ -612,8 +612,7 @@ namespace Api2CartServer
                 ["id"] = o.Id, ["order_id"] = o.OrderId,
                 ["status"] = new JObject { ["id"] = o.Status, ["name"] = o.Status },
                 ["create_at"] = TsJson(o.Created),
-                // v1.0 readers take modified_at as text, v1.1 readers as a timestamp object.
-                ["modified_at"] = v11 ? (JToken)TsJson(o.Modified) : Ts(o.Modified),
+                ["modified_at"] = TsJson(o.Modified),
                 ["customer"] = new JObject { ["id"] = o.CustomerId, ["email"] = o.Email, ["first_name"] = o.FirstName, ["last_name"] = o.LastName },
                 ["shipping_address"] = Address(), ["billing_address"] = Address(),
                 ["totals"] = new JObject { ["subtotal"] = subtotal, ["tax"] = o.Tax, ["shipping"] = o.Shipping, ["total"] = subtotal + o.Tax + o.Shipping },

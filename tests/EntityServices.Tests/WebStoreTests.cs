@@ -2,17 +2,21 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using EntityServices.Api2Cart;
+using EntityServices.Api2Cart_v1_1;
 using EntityServices.Api2Cart_v1_1.Models;
 using EntityServices.Utilities;
 using EntityServices.ViewModels;
 using IdeaBlade.Persistence;
 using Newtonsoft.Json.Linq;
 using RT2_5.Models;
+using RT2_5.Models.Api2Cart_v1_1.RequestJson;
 using RT2_5.Models.Interfaces;
 using RT2_5.Models.Unmapped;
 using RT2_5.Models.Unmapped.RetailOrbitEntry;
 using Xunit;
+using Zv = EntityServices.ZendeVoModels;
 using ZvProduct = EntityServices.ZendeVoModels.Product;
 using ZvVariant = EntityServices.ZendeVoModels.Variant;
 
@@ -49,10 +53,18 @@ namespace EntityServices.Tests
                 var found = a2cInterface.FindProduct(provider, webProduct, _log, "");
                 Assert.Equal(new[] { shirtId }, found.Select(p => p.id));
                 Assert.Equal("WooCommerce", found[0].apiStoreName);
+                Assert.Equal(("Shirt", "SH-1", 20m), (found[0].name, found[0].u_sku, found[0].price));
+                Assert.Equal(variantId, found[0].product_variants.Single().product_variant.Single().id);
+                Assert.Equal("L", a2cProduct.ExtractProductOptionValues(found[0], "Size").Single().value);
 
                 var orders = a2cInterface.getNewOrders(pm, provider, DateTime.Now.AddHours(-1), _log, "");
-                Assert.Single(orders.OrderList);
-                Assert.Equal("store-1", orders.OrderList[0].store_Key);
+                var order = Assert.Single(orders.OrderList);
+                Assert.Equal("store-1", order.store_Key);
+                Assert.False(string.IsNullOrEmpty(order.id));
+                Assert.Equal(("ann@example.com", 40m), (order.customer.email, order.totals.total));
+                Assert.Equal((variantId, 2m), (order.order_products.Single().variant_id, order.order_products[0].quantity));
+                // The watermark moves to the order's modified_at.
+                Assert.True(provider.LastRun > DateTime.Now.AddMinutes(-5));
                 Assert.Equal(5, a2cInterface.getProductList(pm, provider, _log, "").Count);
                 // v1.1: the credentials screen pages the catalogue and the orders by cursor.
                 var cred = new a2cCredViewModel { StoreKey = "store-1", ApiKey = "api-1", CartType = "Shopify" };
@@ -60,6 +72,8 @@ namespace EntityServices.Tests
                 while (cred.PullProducts_GetPage(_log, "")) { }
                 Assert.Equal(5, cred.PullProducts_Results.Count);
                 Assert.Equal(100m, cred.PullProducts_Progress);
+                var shirtVm = a2cUtilities.ExtractProductVMs(cred.PullProducts_Results).Single(p => p.WebId == shirtId);
+                Assert.Equal(variantId, shirtVm.Variants.Single().WebId);
                 cred.PullOrders_Initialize();
                 while (cred.PullOrders_GetPage()) { }
                 Assert.Equal(variantId, cred.PullOrders_Orders.Single().order_products.Single().variant_id);
@@ -70,6 +84,35 @@ namespace EntityServices.Tests
                 var pushed = a2cInterface.UpdateItemQty(provider, new List<viewWebQtyPushRequest_Api2CartViewModel> { request }, _log, "");
                 Assert.Equal(1, pushed.Count_Success);
                 Assert.Equal(12m, server.FindVariantById(variantId).Quantity);
+            }
+        }
+
+        // J32 v1.1: add a variant and batch its quantity, list an order's shipments, list orders.
+        [Fact]
+        public void Api2CartV11AddsVariantShipsAndListsOrders()
+        {
+            using (var server = new Api2CartServer.Api2CartServer("store-1", "api-1"))
+            {
+                EntityDevSettings.Default.Api2Cart_BaseUrl_v1_0 = server.BaseUrl_v1_0;
+                EntityDevSettings.Default.Api2Cart_BaseUrl_v1_1 = server.BaseUrl_v1_1;
+                string shirtId = a2cProduct.add(new a2cSimpleConnector("store-1", "api-1", "json"), new a2cProductUpdate { name = "Shirt", model = "SH-1", price = 20m }, _log, "");
+                var api = new a2cSimpleConnector_v1_1("store-1", "api-1", "json");
+                var ids = a2cProductVariant_v1_1.add(api, new List<variantAdd> { new variantAdd { product_id = shirtId, model = "SH-1-M", sku = "SH-1-M", quantity = 3 } }, _log, "");
+                string variantId = Assert.Single(ids);
+                Assert.Equal(("SH-1-M", 3m), (server.FindVariantById(variantId).Sku, server.FindVariantById(variantId).Quantity));
+                a2cProductVariant_v1_1.update_batch(api, new List<variantUpdate> { new variantUpdate { id = variantId, quantity = 8 } }, _log, "");
+                Assert.Equal(8m, server.FindVariantById(variantId).Quantity);
+
+                var placed = server.AddOrder(new Api2CartServer.A2cOrder { Email = "ann@example.com", Lines = { new Api2CartServer.A2cOrderLine { ProductId = shirtId, VariantId = variantId, Price = 20m, Quantity = 1 } } });
+                Assert.StartsWith("shipment_id", a2cOrder.shipment_add(new a2cSimpleConnector("store-1", "api-1", "json"), placed.OrderId, "ups", "1Z9", _log, ""));
+                var provider = new WebStoreProviderViewModel { AccessId = "store-1", MerchantId = "api-1", CartType = "Shopify", Selected = true };
+                var shipment = Assert.Single(a2cOrder_v1_1.Shipment_List(api, "", placed.OrderId, provider, _log, ""));
+                Assert.Equal(("ups", "1Z9"), (shipment.shipment_provider, shipment.tracking_numbers.Single().tracking_number));
+                // The order list asks the v1.0 address; its dates read the same as v1.1's.
+                var listed = a2cOrder_v1_1.list_json(api, 10, "2000-01-01 00:00:00", provider, _log, "");
+                var order = Assert.Single(listed.OrderList);
+                Assert.Equal((placed.Id, "store-1"), (order.id, order.store_Key));
+                Assert.NotNull(new a2cOrderViewModel(order).WebModifiedAt);
             }
         }
 
@@ -85,7 +128,8 @@ namespace EntityServices.Tests
                 Assert.True(created.Id > 0);
                 long variantId = created.Variants.Single().Id;
                 // The inventory item id is the one the store gave the variant.
-                string itemId = (string)server.Products.Single()["variants"][0]["inventory_item_id"];
+                string itemId = created.Variants.Single().InventoryItemId.ToString();
+                Assert.Equal((string)server.Products.Single()["variants"][0]["inventory_item_id"], itemId);
                 var level = ZendeVoApiUtility.UpdateInventoryLevel("shop", "token-1", (string)location["id"], itemId, "9", _log, "").Result;
                 Assert.True(level.Success);
                 Assert.Equal(9, (int)server.Products.Single()["variants"][0]["inventory_quantity"]);
@@ -98,6 +142,41 @@ namespace EntityServices.Tests
                 Assert.Equal(10.00m, container.Order.TotalPrice);
                 Assert.Equal(created.Id, container.OrderItems.Single().OctopusProductId);
                 Assert.Equal(2m, container.OrderItems[0].Quantity);
+            }
+        }
+
+        // J36: the shop's records read back with their fields; an image, a collection and a collect
+        // are created, and a variant is updated.
+        [Fact]
+        public async Task ZendeVoReadsShopRecordsAndCreatesImageAndCollection()
+        {
+            using (var server = new ZendeVoServer.ZendeVoServer("shop", "token-1"))
+            {
+                EntityDevSettings.Default.ZendeVo_ApiBaseUrl = server.BaseUrl;
+                var client = ZendeVoApiUtility.GetHttpClient("shop", "token-1");
+                Assert.Equal("shop", ZendeVoApiUtility.GetShop("shop", "token-1", _log, "").Name);
+                long locationId = (long)server.AddLocation("Main")["id"];
+                var location = await ZendeVoApiUtility.GetLocationById(client, locationId, _log, "");
+                Assert.Equal((locationId, "Main", true), (location.Id, location.Name, location.Active));
+                long customerId = (long)server.AddCustomer(new JObject { ["email"] = "bo@example.com", ["first_name"] = "Bo" })["id"];
+                var customer = await ZendeVoApiUtility.GetCustomerById(client, customerId, _log, "");
+                Assert.Equal((customerId, "bo@example.com", "Bo"), (customer.Id, customer.Email, customer.FirstName));
+                long orderId = (long)server.AddOrder(new JObject { ["line_items"] = new JArray() })["id"];
+                server.AddTransaction(orderId, new JObject { ["kind"] = "sale", ["status"] = "success", ["amount"] = "9.00" });
+                var transaction = await ZendeVoApiUtility.GetTransactionById(client, orderId);
+                Assert.Equal((orderId, "sale", "9.00"), (transaction.OrderId, transaction.Kind, transaction.Amount));
+
+                var product = await ZendeVoApiUtility.CreateProduct("shop", "token-1", new ZvProduct { Title = "Mug", Variants = new List<ZvVariant> { new ZvVariant { Sku = "MUG-1", Price = "4.50" } } }, _log, "");
+                var image = await ZendeVoApiUtility.CreateImage("shop", "token-1", product.Id, new Zv.Image { Attachment = Convert.ToBase64String(new byte[] { 1, 2, 3 }) }, _log, "");
+                Assert.Equal(product.Id, image.ProductId);
+                Assert.True(image.Id > 0);
+                var collection = await ZendeVoApiUtility.CreateCustomCollection("shop", "token-1", new Zv.CustomCollection { Title = "Mugs" }, _log, "");
+                Assert.Equal("Mugs", collection.Title);
+                var collect = await ZendeVoApiUtility.CreateCollect("shop", "token-1", new Zv.Collect { ProductId = product.Id, CollectionId = collection.Id }, _log, "");
+                Assert.True(collect.Id > 0);
+                Assert.Equal(collection.Id, (long)server.Collects.Single()["collection_id"]);
+                var updated = await ZendeVoApiUtility.UpdateVariant("shop", "token-1", new Zv.UpdateVariant { Id = product.Variants.Single().Id, Price = "5.00" }, _log, "");
+                Assert.Equal(("MUG-1", "5.00"), (updated.Variant.Sku, updated.Variant.Price));
             }
         }
 

@@ -41,15 +41,24 @@ namespace EntityServices.Api2Cart.Json
 		public string next { get; set; }
 	}
 	/// <summary>
-	/// A timestamp object of the reply (no field of it is read yet).
+	/// A timestamp object of the reply: the date as text and its format.
 	/// </summary>
 	public class Create_At
 	{
+		public string value { get; set; }
+		public string format { get; set; }
 	}
 	public class Product
 	{
 		public string id { get; set; }
+		public string name { get; set; }
+		public string description { get; set; }
+		public string u_model { get; set; }
+		public string u_sku { get; set; }
+		public decimal? price { get; set; }
+		public decimal? quantity { get; set; }
 		public Product_Options[] product_options { get; set; }
+		public Product_Variants[] product_variants { get; set; }
 		/// <summary>
 		/// Not part of the reply: set by the list calls to the caller's store key.
 		/// </summary>
@@ -63,18 +72,31 @@ namespace EntityServices.Api2Cart.Json
 	{
 		public Option[] option { get; set; }
 	}
+	public class Product_Variants
+	{
+		public Product_Variant[] product_variant { get; set; }
+	}
 	public class Product_Variant
 	{
+		public string id { get; set; }
 		public string name { get; set; }
 		public string u_sku { get; set; }
 		public string u_model { get; set; }
+		public decimal? quantity { get; set; }
 		public Combinations[] combinations { get; set; }
 	}
 	/// <summary>
-	/// A child item (variant) from product.child_item.list (no field of it is read yet).
+	/// A child item (variant) from product.child_item.list.
 	/// </summary>
 	public class Children
 	{
+		public string id { get; set; }
+		public string parent_id { get; set; }
+		public string sku { get; set; }
+		public string u_model { get; set; }
+		public string name { get; set; }
+		public decimal? quantity { get; set; }
+		public Combination[] combination { get; set; }
 	}
 	public class Combinations
 	{
@@ -95,19 +117,73 @@ namespace EntityServices.Api2Cart.Json
 		public Value[] value { get; set; }
 	}
 	/// <summary>
-	/// One value of a product option (no field of it is read yet).
+	/// One value of a product option.
 	/// </summary>
 	public class Value
 	{
+		public string id { get; set; }
+		public string value { get; set; }
 	}
 	public class Order
 	{
-		public string modified_at { get; set; }
+		public string id { get; set; }
+		public string order_id { get; set; }
+		public Order_Status status { get; set; }
+		public Create_At create_at { get; set; }
+		public Create_At modified_at { get; set; }
+		public Order_Customer customer { get; set; }
+		public Order_Address shipping_address { get; set; }
+		public Order_Address billing_address { get; set; }
+		public Order_Totals totals { get; set; }
+		public Order_Product[] order_products { get; set; }
 		/// <summary>
 		/// Not part of the reply: set by the list calls from the store's credentials.
 		/// </summary>
 		public string store_Key { get; set; }
 		public string apiStoreName { get; set; }
+	}
+	public class Order_Status
+	{
+		public string id { get; set; }
+		public string name { get; set; }
+	}
+	public class Order_Customer
+	{
+		public string id { get; set; }
+		public string email { get; set; }
+		public string first_name { get; set; }
+		public string last_name { get; set; }
+	}
+	public class Order_Address
+	{
+		public string first_name { get; set; }
+		public string last_name { get; set; }
+		public string address1 { get; set; }
+		public string address2 { get; set; }
+		public string city { get; set; }
+		public string postcode { get; set; }
+		public AddressState state { get; set; }
+	}
+	public class Order_Totals
+	{
+		public decimal? subtotal { get; set; }
+		public decimal? tax { get; set; }
+		public decimal? shipping { get; set; }
+		public decimal? total { get; set; }
+	}
+	/// <summary>
+	/// One line of an order.
+	/// </summary>
+	public class Order_Product
+	{
+		public string order_product_id { get; set; }
+		public string product_id { get; set; }
+		public string variant_id { get; set; }
+		public decimal? price { get; set; }
+		public decimal? quantity { get; set; }
+		public decimal? total_price { get; set; }
+		public decimal? tax_percent { get; set; }
+		public decimal? tax_value { get; set; }
 	}
 	public class Stores_Info
 	{

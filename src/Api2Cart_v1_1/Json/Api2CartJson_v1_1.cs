@@ -87,10 +87,18 @@ namespace RT2_5.Models.Api2Cart_v1_1.Json
 		public string name { get; set; }
 	}
 	/// <summary>
-	/// One shipment of order.shipment.list (no field of it is read yet).
+	/// One shipment of order.shipment.list.
 	/// </summary>
 	public class shipment
 	{
+		public string id { get; set; }
+		public string shipment_provider { get; set; }
+		public ShipmentTrackingNumber[] tracking_numbers { get; set; }
+	}
+	public class ShipmentTrackingNumber
+	{
+		public string carrier_id { get; set; }
+		public string tracking_number { get; set; }
 	}
 	public class Carrier_Info
 	{

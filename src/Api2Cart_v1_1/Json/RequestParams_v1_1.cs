@@ -36,15 +36,21 @@ namespace RT2_5.Models.Api2Cart_v1_1.RequestJson
 		public string modified_from { get; set; }
 	}
 	/// <summary>
-	/// Body of one product.variant.add request (no field is set by callers yet).
+	/// Body of one product.variant.add request.
 	/// </summary>
 	public class variantAdd
 	{
+		public string product_id { get; set; }
+		public string model { get; set; }
+		public string sku { get; set; }
+		public decimal? quantity { get; set; }
 	}
 	/// <summary>
-	/// One entry of a product.variant.update.batch body (no field is set by callers yet).
+	/// One entry of a product.variant.update.batch body: the variant's id and its new quantity.
 	/// </summary>
 	public class variantUpdate
 	{
+		public string id { get; set; }
+		public decimal? quantity { get; set; }
 	}
 }

@@ -11,11 +11,15 @@ namespace EntityServices.Api2Cart_v1_1.Models
     {
         public a2cProductViewModel(Product product)
         {
+            WebId = product.id;
             // A missing or unparsable date leaves ModifiedAt null.
             ModifiedAt = DateTime.TryParse(product.modified_at?.value, out DateTime modifiedAt) ? modifiedAt : (DateTime?)null;
+            Variants = a2cUtilities.ExtractVariantVMs(product);
         }
 
+        public string WebId { get; set; }
         public DateTime? ModifiedAt { get; set; }
+        public List<a2cVariantViewModel> Variants { get; set; }
     }
 
     /// <summary>
