@@ -36,7 +36,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn CustomerStateEntityColumn = new EntityColumn(typeof(viewPrintReceipt), "CustomerState", typeof(string));
         public static readonly EntityColumn CustomerZipEntityColumn = new EntityColumn(typeof(viewPrintReceipt), "CustomerZip", typeof(string));
         public static readonly EntityColumn DueDateEntityColumn = new EntityColumn(typeof(viewPrintReceipt), "DueDate", typeof(DateTime?));
-        public static readonly EntityColumn EndDateEntityColumn = new EntityColumn(typeof(viewPrintReceipt), "EndDate", typeof(DateTime));
+        public static readonly EntityColumn EndDateEntityColumn = new EntityColumn(typeof(viewPrintReceipt), "EndDate", typeof(DateTime?));
         public static readonly EntityColumn HeaderUdf1EntityColumn = new EntityColumn(typeof(viewPrintReceipt), "HeaderUdf1", typeof(string));
         public static readonly EntityColumn HeaderUdf2EntityColumn = new EntityColumn(typeof(viewPrintReceipt), "HeaderUdf2", typeof(string));
         public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(viewPrintReceipt), "InvGroupId", typeof(long));
@@ -103,7 +103,7 @@ namespace RT2_5.Models
         public string CustomerState { get => GetColumnValue<string>(CustomerStateEntityColumn); set => SetColumnValue(CustomerStateEntityColumn, value); }
         public string CustomerZip { get => GetColumnValue<string>(CustomerZipEntityColumn); set => SetColumnValue(CustomerZipEntityColumn, value); }
         public DateTime? DueDate { get => GetColumnValue<DateTime?>(DueDateEntityColumn); set => SetColumnValue(DueDateEntityColumn, value); }
-        public DateTime EndDate { get => GetColumnValue<DateTime>(EndDateEntityColumn); set => SetColumnValue(EndDateEntityColumn, value); }
+        public DateTime? EndDate { get => GetColumnValue<DateTime?>(EndDateEntityColumn); set => SetColumnValue(EndDateEntityColumn, value); }
         public string HeaderUdf1 { get => GetColumnValue<string>(HeaderUdf1EntityColumn); set => SetColumnValue(HeaderUdf1EntityColumn, value); }
         public string HeaderUdf2 { get => GetColumnValue<string>(HeaderUdf2EntityColumn); set => SetColumnValue(HeaderUdf2EntityColumn, value); }
         public long InvGroupId { get => GetColumnValue<long>(InvGroupIdEntityColumn); set => SetColumnValue(InvGroupIdEntityColumn, value); }

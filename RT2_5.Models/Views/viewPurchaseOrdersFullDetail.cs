@@ -18,6 +18,13 @@ namespace RT2_5.Models
         public static readonly EntityColumn PurchaseOrderDetailIdEntityColumn = new EntityColumn(typeof(viewPurchaseOrdersFullDetail), "PurchaseOrderDetailId", typeof(long));
         public static readonly EntityColumn QuantityReceivedEntityColumn = new EntityColumn(typeof(viewPurchaseOrdersFullDetail), "QuantityReceived", typeof(decimal));
         public static readonly EntityColumn UnitCostEntityColumn = new EntityColumn(typeof(viewPurchaseOrdersFullDetail), "UnitCost", typeof(decimal));
+        public static readonly EntityColumn SkuEntityColumn = new EntityColumn(typeof(viewPurchaseOrdersFullDetail), "Sku", typeof(string));
+        public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(viewPurchaseOrdersFullDetail), "Description", typeof(string));
+        public static readonly EntityColumn Size1EntityColumn = new EntityColumn(typeof(viewPurchaseOrdersFullDetail), "Size1", typeof(string));
+        public static readonly EntityColumn Size2EntityColumn = new EntityColumn(typeof(viewPurchaseOrdersFullDetail), "Size2", typeof(string));
+        public static readonly EntityColumn ColorEntityColumn = new EntityColumn(typeof(viewPurchaseOrdersFullDetail), "Color", typeof(string));
+        public static readonly EntityColumn Notes1EntityColumn = new EntityColumn(typeof(viewPurchaseOrdersFullDetail), "Notes1", typeof(string));
+        public static readonly EntityColumn Notes2EntityColumn = new EntityColumn(typeof(viewPurchaseOrdersFullDetail), "Notes2", typeof(string));
         public long CompanyCode { get => GetColumnValue<long>(CompanyCodeEntityColumn); set => SetColumnValue(CompanyCodeEntityColumn, value); }
         public long POId { get => GetColumnValue<long>(POIdEntityColumn); set => SetColumnValue(POIdEntityColumn, value); }
         public string PONumber { get => GetColumnValue<string>(PONumberEntityColumn); set => SetColumnValue(PONumberEntityColumn, value); }
@@ -29,6 +36,13 @@ namespace RT2_5.Models
         public long PurchaseOrderDetailId { get => GetColumnValue<long>(PurchaseOrderDetailIdEntityColumn); set => SetColumnValue(PurchaseOrderDetailIdEntityColumn, value); }
         public decimal QuantityReceived { get => GetColumnValue<decimal>(QuantityReceivedEntityColumn); set => SetColumnValue(QuantityReceivedEntityColumn, value); }
         public decimal UnitCost { get => GetColumnValue<decimal>(UnitCostEntityColumn); set => SetColumnValue(UnitCostEntityColumn, value); }
+        public string Sku { get => GetColumnValue<string>(SkuEntityColumn); set => SetColumnValue(SkuEntityColumn, value); }
+        public string Description { get => GetColumnValue<string>(DescriptionEntityColumn); set => SetColumnValue(DescriptionEntityColumn, value); }
+        public string Size1 { get => GetColumnValue<string>(Size1EntityColumn); set => SetColumnValue(Size1EntityColumn, value); }
+        public string Size2 { get => GetColumnValue<string>(Size2EntityColumn); set => SetColumnValue(Size2EntityColumn, value); }
+        public string Color { get => GetColumnValue<string>(ColorEntityColumn); set => SetColumnValue(ColorEntityColumn, value); }
+        public string Notes1 { get => GetColumnValue<string>(Notes1EntityColumn); set => SetColumnValue(Notes1EntityColumn, value); }
+        public string Notes2 { get => GetColumnValue<string>(Notes2EntityColumn); set => SetColumnValue(Notes2EntityColumn, value); }
     }
 
     public sealed partial class viewPurchaseOrdersFullDetail : viewPurchaseOrdersFullDetailDataRow

@@ -30,7 +30,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn DueDateEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "DueDate", typeof(DateTime));
         public static readonly EntityColumn EmployeeIdEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "EmployeeId", typeof(long));
         public static readonly EntityColumn EmployeeUsernameEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "EmployeeUsername", typeof(string));
-        public static readonly EntityColumn EndDateEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "EndDate", typeof(DateTime));
+        public static readonly EntityColumn EndDateEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "EndDate", typeof(DateTime?));
         public static readonly EntityColumn ExchangeReturnTransactionIdEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "ExchangeReturnTransactionId", typeof(long));
         public static readonly EntityColumn FilterDateEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "FilterDate", typeof(DateTime));
         public static readonly EntityColumn FlashBarcodeEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "FlashBarcode", typeof(string));
@@ -82,6 +82,9 @@ namespace RT2_5.Models
         public static readonly EntityColumn UOMQtyEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "UOMQty", typeof(decimal));
         public static readonly EntityColumn SerialNumberEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "SerialNumber", typeof(string));
         public static readonly EntityColumn TransactionDetailIdEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "TransactionDetailId", typeof(long));
+        public static readonly EntityColumn SkuEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "Sku", typeof(string));
+        public static readonly EntityColumn SkuExtendedEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "SkuExtended", typeof(string));
+        public static readonly EntityColumn DescriptionEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "Description", typeof(string));
         public long CustomerCode { get => GetColumnValue<long>(CustomerCodeEntityColumn); set => SetColumnValue(CustomerCodeEntityColumn, value); }
         public string TransactionStatus { get => GetColumnValue<string>(TransactionStatusEntityColumn); set => SetColumnValue(TransactionStatusEntityColumn, value); }
         public long TransactionTypeId { get => GetColumnValue<long>(TransactionTypeIdEntityColumn); set => SetColumnValue(TransactionTypeIdEntityColumn, value); }
@@ -105,7 +108,7 @@ namespace RT2_5.Models
         public DateTime DueDate { get => GetColumnValue<DateTime>(DueDateEntityColumn); set => SetColumnValue(DueDateEntityColumn, value); }
         public long EmployeeId { get => GetColumnValue<long>(EmployeeIdEntityColumn); set => SetColumnValue(EmployeeIdEntityColumn, value); }
         public string EmployeeUsername { get => GetColumnValue<string>(EmployeeUsernameEntityColumn); set => SetColumnValue(EmployeeUsernameEntityColumn, value); }
-        public DateTime EndDate { get => GetColumnValue<DateTime>(EndDateEntityColumn); set => SetColumnValue(EndDateEntityColumn, value); }
+        public DateTime? EndDate { get => GetColumnValue<DateTime?>(EndDateEntityColumn); set => SetColumnValue(EndDateEntityColumn, value); }
         public long ExchangeReturnTransactionId { get => GetColumnValue<long>(ExchangeReturnTransactionIdEntityColumn); set => SetColumnValue(ExchangeReturnTransactionIdEntityColumn, value); }
         public DateTime FilterDate { get => GetColumnValue<DateTime>(FilterDateEntityColumn); set => SetColumnValue(FilterDateEntityColumn, value); }
         public string FlashBarcode { get => GetColumnValue<string>(FlashBarcodeEntityColumn); set => SetColumnValue(FlashBarcodeEntityColumn, value); }
@@ -157,6 +160,9 @@ namespace RT2_5.Models
         public decimal UOMQty { get => GetColumnValue<decimal>(UOMQtyEntityColumn); set => SetColumnValue(UOMQtyEntityColumn, value); }
         public string SerialNumber { get => GetColumnValue<string>(SerialNumberEntityColumn); set => SetColumnValue(SerialNumberEntityColumn, value); }
         public long TransactionDetailId { get => GetColumnValue<long>(TransactionDetailIdEntityColumn); set => SetColumnValue(TransactionDetailIdEntityColumn, value); }
+        public string Sku { get => GetColumnValue<string>(SkuEntityColumn); set => SetColumnValue(SkuEntityColumn, value); }
+        public string SkuExtended { get => GetColumnValue<string>(SkuExtendedEntityColumn); set => SetColumnValue(SkuExtendedEntityColumn, value); }
+        public string Description { get => GetColumnValue<string>(DescriptionEntityColumn); set => SetColumnValue(DescriptionEntityColumn, value); }
     }
 
     public sealed partial class viewTransactionFullDetail : viewTransactionFullDetailDataRow

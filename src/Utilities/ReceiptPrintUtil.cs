@@ -345,6 +345,10 @@ namespace EntityServices.Utilities
                 vm.TransactionDetailsConsolidated.Add(tnxDetail);
             }
 
+            // The transaction's row in the web-order view carries the web order's id; a
+            // transaction without one is no web order.
+            vm.A2COrderId = manager.GetEntity<viewA2Cv1_1_TransactionDetails>(new RdbQuery(typeof(viewA2Cv1_1_TransactionDetails),
+                viewA2Cv1_1_TransactionDetailsDataRow.IdEntityColumn, EntityQueryOp.EQ, vm.Id), _strategy).A2COrderId;
             // Shipping fields are filled only for web orders. A missing shipping row leaves them
             // unset.
             if (vm.A2COrderId > 0) //Web Order, attach the shipping information
@@ -369,6 +373,12 @@ namespace EntityServices.Utilities
                         // Any order not picked up in store is shown as "Shipped".
                         vm.SelectedShippingMethod = tndtl.IsPickupInStore ? "Pickup" : "Shipped";
                     }
+                }
+                // The order's shipments, as the shipments sub-report prints them.
+                using (var service = new viewTransactionShippingDetailService())
+                {
+                    foreach (var shippingDetail in service.GetByTransactionIdList(manager, new List<long> { vm.Id }, _logger, _strategy, _exCoreInfo))
+                        vm.ShippingDetails.Add(new TransactionShippingDetailViewModel(shippingDetail));
                 }
             }
             return vm;

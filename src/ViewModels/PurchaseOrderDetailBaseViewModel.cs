@@ -28,6 +28,13 @@ namespace EntityServices.ViewModels
             OrderQuantity = detail.OrderQuantity;
             QuantityReceived = detail.QuantityReceived;
             UnitCost = detail.UnitCost;
+            Sku = detail.Sku;
+            Description = detail.Description;
+            Size1 = detail.Size1;
+            Size2 = detail.Size2;
+            Color = detail.Color;
+            Notes1 = detail.Notes1;
+            Notes2 = detail.Notes2;
         }
 
         public long Id { get; set; }
@@ -35,6 +42,13 @@ namespace EntityServices.ViewModels
         public decimal OrderQuantity { get; set; }
         public decimal QuantityReceived { get; set; }
         public decimal UnitCost { get; set; }
+        public string Sku { get; set; }
+        public string Description { get; set; }
+        public string Size1 { get; set; }
+        public string Size2 { get; set; }
+        public string Color { get; set; }
+        public string Notes1 { get; set; }
+        public string Notes2 { get; set; }
         public decimal UnitCostExt => OrderQuantity * UnitCost;
         public string UnitCostPrint => UnitCost.ToString(_costStringFormatter);
         public string UnitCostExtPrint => UnitCostExt.ToString(_costStringFormatter);

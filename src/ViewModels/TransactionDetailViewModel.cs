@@ -29,6 +29,7 @@ namespace EntityServices.ViewModels
             PrinterLayout = printerLayout;
             CompanyLabel = companyLabel;
             HideLineDiscount = hideLineDiscount;
+            ShowSkuExt = printerLayout?.ShowSkuExt ?? false;
             Sku = item.Sku;
             SkuExtended = item.SkuExtended;
             DescriptionPrint = item.Description;
@@ -57,6 +58,9 @@ namespace EntityServices.ViewModels
             TransactionStatus = item.TransactionStatus;
             PrinterLayout = printerLayout;
             HideLineDiscount = hideLineDiscount;
+            Sku = item.Sku;
+            SkuExtended = item.SkuExtended;
+            DescriptionPrint = item.Description;
         }
 
         public TransactionDetailViewModel(viewTransactionFillStatus item, PrinterLayout printerLayout, bool hideLineDiscount)
@@ -68,6 +72,9 @@ namespace EntityServices.ViewModels
             TransactionStatus = item.TransactionStatus;
             PrinterLayout = printerLayout;
             HideLineDiscount = hideLineDiscount;
+            Sku = item.Sku;
+            SkuExtended = item.SkuExtended;
+            DescriptionPrint = item.Description;
         }
 
         public TransactionDetailViewModel(TransactionDetail item, PrinterLayout printerLayout, bool hideLineDiscount)

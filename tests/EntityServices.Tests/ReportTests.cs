@@ -131,7 +131,7 @@ namespace EntityServices.Tests
             pm.AddToDataSource(workstation, layout, printer, type, receipt, tender, otherTrailer, trailer);
             for (int i = 0; i < quantities.Length; i++)
             {
-                var line = pm.CreateEntity<viewPrintReceiptDetail>(); line.Id = i + 1; line.TransactionId = 100; line.Quantity = quantities[i]; line.UnitPrice = 12.5m; line.Sku = "SKU-" + (i + 1); line.Description = "Widget " + (i + 1);
+                var line = pm.CreateEntity<viewPrintReceiptDetail>(); line.Id = i + 1; line.TransactionId = 100; line.Quantity = quantities[i]; line.UnitPrice = 12.5m; line.Sku = "SKU-" + (i + 1); line.SkuExtended = "SKU-" + (i + 1) + "-RED"; line.Description = "Widget " + (i + 1);
                 pm.AddToDataSource(line);
             }
             var companyInfo = pm.CreateEntity<CompanyInfo>(); companyInfo.CompanyCode = 7;
@@ -153,13 +153,17 @@ namespace EntityServices.Tests
 
             ReceiptPrintUtil.Instance.PrintReceipt(pm, 100, Label(pm));
             var text = WaitForOutput("R-100");
+            // A reprint through the same manager prints the receipt again.
+            ReceiptPrintUtil.Instance.PrintReceipt(pm, 100, Label(pm));
             string[] printed = new string[0];
-            for (int i = 0; i < 50 && printed.Length == 0; i++) { Thread.Sleep(100); printed = System.IO.Directory.GetFiles(PrintOutput.Folder); }
+            for (int i = 0; i < 50 && printed.Length < 2; i++) { Thread.Sleep(100); printed = System.IO.Directory.GetFiles(PrintOutput.Folder); }
+            var reprint = printed.Length < 2 ? string.Empty : System.IO.File.ReadAllText(printed[1]);
             System.IO.Directory.Delete(PrintOutput.Folder, true);
             PrintOutput.Folder = null;
 
-            Assert.Single(printed);
-            Assert.EndsWith("-FrontCounter.txt", printed[0]);
+            Assert.Equal(2, printed.Length);
+            Assert.All(printed, p => Assert.EndsWith("-FrontCounter.txt", p));
+            Assert.Contains("R-100", reprint);
             Assert.Equal("Sales Receipt", text.Split(new[] { Environment.NewLine }, StringSplitOptions.None).First(l => l.Length > 0));
             Assert.Contains("GST:", text);
             Assert.Contains("CASH", text);
@@ -169,17 +173,38 @@ namespace EntityServices.Tests
             // The trailer is the one of the company whose settings were loaded.
             Assert.Contains("Thank you", text);
             Assert.DoesNotContain("Other company", text);
+            // An open sale has no completion date.
+            Assert.DoesNotContain("Completed on", text);
         }
 
         [Fact]
         public void LetterReceiptOfASaleWithAReturnedItemIsTitledExchange()
         {
             var pm = ReceiptRows("R-101", "Letter Receipt", 1, -1);
+            pm.GetEntities<PrinterLayout>(QueryStrategy.CacheOnly)[0].ShowSkuExt = true;
 
             ReceiptPrintUtil.Instance.PrintReceipt(pm, 100, Label(pm));
 
             var text = WaitForOutput("R-101");
             Assert.Equal("Exchange", text.Split(new[] { Environment.NewLine }, StringSplitOptions.None).First(l => l.Length > 0));
+            // The layout shows the extended SKU.
+            Assert.Contains("SKU-1-RED", text);
+        }
+
+        [Fact]
+        public void J22_WebOrderReceiptPrintsTheWebOrderItsShipToAndShipments()
+        {
+            var pm = ReceiptRows("R-102", "40col Receipt", 1);
+            var order = pm.CreateEntity<viewA2Cv1_1_TransactionDetails>(); order.Id = 100; order.A2COrderId = 9; order.WebId = "W-5001"; order.ShippingFirstName = "Grace"; order.ShippingLastName = "Hopper";
+            var shipment = pm.CreateEntity<viewTransactionShippingDetail>(); shipment.Id = 1; shipment.TransactionId = 100; shipment.DeliveryType = "UPS"; shipment.TrackingNumber = "1Z999"; shipment.ShippedItemCount = 1;
+            pm.AddToDataSource(order, shipment);
+
+            ReceiptPrintUtil.Instance.PrintWebOrder(pm, 100, Label(pm));
+
+            var text = WaitForOutput("R-102");
+            Assert.Contains("W-5001", text);
+            Assert.Contains("Grace Hopper", text);
+            Assert.Contains("1Z999", text);
         }
 
         [Fact]
@@ -202,8 +227,9 @@ namespace EntityServices.Tests
             var pm = new PersistenceManager();
             var vendor = pm.CreateEntity<Vendor>(); vendor.VendorId = 4; vendor.Name = "Acme Supply";
             var po = pm.CreateEntity<PurchaseOrder>(); po.Id = 50; po.CompanyCode = 7; po.PONumber = "PO-50"; po.VendorId = 4; po.OrderTotal = 10m;
-            var line = pm.CreateEntity<viewPurchaseOrdersFullDetail>(); line.CompanyCode = 7; line.POId = 50; line.PurchaseOrderDetailId = 1; line.OrderQuantity = 4; line.UnitCost = 2.5m;
-            pm.AddToDataSource(vendor, po, line);
+            var line = pm.CreateEntity<viewPurchaseOrdersFullDetail>(); line.CompanyCode = 7; line.POId = 50; line.PurchaseOrderDetailId = 1; line.OrderQuantity = 4; line.UnitCost = 2.5m; line.Sku = "P-77"; line.Description = "Hiking boot";
+            var trailer = pm.CreateEntity<DocTrailerTemplate>(); trailer.Id = 1; trailer.CompanyCode = 7; trailer.DocTypeId = 8; trailer.DocTrailer = "Ship complete"; trailer.Inactive = false;
+            pm.AddToDataSource(vendor, po, line, trailer);
             var info = new ExCoreInfo { CompanyCode = 7 };
 
             Assert.True(PurchaseOrderOperations.PrintPurchaseOrder(pm, pm.CreateEntity<Workstation>(), QueryStrategy.Normal, po, _log, info, null));
@@ -212,6 +238,9 @@ namespace EntityServices.Tests
             Assert.Contains("Acme Supply", text);
             Assert.Contains("Purchase Order", text);
             Assert.Contains("10.00", text);
+            Assert.Contains("P-77", text);
+            Assert.Contains("Hiking boot", text);
+            Assert.Contains("Ship complete", text);
         }
     }
 }

@@ -114,10 +114,17 @@ namespace IdeaBlade.Persistence
             if (RowState == DataRowState.Detached && !IsNullEntity) Table.Rows.Add(this);
         }
 
-        /// <summary>Takes the entity out of the manager's cache without marking it deleted.</summary>
+        /// <summary>Takes the entity out of the manager's cache without marking it deleted. The data
+        /// source keeps a saved row: its saved values stay there as a row of their own.</summary>
         public void RemoveFromManager()
         {
-            if (RowState != DataRowState.Detached) Table.Rows.Remove(this);
+            if (RowState == DataRowState.Detached) return;
+            var table = Table;
+            var saved = RowState == DataRowState.Added ? null : table.Columns.Cast<DataColumn>().Select(c => this[c, DataRowVersion.Original]).ToArray();
+            table.Rows.Remove(this);
+            if (saved == null) return;
+            var row = table.NewRow(); row.ItemArray = saved;
+            table.Rows.Add(row); row.AcceptChanges();
         }
     }
 
