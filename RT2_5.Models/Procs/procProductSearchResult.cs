@@ -19,7 +19,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn ColorEntityColumn = new EntityColumn(typeof(procProductSearchResult), "Color", typeof(string));
         public static readonly EntityColumn PrimaryVendorEntityColumn = new EntityColumn(typeof(procProductSearchResult), "PrimaryVendor", typeof(string));
         public static readonly EntityColumn IsUOMEntityColumn = new EntityColumn(typeof(procProductSearchResult), "IsUOM", typeof(bool));
-        public static readonly EntityColumn UOMStoreQtyEntityColumn = new EntityColumn(typeof(procProductSearchResult), "UOMStoreQty", typeof(int?));
+        public static readonly EntityColumn UOMStoreQtyEntityColumn = new EntityColumn(typeof(procProductSearchResult), "UOMStoreQty", typeof(decimal?));
         public static readonly EntityColumn StoreQuantityEntityColumn = new EntityColumn(typeof(procProductSearchResult), "StoreQuantity", typeof(int?));
         public static readonly EntityColumn AverageCostEntityColumn = new EntityColumn(typeof(procProductSearchResult), "AverageCost", typeof(decimal));
         public long Id { get => GetColumnValue<long>(IdEntityColumn); set => SetColumnValue(IdEntityColumn, value); }
@@ -35,7 +35,7 @@ namespace RT2_5.Models
         public string Color { get => GetColumnValue<string>(ColorEntityColumn); set => SetColumnValue(ColorEntityColumn, value); }
         public string PrimaryVendor { get => GetColumnValue<string>(PrimaryVendorEntityColumn); set => SetColumnValue(PrimaryVendorEntityColumn, value); }
         public bool IsUOM { get => GetColumnValue<bool>(IsUOMEntityColumn); set => SetColumnValue(IsUOMEntityColumn, value); }
-        public int? UOMStoreQty { get => GetColumnValue<int?>(UOMStoreQtyEntityColumn); set => SetColumnValue(UOMStoreQtyEntityColumn, value); }
+        public decimal? UOMStoreQty { get => GetColumnValue<decimal?>(UOMStoreQtyEntityColumn); set => SetColumnValue(UOMStoreQtyEntityColumn, value); }
         public int? StoreQuantity { get => GetColumnValue<int?>(StoreQuantityEntityColumn); set => SetColumnValue(StoreQuantityEntityColumn, value); }
         public decimal AverageCost { get => GetColumnValue<decimal>(AverageCostEntityColumn); set => SetColumnValue(AverageCostEntityColumn, value); }
     }

@@ -7,13 +7,13 @@ namespace RT2_5.Models
     {
         protected procStoreSalesDataRow(DataRowBuilder builder) : base(builder) { }
         public static readonly EntityColumn StoreEntityColumn = new EntityColumn(typeof(procStoreSales), "Store", typeof(string));
-        public static readonly EntityColumn TotalLineItemsPriceEntityColumn = new EntityColumn(typeof(procStoreSales), "TotalLineItemsPrice", typeof(int?));
-        public static readonly EntityColumn TotalWithTaxEntityColumn = new EntityColumn(typeof(procStoreSales), "TotalWithTax", typeof(int?));
-        public static readonly EntityColumn TotalTaxesEntityColumn = new EntityColumn(typeof(procStoreSales), "TotalTaxes", typeof(int?));
+        public static readonly EntityColumn TotalLineItemsPriceEntityColumn = new EntityColumn(typeof(procStoreSales), "TotalLineItemsPrice", typeof(decimal?));
+        public static readonly EntityColumn TotalWithTaxEntityColumn = new EntityColumn(typeof(procStoreSales), "TotalWithTax", typeof(decimal?));
+        public static readonly EntityColumn TotalTaxesEntityColumn = new EntityColumn(typeof(procStoreSales), "TotalTaxes", typeof(decimal?));
         public string Store { get => GetColumnValue<string>(StoreEntityColumn); set => SetColumnValue(StoreEntityColumn, value); }
-        public int? TotalLineItemsPrice { get => GetColumnValue<int?>(TotalLineItemsPriceEntityColumn); set => SetColumnValue(TotalLineItemsPriceEntityColumn, value); }
-        public int? TotalWithTax { get => GetColumnValue<int?>(TotalWithTaxEntityColumn); set => SetColumnValue(TotalWithTaxEntityColumn, value); }
-        public int? TotalTaxes { get => GetColumnValue<int?>(TotalTaxesEntityColumn); set => SetColumnValue(TotalTaxesEntityColumn, value); }
+        public decimal? TotalLineItemsPrice { get => GetColumnValue<decimal?>(TotalLineItemsPriceEntityColumn); set => SetColumnValue(TotalLineItemsPriceEntityColumn, value); }
+        public decimal? TotalWithTax { get => GetColumnValue<decimal?>(TotalWithTaxEntityColumn); set => SetColumnValue(TotalWithTaxEntityColumn, value); }
+        public decimal? TotalTaxes { get => GetColumnValue<decimal?>(TotalTaxesEntityColumn); set => SetColumnValue(TotalTaxesEntityColumn, value); }
     }
 
     public sealed partial class procStoreSales : procStoreSalesDataRow

@@ -14,9 +14,9 @@ namespace RT2_5.Models
         public static readonly EntityColumn WebIdEntityColumn = new EntityColumn(typeof(A2Cv1_1_Order), "WebId", typeof(string));
         public static readonly EntityColumn OrderIdEntityColumn = new EntityColumn(typeof(A2Cv1_1_Order), "OrderId", typeof(string));
         public static readonly EntityColumn StatusEntityColumn = new EntityColumn(typeof(A2Cv1_1_Order), "Status", typeof(string));
-        public static readonly EntityColumn A2CCustomerIdEntityColumn = new EntityColumn(typeof(A2Cv1_1_Order), "A2CCustomerId", typeof(long));
-        public static readonly EntityColumn WebCreateAtEntityColumn = new EntityColumn(typeof(A2Cv1_1_Order), "WebCreateAt", typeof(DateTime));
-        public static readonly EntityColumn WebModifiedAtEntityColumn = new EntityColumn(typeof(A2Cv1_1_Order), "WebModifiedAt", typeof(DateTime));
+        public static readonly EntityColumn A2CCustomerIdEntityColumn = new EntityColumn(typeof(A2Cv1_1_Order), "A2CCustomerId", typeof(long?));
+        public static readonly EntityColumn WebCreateAtEntityColumn = new EntityColumn(typeof(A2Cv1_1_Order), "WebCreateAt", typeof(DateTime?));
+        public static readonly EntityColumn WebModifiedAtEntityColumn = new EntityColumn(typeof(A2Cv1_1_Order), "WebModifiedAt", typeof(DateTime?));
         public static readonly EntityColumn ShippingFirstNameEntityColumn = new EntityColumn(typeof(A2Cv1_1_Order), "ShippingFirstName", typeof(string));
         public static readonly EntityColumn ShippingLastNameEntityColumn = new EntityColumn(typeof(A2Cv1_1_Order), "ShippingLastName", typeof(string));
         public static readonly EntityColumn ShippingAddress1EntityColumn = new EntityColumn(typeof(A2Cv1_1_Order), "ShippingAddress1", typeof(string));
@@ -44,9 +44,9 @@ namespace RT2_5.Models
         public string WebId { get => GetColumnValue<string>(WebIdEntityColumn); set => SetColumnValue(WebIdEntityColumn, value); }
         public string OrderId { get => GetColumnValue<string>(OrderIdEntityColumn); set => SetColumnValue(OrderIdEntityColumn, value); }
         public string Status { get => GetColumnValue<string>(StatusEntityColumn); set => SetColumnValue(StatusEntityColumn, value); }
-        public long A2CCustomerId { get => GetColumnValue<long>(A2CCustomerIdEntityColumn); set => SetColumnValue(A2CCustomerIdEntityColumn, value); }
-        public DateTime WebCreateAt { get => GetColumnValue<DateTime>(WebCreateAtEntityColumn); set => SetColumnValue(WebCreateAtEntityColumn, value); }
-        public DateTime WebModifiedAt { get => GetColumnValue<DateTime>(WebModifiedAtEntityColumn); set => SetColumnValue(WebModifiedAtEntityColumn, value); }
+        public long? A2CCustomerId { get => GetColumnValue<long?>(A2CCustomerIdEntityColumn); set => SetColumnValue(A2CCustomerIdEntityColumn, value); }
+        public DateTime? WebCreateAt { get => GetColumnValue<DateTime?>(WebCreateAtEntityColumn); set => SetColumnValue(WebCreateAtEntityColumn, value); }
+        public DateTime? WebModifiedAt { get => GetColumnValue<DateTime?>(WebModifiedAtEntityColumn); set => SetColumnValue(WebModifiedAtEntityColumn, value); }
         public string ShippingFirstName { get => GetColumnValue<string>(ShippingFirstNameEntityColumn); set => SetColumnValue(ShippingFirstNameEntityColumn, value); }
         public string ShippingLastName { get => GetColumnValue<string>(ShippingLastNameEntityColumn); set => SetColumnValue(ShippingLastNameEntityColumn, value); }
         public string ShippingAddress1 { get => GetColumnValue<string>(ShippingAddress1EntityColumn); set => SetColumnValue(ShippingAddress1EntityColumn, value); }

@@ -12,7 +12,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn ApiKeyEntityColumn = new EntityColumn(typeof(CRMProviderConfig), "ApiKey", typeof(string));
         public static readonly EntityColumn PublicKeyEntityColumn = new EntityColumn(typeof(CRMProviderConfig), "PublicKey", typeof(string));
         public static readonly EntityColumn TokenEntityColumn = new EntityColumn(typeof(CRMProviderConfig), "Token", typeof(string));
-        public static readonly EntityColumn LastSyncDateEntityColumn = new EntityColumn(typeof(CRMProviderConfig), "LastSyncDate", typeof(DateTime));
+        public static readonly EntityColumn LastSyncDateEntityColumn = new EntityColumn(typeof(CRMProviderConfig), "LastSyncDate", typeof(DateTime?));
         public static readonly EntityColumn ActiveEntityColumn = new EntityColumn(typeof(CRMProviderConfig), "Active", typeof(bool));
         public static readonly EntityColumn CreateDateEntityColumn = new EntityColumn(typeof(CRMProviderConfig), "CreateDate", typeof(DateTime));
         public static readonly EntityColumn ModifyDateEntityColumn = new EntityColumn(typeof(CRMProviderConfig), "ModifyDate", typeof(DateTime));
@@ -21,7 +21,7 @@ namespace RT2_5.Models
         public string ApiKey { get => GetColumnValue<string>(ApiKeyEntityColumn); set => SetColumnValue(ApiKeyEntityColumn, value); }
         public string PublicKey { get => GetColumnValue<string>(PublicKeyEntityColumn); set => SetColumnValue(PublicKeyEntityColumn, value); }
         public string Token { get => GetColumnValue<string>(TokenEntityColumn); set => SetColumnValue(TokenEntityColumn, value); }
-        public DateTime LastSyncDate { get => GetColumnValue<DateTime>(LastSyncDateEntityColumn); set => SetColumnValue(LastSyncDateEntityColumn, value); }
+        public DateTime? LastSyncDate { get => GetColumnValue<DateTime?>(LastSyncDateEntityColumn); set => SetColumnValue(LastSyncDateEntityColumn, value); }
         public bool Active { get => GetColumnValue<bool>(ActiveEntityColumn); set => SetColumnValue(ActiveEntityColumn, value); }
         public DateTime CreateDate { get => GetColumnValue<DateTime>(CreateDateEntityColumn); set => SetColumnValue(CreateDateEntityColumn, value); }
         public DateTime ModifyDate { get => GetColumnValue<DateTime>(ModifyDateEntityColumn); set => SetColumnValue(ModifyDateEntityColumn, value); }

@@ -10,7 +10,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(Coupon), "Id", typeof(long), true);
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(Coupon), "CompanyCode", typeof(long));
         public static readonly EntityColumn SkuEntityColumn = new EntityColumn(typeof(Coupon), "Sku", typeof(string));
-        public static readonly EntityColumn ProductIdEntityColumn = new EntityColumn(typeof(Coupon), "ProductId", typeof(long));
+        public static readonly EntityColumn ProductIdEntityColumn = new EntityColumn(typeof(Coupon), "ProductId", typeof(long?));
         public static readonly EntityColumn DollarValueEntityColumn = new EntityColumn(typeof(Coupon), "DollarValue", typeof(decimal));
         public static readonly EntityColumn PercentOffEntityColumn = new EntityColumn(typeof(Coupon), "PercentOff", typeof(decimal));
         public static readonly EntityColumn NameEntityColumn = new EntityColumn(typeof(Coupon), "Name", typeof(string));
@@ -27,12 +27,12 @@ namespace RT2_5.Models
         public static readonly EntityColumn MaxDiscountAmountEntityColumn = new EntityColumn(typeof(Coupon), "MaxDiscountAmount", typeof(decimal?));
         public static readonly EntityColumn IsDeptartmentCouponEntityColumn = new EntityColumn(typeof(Coupon), "IsDeptartmentCoupon", typeof(bool));
         public static readonly EntityColumn IsCategoryCouponEntityColumn = new EntityColumn(typeof(Coupon), "IsCategoryCoupon", typeof(bool));
-        public static readonly EntityColumn DepartmentCodeEntityColumn = new EntityColumn(typeof(Coupon), "DepartmentCode", typeof(long));
-        public static readonly EntityColumn CategoryCodeEntityColumn = new EntityColumn(typeof(Coupon), "CategoryCode", typeof(long));
+        public static readonly EntityColumn DepartmentCodeEntityColumn = new EntityColumn(typeof(Coupon), "DepartmentCode", typeof(long?));
+        public static readonly EntityColumn CategoryCodeEntityColumn = new EntityColumn(typeof(Coupon), "CategoryCode", typeof(long?));
         public long Id { get => GetColumnValue<long>(IdEntityColumn); set => SetColumnValue(IdEntityColumn, value); }
         public long CompanyCode { get => GetColumnValue<long>(CompanyCodeEntityColumn); set => SetColumnValue(CompanyCodeEntityColumn, value); }
         public string Sku { get => GetColumnValue<string>(SkuEntityColumn); set => SetColumnValue(SkuEntityColumn, value); }
-        public long ProductId { get => GetColumnValue<long>(ProductIdEntityColumn); set => SetColumnValue(ProductIdEntityColumn, value); }
+        public long? ProductId { get => GetColumnValue<long?>(ProductIdEntityColumn); set => SetColumnValue(ProductIdEntityColumn, value); }
         public decimal DollarValue { get => GetColumnValue<decimal>(DollarValueEntityColumn); set => SetColumnValue(DollarValueEntityColumn, value); }
         public decimal PercentOff { get => GetColumnValue<decimal>(PercentOffEntityColumn); set => SetColumnValue(PercentOffEntityColumn, value); }
         public string Name { get => GetColumnValue<string>(NameEntityColumn); set => SetColumnValue(NameEntityColumn, value); }
@@ -49,8 +49,8 @@ namespace RT2_5.Models
         public decimal? MaxDiscountAmount { get => GetColumnValue<decimal?>(MaxDiscountAmountEntityColumn); set => SetColumnValue(MaxDiscountAmountEntityColumn, value); }
         public bool IsDeptartmentCoupon { get => GetColumnValue<bool>(IsDeptartmentCouponEntityColumn); set => SetColumnValue(IsDeptartmentCouponEntityColumn, value); }
         public bool IsCategoryCoupon { get => GetColumnValue<bool>(IsCategoryCouponEntityColumn); set => SetColumnValue(IsCategoryCouponEntityColumn, value); }
-        public long DepartmentCode { get => GetColumnValue<long>(DepartmentCodeEntityColumn); set => SetColumnValue(DepartmentCodeEntityColumn, value); }
-        public long CategoryCode { get => GetColumnValue<long>(CategoryCodeEntityColumn); set => SetColumnValue(CategoryCodeEntityColumn, value); }
+        public long? DepartmentCode { get => GetColumnValue<long?>(DepartmentCodeEntityColumn); set => SetColumnValue(DepartmentCodeEntityColumn, value); }
+        public long? CategoryCode { get => GetColumnValue<long?>(CategoryCodeEntityColumn); set => SetColumnValue(CategoryCodeEntityColumn, value); }
     }
 
     public sealed partial class Coupon : CouponDataRow

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using IdeaBlade.Persistence.Rdb;
 using RT2_5.Models.Constants;
 using IdeaBlade.Persistence;
@@ -22,8 +23,8 @@ namespace RT2_5.Models
         public static readonly EntityColumn MaxEntityColumn = new EntityColumn(typeof(InvStoreQty), "Max", typeof(int));
         public static readonly EntityColumn ModifyDateEntityColumn = new EntityColumn(typeof(InvStoreQty), "ModifyDate", typeof(DateTime));
         public static readonly EntityColumn StorePriceEntityColumn = new EntityColumn(typeof(InvStoreQty), "StorePrice", typeof(decimal));
-        public static readonly EntityColumn LastSoldEntityColumn = new EntityColumn(typeof(InvStoreQty), "LastSold", typeof(DateTime));
-        public static readonly EntityColumn LastRcvdEntityColumn = new EntityColumn(typeof(InvStoreQty), "LastRcvd", typeof(DateTime));
+        public static readonly EntityColumn LastSoldEntityColumn = new EntityColumn(typeof(InvStoreQty), "LastSold", typeof(DateTime?));
+        public static readonly EntityColumn LastRcvdEntityColumn = new EntityColumn(typeof(InvStoreQty), "LastRcvd", typeof(DateTime?));
         public static readonly EntityColumn IsOrderableEntityColumn = new EntityColumn(typeof(InvStoreQty), "IsOrderable", typeof(bool));
         public static readonly EntityColumn InboundTransitQtyEntityColumn = new EntityColumn(typeof(InvStoreQty), "InboundTransitQty", typeof(int));
         public static readonly EntityColumn OutboundTransitQtyEntityColumn = new EntityColumn(typeof(InvStoreQty), "OutboundTransitQty", typeof(int));
@@ -45,8 +46,8 @@ namespace RT2_5.Models
         public int Max { get => GetColumnValue<int>(MaxEntityColumn); set => SetColumnValue(MaxEntityColumn, value); }
         public DateTime ModifyDate { get => GetColumnValue<DateTime>(ModifyDateEntityColumn); set => SetColumnValue(ModifyDateEntityColumn, value); }
         public decimal StorePrice { get => GetColumnValue<decimal>(StorePriceEntityColumn); set => SetColumnValue(StorePriceEntityColumn, value); }
-        public DateTime LastSold { get => GetColumnValue<DateTime>(LastSoldEntityColumn); set => SetColumnValue(LastSoldEntityColumn, value); }
-        public DateTime LastRcvd { get => GetColumnValue<DateTime>(LastRcvdEntityColumn); set => SetColumnValue(LastRcvdEntityColumn, value); }
+        public DateTime? LastSold { get => GetColumnValue<DateTime?>(LastSoldEntityColumn); set => SetColumnValue(LastSoldEntityColumn, value); }
+        public DateTime? LastRcvd { get => GetColumnValue<DateTime?>(LastRcvdEntityColumn); set => SetColumnValue(LastRcvdEntityColumn, value); }
         public bool IsOrderable { get => GetColumnValue<bool>(IsOrderableEntityColumn); set => SetColumnValue(IsOrderableEntityColumn, value); }
         public int InboundTransitQty { get => GetColumnValue<int>(InboundTransitQtyEntityColumn); set => SetColumnValue(InboundTransitQtyEntityColumn, value); }
         public int OutboundTransitQty { get => GetColumnValue<int>(OutboundTransitQtyEntityColumn); set => SetColumnValue(OutboundTransitQtyEntityColumn, value); }
@@ -100,7 +101,7 @@ namespace RT2_5.Models
                 var parts = triple.Split(',');
                 if (parts.Length != 3) continue;
                 long id = long.Parse(parts[0]);
-                int change = int.Parse(parts[1]);
+                int change = (int)decimal.Parse(parts[1], CultureInfo.InvariantCulture);
                 int action = int.Parse(parts[2]);
                 var query = new RdbQuery(typeof(InvStoreQty), IdEntityColumn, EntityQueryOp.EQ, id);
                 query.AddClause(CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);

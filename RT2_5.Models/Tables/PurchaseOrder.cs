@@ -12,11 +12,11 @@ namespace RT2_5.Models
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(PurchaseOrder), "CompanyCode", typeof(long));
         public static readonly EntityColumn PONumberEntityColumn = new EntityColumn(typeof(PurchaseOrder), "PONumber", typeof(string));
         public static readonly EntityColumn SeasonCodeEntityColumn = new EntityColumn(typeof(PurchaseOrder), "SeasonCode", typeof(string));
-        public static readonly EntityColumn CancelAfterDateEntityColumn = new EntityColumn(typeof(PurchaseOrder), "CancelAfterDate", typeof(DateTime));
-        public static readonly EntityColumn CancelledDateEntityColumn = new EntityColumn(typeof(PurchaseOrder), "CancelledDate", typeof(DateTime));
+        public static readonly EntityColumn CancelAfterDateEntityColumn = new EntityColumn(typeof(PurchaseOrder), "CancelAfterDate", typeof(DateTime?));
+        public static readonly EntityColumn CancelledDateEntityColumn = new EntityColumn(typeof(PurchaseOrder), "CancelledDate", typeof(DateTime?));
         public static readonly EntityColumn CommentEntityColumn = new EntityColumn(typeof(PurchaseOrder), "Comment", typeof(string));
         public static readonly EntityColumn ConfirmationNumberEntityColumn = new EntityColumn(typeof(PurchaseOrder), "ConfirmationNumber", typeof(string));
-        public static readonly EntityColumn CreateDateEntityColumn = new EntityColumn(typeof(PurchaseOrder), "CreateDate", typeof(DateTime));
+        public static readonly EntityColumn CreateDateEntityColumn = new EntityColumn(typeof(PurchaseOrder), "CreateDate", typeof(DateTime?));
         public static readonly EntityColumn DestinationInvGroupIdEntityColumn = new EntityColumn(typeof(PurchaseOrder), "DestinationInvGroupId", typeof(long));
         public static readonly EntityColumn DropShipAddress1EntityColumn = new EntityColumn(typeof(PurchaseOrder), "DropShipAddress1", typeof(string));
         public static readonly EntityColumn DropShipAddress2EntityColumn = new EntityColumn(typeof(PurchaseOrder), "DropShipAddress2", typeof(string));
@@ -26,14 +26,14 @@ namespace RT2_5.Models
         public static readonly EntityColumn LockedByWorkstationIdEntityColumn = new EntityColumn(typeof(PurchaseOrder), "LockedByWorkstationId", typeof(long?));
         public static readonly EntityColumn LockedReasonEntityColumn = new EntityColumn(typeof(PurchaseOrder), "LockedReason", typeof(string));
         public static readonly EntityColumn LockedTimeStampEntityColumn = new EntityColumn(typeof(PurchaseOrder), "LockedTimeStamp", typeof(DateTime?));
-        public static readonly EntityColumn OrderDateEntityColumn = new EntityColumn(typeof(PurchaseOrder), "OrderDate", typeof(DateTime));
+        public static readonly EntityColumn OrderDateEntityColumn = new EntityColumn(typeof(PurchaseOrder), "OrderDate", typeof(DateTime?));
         public static readonly EntityColumn OrderTotalEntityColumn = new EntityColumn(typeof(PurchaseOrder), "OrderTotal", typeof(decimal));
-        public static readonly EntityColumn PrintedDateEntityColumn = new EntityColumn(typeof(PurchaseOrder), "PrintedDate", typeof(DateTime));
+        public static readonly EntityColumn PrintedDateEntityColumn = new EntityColumn(typeof(PurchaseOrder), "PrintedDate", typeof(DateTime?));
         public static readonly EntityColumn ReferenceNumberEntityColumn = new EntityColumn(typeof(PurchaseOrder), "ReferenceNumber", typeof(string));
         public static readonly EntityColumn SalesOrderNumberEntityColumn = new EntityColumn(typeof(PurchaseOrder), "SalesOrderNumber", typeof(string));
-        public static readonly EntityColumn ShipByDateEntityColumn = new EntityColumn(typeof(PurchaseOrder), "ShipByDate", typeof(DateTime));
+        public static readonly EntityColumn ShipByDateEntityColumn = new EntityColumn(typeof(PurchaseOrder), "ShipByDate", typeof(DateTime?));
         public static readonly EntityColumn ShipToWarehouseEntityColumn = new EntityColumn(typeof(PurchaseOrder), "ShipToWarehouse", typeof(bool));
-        public static readonly EntityColumn ShippedOnEntityColumn = new EntityColumn(typeof(PurchaseOrder), "ShippedOn", typeof(DateTime));
+        public static readonly EntityColumn ShippedOnEntityColumn = new EntityColumn(typeof(PurchaseOrder), "ShippedOn", typeof(DateTime?));
         public static readonly EntityColumn TermsEntityColumn = new EntityColumn(typeof(PurchaseOrder), "Terms", typeof(string));
         public static readonly EntityColumn BillToInvGroupIdEntityColumn = new EntityColumn(typeof(PurchaseOrder), "BillToInvGroupId", typeof(long));
         public static readonly EntityColumn WorkstationIdEntityColumn = new EntityColumn(typeof(PurchaseOrder), "WorkstationId", typeof(long));
@@ -48,11 +48,11 @@ namespace RT2_5.Models
         public long CompanyCode { get => GetColumnValue<long>(CompanyCodeEntityColumn); set => SetColumnValue(CompanyCodeEntityColumn, value); }
         public string PONumber { get => GetColumnValue<string>(PONumberEntityColumn); set => SetColumnValue(PONumberEntityColumn, value); }
         public string SeasonCode { get => GetColumnValue<string>(SeasonCodeEntityColumn); set => SetColumnValue(SeasonCodeEntityColumn, value); }
-        public DateTime CancelAfterDate { get => GetColumnValue<DateTime>(CancelAfterDateEntityColumn); set => SetColumnValue(CancelAfterDateEntityColumn, value); }
-        public DateTime CancelledDate { get => GetColumnValue<DateTime>(CancelledDateEntityColumn); set => SetColumnValue(CancelledDateEntityColumn, value); }
+        public DateTime? CancelAfterDate { get => GetColumnValue<DateTime?>(CancelAfterDateEntityColumn); set => SetColumnValue(CancelAfterDateEntityColumn, value); }
+        public DateTime? CancelledDate { get => GetColumnValue<DateTime?>(CancelledDateEntityColumn); set => SetColumnValue(CancelledDateEntityColumn, value); }
         public string Comment { get => GetColumnValue<string>(CommentEntityColumn); set => SetColumnValue(CommentEntityColumn, value); }
         public string ConfirmationNumber { get => GetColumnValue<string>(ConfirmationNumberEntityColumn); set => SetColumnValue(ConfirmationNumberEntityColumn, value); }
-        public DateTime CreateDate { get => GetColumnValue<DateTime>(CreateDateEntityColumn); set => SetColumnValue(CreateDateEntityColumn, value); }
+        public DateTime? CreateDate { get => GetColumnValue<DateTime?>(CreateDateEntityColumn); set => SetColumnValue(CreateDateEntityColumn, value); }
         public long DestinationInvGroupId { get => GetColumnValue<long>(DestinationInvGroupIdEntityColumn); set => SetColumnValue(DestinationInvGroupIdEntityColumn, value); }
         public string DropShipAddress1 { get => GetColumnValue<string>(DropShipAddress1EntityColumn); set => SetColumnValue(DropShipAddress1EntityColumn, value); }
         public string DropShipAddress2 { get => GetColumnValue<string>(DropShipAddress2EntityColumn); set => SetColumnValue(DropShipAddress2EntityColumn, value); }
@@ -62,14 +62,14 @@ namespace RT2_5.Models
         public long? LockedByWorkstationId { get => GetColumnValue<long?>(LockedByWorkstationIdEntityColumn); set => SetColumnValue(LockedByWorkstationIdEntityColumn, value); }
         public string LockedReason { get => GetColumnValue<string>(LockedReasonEntityColumn); set => SetColumnValue(LockedReasonEntityColumn, value); }
         public DateTime? LockedTimeStamp { get => GetColumnValue<DateTime?>(LockedTimeStampEntityColumn); set => SetColumnValue(LockedTimeStampEntityColumn, value); }
-        public DateTime OrderDate { get => GetColumnValue<DateTime>(OrderDateEntityColumn); set => SetColumnValue(OrderDateEntityColumn, value); }
+        public DateTime? OrderDate { get => GetColumnValue<DateTime?>(OrderDateEntityColumn); set => SetColumnValue(OrderDateEntityColumn, value); }
         public decimal OrderTotal { get => GetColumnValue<decimal>(OrderTotalEntityColumn); set => SetColumnValue(OrderTotalEntityColumn, value); }
-        public DateTime PrintedDate { get => GetColumnValue<DateTime>(PrintedDateEntityColumn); set => SetColumnValue(PrintedDateEntityColumn, value); }
+        public DateTime? PrintedDate { get => GetColumnValue<DateTime?>(PrintedDateEntityColumn); set => SetColumnValue(PrintedDateEntityColumn, value); }
         public string ReferenceNumber { get => GetColumnValue<string>(ReferenceNumberEntityColumn); set => SetColumnValue(ReferenceNumberEntityColumn, value); }
         public string SalesOrderNumber { get => GetColumnValue<string>(SalesOrderNumberEntityColumn); set => SetColumnValue(SalesOrderNumberEntityColumn, value); }
-        public DateTime ShipByDate { get => GetColumnValue<DateTime>(ShipByDateEntityColumn); set => SetColumnValue(ShipByDateEntityColumn, value); }
+        public DateTime? ShipByDate { get => GetColumnValue<DateTime?>(ShipByDateEntityColumn); set => SetColumnValue(ShipByDateEntityColumn, value); }
         public bool ShipToWarehouse { get => GetColumnValue<bool>(ShipToWarehouseEntityColumn); set => SetColumnValue(ShipToWarehouseEntityColumn, value); }
-        public DateTime ShippedOn { get => GetColumnValue<DateTime>(ShippedOnEntityColumn); set => SetColumnValue(ShippedOnEntityColumn, value); }
+        public DateTime? ShippedOn { get => GetColumnValue<DateTime?>(ShippedOnEntityColumn); set => SetColumnValue(ShippedOnEntityColumn, value); }
         public string Terms { get => GetColumnValue<string>(TermsEntityColumn); set => SetColumnValue(TermsEntityColumn, value); }
         public long BillToInvGroupId { get => GetColumnValue<long>(BillToInvGroupIdEntityColumn); set => SetColumnValue(BillToInvGroupIdEntityColumn, value); }
         public long WorkstationId { get => GetColumnValue<long>(WorkstationIdEntityColumn); set => SetColumnValue(WorkstationIdEntityColumn, value); }

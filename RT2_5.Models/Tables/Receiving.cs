@@ -11,12 +11,12 @@ namespace RT2_5.Models
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(Receiving), "Id", typeof(long), true);
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(Receiving), "CompanyCode", typeof(long));
         public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(Receiving), "InvGroupId", typeof(long));
-        public static readonly EntityColumn POIdEntityColumn = new EntityColumn(typeof(Receiving), "POId", typeof(long));
+        public static readonly EntityColumn POIdEntityColumn = new EntityColumn(typeof(Receiving), "POId", typeof(long?));
         public static readonly EntityColumn PONumEntityColumn = new EntityColumn(typeof(Receiving), "PONum", typeof(string));
         public static readonly EntityColumn DiscountAmountEntityColumn = new EntityColumn(typeof(Receiving), "DiscountAmount", typeof(decimal));
         public static readonly EntityColumn InvoiceNumEntityColumn = new EntityColumn(typeof(Receiving), "InvoiceNum", typeof(string));
         public static readonly EntityColumn IsReversedEntityColumn = new EntityColumn(typeof(Receiving), "IsReversed", typeof(bool));
-        public static readonly EntityColumn POWorkstationIdEntityColumn = new EntityColumn(typeof(Receiving), "POWorkstationId", typeof(long));
+        public static readonly EntityColumn POWorkstationIdEntityColumn = new EntityColumn(typeof(Receiving), "POWorkstationId", typeof(long?));
         public static readonly EntityColumn PrintedNotesEntityColumn = new EntityColumn(typeof(Receiving), "PrintedNotes", typeof(string));
         public static readonly EntityColumn ReceiveDateTimeEntityColumn = new EntityColumn(typeof(Receiving), "ReceiveDateTime", typeof(DateTime?));
         public static readonly EntityColumn ReceivingNumEntityColumn = new EntityColumn(typeof(Receiving), "ReceivingNum", typeof(string));
@@ -26,12 +26,12 @@ namespace RT2_5.Models
         public long Id { get => GetColumnValue<long>(IdEntityColumn); set => SetColumnValue(IdEntityColumn, value); }
         public long CompanyCode { get => GetColumnValue<long>(CompanyCodeEntityColumn); set => SetColumnValue(CompanyCodeEntityColumn, value); }
         public long InvGroupId { get => GetColumnValue<long>(InvGroupIdEntityColumn); set => SetColumnValue(InvGroupIdEntityColumn, value); }
-        public long POId { get => GetColumnValue<long>(POIdEntityColumn); set => SetColumnValue(POIdEntityColumn, value); }
+        public long? POId { get => GetColumnValue<long?>(POIdEntityColumn); set => SetColumnValue(POIdEntityColumn, value); }
         public string PONum { get => GetColumnValue<string>(PONumEntityColumn); set => SetColumnValue(PONumEntityColumn, value); }
         public decimal DiscountAmount { get => GetColumnValue<decimal>(DiscountAmountEntityColumn); set => SetColumnValue(DiscountAmountEntityColumn, value); }
         public string InvoiceNum { get => GetColumnValue<string>(InvoiceNumEntityColumn); set => SetColumnValue(InvoiceNumEntityColumn, value); }
         public bool IsReversed { get => GetColumnValue<bool>(IsReversedEntityColumn); set => SetColumnValue(IsReversedEntityColumn, value); }
-        public long POWorkstationId { get => GetColumnValue<long>(POWorkstationIdEntityColumn); set => SetColumnValue(POWorkstationIdEntityColumn, value); }
+        public long? POWorkstationId { get => GetColumnValue<long?>(POWorkstationIdEntityColumn); set => SetColumnValue(POWorkstationIdEntityColumn, value); }
         public string PrintedNotes { get => GetColumnValue<string>(PrintedNotesEntityColumn); set => SetColumnValue(PrintedNotesEntityColumn, value); }
         public DateTime? ReceiveDateTime { get => GetColumnValue<DateTime?>(ReceiveDateTimeEntityColumn); set => SetColumnValue(ReceiveDateTimeEntityColumn, value); }
         public string ReceivingNum { get => GetColumnValue<string>(ReceivingNumEntityColumn); set => SetColumnValue(ReceivingNumEntityColumn, value); }

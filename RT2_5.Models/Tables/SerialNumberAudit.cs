@@ -15,7 +15,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn EmployeeIdEntityColumn = new EntityColumn(typeof(SerialNumberAudit), "EmployeeId", typeof(long));
         public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(SerialNumberAudit), "InvGroupId", typeof(long));
         public static readonly EntityColumn SerialNumberIdEntityColumn = new EntityColumn(typeof(SerialNumberAudit), "SerialNumberId", typeof(long));
-        public static readonly EntityColumn TransactionDetailIdEntityColumn = new EntityColumn(typeof(SerialNumberAudit), "TransactionDetailId", typeof(long));
+        public static readonly EntityColumn TransactionDetailIdEntityColumn = new EntityColumn(typeof(SerialNumberAudit), "TransactionDetailId", typeof(long?));
         public static readonly EntityColumn MemoEntityColumn = new EntityColumn(typeof(SerialNumberAudit), "Memo", typeof(string));
         public long Id { get => GetColumnValue<long>(IdEntityColumn); set => SetColumnValue(IdEntityColumn, value); }
         public DateTime ActionTimeStamp { get => GetColumnValue<DateTime>(ActionTimeStampEntityColumn); set => SetColumnValue(ActionTimeStampEntityColumn, value); }
@@ -24,7 +24,7 @@ namespace RT2_5.Models
         public long EmployeeId { get => GetColumnValue<long>(EmployeeIdEntityColumn); set => SetColumnValue(EmployeeIdEntityColumn, value); }
         public long InvGroupId { get => GetColumnValue<long>(InvGroupIdEntityColumn); set => SetColumnValue(InvGroupIdEntityColumn, value); }
         public long SerialNumberId { get => GetColumnValue<long>(SerialNumberIdEntityColumn); set => SetColumnValue(SerialNumberIdEntityColumn, value); }
-        public long TransactionDetailId { get => GetColumnValue<long>(TransactionDetailIdEntityColumn); set => SetColumnValue(TransactionDetailIdEntityColumn, value); }
+        public long? TransactionDetailId { get => GetColumnValue<long?>(TransactionDetailIdEntityColumn); set => SetColumnValue(TransactionDetailIdEntityColumn, value); }
         public string Memo { get => GetColumnValue<string>(MemoEntityColumn); set => SetColumnValue(MemoEntityColumn, value); }
     }
 

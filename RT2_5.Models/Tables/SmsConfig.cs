@@ -10,7 +10,7 @@ namespace RT2_5.Models
         protected SmsConfigDataRow(DataRowBuilder builder) : base(builder) { }
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(SmsConfig), "Id", typeof(long), true);
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(SmsConfig), "CompanyCode", typeof(long));
-        public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(SmsConfig), "InvGroupId", typeof(long));
+        public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(SmsConfig), "InvGroupId", typeof(long?));
         public static readonly EntityColumn AccountSIDEntityColumn = new EntityColumn(typeof(SmsConfig), "AccountSID", typeof(string));
         public static readonly EntityColumn AuthTokenEntityColumn = new EntityColumn(typeof(SmsConfig), "AuthToken", typeof(string));
         public static readonly EntityColumn CreateDateEntityColumn = new EntityColumn(typeof(SmsConfig), "CreateDate", typeof(DateTime));
@@ -20,7 +20,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn ProviderIdEntityColumn = new EntityColumn(typeof(SmsConfig), "ProviderId", typeof(int));
         public long Id { get => GetColumnValue<long>(IdEntityColumn); set => SetColumnValue(IdEntityColumn, value); }
         public long CompanyCode { get => GetColumnValue<long>(CompanyCodeEntityColumn); set => SetColumnValue(CompanyCodeEntityColumn, value); }
-        public long InvGroupId { get => GetColumnValue<long>(InvGroupIdEntityColumn); set => SetColumnValue(InvGroupIdEntityColumn, value); }
+        public long? InvGroupId { get => GetColumnValue<long?>(InvGroupIdEntityColumn); set => SetColumnValue(InvGroupIdEntityColumn, value); }
         public string AccountSID { get => GetColumnValue<string>(AccountSIDEntityColumn); set => SetColumnValue(AccountSIDEntityColumn, value); }
         public string AuthToken { get => GetColumnValue<string>(AuthTokenEntityColumn); set => SetColumnValue(AuthTokenEntityColumn, value); }
         public DateTime CreateDate { get => GetColumnValue<DateTime>(CreateDateEntityColumn); set => SetColumnValue(CreateDateEntityColumn, value); }

@@ -25,7 +25,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn DeleteLogsAfterXDaysEntityColumn = new EntityColumn(typeof(Workstation), "DeleteLogsAfterXDays", typeof(int));
         public static readonly EntityColumn DrawerMustBeOpenEntityColumn = new EntityColumn(typeof(Workstation), "DrawerMustBeOpen", typeof(bool));
         public static readonly EntityColumn EnableSecondScreenDisplayEntityColumn = new EntityColumn(typeof(Workstation), "EnableSecondScreenDisplay", typeof(bool));
-        public static readonly EntityColumn EstimateLayoutIdEntityColumn = new EntityColumn(typeof(Workstation), "EstimateLayoutId", typeof(int?));
+        public static readonly EntityColumn EstimateLayoutIdEntityColumn = new EntityColumn(typeof(Workstation), "EstimateLayoutId", typeof(long?));
         public static readonly EntityColumn FaxEntityColumn = new EntityColumn(typeof(Workstation), "Fax", typeof(string));
         public static readonly EntityColumn LogOutAfterTransactionEntityColumn = new EntityColumn(typeof(Workstation), "LogOutAfterTransaction", typeof(bool));
         public static readonly EntityColumn LoggingLevelEntityColumn = new EntityColumn(typeof(Workstation), "LoggingLevel", typeof(string));
@@ -34,15 +34,15 @@ namespace RT2_5.Models
         public static readonly EntityColumn PromptForCommissionsEntityColumn = new EntityColumn(typeof(Workstation), "PromptForCommissions", typeof(bool));
         public static readonly EntityColumn ReceivingDocPrinterLayoutIdEntityColumn = new EntityColumn(typeof(Workstation), "ReceivingDocPrinterLayoutId", typeof(long?));
         public static readonly EntityColumn RequireDiscountReasonEntityColumn = new EntityColumn(typeof(Workstation), "RequireDiscountReason", typeof(bool));
-        public static readonly EntityColumn SalesOrderReceiptLayoutIdEntityColumn = new EntityColumn(typeof(Workstation), "SalesOrderReceiptLayoutId", typeof(int?));
+        public static readonly EntityColumn SalesOrderReceiptLayoutIdEntityColumn = new EntityColumn(typeof(Workstation), "SalesOrderReceiptLayoutId", typeof(long?));
         public static readonly EntityColumn SalesPickTicketLayoutIdEntityColumn = new EntityColumn(typeof(Workstation), "SalesPickTicketLayoutId", typeof(long?));
-        public static readonly EntityColumn SalesReceiptLayoutIdEntityColumn = new EntityColumn(typeof(Workstation), "SalesReceiptLayoutId", typeof(int?));
+        public static readonly EntityColumn SalesReceiptLayoutIdEntityColumn = new EntityColumn(typeof(Workstation), "SalesReceiptLayoutId", typeof(long?));
         public static readonly EntityColumn SalesScreenCustomSortEntityColumn = new EntityColumn(typeof(Workstation), "SalesScreenCustomSort", typeof(bool));
         public static readonly EntityColumn SpeedMenuIdEntityColumn = new EntityColumn(typeof(Workstation), "SpeedMenuId", typeof(long));
         public static readonly EntityColumn UseSpeedMenuEntityColumn = new EntityColumn(typeof(Workstation), "UseSpeedMenu", typeof(bool));
-        public static readonly EntityColumn WebOrderPackingSlipLayoutEntityColumn = new EntityColumn(typeof(Workstation), "WebOrderPackingSlipLayout", typeof(int?));
-        public static readonly EntityColumn WebOrderPickTicketLayoutEntityColumn = new EntityColumn(typeof(Workstation), "WebOrderPickTicketLayout", typeof(int?));
-        public static readonly EntityColumn WebOrderReceiptLayoutEntityColumn = new EntityColumn(typeof(Workstation), "WebOrderReceiptLayout", typeof(int?));
+        public static readonly EntityColumn WebOrderPackingSlipLayoutEntityColumn = new EntityColumn(typeof(Workstation), "WebOrderPackingSlipLayout", typeof(long?));
+        public static readonly EntityColumn WebOrderPickTicketLayoutEntityColumn = new EntityColumn(typeof(Workstation), "WebOrderPickTicketLayout", typeof(long?));
+        public static readonly EntityColumn WebOrderReceiptLayoutEntityColumn = new EntityColumn(typeof(Workstation), "WebOrderReceiptLayout", typeof(long?));
         public static readonly EntityColumn WorkOrderReceiptLayoutIdEntityColumn = new EntityColumn(typeof(Workstation), "WorkOrderReceiptLayoutId", typeof(long?));
         public static readonly EntityColumn WorkOrderTagLayoutIdEntityColumn = new EntityColumn(typeof(Workstation), "WorkOrderTagLayoutId", typeof(long?));
         public static readonly EntityColumn ZoutLayoutIdEntityColumn = new EntityColumn(typeof(Workstation), "ZoutLayoutId", typeof(long));
@@ -64,7 +64,7 @@ namespace RT2_5.Models
         public int DeleteLogsAfterXDays { get => GetColumnValue<int>(DeleteLogsAfterXDaysEntityColumn); set => SetColumnValue(DeleteLogsAfterXDaysEntityColumn, value); }
         public bool DrawerMustBeOpen { get => GetColumnValue<bool>(DrawerMustBeOpenEntityColumn); set => SetColumnValue(DrawerMustBeOpenEntityColumn, value); }
         public bool EnableSecondScreenDisplay { get => GetColumnValue<bool>(EnableSecondScreenDisplayEntityColumn); set => SetColumnValue(EnableSecondScreenDisplayEntityColumn, value); }
-        public int? EstimateLayoutId { get => GetColumnValue<int?>(EstimateLayoutIdEntityColumn); set => SetColumnValue(EstimateLayoutIdEntityColumn, value); }
+        public long? EstimateLayoutId { get => GetColumnValue<long?>(EstimateLayoutIdEntityColumn); set => SetColumnValue(EstimateLayoutIdEntityColumn, value); }
         public string Fax { get => GetColumnValue<string>(FaxEntityColumn); set => SetColumnValue(FaxEntityColumn, value); }
         public bool LogOutAfterTransaction { get => GetColumnValue<bool>(LogOutAfterTransactionEntityColumn); set => SetColumnValue(LogOutAfterTransactionEntityColumn, value); }
         public string LoggingLevel { get => GetColumnValue<string>(LoggingLevelEntityColumn); set => SetColumnValue(LoggingLevelEntityColumn, value); }
@@ -73,15 +73,15 @@ namespace RT2_5.Models
         public bool PromptForCommissions { get => GetColumnValue<bool>(PromptForCommissionsEntityColumn); set => SetColumnValue(PromptForCommissionsEntityColumn, value); }
         public long? ReceivingDocPrinterLayoutId { get => GetColumnValue<long?>(ReceivingDocPrinterLayoutIdEntityColumn); set => SetColumnValue(ReceivingDocPrinterLayoutIdEntityColumn, value); }
         public bool RequireDiscountReason { get => GetColumnValue<bool>(RequireDiscountReasonEntityColumn); set => SetColumnValue(RequireDiscountReasonEntityColumn, value); }
-        public int? SalesOrderReceiptLayoutId { get => GetColumnValue<int?>(SalesOrderReceiptLayoutIdEntityColumn); set => SetColumnValue(SalesOrderReceiptLayoutIdEntityColumn, value); }
+        public long? SalesOrderReceiptLayoutId { get => GetColumnValue<long?>(SalesOrderReceiptLayoutIdEntityColumn); set => SetColumnValue(SalesOrderReceiptLayoutIdEntityColumn, value); }
         public long? SalesPickTicketLayoutId { get => GetColumnValue<long?>(SalesPickTicketLayoutIdEntityColumn); set => SetColumnValue(SalesPickTicketLayoutIdEntityColumn, value); }
-        public int? SalesReceiptLayoutId { get => GetColumnValue<int?>(SalesReceiptLayoutIdEntityColumn); set => SetColumnValue(SalesReceiptLayoutIdEntityColumn, value); }
+        public long? SalesReceiptLayoutId { get => GetColumnValue<long?>(SalesReceiptLayoutIdEntityColumn); set => SetColumnValue(SalesReceiptLayoutIdEntityColumn, value); }
         public bool SalesScreenCustomSort { get => GetColumnValue<bool>(SalesScreenCustomSortEntityColumn); set => SetColumnValue(SalesScreenCustomSortEntityColumn, value); }
         public long SpeedMenuId { get => GetColumnValue<long>(SpeedMenuIdEntityColumn); set => SetColumnValue(SpeedMenuIdEntityColumn, value); }
         public bool UseSpeedMenu { get => GetColumnValue<bool>(UseSpeedMenuEntityColumn); set => SetColumnValue(UseSpeedMenuEntityColumn, value); }
-        public int? WebOrderPackingSlipLayout { get => GetColumnValue<int?>(WebOrderPackingSlipLayoutEntityColumn); set => SetColumnValue(WebOrderPackingSlipLayoutEntityColumn, value); }
-        public int? WebOrderPickTicketLayout { get => GetColumnValue<int?>(WebOrderPickTicketLayoutEntityColumn); set => SetColumnValue(WebOrderPickTicketLayoutEntityColumn, value); }
-        public int? WebOrderReceiptLayout { get => GetColumnValue<int?>(WebOrderReceiptLayoutEntityColumn); set => SetColumnValue(WebOrderReceiptLayoutEntityColumn, value); }
+        public long? WebOrderPackingSlipLayout { get => GetColumnValue<long?>(WebOrderPackingSlipLayoutEntityColumn); set => SetColumnValue(WebOrderPackingSlipLayoutEntityColumn, value); }
+        public long? WebOrderPickTicketLayout { get => GetColumnValue<long?>(WebOrderPickTicketLayoutEntityColumn); set => SetColumnValue(WebOrderPickTicketLayoutEntityColumn, value); }
+        public long? WebOrderReceiptLayout { get => GetColumnValue<long?>(WebOrderReceiptLayoutEntityColumn); set => SetColumnValue(WebOrderReceiptLayoutEntityColumn, value); }
         public long? WorkOrderReceiptLayoutId { get => GetColumnValue<long?>(WorkOrderReceiptLayoutIdEntityColumn); set => SetColumnValue(WorkOrderReceiptLayoutIdEntityColumn, value); }
         public long? WorkOrderTagLayoutId { get => GetColumnValue<long?>(WorkOrderTagLayoutIdEntityColumn); set => SetColumnValue(WorkOrderTagLayoutIdEntityColumn, value); }
         public long ZoutLayoutId { get => GetColumnValue<long>(ZoutLayoutIdEntityColumn); set => SetColumnValue(ZoutLayoutIdEntityColumn, value); }

@@ -25,7 +25,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn IsNonInventoryEntityColumn = new EntityColumn(typeof(viewPOSProductCatalog), "IsNonInventory", typeof(bool));
         public static readonly EntityColumn IsUOMEntityColumn = new EntityColumn(typeof(viewPOSProductCatalog), "IsUOM", typeof(bool));
         public static readonly EntityColumn ItemDimensionsEntityColumn = new EntityColumn(typeof(viewPOSProductCatalog), "ItemDimensions", typeof(string));
-        public static readonly EntityColumn LabelLayoutIdEntityColumn = new EntityColumn(typeof(viewPOSProductCatalog), "LabelLayoutId", typeof(long));
+        public static readonly EntityColumn LabelLayoutIdEntityColumn = new EntityColumn(typeof(viewPOSProductCatalog), "LabelLayoutId", typeof(long?));
         public static readonly EntityColumn MfgPartNumEntityColumn = new EntityColumn(typeof(viewPOSProductCatalog), "MfgPartNum", typeof(string));
         public static readonly EntityColumn MinAdvertisedPriceEntityColumn = new EntityColumn(typeof(viewPOSProductCatalog), "MinAdvertisedPrice", typeof(decimal));
         public static readonly EntityColumn MsrpEntityColumn = new EntityColumn(typeof(viewPOSProductCatalog), "Msrp", typeof(decimal));
@@ -61,7 +61,7 @@ namespace RT2_5.Models
         public bool IsNonInventory { get => GetColumnValue<bool>(IsNonInventoryEntityColumn); set => SetColumnValue(IsNonInventoryEntityColumn, value); }
         public bool IsUOM { get => GetColumnValue<bool>(IsUOMEntityColumn); set => SetColumnValue(IsUOMEntityColumn, value); }
         public string ItemDimensions { get => GetColumnValue<string>(ItemDimensionsEntityColumn); set => SetColumnValue(ItemDimensionsEntityColumn, value); }
-        public long LabelLayoutId { get => GetColumnValue<long>(LabelLayoutIdEntityColumn); set => SetColumnValue(LabelLayoutIdEntityColumn, value); }
+        public long? LabelLayoutId { get => GetColumnValue<long?>(LabelLayoutIdEntityColumn); set => SetColumnValue(LabelLayoutIdEntityColumn, value); }
         public string MfgPartNum { get => GetColumnValue<string>(MfgPartNumEntityColumn); set => SetColumnValue(MfgPartNumEntityColumn, value); }
         public decimal MinAdvertisedPrice { get => GetColumnValue<decimal>(MinAdvertisedPriceEntityColumn); set => SetColumnValue(MinAdvertisedPriceEntityColumn, value); }
         public decimal Msrp { get => GetColumnValue<decimal>(MsrpEntityColumn); set => SetColumnValue(MsrpEntityColumn, value); }

@@ -9,7 +9,7 @@ namespace RT2_5.Models
     {
         protected viewPrintReceiptDataRow(DataRowBuilder builder) : base(builder) { }
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(viewPrintReceipt), "Id", typeof(long), true);
-        public static readonly EntityColumn ARBalanceEntityColumn = new EntityColumn(typeof(viewPrintReceipt), "ARBalance", typeof(decimal));
+        public static readonly EntityColumn ARBalanceEntityColumn = new EntityColumn(typeof(viewPrintReceipt), "ARBalance", typeof(decimal?));
         public static readonly EntityColumn Address1EntityColumn = new EntityColumn(typeof(viewPrintReceipt), "Address1", typeof(string));
         public static readonly EntityColumn Address2EntityColumn = new EntityColumn(typeof(viewPrintReceipt), "Address2", typeof(string));
         public static readonly EntityColumn BillToAddress1EntityColumn = new EntityColumn(typeof(viewPrintReceipt), "BillToAddress1", typeof(string));
@@ -68,7 +68,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn TransactionTypeEntityColumn = new EntityColumn(typeof(viewPrintReceipt), "TransactionType", typeof(string));
         public static readonly EntityColumn TransactionTypeIdEntityColumn = new EntityColumn(typeof(viewPrintReceipt), "TransactionTypeId", typeof(long));
         public static readonly EntityColumn VoidedByEntityColumn = new EntityColumn(typeof(viewPrintReceipt), "VoidedBy", typeof(long?));
-        public static readonly EntityColumn VoidedDateEntityColumn = new EntityColumn(typeof(viewPrintReceipt), "VoidedDate", typeof(DateTime));
+        public static readonly EntityColumn VoidedDateEntityColumn = new EntityColumn(typeof(viewPrintReceipt), "VoidedDate", typeof(DateTime?));
         public static readonly EntityColumn VoidedReasonEntityColumn = new EntityColumn(typeof(viewPrintReceipt), "VoidedReason", typeof(string));
         public static readonly EntityColumn WorkstationIdEntityColumn = new EntityColumn(typeof(viewPrintReceipt), "WorkstationId", typeof(long));
         public static readonly EntityColumn WorkstationNameEntityColumn = new EntityColumn(typeof(viewPrintReceipt), "WorkstationName", typeof(string));
@@ -76,7 +76,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn TobaccoTaxEntityColumn = new EntityColumn(typeof(viewPrintReceipt), "TobaccoTax", typeof(decimal));
         public static readonly EntityColumn SupplementalTaxEntityColumn = new EntityColumn(typeof(viewPrintReceipt), "SupplementalTax", typeof(decimal));
         public long Id { get => GetColumnValue<long>(IdEntityColumn); set => SetColumnValue(IdEntityColumn, value); }
-        public decimal ARBalance { get => GetColumnValue<decimal>(ARBalanceEntityColumn); set => SetColumnValue(ARBalanceEntityColumn, value); }
+        public decimal? ARBalance { get => GetColumnValue<decimal?>(ARBalanceEntityColumn); set => SetColumnValue(ARBalanceEntityColumn, value); }
         public string Address1 { get => GetColumnValue<string>(Address1EntityColumn); set => SetColumnValue(Address1EntityColumn, value); }
         public string Address2 { get => GetColumnValue<string>(Address2EntityColumn); set => SetColumnValue(Address2EntityColumn, value); }
         public string BillToAddress1 { get => GetColumnValue<string>(BillToAddress1EntityColumn); set => SetColumnValue(BillToAddress1EntityColumn, value); }
@@ -135,7 +135,7 @@ namespace RT2_5.Models
         public string TransactionType { get => GetColumnValue<string>(TransactionTypeEntityColumn); set => SetColumnValue(TransactionTypeEntityColumn, value); }
         public long TransactionTypeId { get => GetColumnValue<long>(TransactionTypeIdEntityColumn); set => SetColumnValue(TransactionTypeIdEntityColumn, value); }
         public long? VoidedBy { get => GetColumnValue<long?>(VoidedByEntityColumn); set => SetColumnValue(VoidedByEntityColumn, value); }
-        public DateTime VoidedDate { get => GetColumnValue<DateTime>(VoidedDateEntityColumn); set => SetColumnValue(VoidedDateEntityColumn, value); }
+        public DateTime? VoidedDate { get => GetColumnValue<DateTime?>(VoidedDateEntityColumn); set => SetColumnValue(VoidedDateEntityColumn, value); }
         public string VoidedReason { get => GetColumnValue<string>(VoidedReasonEntityColumn); set => SetColumnValue(VoidedReasonEntityColumn, value); }
         public long WorkstationId { get => GetColumnValue<long>(WorkstationIdEntityColumn); set => SetColumnValue(WorkstationIdEntityColumn, value); }
         public string WorkstationName { get => GetColumnValue<string>(WorkstationNameEntityColumn); set => SetColumnValue(WorkstationNameEntityColumn, value); }

@@ -9,7 +9,7 @@ namespace RT2_5.Models
         protected viewProductCatalogDataRow(DataRowBuilder builder) : base(builder) { }
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(viewProductCatalog), "Id", typeof(long), true);
         public static readonly EntityColumn BrandEntityColumn = new EntityColumn(typeof(viewProductCatalog), "Brand", typeof(string));
-        public static readonly EntityColumn CategoryCodeEntityColumn = new EntityColumn(typeof(viewProductCatalog), "CategoryCode", typeof(long));
+        public static readonly EntityColumn CategoryCodeEntityColumn = new EntityColumn(typeof(viewProductCatalog), "CategoryCode", typeof(long?));
         public static readonly EntityColumn ColorEntityColumn = new EntityColumn(typeof(viewProductCatalog), "Color", typeof(string));
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(viewProductCatalog), "CompanyCode", typeof(long));
         public static readonly EntityColumn DepartmentCodeEntityColumn = new EntityColumn(typeof(viewProductCatalog), "DepartmentCode", typeof(long?));
@@ -21,7 +21,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn Size2EntityColumn = new EntityColumn(typeof(viewProductCatalog), "Size2", typeof(string));
         public static readonly EntityColumn SkuEntityColumn = new EntityColumn(typeof(viewProductCatalog), "Sku", typeof(string));
         public static readonly EntityColumn SkuExtendedEntityColumn = new EntityColumn(typeof(viewProductCatalog), "SkuExtended", typeof(string));
-        public static readonly EntityColumn SubCategoryCodeEntityColumn = new EntityColumn(typeof(viewProductCatalog), "SubCategoryCode", typeof(long));
+        public static readonly EntityColumn SubCategoryCodeEntityColumn = new EntityColumn(typeof(viewProductCatalog), "SubCategoryCode", typeof(long?));
         public static readonly EntityColumn AllowOnNormPoEntityColumn = new EntityColumn(typeof(viewProductCatalog), "AllowOnNormPo", typeof(bool?));
         public static readonly EntityColumn AllowOnSalesEntityColumn = new EntityColumn(typeof(viewProductCatalog), "AllowOnSales", typeof(bool?));
         public static readonly EntityColumn AllowOnSalesOrderEntityColumn = new EntityColumn(typeof(viewProductCatalog), "AllowOnSalesOrder", typeof(bool?));
@@ -34,7 +34,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn BrandIdEntityColumn = new EntityColumn(typeof(viewProductCatalog), "BrandId", typeof(long?));
         public static readonly EntityColumn CatalogPriceEntityColumn = new EntityColumn(typeof(viewProductCatalog), "CatalogPrice", typeof(decimal));
         public static readonly EntityColumn CategoryNameEntityColumn = new EntityColumn(typeof(viewProductCatalog), "CategoryName", typeof(string));
-        public static readonly EntityColumn CreateDateEntityColumn = new EntityColumn(typeof(viewProductCatalog), "CreateDate", typeof(DateTime));
+        public static readonly EntityColumn CreateDateEntityColumn = new EntityColumn(typeof(viewProductCatalog), "CreateDate", typeof(DateTime?));
         public static readonly EntityColumn CreatedByEntityColumn = new EntityColumn(typeof(viewProductCatalog), "CreatedBy", typeof(long));
         public static readonly EntityColumn DefaultMaxEntityColumn = new EntityColumn(typeof(viewProductCatalog), "DefaultMax", typeof(int));
         public static readonly EntityColumn DefaultMinEntityColumn = new EntityColumn(typeof(viewProductCatalog), "DefaultMin", typeof(int));
@@ -59,9 +59,9 @@ namespace RT2_5.Models
         public static readonly EntityColumn IsWebFeaturedEntityColumn = new EntityColumn(typeof(viewProductCatalog), "IsWebFeatured", typeof(bool));
         public static readonly EntityColumn IsWebPublishedEntityColumn = new EntityColumn(typeof(viewProductCatalog), "IsWebPublished", typeof(bool));
         public static readonly EntityColumn ItemDimensionsEntityColumn = new EntityColumn(typeof(viewProductCatalog), "ItemDimensions", typeof(string));
-        public static readonly EntityColumn LabelLayoutIdEntityColumn = new EntityColumn(typeof(viewProductCatalog), "LabelLayoutId", typeof(long));
+        public static readonly EntityColumn LabelLayoutIdEntityColumn = new EntityColumn(typeof(viewProductCatalog), "LabelLayoutId", typeof(long?));
         public static readonly EntityColumn LastCostEntityColumn = new EntityColumn(typeof(viewProductCatalog), "LastCost", typeof(decimal?));
-        public static readonly EntityColumn LastPriceEntityColumn = new EntityColumn(typeof(viewProductCatalog), "LastPrice", typeof(decimal));
+        public static readonly EntityColumn LastPriceEntityColumn = new EntityColumn(typeof(viewProductCatalog), "LastPrice", typeof(decimal?));
         public static readonly EntityColumn MarginEntityColumn = new EntityColumn(typeof(viewProductCatalog), "Margin", typeof(decimal));
         public static readonly EntityColumn MarkupCostEntityColumn = new EntityColumn(typeof(viewProductCatalog), "MarkupCost", typeof(decimal));
         public static readonly EntityColumn MarkupCostMaintainEntityColumn = new EntityColumn(typeof(viewProductCatalog), "MarkupCostMaintain", typeof(decimal));
@@ -79,7 +79,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn PreferredMarginEntityColumn = new EntityColumn(typeof(viewProductCatalog), "PreferredMargin", typeof(decimal));
         public static readonly EntityColumn PrimaryImageUrlEntityColumn = new EntityColumn(typeof(viewProductCatalog), "PrimaryImageUrl", typeof(string));
         public static readonly EntityColumn PrimaryVendorCostEntityColumn = new EntityColumn(typeof(viewProductCatalog), "PrimaryVendorCost", typeof(decimal?));
-        public static readonly EntityColumn PrimaryVendorIdEntityColumn = new EntityColumn(typeof(viewProductCatalog), "PrimaryVendorId", typeof(long));
+        public static readonly EntityColumn PrimaryVendorIdEntityColumn = new EntityColumn(typeof(viewProductCatalog), "PrimaryVendorId", typeof(long?));
         public static readonly EntityColumn PrimaryVendorItemNumEntityColumn = new EntityColumn(typeof(viewProductCatalog), "PrimaryVendorItemNum", typeof(string));
         public static readonly EntityColumn ProductStatusIdEntityColumn = new EntityColumn(typeof(viewProductCatalog), "ProductStatusId", typeof(long?));
         public static readonly EntityColumn ProductStatusNameEntityColumn = new EntityColumn(typeof(viewProductCatalog), "ProductStatusName", typeof(string));
@@ -107,7 +107,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn WholesalePriceEntityColumn = new EntityColumn(typeof(viewProductCatalog), "WholesalePrice", typeof(decimal));
         public long Id { get => GetColumnValue<long>(IdEntityColumn); set => SetColumnValue(IdEntityColumn, value); }
         public string Brand { get => GetColumnValue<string>(BrandEntityColumn); set => SetColumnValue(BrandEntityColumn, value); }
-        public long CategoryCode { get => GetColumnValue<long>(CategoryCodeEntityColumn); set => SetColumnValue(CategoryCodeEntityColumn, value); }
+        public long? CategoryCode { get => GetColumnValue<long?>(CategoryCodeEntityColumn); set => SetColumnValue(CategoryCodeEntityColumn, value); }
         public string Color { get => GetColumnValue<string>(ColorEntityColumn); set => SetColumnValue(ColorEntityColumn, value); }
         public long CompanyCode { get => GetColumnValue<long>(CompanyCodeEntityColumn); set => SetColumnValue(CompanyCodeEntityColumn, value); }
         public long? DepartmentCode { get => GetColumnValue<long?>(DepartmentCodeEntityColumn); set => SetColumnValue(DepartmentCodeEntityColumn, value); }
@@ -119,7 +119,7 @@ namespace RT2_5.Models
         public string Size2 { get => GetColumnValue<string>(Size2EntityColumn); set => SetColumnValue(Size2EntityColumn, value); }
         public string Sku { get => GetColumnValue<string>(SkuEntityColumn); set => SetColumnValue(SkuEntityColumn, value); }
         public string SkuExtended { get => GetColumnValue<string>(SkuExtendedEntityColumn); set => SetColumnValue(SkuExtendedEntityColumn, value); }
-        public long SubCategoryCode { get => GetColumnValue<long>(SubCategoryCodeEntityColumn); set => SetColumnValue(SubCategoryCodeEntityColumn, value); }
+        public long? SubCategoryCode { get => GetColumnValue<long?>(SubCategoryCodeEntityColumn); set => SetColumnValue(SubCategoryCodeEntityColumn, value); }
         public bool? AllowOnNormPo { get => GetColumnValue<bool?>(AllowOnNormPoEntityColumn); set => SetColumnValue(AllowOnNormPoEntityColumn, value); }
         public bool? AllowOnSales { get => GetColumnValue<bool?>(AllowOnSalesEntityColumn); set => SetColumnValue(AllowOnSalesEntityColumn, value); }
         public bool? AllowOnSalesOrder { get => GetColumnValue<bool?>(AllowOnSalesOrderEntityColumn); set => SetColumnValue(AllowOnSalesOrderEntityColumn, value); }
@@ -132,7 +132,7 @@ namespace RT2_5.Models
         public long? BrandId { get => GetColumnValue<long?>(BrandIdEntityColumn); set => SetColumnValue(BrandIdEntityColumn, value); }
         public decimal CatalogPrice { get => GetColumnValue<decimal>(CatalogPriceEntityColumn); set => SetColumnValue(CatalogPriceEntityColumn, value); }
         public string CategoryName { get => GetColumnValue<string>(CategoryNameEntityColumn); set => SetColumnValue(CategoryNameEntityColumn, value); }
-        public DateTime CreateDate { get => GetColumnValue<DateTime>(CreateDateEntityColumn); set => SetColumnValue(CreateDateEntityColumn, value); }
+        public DateTime? CreateDate { get => GetColumnValue<DateTime?>(CreateDateEntityColumn); set => SetColumnValue(CreateDateEntityColumn, value); }
         public long CreatedBy { get => GetColumnValue<long>(CreatedByEntityColumn); set => SetColumnValue(CreatedByEntityColumn, value); }
         public int DefaultMax { get => GetColumnValue<int>(DefaultMaxEntityColumn); set => SetColumnValue(DefaultMaxEntityColumn, value); }
         public int DefaultMin { get => GetColumnValue<int>(DefaultMinEntityColumn); set => SetColumnValue(DefaultMinEntityColumn, value); }
@@ -157,9 +157,9 @@ namespace RT2_5.Models
         public bool IsWebFeatured { get => GetColumnValue<bool>(IsWebFeaturedEntityColumn); set => SetColumnValue(IsWebFeaturedEntityColumn, value); }
         public bool IsWebPublished { get => GetColumnValue<bool>(IsWebPublishedEntityColumn); set => SetColumnValue(IsWebPublishedEntityColumn, value); }
         public string ItemDimensions { get => GetColumnValue<string>(ItemDimensionsEntityColumn); set => SetColumnValue(ItemDimensionsEntityColumn, value); }
-        public long LabelLayoutId { get => GetColumnValue<long>(LabelLayoutIdEntityColumn); set => SetColumnValue(LabelLayoutIdEntityColumn, value); }
+        public long? LabelLayoutId { get => GetColumnValue<long?>(LabelLayoutIdEntityColumn); set => SetColumnValue(LabelLayoutIdEntityColumn, value); }
         public decimal? LastCost { get => GetColumnValue<decimal?>(LastCostEntityColumn); set => SetColumnValue(LastCostEntityColumn, value); }
-        public decimal LastPrice { get => GetColumnValue<decimal>(LastPriceEntityColumn); set => SetColumnValue(LastPriceEntityColumn, value); }
+        public decimal? LastPrice { get => GetColumnValue<decimal?>(LastPriceEntityColumn); set => SetColumnValue(LastPriceEntityColumn, value); }
         public decimal Margin { get => GetColumnValue<decimal>(MarginEntityColumn); set => SetColumnValue(MarginEntityColumn, value); }
         public decimal MarkupCost { get => GetColumnValue<decimal>(MarkupCostEntityColumn); set => SetColumnValue(MarkupCostEntityColumn, value); }
         public decimal MarkupCostMaintain { get => GetColumnValue<decimal>(MarkupCostMaintainEntityColumn); set => SetColumnValue(MarkupCostMaintainEntityColumn, value); }
@@ -177,7 +177,7 @@ namespace RT2_5.Models
         public decimal PreferredMargin { get => GetColumnValue<decimal>(PreferredMarginEntityColumn); set => SetColumnValue(PreferredMarginEntityColumn, value); }
         public string PrimaryImageUrl { get => GetColumnValue<string>(PrimaryImageUrlEntityColumn); set => SetColumnValue(PrimaryImageUrlEntityColumn, value); }
         public decimal? PrimaryVendorCost { get => GetColumnValue<decimal?>(PrimaryVendorCostEntityColumn); set => SetColumnValue(PrimaryVendorCostEntityColumn, value); }
-        public long PrimaryVendorId { get => GetColumnValue<long>(PrimaryVendorIdEntityColumn); set => SetColumnValue(PrimaryVendorIdEntityColumn, value); }
+        public long? PrimaryVendorId { get => GetColumnValue<long?>(PrimaryVendorIdEntityColumn); set => SetColumnValue(PrimaryVendorIdEntityColumn, value); }
         public string PrimaryVendorItemNum { get => GetColumnValue<string>(PrimaryVendorItemNumEntityColumn); set => SetColumnValue(PrimaryVendorItemNumEntityColumn, value); }
         public long? ProductStatusId { get => GetColumnValue<long?>(ProductStatusIdEntityColumn); set => SetColumnValue(ProductStatusIdEntityColumn, value); }
         public string ProductStatusName { get => GetColumnValue<string>(ProductStatusNameEntityColumn); set => SetColumnValue(ProductStatusNameEntityColumn, value); }

@@ -18,12 +18,12 @@ namespace RT2_5.Models
         public static readonly EntityColumn AllowPriceLevelsEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "AllowPriceLevels", typeof(bool));
         public static readonly EntityColumn AverageCostEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "AverageCost", typeof(decimal));
         public static readonly EntityColumn BrandEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "Brand", typeof(string));
-        public static readonly EntityColumn BrandIdEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "BrandId", typeof(long));
+        public static readonly EntityColumn BrandIdEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "BrandId", typeof(long?));
         public static readonly EntityColumn CatagoryNameEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "CatagoryName", typeof(string));
         public static readonly EntityColumn CatalogPriceEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "CatalogPrice", typeof(decimal));
         public static readonly EntityColumn CategoryCodeEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "CategoryCode", typeof(long?));
         public static readonly EntityColumn ColorEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "Color", typeof(string));
-        public static readonly EntityColumn CreateDateEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "CreateDate", typeof(DateTime));
+        public static readonly EntityColumn CreateDateEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "CreateDate", typeof(DateTime?));
         public static readonly EntityColumn CreatedByEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "CreatedBy", typeof(long));
         public static readonly EntityColumn DefaultMaxEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "DefaultMax", typeof(int));
         public static readonly EntityColumn DefaultMinEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "DefaultMin", typeof(int));
@@ -55,9 +55,9 @@ namespace RT2_5.Models
         public static readonly EntityColumn IsWebItemEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "IsWebItem", typeof(bool));
         public static readonly EntityColumn IsWebPublishedEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "IsWebPublished", typeof(bool));
         public static readonly EntityColumn ItemDimensionsEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "ItemDimensions", typeof(string));
-        public static readonly EntityColumn LabelLayoutIdEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "LabelLayoutId", typeof(long));
+        public static readonly EntityColumn LabelLayoutIdEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "LabelLayoutId", typeof(long?));
         public static readonly EntityColumn LastCostEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "LastCost", typeof(decimal?));
-        public static readonly EntityColumn LastPriceEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "LastPrice", typeof(decimal));
+        public static readonly EntityColumn LastPriceEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "LastPrice", typeof(decimal?));
         public static readonly EntityColumn MarginEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "Margin", typeof(decimal));
         public static readonly EntityColumn MarkupCostEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "MarkupCost", typeof(decimal));
         public static readonly EntityColumn MarkupCostMaintainEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "MarkupCostMaintain", typeof(decimal));
@@ -75,9 +75,9 @@ namespace RT2_5.Models
         public static readonly EntityColumn PreferredMarginEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "PreferredMargin", typeof(decimal));
         public static readonly EntityColumn PrimaryImageUrlEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "PrimaryImageUrl", typeof(string));
         public static readonly EntityColumn PrimaryVendorEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "PrimaryVendor", typeof(string));
-        public static readonly EntityColumn PrimaryVendorIdEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "PrimaryVendorId", typeof(long));
+        public static readonly EntityColumn PrimaryVendorIdEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "PrimaryVendorId", typeof(long?));
         public static readonly EntityColumn PrimaryVendorItemNumEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "PrimaryVendorItemNum", typeof(string));
-        public static readonly EntityColumn ProductStatusIdEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "ProductStatusId", typeof(long));
+        public static readonly EntityColumn ProductStatusIdEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "ProductStatusId", typeof(long?));
         public static readonly EntityColumn ProductStatusNameEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "ProductStatusName", typeof(string));
         public static readonly EntityColumn PromoTagEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "PromoTag", typeof(string));
         public static readonly EntityColumn ReturnRequiresManagerEntityColumn = new EntityColumn(typeof(viewProductCatalogLookup), "ReturnRequiresManager", typeof(bool));
@@ -117,12 +117,12 @@ namespace RT2_5.Models
         public bool AllowPriceLevels { get => GetColumnValue<bool>(AllowPriceLevelsEntityColumn); set => SetColumnValue(AllowPriceLevelsEntityColumn, value); }
         public decimal AverageCost { get => GetColumnValue<decimal>(AverageCostEntityColumn); set => SetColumnValue(AverageCostEntityColumn, value); }
         public string Brand { get => GetColumnValue<string>(BrandEntityColumn); set => SetColumnValue(BrandEntityColumn, value); }
-        public long BrandId { get => GetColumnValue<long>(BrandIdEntityColumn); set => SetColumnValue(BrandIdEntityColumn, value); }
+        public long? BrandId { get => GetColumnValue<long?>(BrandIdEntityColumn); set => SetColumnValue(BrandIdEntityColumn, value); }
         public string CatagoryName { get => GetColumnValue<string>(CatagoryNameEntityColumn); set => SetColumnValue(CatagoryNameEntityColumn, value); }
         public decimal CatalogPrice { get => GetColumnValue<decimal>(CatalogPriceEntityColumn); set => SetColumnValue(CatalogPriceEntityColumn, value); }
         public long? CategoryCode { get => GetColumnValue<long?>(CategoryCodeEntityColumn); set => SetColumnValue(CategoryCodeEntityColumn, value); }
         public string Color { get => GetColumnValue<string>(ColorEntityColumn); set => SetColumnValue(ColorEntityColumn, value); }
-        public DateTime CreateDate { get => GetColumnValue<DateTime>(CreateDateEntityColumn); set => SetColumnValue(CreateDateEntityColumn, value); }
+        public DateTime? CreateDate { get => GetColumnValue<DateTime?>(CreateDateEntityColumn); set => SetColumnValue(CreateDateEntityColumn, value); }
         public long CreatedBy { get => GetColumnValue<long>(CreatedByEntityColumn); set => SetColumnValue(CreatedByEntityColumn, value); }
         public int DefaultMax { get => GetColumnValue<int>(DefaultMaxEntityColumn); set => SetColumnValue(DefaultMaxEntityColumn, value); }
         public int DefaultMin { get => GetColumnValue<int>(DefaultMinEntityColumn); set => SetColumnValue(DefaultMinEntityColumn, value); }
@@ -154,9 +154,9 @@ namespace RT2_5.Models
         public bool IsWebItem { get => GetColumnValue<bool>(IsWebItemEntityColumn); set => SetColumnValue(IsWebItemEntityColumn, value); }
         public bool IsWebPublished { get => GetColumnValue<bool>(IsWebPublishedEntityColumn); set => SetColumnValue(IsWebPublishedEntityColumn, value); }
         public string ItemDimensions { get => GetColumnValue<string>(ItemDimensionsEntityColumn); set => SetColumnValue(ItemDimensionsEntityColumn, value); }
-        public long LabelLayoutId { get => GetColumnValue<long>(LabelLayoutIdEntityColumn); set => SetColumnValue(LabelLayoutIdEntityColumn, value); }
+        public long? LabelLayoutId { get => GetColumnValue<long?>(LabelLayoutIdEntityColumn); set => SetColumnValue(LabelLayoutIdEntityColumn, value); }
         public decimal? LastCost { get => GetColumnValue<decimal?>(LastCostEntityColumn); set => SetColumnValue(LastCostEntityColumn, value); }
-        public decimal LastPrice { get => GetColumnValue<decimal>(LastPriceEntityColumn); set => SetColumnValue(LastPriceEntityColumn, value); }
+        public decimal? LastPrice { get => GetColumnValue<decimal?>(LastPriceEntityColumn); set => SetColumnValue(LastPriceEntityColumn, value); }
         public decimal Margin { get => GetColumnValue<decimal>(MarginEntityColumn); set => SetColumnValue(MarginEntityColumn, value); }
         public decimal MarkupCost { get => GetColumnValue<decimal>(MarkupCostEntityColumn); set => SetColumnValue(MarkupCostEntityColumn, value); }
         public decimal MarkupCostMaintain { get => GetColumnValue<decimal>(MarkupCostMaintainEntityColumn); set => SetColumnValue(MarkupCostMaintainEntityColumn, value); }
@@ -174,9 +174,9 @@ namespace RT2_5.Models
         public decimal PreferredMargin { get => GetColumnValue<decimal>(PreferredMarginEntityColumn); set => SetColumnValue(PreferredMarginEntityColumn, value); }
         public string PrimaryImageUrl { get => GetColumnValue<string>(PrimaryImageUrlEntityColumn); set => SetColumnValue(PrimaryImageUrlEntityColumn, value); }
         public string PrimaryVendor { get => GetColumnValue<string>(PrimaryVendorEntityColumn); set => SetColumnValue(PrimaryVendorEntityColumn, value); }
-        public long PrimaryVendorId { get => GetColumnValue<long>(PrimaryVendorIdEntityColumn); set => SetColumnValue(PrimaryVendorIdEntityColumn, value); }
+        public long? PrimaryVendorId { get => GetColumnValue<long?>(PrimaryVendorIdEntityColumn); set => SetColumnValue(PrimaryVendorIdEntityColumn, value); }
         public string PrimaryVendorItemNum { get => GetColumnValue<string>(PrimaryVendorItemNumEntityColumn); set => SetColumnValue(PrimaryVendorItemNumEntityColumn, value); }
-        public long ProductStatusId { get => GetColumnValue<long>(ProductStatusIdEntityColumn); set => SetColumnValue(ProductStatusIdEntityColumn, value); }
+        public long? ProductStatusId { get => GetColumnValue<long?>(ProductStatusIdEntityColumn); set => SetColumnValue(ProductStatusIdEntityColumn, value); }
         public string ProductStatusName { get => GetColumnValue<string>(ProductStatusNameEntityColumn); set => SetColumnValue(ProductStatusNameEntityColumn, value); }
         public string PromoTag { get => GetColumnValue<string>(PromoTagEntityColumn); set => SetColumnValue(PromoTagEntityColumn, value); }
         public bool ReturnRequiresManager { get => GetColumnValue<bool>(ReturnRequiresManagerEntityColumn); set => SetColumnValue(ReturnRequiresManagerEntityColumn, value); }

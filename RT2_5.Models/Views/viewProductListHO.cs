@@ -16,7 +16,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn CategoryEntityColumn = new EntityColumn(typeof(viewProductListHO), "Category", typeof(string));
         public static readonly EntityColumn CategoryCodeEntityColumn = new EntityColumn(typeof(viewProductListHO), "CategoryCode", typeof(long?));
         public static readonly EntityColumn ColorEntityColumn = new EntityColumn(typeof(viewProductListHO), "Color", typeof(string));
-        public static readonly EntityColumn CreateDateEntityColumn = new EntityColumn(typeof(viewProductListHO), "CreateDate", typeof(DateTime));
+        public static readonly EntityColumn CreateDateEntityColumn = new EntityColumn(typeof(viewProductListHO), "CreateDate", typeof(DateTime?));
         public static readonly EntityColumn DepartmentEntityColumn = new EntityColumn(typeof(viewProductListHO), "Department", typeof(string));
         public static readonly EntityColumn DepartmentCodeEntityColumn = new EntityColumn(typeof(viewProductListHO), "DepartmentCode", typeof(long?));
         public static readonly EntityColumn DeptShortNameEntityColumn = new EntityColumn(typeof(viewProductListHO), "DeptShortName", typeof(string));
@@ -35,7 +35,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn IsVariablePriceEntityColumn = new EntityColumn(typeof(viewProductListHO), "IsVariablePrice", typeof(bool));
         public static readonly EntityColumn IsWebItemEntityColumn = new EntityColumn(typeof(viewProductListHO), "IsWebItem", typeof(bool));
         public static readonly EntityColumn LastCostEntityColumn = new EntityColumn(typeof(viewProductListHO), "LastCost", typeof(decimal));
-        public static readonly EntityColumn LastRcvdEntityColumn = new EntityColumn(typeof(viewProductListHO), "LastRcvd", typeof(DateTime));
+        public static readonly EntityColumn LastRcvdEntityColumn = new EntityColumn(typeof(viewProductListHO), "LastRcvd", typeof(DateTime?));
         public static readonly EntityColumn MarginEntityColumn = new EntityColumn(typeof(viewProductListHO), "Margin", typeof(decimal));
         public static readonly EntityColumn MfgPartNumEntityColumn = new EntityColumn(typeof(viewProductListHO), "MfgPartNum", typeof(string));
         public static readonly EntityColumn MinAdvertisedPriceEntityColumn = new EntityColumn(typeof(viewProductListHO), "MinAdvertisedPrice", typeof(decimal));
@@ -46,7 +46,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn PrimaryVendorEntityColumn = new EntityColumn(typeof(viewProductListHO), "PrimaryVendor", typeof(string));
         public static readonly EntityColumn PrimaryVendorAbvNameEntityColumn = new EntityColumn(typeof(viewProductListHO), "PrimaryVendorAbvName", typeof(string));
         public static readonly EntityColumn PrimaryVendorCostEntityColumn = new EntityColumn(typeof(viewProductListHO), "PrimaryVendorCost", typeof(decimal?));
-        public static readonly EntityColumn PrimaryVendorIdEntityColumn = new EntityColumn(typeof(viewProductListHO), "PrimaryVendorId", typeof(long));
+        public static readonly EntityColumn PrimaryVendorIdEntityColumn = new EntityColumn(typeof(viewProductListHO), "PrimaryVendorId", typeof(long?));
         public static readonly EntityColumn PrimaryVendorItemNumEntityColumn = new EntityColumn(typeof(viewProductListHO), "PrimaryVendorItemNum", typeof(string));
         public static readonly EntityColumn ProductStatusNameEntityColumn = new EntityColumn(typeof(viewProductListHO), "ProductStatusName", typeof(string));
         public static readonly EntityColumn PromoTagEntityColumn = new EntityColumn(typeof(viewProductListHO), "PromoTag", typeof(string));
@@ -75,7 +75,7 @@ namespace RT2_5.Models
         public string Category { get => GetColumnValue<string>(CategoryEntityColumn); set => SetColumnValue(CategoryEntityColumn, value); }
         public long? CategoryCode { get => GetColumnValue<long?>(CategoryCodeEntityColumn); set => SetColumnValue(CategoryCodeEntityColumn, value); }
         public string Color { get => GetColumnValue<string>(ColorEntityColumn); set => SetColumnValue(ColorEntityColumn, value); }
-        public DateTime CreateDate { get => GetColumnValue<DateTime>(CreateDateEntityColumn); set => SetColumnValue(CreateDateEntityColumn, value); }
+        public DateTime? CreateDate { get => GetColumnValue<DateTime?>(CreateDateEntityColumn); set => SetColumnValue(CreateDateEntityColumn, value); }
         public string Department { get => GetColumnValue<string>(DepartmentEntityColumn); set => SetColumnValue(DepartmentEntityColumn, value); }
         public long? DepartmentCode { get => GetColumnValue<long?>(DepartmentCodeEntityColumn); set => SetColumnValue(DepartmentCodeEntityColumn, value); }
         public string DeptShortName { get => GetColumnValue<string>(DeptShortNameEntityColumn); set => SetColumnValue(DeptShortNameEntityColumn, value); }
@@ -94,7 +94,7 @@ namespace RT2_5.Models
         public bool IsVariablePrice { get => GetColumnValue<bool>(IsVariablePriceEntityColumn); set => SetColumnValue(IsVariablePriceEntityColumn, value); }
         public bool IsWebItem { get => GetColumnValue<bool>(IsWebItemEntityColumn); set => SetColumnValue(IsWebItemEntityColumn, value); }
         public decimal LastCost { get => GetColumnValue<decimal>(LastCostEntityColumn); set => SetColumnValue(LastCostEntityColumn, value); }
-        public DateTime LastRcvd { get => GetColumnValue<DateTime>(LastRcvdEntityColumn); set => SetColumnValue(LastRcvdEntityColumn, value); }
+        public DateTime? LastRcvd { get => GetColumnValue<DateTime?>(LastRcvdEntityColumn); set => SetColumnValue(LastRcvdEntityColumn, value); }
         public decimal Margin { get => GetColumnValue<decimal>(MarginEntityColumn); set => SetColumnValue(MarginEntityColumn, value); }
         public string MfgPartNum { get => GetColumnValue<string>(MfgPartNumEntityColumn); set => SetColumnValue(MfgPartNumEntityColumn, value); }
         public decimal MinAdvertisedPrice { get => GetColumnValue<decimal>(MinAdvertisedPriceEntityColumn); set => SetColumnValue(MinAdvertisedPriceEntityColumn, value); }
@@ -105,7 +105,7 @@ namespace RT2_5.Models
         public string PrimaryVendor { get => GetColumnValue<string>(PrimaryVendorEntityColumn); set => SetColumnValue(PrimaryVendorEntityColumn, value); }
         public string PrimaryVendorAbvName { get => GetColumnValue<string>(PrimaryVendorAbvNameEntityColumn); set => SetColumnValue(PrimaryVendorAbvNameEntityColumn, value); }
         public decimal? PrimaryVendorCost { get => GetColumnValue<decimal?>(PrimaryVendorCostEntityColumn); set => SetColumnValue(PrimaryVendorCostEntityColumn, value); }
-        public long PrimaryVendorId { get => GetColumnValue<long>(PrimaryVendorIdEntityColumn); set => SetColumnValue(PrimaryVendorIdEntityColumn, value); }
+        public long? PrimaryVendorId { get => GetColumnValue<long?>(PrimaryVendorIdEntityColumn); set => SetColumnValue(PrimaryVendorIdEntityColumn, value); }
         public string PrimaryVendorItemNum { get => GetColumnValue<string>(PrimaryVendorItemNumEntityColumn); set => SetColumnValue(PrimaryVendorItemNumEntityColumn, value); }
         public string ProductStatusName { get => GetColumnValue<string>(ProductStatusNameEntityColumn); set => SetColumnValue(ProductStatusNameEntityColumn, value); }
         public string PromoTag { get => GetColumnValue<string>(PromoTagEntityColumn); set => SetColumnValue(PromoTagEntityColumn, value); }

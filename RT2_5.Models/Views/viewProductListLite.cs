@@ -14,7 +14,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn SkuExtendedEntityColumn = new EntityColumn(typeof(viewProductListLite), "SkuExtended", typeof(string));
         public static readonly EntityColumn AllowPriceLevelsEntityColumn = new EntityColumn(typeof(viewProductListLite), "AllowPriceLevels", typeof(bool));
         public static readonly EntityColumn BrandEntityColumn = new EntityColumn(typeof(viewProductListLite), "Brand", typeof(string));
-        public static readonly EntityColumn BrandIdEntityColumn = new EntityColumn(typeof(viewProductListLite), "BrandId", typeof(long));
+        public static readonly EntityColumn BrandIdEntityColumn = new EntityColumn(typeof(viewProductListLite), "BrandId", typeof(long?));
         public static readonly EntityColumn CatalogPriceEntityColumn = new EntityColumn(typeof(viewProductListLite), "CatalogPrice", typeof(decimal));
         public static readonly EntityColumn ColorEntityColumn = new EntityColumn(typeof(viewProductListLite), "Color", typeof(string));
         public static readonly EntityColumn EnforceSNEntityColumn = new EntityColumn(typeof(viewProductListLite), "EnforceSN", typeof(bool));
@@ -36,7 +36,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn MinAgeRestrictionEntityColumn = new EntityColumn(typeof(viewProductListLite), "MinAgeRestriction", typeof(int));
         public static readonly EntityColumn NondiscountEntityColumn = new EntityColumn(typeof(viewProductListLite), "Nondiscount", typeof(bool));
         public static readonly EntityColumn PrimaryVendorEntityColumn = new EntityColumn(typeof(viewProductListLite), "PrimaryVendor", typeof(string));
-        public static readonly EntityColumn PrimaryVendorIdEntityColumn = new EntityColumn(typeof(viewProductListLite), "PrimaryVendorId", typeof(long));
+        public static readonly EntityColumn PrimaryVendorIdEntityColumn = new EntityColumn(typeof(viewProductListLite), "PrimaryVendorId", typeof(long?));
         public static readonly EntityColumn PrimaryVendorItemNumEntityColumn = new EntityColumn(typeof(viewProductListLite), "PrimaryVendorItemNum", typeof(string));
         public static readonly EntityColumn PromoTagEntityColumn = new EntityColumn(typeof(viewProductListLite), "PromoTag", typeof(string));
         public static readonly EntityColumn Size1EntityColumn = new EntityColumn(typeof(viewProductListLite), "Size1", typeof(string));
@@ -56,7 +56,7 @@ namespace RT2_5.Models
         public string SkuExtended { get => GetColumnValue<string>(SkuExtendedEntityColumn); set => SetColumnValue(SkuExtendedEntityColumn, value); }
         public bool AllowPriceLevels { get => GetColumnValue<bool>(AllowPriceLevelsEntityColumn); set => SetColumnValue(AllowPriceLevelsEntityColumn, value); }
         public string Brand { get => GetColumnValue<string>(BrandEntityColumn); set => SetColumnValue(BrandEntityColumn, value); }
-        public long BrandId { get => GetColumnValue<long>(BrandIdEntityColumn); set => SetColumnValue(BrandIdEntityColumn, value); }
+        public long? BrandId { get => GetColumnValue<long?>(BrandIdEntityColumn); set => SetColumnValue(BrandIdEntityColumn, value); }
         public decimal CatalogPrice { get => GetColumnValue<decimal>(CatalogPriceEntityColumn); set => SetColumnValue(CatalogPriceEntityColumn, value); }
         public string Color { get => GetColumnValue<string>(ColorEntityColumn); set => SetColumnValue(ColorEntityColumn, value); }
         public bool EnforceSN { get => GetColumnValue<bool>(EnforceSNEntityColumn); set => SetColumnValue(EnforceSNEntityColumn, value); }
@@ -78,7 +78,7 @@ namespace RT2_5.Models
         public int MinAgeRestriction { get => GetColumnValue<int>(MinAgeRestrictionEntityColumn); set => SetColumnValue(MinAgeRestrictionEntityColumn, value); }
         public bool Nondiscount { get => GetColumnValue<bool>(NondiscountEntityColumn); set => SetColumnValue(NondiscountEntityColumn, value); }
         public string PrimaryVendor { get => GetColumnValue<string>(PrimaryVendorEntityColumn); set => SetColumnValue(PrimaryVendorEntityColumn, value); }
-        public long PrimaryVendorId { get => GetColumnValue<long>(PrimaryVendorIdEntityColumn); set => SetColumnValue(PrimaryVendorIdEntityColumn, value); }
+        public long? PrimaryVendorId { get => GetColumnValue<long?>(PrimaryVendorIdEntityColumn); set => SetColumnValue(PrimaryVendorIdEntityColumn, value); }
         public string PrimaryVendorItemNum { get => GetColumnValue<string>(PrimaryVendorItemNumEntityColumn); set => SetColumnValue(PrimaryVendorItemNumEntityColumn, value); }
         public string PromoTag { get => GetColumnValue<string>(PromoTagEntityColumn); set => SetColumnValue(PromoTagEntityColumn, value); }
         public string Size1 { get => GetColumnValue<string>(Size1EntityColumn); set => SetColumnValue(Size1EntityColumn, value); }

@@ -21,7 +21,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn IsReversedEntityColumn = new EntityColumn(typeof(viewReceivingFullDetail), "IsReversed", typeof(bool));
         public static readonly EntityColumn LocationNameEntityColumn = new EntityColumn(typeof(viewReceivingFullDetail), "LocationName", typeof(string));
         public static readonly EntityColumn POCommentEntityColumn = new EntityColumn(typeof(viewReceivingFullDetail), "POComment", typeof(string));
-        public static readonly EntityColumn POIdEntityColumn = new EntityColumn(typeof(viewReceivingFullDetail), "POId", typeof(long));
+        public static readonly EntityColumn POIdEntityColumn = new EntityColumn(typeof(viewReceivingFullDetail), "POId", typeof(long?));
         public static readonly EntityColumn PONumEntityColumn = new EntityColumn(typeof(viewReceivingFullDetail), "PONum", typeof(string));
         public static readonly EntityColumn PoBillingTermsEntityColumn = new EntityColumn(typeof(viewReceivingFullDetail), "PoBillingTerms", typeof(string));
         public static readonly EntityColumn PrintedNotesEntityColumn = new EntityColumn(typeof(viewReceivingFullDetail), "PrintedNotes", typeof(string));
@@ -54,7 +54,7 @@ namespace RT2_5.Models
         public bool IsReversed { get => GetColumnValue<bool>(IsReversedEntityColumn); set => SetColumnValue(IsReversedEntityColumn, value); }
         public string LocationName { get => GetColumnValue<string>(LocationNameEntityColumn); set => SetColumnValue(LocationNameEntityColumn, value); }
         public string POComment { get => GetColumnValue<string>(POCommentEntityColumn); set => SetColumnValue(POCommentEntityColumn, value); }
-        public long POId { get => GetColumnValue<long>(POIdEntityColumn); set => SetColumnValue(POIdEntityColumn, value); }
+        public long? POId { get => GetColumnValue<long?>(POIdEntityColumn); set => SetColumnValue(POIdEntityColumn, value); }
         public string PONum { get => GetColumnValue<string>(PONumEntityColumn); set => SetColumnValue(PONumEntityColumn, value); }
         public string PoBillingTerms { get => GetColumnValue<string>(PoBillingTermsEntityColumn); set => SetColumnValue(PoBillingTermsEntityColumn, value); }
         public string PrintedNotes { get => GetColumnValue<string>(PrintedNotesEntityColumn); set => SetColumnValue(PrintedNotesEntityColumn, value); }

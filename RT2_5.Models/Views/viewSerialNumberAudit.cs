@@ -21,7 +21,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn TransactionIdEntityColumn = new EntityColumn(typeof(viewSerialNumberAudit), "TransactionId", typeof(long));
         public static readonly EntityColumn TransferIdEntityColumn = new EntityColumn(typeof(viewSerialNumberAudit), "TransferId", typeof(long));
         public static readonly EntityColumn WorkOrderIdEntityColumn = new EntityColumn(typeof(viewSerialNumberAudit), "WorkOrderId", typeof(long));
-        public static readonly EntityColumn ReceivingDetailIdEntityColumn = new EntityColumn(typeof(viewSerialNumberAudit), "ReceivingDetailId", typeof(long));
+        public static readonly EntityColumn ReceivingDetailIdEntityColumn = new EntityColumn(typeof(viewSerialNumberAudit), "ReceivingDetailId", typeof(long?));
         public long Id { get => GetColumnValue<long>(IdEntityColumn); set => SetColumnValue(IdEntityColumn, value); }
         public DateTime ActionTimeStamp { get => GetColumnValue<DateTime>(ActionTimeStampEntityColumn); set => SetColumnValue(ActionTimeStampEntityColumn, value); }
         public long ActionType { get => GetColumnValue<long>(ActionTypeEntityColumn); set => SetColumnValue(ActionTypeEntityColumn, value); }
@@ -36,7 +36,7 @@ namespace RT2_5.Models
         public long TransactionId { get => GetColumnValue<long>(TransactionIdEntityColumn); set => SetColumnValue(TransactionIdEntityColumn, value); }
         public long TransferId { get => GetColumnValue<long>(TransferIdEntityColumn); set => SetColumnValue(TransferIdEntityColumn, value); }
         public long WorkOrderId { get => GetColumnValue<long>(WorkOrderIdEntityColumn); set => SetColumnValue(WorkOrderIdEntityColumn, value); }
-        public long ReceivingDetailId { get => GetColumnValue<long>(ReceivingDetailIdEntityColumn); set => SetColumnValue(ReceivingDetailIdEntityColumn, value); }
+        public long? ReceivingDetailId { get => GetColumnValue<long?>(ReceivingDetailIdEntityColumn); set => SetColumnValue(ReceivingDetailIdEntityColumn, value); }
     }
 
     public sealed partial class viewSerialNumberAudit : viewSerialNumberAuditDataRow

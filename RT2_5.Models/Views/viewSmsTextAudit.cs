@@ -20,9 +20,9 @@ namespace RT2_5.Models
         public static readonly EntityColumn StoreNameEntityColumn = new EntityColumn(typeof(viewSmsTextAudit), "StoreName", typeof(string));
         public static readonly EntityColumn TextBodyEntityColumn = new EntityColumn(typeof(viewSmsTextAudit), "TextBody", typeof(string));
         public static readonly EntityColumn ToPhoneEntityColumn = new EntityColumn(typeof(viewSmsTextAudit), "ToPhone", typeof(string));
-        public static readonly EntityColumn TransactionIdEntityColumn = new EntityColumn(typeof(viewSmsTextAudit), "TransactionId", typeof(long));
+        public static readonly EntityColumn TransactionIdEntityColumn = new EntityColumn(typeof(viewSmsTextAudit), "TransactionId", typeof(long?));
         public static readonly EntityColumn TransactionNumberEntityColumn = new EntityColumn(typeof(viewSmsTextAudit), "TransactionNumber", typeof(string));
-        public static readonly EntityColumn WorkOrderIdEntityColumn = new EntityColumn(typeof(viewSmsTextAudit), "WorkOrderId", typeof(long));
+        public static readonly EntityColumn WorkOrderIdEntityColumn = new EntityColumn(typeof(viewSmsTextAudit), "WorkOrderId", typeof(long?));
         public static readonly EntityColumn WorkOrderNumEntityColumn = new EntityColumn(typeof(viewSmsTextAudit), "WorkOrderNum", typeof(string));
         public static readonly EntityColumn WorkstationIdEntityColumn = new EntityColumn(typeof(viewSmsTextAudit), "WorkstationId", typeof(long));
         public static readonly EntityColumn WorkstationNameEntityColumn = new EntityColumn(typeof(viewSmsTextAudit), "WorkstationName", typeof(string));
@@ -39,9 +39,9 @@ namespace RT2_5.Models
         public string StoreName { get => GetColumnValue<string>(StoreNameEntityColumn); set => SetColumnValue(StoreNameEntityColumn, value); }
         public string TextBody { get => GetColumnValue<string>(TextBodyEntityColumn); set => SetColumnValue(TextBodyEntityColumn, value); }
         public string ToPhone { get => GetColumnValue<string>(ToPhoneEntityColumn); set => SetColumnValue(ToPhoneEntityColumn, value); }
-        public long TransactionId { get => GetColumnValue<long>(TransactionIdEntityColumn); set => SetColumnValue(TransactionIdEntityColumn, value); }
+        public long? TransactionId { get => GetColumnValue<long?>(TransactionIdEntityColumn); set => SetColumnValue(TransactionIdEntityColumn, value); }
         public string TransactionNumber { get => GetColumnValue<string>(TransactionNumberEntityColumn); set => SetColumnValue(TransactionNumberEntityColumn, value); }
-        public long WorkOrderId { get => GetColumnValue<long>(WorkOrderIdEntityColumn); set => SetColumnValue(WorkOrderIdEntityColumn, value); }
+        public long? WorkOrderId { get => GetColumnValue<long?>(WorkOrderIdEntityColumn); set => SetColumnValue(WorkOrderIdEntityColumn, value); }
         public string WorkOrderNum { get => GetColumnValue<string>(WorkOrderNumEntityColumn); set => SetColumnValue(WorkOrderNumEntityColumn, value); }
         public long WorkstationId { get => GetColumnValue<long>(WorkstationIdEntityColumn); set => SetColumnValue(WorkstationIdEntityColumn, value); }
         public string WorkstationName { get => GetColumnValue<string>(WorkstationNameEntityColumn); set => SetColumnValue(WorkstationNameEntityColumn, value); }

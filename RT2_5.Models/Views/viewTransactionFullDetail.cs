@@ -7,7 +7,7 @@ namespace RT2_5.Models
     public abstract partial class viewTransactionFullDetailDataRow : Entity
     {
         protected viewTransactionFullDetailDataRow(DataRowBuilder builder) : base(builder) { }
-        public static readonly EntityColumn CustomerCodeEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CustomerCode", typeof(long));
+        public static readonly EntityColumn CustomerCodeEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CustomerCode", typeof(long?));
         public static readonly EntityColumn TransactionStatusEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "TransactionStatus", typeof(string));
         public static readonly EntityColumn TransactionTypeIdEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "TransactionTypeId", typeof(long));
         public static readonly EntityColumn Address1EntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "Address1", typeof(string));
@@ -19,7 +19,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn CompanyNameEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CompanyName", typeof(string));
         public static readonly EntityColumn CreatedByEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CreatedBy", typeof(long));
         public static readonly EntityColumn CustomerCompanyEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CustomerCompany", typeof(string));
-        public static readonly EntityColumn CustomerCompanyIdEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CustomerCompanyId", typeof(long));
+        public static readonly EntityColumn CustomerCompanyIdEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CustomerCompanyId", typeof(long?));
         public static readonly EntityColumn CustomerEmailEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CustomerEmail", typeof(string));
         public static readonly EntityColumn CustomerFirstNameEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CustomerFirstName", typeof(string));
         public static readonly EntityColumn CustomerIdEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CustomerId", typeof(string));
@@ -27,11 +27,11 @@ namespace RT2_5.Models
         public static readonly EntityColumn CustomerPhoneEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CustomerPhone", typeof(string));
         public static readonly EntityColumn CustomerSuffixEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "CustomerSuffix", typeof(string));
         public static readonly EntityColumn DetailNotesEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "DetailNotes", typeof(string));
-        public static readonly EntityColumn DueDateEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "DueDate", typeof(DateTime));
+        public static readonly EntityColumn DueDateEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "DueDate", typeof(DateTime?));
         public static readonly EntityColumn EmployeeIdEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "EmployeeId", typeof(long));
         public static readonly EntityColumn EmployeeUsernameEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "EmployeeUsername", typeof(string));
         public static readonly EntityColumn EndDateEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "EndDate", typeof(DateTime));
-        public static readonly EntityColumn ExchangeReturnTransactionIdEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "ExchangeReturnTransactionId", typeof(long));
+        public static readonly EntityColumn ExchangeReturnTransactionIdEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "ExchangeReturnTransactionId", typeof(long?));
         public static readonly EntityColumn FilterDateEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "FilterDate", typeof(DateTime));
         public static readonly EntityColumn FlashBarcodeEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "FlashBarcode", typeof(string));
         public static readonly EntityColumn HeaderUdf1EntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "HeaderUdf1", typeof(string));
@@ -44,9 +44,9 @@ namespace RT2_5.Models
         public static readonly EntityColumn IsSpecialOrderEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "IsSpecialOrder", typeof(bool));
         public static readonly EntityColumn IsVoidedEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "IsVoided", typeof(bool));
         public static readonly EntityColumn LineItemCustomerCodeEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "LineItemCustomerCode", typeof(long));
-        public static readonly EntityColumn LockedByEmployeeIdEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "LockedByEmployeeId", typeof(long));
-        public static readonly EntityColumn LockedTimestampEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "LockedTimestamp", typeof(DateTime));
-        public static readonly EntityColumn LoyaltyIdEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "LoyaltyId", typeof(long));
+        public static readonly EntityColumn LockedByEmployeeIdEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "LockedByEmployeeId", typeof(long?));
+        public static readonly EntityColumn LockedTimestampEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "LockedTimestamp", typeof(DateTime?));
+        public static readonly EntityColumn LoyaltyIdEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "LoyaltyId", typeof(long?));
         public static readonly EntityColumn Notes1EntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "Notes1", typeof(string));
         public static readonly EntityColumn Notes2EntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "Notes2", typeof(string));
         public static readonly EntityColumn Notes3EntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "Notes3", typeof(string));
@@ -73,7 +73,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn TransactionTypeEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "TransactionType", typeof(string));
         public static readonly EntityColumn UnitPriceEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "UnitPrice", typeof(decimal));
         public static readonly EntityColumn VoidedByEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "VoidedBy", typeof(long?));
-        public static readonly EntityColumn VoidedDateEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "VoidedDate", typeof(DateTime));
+        public static readonly EntityColumn VoidedDateEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "VoidedDate", typeof(DateTime?));
         public static readonly EntityColumn VoidedReasonEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "VoidedReason", typeof(string));
         public static readonly EntityColumn WorkstationIdEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "WorkstationId", typeof(long));
         public static readonly EntityColumn WorkstationNameEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "WorkstationName", typeof(string));
@@ -82,7 +82,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn UOMQtyEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "UOMQty", typeof(decimal));
         public static readonly EntityColumn SerialNumberEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "SerialNumber", typeof(string));
         public static readonly EntityColumn TransactionDetailIdEntityColumn = new EntityColumn(typeof(viewTransactionFullDetail), "TransactionDetailId", typeof(long));
-        public long CustomerCode { get => GetColumnValue<long>(CustomerCodeEntityColumn); set => SetColumnValue(CustomerCodeEntityColumn, value); }
+        public long? CustomerCode { get => GetColumnValue<long?>(CustomerCodeEntityColumn); set => SetColumnValue(CustomerCodeEntityColumn, value); }
         public string TransactionStatus { get => GetColumnValue<string>(TransactionStatusEntityColumn); set => SetColumnValue(TransactionStatusEntityColumn, value); }
         public long TransactionTypeId { get => GetColumnValue<long>(TransactionTypeIdEntityColumn); set => SetColumnValue(TransactionTypeIdEntityColumn, value); }
         public string Address1 { get => GetColumnValue<string>(Address1EntityColumn); set => SetColumnValue(Address1EntityColumn, value); }
@@ -94,7 +94,7 @@ namespace RT2_5.Models
         public string CompanyName { get => GetColumnValue<string>(CompanyNameEntityColumn); set => SetColumnValue(CompanyNameEntityColumn, value); }
         public long CreatedBy { get => GetColumnValue<long>(CreatedByEntityColumn); set => SetColumnValue(CreatedByEntityColumn, value); }
         public string CustomerCompany { get => GetColumnValue<string>(CustomerCompanyEntityColumn); set => SetColumnValue(CustomerCompanyEntityColumn, value); }
-        public long CustomerCompanyId { get => GetColumnValue<long>(CustomerCompanyIdEntityColumn); set => SetColumnValue(CustomerCompanyIdEntityColumn, value); }
+        public long? CustomerCompanyId { get => GetColumnValue<long?>(CustomerCompanyIdEntityColumn); set => SetColumnValue(CustomerCompanyIdEntityColumn, value); }
         public string CustomerEmail { get => GetColumnValue<string>(CustomerEmailEntityColumn); set => SetColumnValue(CustomerEmailEntityColumn, value); }
         public string CustomerFirstName { get => GetColumnValue<string>(CustomerFirstNameEntityColumn); set => SetColumnValue(CustomerFirstNameEntityColumn, value); }
         public string CustomerId { get => GetColumnValue<string>(CustomerIdEntityColumn); set => SetColumnValue(CustomerIdEntityColumn, value); }
@@ -102,11 +102,11 @@ namespace RT2_5.Models
         public string CustomerPhone { get => GetColumnValue<string>(CustomerPhoneEntityColumn); set => SetColumnValue(CustomerPhoneEntityColumn, value); }
         public string CustomerSuffix { get => GetColumnValue<string>(CustomerSuffixEntityColumn); set => SetColumnValue(CustomerSuffixEntityColumn, value); }
         public string DetailNotes { get => GetColumnValue<string>(DetailNotesEntityColumn); set => SetColumnValue(DetailNotesEntityColumn, value); }
-        public DateTime DueDate { get => GetColumnValue<DateTime>(DueDateEntityColumn); set => SetColumnValue(DueDateEntityColumn, value); }
+        public DateTime? DueDate { get => GetColumnValue<DateTime?>(DueDateEntityColumn); set => SetColumnValue(DueDateEntityColumn, value); }
         public long EmployeeId { get => GetColumnValue<long>(EmployeeIdEntityColumn); set => SetColumnValue(EmployeeIdEntityColumn, value); }
         public string EmployeeUsername { get => GetColumnValue<string>(EmployeeUsernameEntityColumn); set => SetColumnValue(EmployeeUsernameEntityColumn, value); }
         public DateTime EndDate { get => GetColumnValue<DateTime>(EndDateEntityColumn); set => SetColumnValue(EndDateEntityColumn, value); }
-        public long ExchangeReturnTransactionId { get => GetColumnValue<long>(ExchangeReturnTransactionIdEntityColumn); set => SetColumnValue(ExchangeReturnTransactionIdEntityColumn, value); }
+        public long? ExchangeReturnTransactionId { get => GetColumnValue<long?>(ExchangeReturnTransactionIdEntityColumn); set => SetColumnValue(ExchangeReturnTransactionIdEntityColumn, value); }
         public DateTime FilterDate { get => GetColumnValue<DateTime>(FilterDateEntityColumn); set => SetColumnValue(FilterDateEntityColumn, value); }
         public string FlashBarcode { get => GetColumnValue<string>(FlashBarcodeEntityColumn); set => SetColumnValue(FlashBarcodeEntityColumn, value); }
         public string HeaderUdf1 { get => GetColumnValue<string>(HeaderUdf1EntityColumn); set => SetColumnValue(HeaderUdf1EntityColumn, value); }
@@ -119,9 +119,9 @@ namespace RT2_5.Models
         public bool IsSpecialOrder { get => GetColumnValue<bool>(IsSpecialOrderEntityColumn); set => SetColumnValue(IsSpecialOrderEntityColumn, value); }
         public bool IsVoided { get => GetColumnValue<bool>(IsVoidedEntityColumn); set => SetColumnValue(IsVoidedEntityColumn, value); }
         public long LineItemCustomerCode { get => GetColumnValue<long>(LineItemCustomerCodeEntityColumn); set => SetColumnValue(LineItemCustomerCodeEntityColumn, value); }
-        public long LockedByEmployeeId { get => GetColumnValue<long>(LockedByEmployeeIdEntityColumn); set => SetColumnValue(LockedByEmployeeIdEntityColumn, value); }
-        public DateTime LockedTimestamp { get => GetColumnValue<DateTime>(LockedTimestampEntityColumn); set => SetColumnValue(LockedTimestampEntityColumn, value); }
-        public long LoyaltyId { get => GetColumnValue<long>(LoyaltyIdEntityColumn); set => SetColumnValue(LoyaltyIdEntityColumn, value); }
+        public long? LockedByEmployeeId { get => GetColumnValue<long?>(LockedByEmployeeIdEntityColumn); set => SetColumnValue(LockedByEmployeeIdEntityColumn, value); }
+        public DateTime? LockedTimestamp { get => GetColumnValue<DateTime?>(LockedTimestampEntityColumn); set => SetColumnValue(LockedTimestampEntityColumn, value); }
+        public long? LoyaltyId { get => GetColumnValue<long?>(LoyaltyIdEntityColumn); set => SetColumnValue(LoyaltyIdEntityColumn, value); }
         public string Notes1 { get => GetColumnValue<string>(Notes1EntityColumn); set => SetColumnValue(Notes1EntityColumn, value); }
         public string Notes2 { get => GetColumnValue<string>(Notes2EntityColumn); set => SetColumnValue(Notes2EntityColumn, value); }
         public string Notes3 { get => GetColumnValue<string>(Notes3EntityColumn); set => SetColumnValue(Notes3EntityColumn, value); }
@@ -148,7 +148,7 @@ namespace RT2_5.Models
         public string TransactionType { get => GetColumnValue<string>(TransactionTypeEntityColumn); set => SetColumnValue(TransactionTypeEntityColumn, value); }
         public decimal UnitPrice { get => GetColumnValue<decimal>(UnitPriceEntityColumn); set => SetColumnValue(UnitPriceEntityColumn, value); }
         public long? VoidedBy { get => GetColumnValue<long?>(VoidedByEntityColumn); set => SetColumnValue(VoidedByEntityColumn, value); }
-        public DateTime VoidedDate { get => GetColumnValue<DateTime>(VoidedDateEntityColumn); set => SetColumnValue(VoidedDateEntityColumn, value); }
+        public DateTime? VoidedDate { get => GetColumnValue<DateTime?>(VoidedDateEntityColumn); set => SetColumnValue(VoidedDateEntityColumn, value); }
         public string VoidedReason { get => GetColumnValue<string>(VoidedReasonEntityColumn); set => SetColumnValue(VoidedReasonEntityColumn, value); }
         public long WorkstationId { get => GetColumnValue<long>(WorkstationIdEntityColumn); set => SetColumnValue(WorkstationIdEntityColumn, value); }
         public string WorkstationName { get => GetColumnValue<string>(WorkstationNameEntityColumn); set => SetColumnValue(WorkstationNameEntityColumn, value); }

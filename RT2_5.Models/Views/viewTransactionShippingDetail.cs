@@ -34,7 +34,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn ShipToZipEntityColumn = new EntityColumn(typeof(viewTransactionShippingDetail), "ShipToZip", typeof(string));
         public static readonly EntityColumn ShippedItemCountEntityColumn = new EntityColumn(typeof(viewTransactionShippingDetail), "ShippedItemCount", typeof(int?));
         public static readonly EntityColumn ShippingChargeEntityColumn = new EntityColumn(typeof(viewTransactionShippingDetail), "ShippingCharge", typeof(decimal));
-        public static readonly EntityColumn ShippingMethodIdEntityColumn = new EntityColumn(typeof(viewTransactionShippingDetail), "ShippingMethodId", typeof(long));
+        public static readonly EntityColumn ShippingMethodIdEntityColumn = new EntityColumn(typeof(viewTransactionShippingDetail), "ShippingMethodId", typeof(long?));
         public static readonly EntityColumn StoreNameEntityColumn = new EntityColumn(typeof(viewTransactionShippingDetail), "StoreName", typeof(string));
         public static readonly EntityColumn TaxesEntityColumn = new EntityColumn(typeof(viewTransactionShippingDetail), "Taxes", typeof(decimal));
         public static readonly EntityColumn TotalItemCostEntityColumn = new EntityColumn(typeof(viewTransactionShippingDetail), "TotalItemCost", typeof(decimal));
@@ -69,7 +69,7 @@ namespace RT2_5.Models
         public string ShipToZip { get => GetColumnValue<string>(ShipToZipEntityColumn); set => SetColumnValue(ShipToZipEntityColumn, value); }
         public int? ShippedItemCount { get => GetColumnValue<int?>(ShippedItemCountEntityColumn); set => SetColumnValue(ShippedItemCountEntityColumn, value); }
         public decimal ShippingCharge { get => GetColumnValue<decimal>(ShippingChargeEntityColumn); set => SetColumnValue(ShippingChargeEntityColumn, value); }
-        public long ShippingMethodId { get => GetColumnValue<long>(ShippingMethodIdEntityColumn); set => SetColumnValue(ShippingMethodIdEntityColumn, value); }
+        public long? ShippingMethodId { get => GetColumnValue<long?>(ShippingMethodIdEntityColumn); set => SetColumnValue(ShippingMethodIdEntityColumn, value); }
         public string StoreName { get => GetColumnValue<string>(StoreNameEntityColumn); set => SetColumnValue(StoreNameEntityColumn, value); }
         public decimal Taxes { get => GetColumnValue<decimal>(TaxesEntityColumn); set => SetColumnValue(TaxesEntityColumn, value); }
         public decimal TotalItemCost { get => GetColumnValue<decimal>(TotalItemCostEntityColumn); set => SetColumnValue(TotalItemCostEntityColumn, value); }

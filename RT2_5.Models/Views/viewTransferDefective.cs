@@ -7,12 +7,12 @@ namespace RT2_5.Models
     {
         protected viewTransferDefectiveDataRow(DataRowBuilder builder) : base(builder) { }
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(viewTransferDefective), "CompanyCode", typeof(long));
-        public static readonly EntityColumn DestinationInvGroupEntityColumn = new EntityColumn(typeof(viewTransferDefective), "DestinationInvGroup", typeof(string));
-        public static readonly EntityColumn OriginatingInvGroupEntityColumn = new EntityColumn(typeof(viewTransferDefective), "OriginatingInvGroup", typeof(string));
+        public static readonly EntityColumn DestinationInvGroupEntityColumn = new EntityColumn(typeof(viewTransferDefective), "DestinationInvGroup", typeof(long));
+        public static readonly EntityColumn OriginatingInvGroupEntityColumn = new EntityColumn(typeof(viewTransferDefective), "OriginatingInvGroup", typeof(long));
         public static readonly EntityColumn ReceivedByEntityColumn = new EntityColumn(typeof(viewTransferDefective), "ReceivedBy", typeof(string));
         public long CompanyCode { get => GetColumnValue<long>(CompanyCodeEntityColumn); set => SetColumnValue(CompanyCodeEntityColumn, value); }
-        public string DestinationInvGroup { get => GetColumnValue<string>(DestinationInvGroupEntityColumn); set => SetColumnValue(DestinationInvGroupEntityColumn, value); }
-        public string OriginatingInvGroup { get => GetColumnValue<string>(OriginatingInvGroupEntityColumn); set => SetColumnValue(OriginatingInvGroupEntityColumn, value); }
+        public long DestinationInvGroup { get => GetColumnValue<long>(DestinationInvGroupEntityColumn); set => SetColumnValue(DestinationInvGroupEntityColumn, value); }
+        public long OriginatingInvGroup { get => GetColumnValue<long>(OriginatingInvGroupEntityColumn); set => SetColumnValue(OriginatingInvGroupEntityColumn, value); }
         public string ReceivedBy { get => GetColumnValue<string>(ReceivedByEntityColumn); set => SetColumnValue(ReceivedByEntityColumn, value); }
     }
 

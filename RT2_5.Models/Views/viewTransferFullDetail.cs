@@ -8,7 +8,7 @@ namespace RT2_5.Models
     {
         protected viewTransferFullDetailDataRow(DataRowBuilder builder) : base(builder) { }
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(viewTransferFullDetail), "CompanyCode", typeof(long));
-        public static readonly EntityColumn TransferDateTimeEntityColumn = new EntityColumn(typeof(viewTransferFullDetail), "TransferDateTime", typeof(DateTime));
+        public static readonly EntityColumn TransferDateTimeEntityColumn = new EntityColumn(typeof(viewTransferFullDetail), "TransferDateTime", typeof(DateTime?));
         public static readonly EntityColumn AverageCostEntityColumn = new EntityColumn(typeof(viewTransferFullDetail), "AverageCost", typeof(decimal));
         public static readonly EntityColumn BrandEntityColumn = new EntityColumn(typeof(viewTransferFullDetail), "Brand", typeof(string));
         public static readonly EntityColumn CategoryNameEntityColumn = new EntityColumn(typeof(viewTransferFullDetail), "CategoryName", typeof(string));
@@ -39,9 +39,9 @@ namespace RT2_5.Models
         public static readonly EntityColumn IsShippedEntityColumn = new EntityColumn(typeof(viewTransferFullDetail), "IsShipped", typeof(bool));
         public static readonly EntityColumn IsUOMEntityColumn = new EntityColumn(typeof(viewTransferFullDetail), "IsUOM", typeof(bool));
         public static readonly EntityColumn LockedByEntityColumn = new EntityColumn(typeof(viewTransferFullDetail), "LockedBy", typeof(long?));
-        public static readonly EntityColumn LockedByWorkstationIdEntityColumn = new EntityColumn(typeof(viewTransferFullDetail), "LockedByWorkstationId", typeof(long));
+        public static readonly EntityColumn LockedByWorkstationIdEntityColumn = new EntityColumn(typeof(viewTransferFullDetail), "LockedByWorkstationId", typeof(long?));
         public static readonly EntityColumn LockedReasonEntityColumn = new EntityColumn(typeof(viewTransferFullDetail), "LockedReason", typeof(string));
-        public static readonly EntityColumn LockedTimestampEntityColumn = new EntityColumn(typeof(viewTransferFullDetail), "LockedTimestamp", typeof(DateTime));
+        public static readonly EntityColumn LockedTimestampEntityColumn = new EntityColumn(typeof(viewTransferFullDetail), "LockedTimestamp", typeof(DateTime?));
         public static readonly EntityColumn MarginEntityColumn = new EntityColumn(typeof(viewTransferFullDetail), "Margin", typeof(decimal));
         public static readonly EntityColumn ModifyDateEntityColumn = new EntityColumn(typeof(viewTransferFullDetail), "ModifyDate", typeof(DateTime));
         public static readonly EntityColumn MsrpEntityColumn = new EntityColumn(typeof(viewTransferFullDetail), "Msrp", typeof(decimal));
@@ -83,7 +83,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn Udf5EntityColumn = new EntityColumn(typeof(viewTransferFullDetail), "Udf5", typeof(string));
         public static readonly EntityColumn Udf6EntityColumn = new EntityColumn(typeof(viewTransferFullDetail), "Udf6", typeof(string));
         public long CompanyCode { get => GetColumnValue<long>(CompanyCodeEntityColumn); set => SetColumnValue(CompanyCodeEntityColumn, value); }
-        public DateTime TransferDateTime { get => GetColumnValue<DateTime>(TransferDateTimeEntityColumn); set => SetColumnValue(TransferDateTimeEntityColumn, value); }
+        public DateTime? TransferDateTime { get => GetColumnValue<DateTime?>(TransferDateTimeEntityColumn); set => SetColumnValue(TransferDateTimeEntityColumn, value); }
         public decimal AverageCost { get => GetColumnValue<decimal>(AverageCostEntityColumn); set => SetColumnValue(AverageCostEntityColumn, value); }
         public string Brand { get => GetColumnValue<string>(BrandEntityColumn); set => SetColumnValue(BrandEntityColumn, value); }
         public string CategoryName { get => GetColumnValue<string>(CategoryNameEntityColumn); set => SetColumnValue(CategoryNameEntityColumn, value); }
@@ -114,9 +114,9 @@ namespace RT2_5.Models
         public bool IsShipped { get => GetColumnValue<bool>(IsShippedEntityColumn); set => SetColumnValue(IsShippedEntityColumn, value); }
         public bool IsUOM { get => GetColumnValue<bool>(IsUOMEntityColumn); set => SetColumnValue(IsUOMEntityColumn, value); }
         public long? LockedBy { get => GetColumnValue<long?>(LockedByEntityColumn); set => SetColumnValue(LockedByEntityColumn, value); }
-        public long LockedByWorkstationId { get => GetColumnValue<long>(LockedByWorkstationIdEntityColumn); set => SetColumnValue(LockedByWorkstationIdEntityColumn, value); }
+        public long? LockedByWorkstationId { get => GetColumnValue<long?>(LockedByWorkstationIdEntityColumn); set => SetColumnValue(LockedByWorkstationIdEntityColumn, value); }
         public string LockedReason { get => GetColumnValue<string>(LockedReasonEntityColumn); set => SetColumnValue(LockedReasonEntityColumn, value); }
-        public DateTime LockedTimestamp { get => GetColumnValue<DateTime>(LockedTimestampEntityColumn); set => SetColumnValue(LockedTimestampEntityColumn, value); }
+        public DateTime? LockedTimestamp { get => GetColumnValue<DateTime?>(LockedTimestampEntityColumn); set => SetColumnValue(LockedTimestampEntityColumn, value); }
         public decimal Margin { get => GetColumnValue<decimal>(MarginEntityColumn); set => SetColumnValue(MarginEntityColumn, value); }
         public DateTime ModifyDate { get => GetColumnValue<DateTime>(ModifyDateEntityColumn); set => SetColumnValue(ModifyDateEntityColumn, value); }
         public decimal Msrp { get => GetColumnValue<decimal>(MsrpEntityColumn); set => SetColumnValue(MsrpEntityColumn, value); }

@@ -15,7 +15,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn IsProcessedEntityColumn = new EntityColumn(typeof(viewWebQtyPushRequest_Api2Cart), "IsProcessed", typeof(bool));
         public static readonly EntityColumn ProductIdEntityColumn = new EntityColumn(typeof(viewWebQtyPushRequest_Api2Cart), "ProductId", typeof(long));
         public static readonly EntityColumn WebProductIdEntityColumn = new EntityColumn(typeof(viewWebQtyPushRequest_Api2Cart), "WebProductId", typeof(string));
-        public static readonly EntityColumn A2CProductIdEntityColumn = new EntityColumn(typeof(viewWebQtyPushRequest_Api2Cart), "A2CProductId", typeof(long));
+        public static readonly EntityColumn A2CProductIdEntityColumn = new EntityColumn(typeof(viewWebQtyPushRequest_Api2Cart), "A2CProductId", typeof(long?));
         public static readonly EntityColumn LinkedWebProductIdEntityColumn = new EntityColumn(typeof(viewWebQtyPushRequest_Api2Cart), "LinkedWebProductId", typeof(string));
         public static readonly EntityColumn WebVariantIdEntityColumn = new EntityColumn(typeof(viewWebQtyPushRequest_Api2Cart), "WebVariantId", typeof(string));
         public long Id { get => GetColumnValue<long>(IdEntityColumn); set => SetColumnValue(IdEntityColumn, value); }
@@ -26,7 +26,7 @@ namespace RT2_5.Models
         public bool IsProcessed { get => GetColumnValue<bool>(IsProcessedEntityColumn); set => SetColumnValue(IsProcessedEntityColumn, value); }
         public long ProductId { get => GetColumnValue<long>(ProductIdEntityColumn); set => SetColumnValue(ProductIdEntityColumn, value); }
         public string WebProductId { get => GetColumnValue<string>(WebProductIdEntityColumn); set => SetColumnValue(WebProductIdEntityColumn, value); }
-        public long A2CProductId { get => GetColumnValue<long>(A2CProductIdEntityColumn); set => SetColumnValue(A2CProductIdEntityColumn, value); }
+        public long? A2CProductId { get => GetColumnValue<long?>(A2CProductIdEntityColumn); set => SetColumnValue(A2CProductIdEntityColumn, value); }
         public string LinkedWebProductId { get => GetColumnValue<string>(LinkedWebProductIdEntityColumn); set => SetColumnValue(LinkedWebProductIdEntityColumn, value); }
         public string WebVariantId { get => GetColumnValue<string>(WebVariantIdEntityColumn); set => SetColumnValue(WebVariantIdEntityColumn, value); }
     }

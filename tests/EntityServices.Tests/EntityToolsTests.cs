@@ -72,6 +72,20 @@ namespace EntityServices.Tests
         }
 
         [Fact]
+        public void J17_ManyDecimalAllocationChangesLandExactly()
+        {
+            // Ten screens each send 130 changes at once (as 100 and 30: twenty concurrent server calls),
+            // each quantity as "2.0000"; every change lands.
+            var a = Row<InvStoreQty>(q => { q.Id = 1; q.CompanyCode = 7; });
+            var b = Row<InvStoreQty>(q => { q.Id = 2; q.CompanyCode = 7; });
+            var changes = Enumerable.Range(0, 130).Select(i => new UpdateAllocatedForSalesViewModel { InvStoreQtyId = 1 + i % 2, QuantityChange = 2.0000m, ActionType = 0 }).ToList();
+            for (int screen = 0; screen < 10; screen++) procUpdateAllocatedForSalesService.SendUpdates(_pm, 7, changes, _log, _info);
+            var sw = Stopwatch.StartNew();
+            while ((a.AllocatedSalesOrderQty, b.AllocatedSalesOrderQty) != (1300, 1300) && sw.ElapsedMilliseconds < 5000) Thread.Sleep(20);
+            Assert.Equal((1300, 1300), (a.AllocatedSalesOrderQty, b.AllocatedSalesOrderQty));
+        }
+
+        [Fact]
         public void J18_QueuedIdsGoToTheServerOnceThenTheQueueIsEmpty()
         {
             // With the server unreachable, each batch sent is logged as "not connected".
@@ -96,6 +110,16 @@ namespace EntityServices.Tests
             Row<procStorePriceMigrateCount>(c => c.UnmigratedCount = 3);
             Row<procStorePriceMigrateProcess>(p => { p.CountCreate = 2; p.CountUpdate = 1; });
             Assert.True(procStorePriceMigrateUtil.MigrateStorePrices(_pm, 50, _log, N, _info));
+        }
+
+        [Fact]
+        public void J19_StoredFormulaRecalculatesWithItsPercent()
+        {
+            Row<PriceLevelFormula>(f => { f.Id = 1; f.CompanyCode = 7; f.PriceLevel = 2; f.ProductId = 10; f.BaseFieldEnum = (int)Enums.BaseFieldEnum.CatalogPrice;
+                f.OperatorEnum = (int)Enums.OperatorEnum.Add; f.PercentModifier = 0.25m; f.Round = true; f.RoundToNearest = 0.99m; });
+            var formula = new ViewModels.PriceLevelFormulaViewModel(EntityTools.GetProductPriceLevelFormula(_pm, 7, 2, 10, N, _log, _info), 10, 50m, 80.50m);
+            formula.Recalculate();
+            Assert.Equal(100.99m, formula.Result);
         }
     }
 }

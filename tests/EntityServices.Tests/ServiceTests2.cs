@@ -117,6 +117,15 @@ namespace EntityServices.Tests
         }
 
         [Fact]
+        public void J8_XOutTendersOfADayGivenAsText()
+        {
+            Row<viewXOutTender>(t => { t.CompanyCode = 7; t.TenderTimeStamp = new DateTime(2026, 3, 1, 10, 0, 0); t.WorkstationId = 3; t.TransactionStatus = "C"; });
+            Row<viewXOutTender>(t => { t.CompanyCode = 7; t.TenderTimeStamp = new DateTime(2026, 3, 2, 10, 0, 0); t.WorkstationId = 3; t.TransactionStatus = "C"; });
+            var found = new viewXOutTenderService().GetByDateRangeFilterByWorkstationAndStatus(_pm, "2026-03-01 00:00:00", "2026-03-01 23:59:59", new List<long> { 3 }, new List<string> { "C" }, _log, N, "");
+            Assert.Equal(new DateTime(2026, 3, 1, 10, 0, 0), found.Single().TenderTimeStamp);
+        }
+
+        [Fact]
         public void J9_SecurityGroupsTimecardsOfAStoreAndCommissionsOfASale()
         {
             Row<Timecard>(t => { t.Id = 3; t.CompanyCode = 7; t.InvGroupId = 4; });
@@ -170,13 +179,28 @@ namespace EntityServices.Tests
         [Fact]
         public void J13_NextTransactionNumberAndShift4InvoiceNumber()
         {
-            Row<procNextTransactionNumberGetAndIncrement>(n => { });
+            Row<procNextTransactionNumberGetAndIncrement>(n => n.NextTransactionNumber = 1001);
             Row<procGetShift4InvoiceNumAndIncrement>(n => n.NextInvoiceNumber = 77);
             var next = new procNextTransactionNumberGetAndIncrementService();
-            Assert.Single(next.SearchBy(_pm, new procNextTransactionNumberGetSearchDTO(3), _log, N, ""));
+            Assert.Equal(1001, next.SearchBy(_pm, new procNextTransactionNumberGetSearchDTO(3), _log, N, "").Single().NextTransactionNumber);
             Assert.Equal(77, new procGetShift4InvoiceNumAndIncrementService().SearchBy(_pm, new procGetShift4InvoiceNumSearchDTO(7), _log, N, "").Single().NextInvoiceNumber);
             _pm.DataSourceOnline = false;
             Assert.Empty(next.SearchBy(_pm, new procNextTransactionNumberGetSearchDTO(3), _log, N, ""));
+        }
+
+        [Fact]
+        public void J13_NextNumberProceduresAnswerTheNumberTheyHold()
+        {
+            Row<procNextRMASequence>(n => n.NextRMASequence = 11);
+            Row<procNextWorkOrderSequence>(n => n.NextWorkOrderSequence = 12);
+            Row<procNextTransferDefectiveSequence>(n => n.NextTransferDefectiveSequence = 13);
+            Row<procNextTransactionNumberGet>(n => n.NextTransactionNumber = 14);
+            Row<procGetFactor4RequestIdAndIncrement>(n => n.NextRequestId = 15);
+            Assert.Equal(11, new procNextRMASequenceService().SearchBy(_pm, new procNextRMASequenceSearchDTO { WorkstationId = 3 }, _log, N, "").Single().NextRMASequence);
+            Assert.Equal(12, new procNextWorkOrderSequenceService().SearchBy(_pm, new procNextWorkOrderSequenceSearchDTO { InvGroupId = 3 }, _log, N, "").Single().NextWorkOrderSequence);
+            Assert.Equal(13, new procNextTransferDefectiveSequenceService().SearchBy(_pm, new procNextTransferDefectiveSequenceSearchDTO { WorkstationId = 3 }, _log, N, "").Single().NextTransferDefectiveSequence);
+            Assert.Equal(14, new procNextTransactionNumberGetService().SearchBy(_pm, new procNextTransactionNumberGetSearchDTO(3), _log, N, "").Single().NextTransactionNumber);
+            Assert.Equal(15, new procGetFactor4RequestIdAndIncrementService().SearchBy(_pm, _log, N, new ExCoreInfo()).Single().NextRequestId);
         }
 
         [Fact]
@@ -188,6 +212,19 @@ namespace EntityServices.Tests
             Row<procStoreSales>(s => { s.Store = "Main"; s.TotalWithTax = 120; });
             var dto = new procStoreSalesSearchDTO(7, "C", new DateTime(2026, 3, 1), new DateTime(2026, 3, 31));
             Assert.Equal(120, new procStoreSalesService().SearchBy(_pm, dto, _log, N, "").Single(s => s.Store == "Main").TotalWithTax);
+        }
+
+        [Fact]
+        public void J14_StoreSalesDashboardsKeepTheCents()
+        {
+            Row<procStoreSales>(s => { s.Store = "Main"; s.TotalLineItemsPrice = 200.40m; s.TotalTaxes = 16.03m; s.TotalWithTax = 216.43m; });
+            Row<procStoreSalesByHour>(s => { s.Store = "Main"; s.Sales = 216.43m; s.SaleYear = 2026; s.SaleMonth = 3; s.SaleDay = 1; s.SaleHour = 10; });
+            Row<procStoreTopProductSales>(s => { s.Store = "Main"; s.Sku = "100"; s.TotalLineItemPrice = 129.95m; });
+            var (start, end) = (new DateTime(2026, 3, 1), new DateTime(2026, 3, 2));
+            var sales = new ViewModels.StoreSalesViewModel(new procStoreSalesService().SearchBy(_pm, new procStoreSalesSearchDTO(7, "C", start, end), _log, N, "").Single());
+            Assert.Equal((200.40m, 16.03m, 216.43m), (sales.SalesBeforeTax, sales.TotalTaxes, sales.SalesWithTax));
+            Assert.Equal(216.43m, new ViewModels.StoreSalesByHourViewModel(3, new procStoreSalesByHourService().SearchBy(_pm, new procStoreSalesByHourSearchDTO(7, 3, "C", start, end), _log, N, "").Single()).Sales);
+            Assert.Equal(129.95m, new ViewModels.StoreTopProductSalesViewModel(new procStoreTopProductSalesService().SearchBy(_pm, new procStoreTopProductSalesSearchDTO(7, 3, "C", start, end, 10), _log, N, "").Single()).Sales);
         }
 
         [Fact]

@@ -214,11 +214,12 @@ namespace IdeaBlade.Persistence
 
         #region Server methods
 
-        /// <summary>Runs a server method against this manager's data and gives back its answer.</summary>
+        /// <summary>Runs a server method against this manager's data and gives back its answer. Like
+        /// the database, it runs one server method at a time.</summary>
         public object InvokeServerMethod(ServerRpcPersistenceDelegate method, params object[] args)
         {
             ReachDataSource(QueryStrategy.DataSourceOnly);
-            return method(this, args);
+            lock (_sync) return method(this, args);
         }
 
         /// <summary>Starts a server method and returns at once.</summary>

@@ -5,6 +5,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 
 namespace IdeaBlade.Persistence
@@ -71,11 +72,12 @@ namespace IdeaBlade.Persistence
         internal abstract IEnumerable<DataRow> Run(PersistenceManager manager, QueryStrategy strategy);
 
         /// <summary>Compares two values the way the database does: numbers by value, strings without
-        /// regard to case or trailing blanks.</summary>
+        /// regard to case or trailing blanks, a date with a string as dates.</summary>
         internal static int Compare(object a, object b)
         {
             if (a is Enum) a = Convert.ChangeType(a, Enum.GetUnderlyingType(a.GetType()));
             if (b is Enum) b = Convert.ChangeType(b, Enum.GetUnderlyingType(b.GetType()));
+            if (a is DateTime && b is string text) b = DateTime.Parse(text, CultureInfo.InvariantCulture);
             if (a is string || b is string || a is char || b is char)
                 return string.Compare(Convert.ToString(a).TrimEnd(), Convert.ToString(b).TrimEnd(), StringComparison.OrdinalIgnoreCase);
             if (IsNumber(a) && IsNumber(b))
