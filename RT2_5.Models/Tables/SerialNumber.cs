@@ -12,6 +12,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn InTransitEntityColumn = new EntityColumn(typeof(global::RT2_5.Models.SerialNumber), "InTransit", typeof(bool));
         public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(global::RT2_5.Models.SerialNumber), "InvGroupId", typeof(long));
         public static readonly EntityColumn IsAllocatedLayawayEntityColumn = new EntityColumn(typeof(global::RT2_5.Models.SerialNumber), "IsAllocatedLayaway", typeof(bool));
+        public static readonly EntityColumn IsAllocatedSalesOrderEntityColumn = new EntityColumn(typeof(global::RT2_5.Models.SerialNumber), "IsAllocatedSalesOrder", typeof(bool));
         public static readonly EntityColumn IsAllocatedTransferEntityColumn = new EntityColumn(typeof(global::RT2_5.Models.SerialNumber), "IsAllocatedTransfer", typeof(bool));
         public static readonly EntityColumn IsAllocatedWebOrderEntityColumn = new EntityColumn(typeof(global::RT2_5.Models.SerialNumber), "IsAllocatedWebOrder", typeof(bool));
         public static readonly EntityColumn IsDefectiveEntityColumn = new EntityColumn(typeof(global::RT2_5.Models.SerialNumber), "IsDefective", typeof(bool));
@@ -26,6 +27,7 @@ namespace RT2_5.Models
         public bool InTransit { get => GetColumnValue<bool>(InTransitEntityColumn); set => SetColumnValue(InTransitEntityColumn, value); }
         public long InvGroupId { get => GetColumnValue<long>(InvGroupIdEntityColumn); set => SetColumnValue(InvGroupIdEntityColumn, value); }
         public bool IsAllocatedLayaway { get => GetColumnValue<bool>(IsAllocatedLayawayEntityColumn); set => SetColumnValue(IsAllocatedLayawayEntityColumn, value); }
+        public bool IsAllocatedSalesOrder { get => GetColumnValue<bool>(IsAllocatedSalesOrderEntityColumn); set => SetColumnValue(IsAllocatedSalesOrderEntityColumn, value); }
         public bool IsAllocatedTransfer { get => GetColumnValue<bool>(IsAllocatedTransferEntityColumn); set => SetColumnValue(IsAllocatedTransferEntityColumn, value); }
         public bool IsAllocatedWebOrder { get => GetColumnValue<bool>(IsAllocatedWebOrderEntityColumn); set => SetColumnValue(IsAllocatedWebOrderEntityColumn, value); }
         public bool IsDefective { get => GetColumnValue<bool>(IsDefectiveEntityColumn); set => SetColumnValue(IsDefectiveEntityColumn, value); }

@@ -318,7 +318,7 @@ namespace EntityServices.Services
                         };
                         if (searchSerialNumDto.IsAllocatedSalesOrder != null)
                         {
-                            query.AddClause(SerialNumberDataRow.IsAllocatedLayawayEntityColumn, EntityQueryOp.EQ, searchSerialNumDto.IsAllocatedSalesOrder);
+                            query.AddClause(SerialNumberDataRow.IsAllocatedSalesOrderEntityColumn, EntityQueryOp.EQ, searchSerialNumDto.IsAllocatedSalesOrder);
                         };
                         if (searchSerialNumDto.IsAllocatedTransfer != null)
                         {

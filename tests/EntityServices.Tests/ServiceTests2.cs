@@ -45,10 +45,12 @@ namespace EntityServices.Tests
         [Fact]
         public void J2_BarcodePassthroughSearchAndSerialNumbers()
         {
-            Row<SerialNumber>(s => { s.CompanyCode = 7; s.SerialNumber = "SN1"; s.TransactionDetailId = 40; });
+            Row<SerialNumber>(s => { s.CompanyCode = 7; s.SerialNumber = "SN1"; s.TransactionDetailId = 40; s.IsAllocatedLayaway = true; });
+            Row<SerialNumber>(s => { s.CompanyCode = 7; s.SerialNumber = "SN2"; s.TransactionDetailId = 43; s.IsAllocatedSalesOrder = true; });
             Row<SerialNumber>(s => { s.CompanyCode = 8; s.SerialNumber = "SN1"; s.TransactionDetailId = 41; });
             var svc = new SerialNumberService();
             Assert.Equal(40, svc.SearchBy(_pm, new SerialNumberSearchDTO { CompanyCode = 7, SerialNumber = "SN1" }, _log, N, "").Single().TransactionDetailId);
+            Assert.Equal(43, svc.SearchBy(_pm, new SerialNumberSearchDTO { CompanyCode = 7, IsAllocatedSalesOrder = true }, _log, N, "").Single().TransactionDetailId);
             Assert.Equal(8, svc.GetByTransactionDetailIdList(_pm, new List<long> { 41, 42 }, _log, N, new ExCoreInfo()).Single().CompanyCode);
             PassthruRow("procInvStoreBarcodeDetails", "lllsssddddiddddddiiiiiiiiiillbssddssssslslslsssssssssssssssssbdiittsbbbbdlbbbbbbbbbbbbbibdsslssbbbssbbssbbbbdssdhblbbsdddbsbiissssssssssb",
                 (2, 10L), (3, "100"), (5, "0123"), (10, 4));
