@@ -347,19 +347,18 @@ namespace EntityServices.Utilities
 
             // The transaction's row in the web-order view carries the web order's id; a
             // transaction without one is no web order.
-            vm.A2COrderId = manager.GetEntity<viewA2Cv1_1_TransactionDetails>(new RdbQuery(typeof(viewA2Cv1_1_TransactionDetails),
-                viewA2Cv1_1_TransactionDetailsDataRow.IdEntityColumn, EntityQueryOp.EQ, vm.Id), _strategy).A2COrderId;
+            var query = new RdbQuery(typeof(viewA2Cv1_1_TransactionDetails));
+            query.AddClause(viewA2Cv1_1_TransactionDetailsDataRow.IdEntityColumn, EntityQueryOp.EQ, vm.Id);
+            var tndtl = manager.GetEntity<viewA2Cv1_1_TransactionDetails>(query, _strategy);
+            vm.A2COrderId = tndtl.A2COrderId;
             // Shipping fields are filled only for web orders. A missing shipping row leaves them
             // unset.
             if (vm.A2COrderId > 0) //Web Order, attach the shipping information
             {
-                // The query runs through the manager with the configured strategy. The service
-                // instance is only created and disposed around it.
+                // The query above runs through the manager with the configured strategy. The service
+                // instance is only created and disposed here.
                 using (new viewA2Cv1_1_TransactionDetailsService())
                 {
-                    var query = new RdbQuery(typeof(viewA2Cv1_1_TransactionDetails));
-                    query.AddClause(viewA2Cv1_1_TransactionDetailsDataRow.IdEntityColumn, EntityQueryOp.EQ, vm.Id);
-                    var tndtl = manager.GetEntity<viewA2Cv1_1_TransactionDetails>(query, _strategy);
                     if (tndtl != null && !tndtl.IsNullEntity)
                     {
                         vm.WebOrderNumber = tndtl.WebId;
