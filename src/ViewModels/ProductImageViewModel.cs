@@ -55,13 +55,15 @@ namespace EntityServices.ViewModels
             {
                 return;
             }
-            // The loading placeholder is assigned before the loader starts. Any exception from
-            // either step is discarded, so a bad path or URL never stops construction.
+            // The loading placeholder is assigned before the loader starts, and the loaded image
+            // replaces it once read. Any exception from either step is discarded, so a bad path or
+            // URL never stops construction.
             try
             {
                 ProductImage = DevExpress.Utils.ResourceImageHelperCore.CreateImageFromResources("DevExpress.XtraEditors.Images.loading.gif",
                     typeof(DevExpress.XtraEditors.Controls.BackgroundImageLoader).Assembly);
                 var imageLoader = new DevExpress.XtraEditors.Controls.BackgroundImageLoader();
+                imageLoader.Loaded += (sender, e) => ProductImage = imageLoader.Image;
                 imageLoader.Load(imageUrl);
             }
             catch

@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Net;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.Utils;
@@ -46,20 +47,29 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraEditors.Controls
 {
-    /// <summary>Loads an image (file path or URL) on a background thread.</summary>
+    /// <summary>
+    /// Loads an image (file path or URL) on a background thread, then raises Loaded through the
+    /// synchronization context current at Load (a screen's thread), else on the loading thread.
+    /// An image that can't be read raises nothing.
+    /// </summary>
     public class BackgroundImageLoader
     {
-        private Image _image;
+        public event EventHandler Loaded;
+
+        public Image Image { get; private set; }
 
         public void Load(string location)
         {
+            var context = SynchronizationContext.Current;
             Task.Run(() =>
             {
                 var uri = new Uri(location, UriKind.RelativeOrAbsolute);
                 byte[] bytes;
-                if (!uri.IsAbsoluteUri || uri.IsFile) bytes = File.ReadAllBytes(location);
+                if (!uri.IsAbsoluteUri || uri.IsFile) bytes = File.ReadAllBytes(uri.IsAbsoluteUri ? uri.LocalPath : location);
                 else using (var client = new WebClient()) bytes = client.DownloadData(uri);
-                _image = Image.FromStream(new MemoryStream(bytes));
+                Image = Image.FromStream(new MemoryStream(bytes));
+                if (context != null) context.Post(_ => Loaded?.Invoke(this, EventArgs.Empty), null);
+                else Loaded?.Invoke(this, EventArgs.Empty);
             });
         }
     }

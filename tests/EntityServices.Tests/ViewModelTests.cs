@@ -56,5 +56,16 @@ namespace EntityServices.Tests
             formula.Recalculate();
             Assert.Equal(3M, formula.Result);
         }
+
+        [Fact]
+        public void ProductImageTakesTheLoadedPictureFromItsUrl()
+        {
+            var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid() + ".png");
+            using (var bitmap = new System.Drawing.Bitmap(3, 2)) bitmap.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+
+            var image = new ProductImageViewModel(55, new System.Uri(path).AbsoluteUri);
+            for (var i = 0; i < 100 && image.ProductImage.Width != 3; i++) System.Threading.Thread.Sleep(50);
+            Assert.Equal(new System.Drawing.Size(3, 2), image.ProductImage.Size);
+        }
     }
 }
