@@ -291,7 +291,7 @@ namespace EntityServices.Api2Cart
             if (provider.Selected)
             {
                 bool usePaging = false;
-                switch (provider.CartType.ToLowerInvariant())
+                switch (provider.CartType?.ToLowerInvariant())
                 {
                     case "shopify":
                         usePaging = true;
