@@ -35,9 +35,9 @@ namespace EntityServices.Api2Cart
             parameters["name"] = pItem.name;
             parameters["model"] = pItem.model;
             parameters["description"] = pItem.description;
-            // A null price is sent as zero. The number is formatted with the current thread
+            // A null price is sent as zero. The number is formatted with the invariant
             // culture.
-            parameters["price"] = pItem.price.GetValueOrDefault().ToString();
+            parameters["price"] = pItem.price.GetValueOrDefault().ToString(System.Globalization.CultureInfo.InvariantCulture);
             string reqRes = api.initRequest("product.add", parameters, logger, loggingLevel).ToString();
             try
             {
@@ -806,7 +806,7 @@ string loggingLevel)
 
         /// <summary>
         /// Splits an order line name on every hyphen. Segments starting with "Color" or "Size" are
-        /// read as comma-separated terms, and any other segment becomes the name. Example: "Belt -
+        /// read as comma-separated terms, and the other segments, rejoined with hyphens, become the name. Example: "Belt -
         /// Color : Brown, Size : Large" gives Name "Belt", Color "Brown", Size "Large".
         /// </summary>
         public static a2cOrderProduct parseOrderProductName(string name)
@@ -815,6 +815,7 @@ string loggingLevel)
             //The name for a sample product in 3dCart is Brown Color Leather On Duty Belt - 3 inch x 31.5 inch(Color : Brown, Size : 3 inch x 31.5 inch)
             //Luckily, everything after the first '-' is the terms.
             string[] items = name.Split('-');
+            string rawName = null;
             foreach (string item in items)
             {
                 string iTrimmed = item.Trim();
@@ -841,7 +842,10 @@ string loggingLevel)
                     } // foreach pair in pairs                    
                 }
                 else
-                    result.Name = iTrimmed;
+                {
+                    rawName = rawName == null ? item : rawName + "-" + item;
+                    result.Name = rawName.Trim();
+                }
             } // foreach
             return result;
         } // a2cOrderProduct parseOrderProductName(string name)
