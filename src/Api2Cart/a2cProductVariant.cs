@@ -92,6 +92,7 @@ namespace EntityServices.Api2Cart
                         {
                             pItem.quantity = null;
                             var res = add(api, pItem, logger, loggingLevel);
+                            retVal = res;
                             var pvu = new a2cProductUpdate(res);
                             pvu.product_id = pItem.id;
                             pvu.name = pItem.name;
