@@ -90,7 +90,7 @@ namespace EntityServices.Api2Cart_v1_1
 
             // When the query holds attributes=attributes or tracking_numbers=tracking_numbers, the
             // escapes listed in fixHtmlEncoding are turned back into plain characters across the
-            // whole query.
+            // whole query, except those for % and +, which stay escaped.
             if (query.Contains("attributes=attributes") | query.Contains("tracking_numbers=tracking_numbers")) query = fixHtmlEncoding(query);
             // The method name is part of the URL path. For product.variant.add, the
             // attributes=attributes pair becomes a bare attributes key.
@@ -404,13 +404,13 @@ namespace EntityServices.Api2Cart_v1_1
             query = query.Replace("%22", "\"");
             query = query.Replace("%23", "#");
             query = query.Replace("%24", "$");
-            query = query.Replace("%25", "%");
+            query = query.Replace("%25", "%25");
             query = query.Replace("%26", "&");
             query = query.Replace("%27", "'");
             query = query.Replace("%28", "(");
             query = query.Replace("%29", ")");
             query = query.Replace("%2a", "*");
-            query = query.Replace("%2b", "+");
+            query = query.Replace("%2b", "%2B");
             query = query.Replace("%2c", ",");
             query = query.Replace("%2d", "-");
             query = query.Replace("%2e", ".");
