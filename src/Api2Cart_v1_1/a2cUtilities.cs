@@ -146,7 +146,7 @@ namespace EntityServices.Api2Cart_v1_1
                     var vm = new ProductOptionViewModel()
                     {
                         OptionId = option.option_id,
-                        OptionName = keyLook.ValueName,
+                        OptionName = keyLook?.OptionName,
                         ValueId = option.option_value_id
                     };
 
