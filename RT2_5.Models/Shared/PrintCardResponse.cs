@@ -22,7 +22,9 @@ namespace RT2_5.Models.Unmapped
         public string Token { get; set; }
         public string CmdStatus { get; set; }
         public string Balance { get; set; }
+        public string AcqRefData { get; set; }
         public string ProcessData { get; set; }
+        public string InvoiceNumber { get; set; }
         public string CardHolderName { get; set; }
         public string EntryMethod { get; set; }
         public string Date { get; set; }

@@ -63,9 +63,9 @@ namespace EntityServices.Models
             Token = item.Token;
             CmdStatus = item.CmdStatus;
             Balance = item.Balance;
-            acqrefdata = item.Balance;
+            acqrefdata = item.AcqRefData;
             ProcessData = item.ProcessData;
-            invoicenum = item.ProcessData;
+            invoicenum = item.InvoiceNumber;
             CardHolderName = item.CardHolderName;
 
             EntryMethod = item.EntryMethod;
