@@ -856,9 +856,13 @@ namespace EntityServices.Models {
             // The only flag reset to a concrete value. The flags below go back to null.
             Inactive = false;
             PrimaryVendor = string.Empty;
+            ProductStatus = string.Empty;
 
+            IsTaxable = null;
+            IsNonInventory = null;
             IsWebItem = null;
             IsFood = null;
+            IsTobacco = null;
             IsUOM = null;
             IsVariablePrice = null;
             // All three create-date values are cleared together, so no stale range bound stays
