@@ -136,6 +136,8 @@ namespace EntityServices.Reports {
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
+        private bool _hideStoreCredit;
+
         public Receipt40ColStreamlined(EntityServices.Models.ReceiptPrintParams printParams) {
             InitializeComponent();
             if (printParams.ShowConsolidated) DetailReport.DataMember = "TransactionDetailsConsolidated";
@@ -143,6 +145,7 @@ namespace EntityServices.Reports {
             lblDiscountsText.Visible = !printParams.HideTotalDiscounts;
             lblDiscountsVal.Visible = !printParams.HideTotalDiscounts;
             xrDiscountInfoLabel.Visible = !printParams.HideLineDiscounts;
+            _hideStoreCredit = printParams.HideStoreCredit;
             xrlStoreCredit.Visible = !printParams.HideStoreCredit;
             xrlSC.Visible = !printParams.HideStoreCredit;
             xrlLoyalty.Visible = !printParams.HideLoyalty;
@@ -180,6 +183,7 @@ namespace EntityServices.Reports {
             lblDiscountsText.Visible = !printParams.HideTotalDiscounts;
             lblDiscountsVal.Visible = !printParams.HideTotalDiscounts;
             xrDiscountInfoLabel.Visible = !printParams.HideLineDiscounts;
+            _hideStoreCredit = printParams.HideStoreCredit;
             xrlStoreCredit.Visible = !printParams.HideStoreCredit;
             xrlSC.Visible = !printParams.HideStoreCredit;
             xrlLoyalty.Visible = !printParams.HideLoyalty;
@@ -311,7 +315,7 @@ namespace EntityServices.Reports {
                 customerPanel.Visible = customerId > 0L;
                 decimal creditAmount;
                 if (decimal.TryParse(storeCredit != null ? storeCredit.ToString() : null, out creditAmount)) {
-                    xrlStoreCredit.Visible = creditAmount > decimal.Zero;
+                    xrlStoreCredit.Visible = creditAmount > decimal.Zero && !_hideStoreCredit;
                     xrlSC.Visible = xrlStoreCredit.Visible;
                 }
             }
