@@ -149,11 +149,13 @@ namespace EntityServices.Reports
         private XRLabel xrLabel86;
         private XRLabel xrLabel67;
         private IContainer components = null;
+        private bool _hideStoreCredit;
 
 
         public Receipt40ColV2(ReceiptPrintParams printParams)
         {
             InitializeComponent();
+            _hideStoreCredit = printParams.HideStoreCredit;
             
             // Line items then bind to the consolidated collection instead of the designer's
             // default member.
@@ -207,6 +209,7 @@ namespace EntityServices.Reports
         public Receipt40ColV2(ReceiptPrintParams printParams, CompanyLabel companyLabel)
         {
             InitializeComponent();
+            _hideStoreCredit = printParams.HideStoreCredit;
 
             if (printParams.ShowConsolidated)
                 DetailReport.DataMember = "TransactionDetailsConsolidated";
@@ -420,7 +423,7 @@ namespace EntityServices.Reports
             object storeCreditObject = GetCurrentColumnValue("StoreCredit");
 
             // This handler runs at print time, so the store-credit labels end up visible only when
-            // the data shows a positive credit, whatever the constructor set from HideStoreCredit.
+            // the data shows a positive credit and the constructor did not set HideStoreCredit.
             xrlStoreCredit.Visible = false;
             xrlSC.Visible = false;
             customerPanel.Visible = false;  //start off with this being false.  Then determine if it needs to be true
@@ -438,7 +441,7 @@ namespace EntityServices.Reports
             if (!decimal.TryParse(storeCreditObject != null ? storeCreditObject.ToString() : null, out var storeCredit))
                 return;
 
-            xrlStoreCredit.Visible = storeCredit > 0;
+            xrlStoreCredit.Visible = !_hideStoreCredit && storeCredit > 0;
             xrlSC.Visible = xrlStoreCredit.Visible;
         }
 
