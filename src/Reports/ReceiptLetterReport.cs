@@ -157,10 +157,12 @@ namespace EntityServices.Reports
         private XRLabel xrLabel91;
         private XRLabel xrLabel93;
         private IContainer components = null;
+        private bool _hideStoreCredit;
 
         public ReceiptLetterReport(ReceiptPrintParams printParams)
         {
             InitializeComponent();
+            _hideStoreCredit = printParams.HideStoreCredit;
 
             // Swaps the detail rows to the consolidated collection. Without this, the detail band
             // binds to the member set in the designer.
@@ -221,6 +223,7 @@ namespace EntityServices.Reports
         public ReceiptLetterReport(ReceiptPrintParams printParams, CompanyLabel companyLabel)
         {
             InitializeComponent();
+            _hideStoreCredit = printParams.HideStoreCredit;
 
             if (printParams.ShowConsolidated)
                 DetailReport.DataMember = "TransactionDetailsConsolidated";
@@ -350,8 +353,8 @@ namespace EntityServices.Reports
         }
 
         /// <summary>
-        /// Visibility is recomputed from the current row each time this runs, so it replaces what
-        /// the constructor set from HideStoreCredit. The customer panel shows only for a customer
+        /// Visibility is recomputed from the current row each time this runs, and store credit stays
+        /// hidden when HideStoreCredit was set. The customer panel shows only for a customer
         /// code above zero, and store credit only when that code parses and the credit is above
         /// zero. For example, a code of "0" hides the panel, and a credit of 0.00 hides both credit
         /// fields.
@@ -370,7 +373,7 @@ namespace EntityServices.Reports
                 xrCustomer.Visible = custCode > 0;
                 if (decimal.TryParse(storeCreditValue?.ToString(), out decimal storeCredit))
                 {
-                    valStoreCredit.Visible = storeCredit > 0;
+                    valStoreCredit.Visible = !_hideStoreCredit && storeCredit > 0;
                     xrSCLabel.Visible = valStoreCredit.Visible;
                 }
             }
