@@ -24,6 +24,8 @@ namespace EntityServices.Reports
 
         private EpsReceiptLetterSub _subReport2;
 
+        private bool _hideStoreCredit;
+
         #endregion
 
 
@@ -194,6 +196,7 @@ namespace EntityServices.Reports
             valStoreCredit.Visible = !printParams.HideStoreCredit;
 
             valStoreCredit.Visible = !printParams.HideStoreCredit;
+            _hideStoreCredit = printParams.HideStoreCredit;
 
             // Loyalty caption and earned value are hidden as a pair.
             xrlLoyalty.Visible = !printParams.HideLoyalty;
@@ -251,6 +254,7 @@ namespace EntityServices.Reports
             xrDiscountPrintInfo.Visible = !printParams.HideLineDiscounts;
             valStoreCredit.Visible = !printParams.HideStoreCredit;
             valStoreCredit.Visible = !printParams.HideStoreCredit;
+            _hideStoreCredit = printParams.HideStoreCredit;
             xrlLoyalty.Visible = !printParams.HideLoyalty;
             xrLoyaltyEarned.Visible = !printParams.HideLoyalty;
 
@@ -389,7 +393,7 @@ namespace EntityServices.Reports
                 // the value with the current culture.
                 if (decimal.TryParse(storeCredit != null ? storeCredit.ToString() : null, out var totalStoreCredit))
                 {
-                    valStoreCredit.Visible = totalStoreCredit > 0;
+                    valStoreCredit.Visible = !_hideStoreCredit && totalStoreCredit > 0;
                     xrSCLabel.Visible = valStoreCredit.Visible;
                 }
             }
