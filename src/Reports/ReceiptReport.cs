@@ -17,6 +17,7 @@ namespace EntityServices.Reports
 
         private EpsReceipt40ColSub _subReport;
         private ShippingDetail40ColSub _subReport2;
+        private bool _hideStoreCredit;
 		private VoidedTender40ColSub _subReport3;
 		#endregion
 
@@ -166,6 +167,7 @@ namespace EntityServices.Reports
             xrlSC.Visible = !printParams.HideStoreCredit;
             xrlLoyalty.Visible = !printParams.HideLoyalty;
             xrLoyaltyEarned.Visible = !printParams.HideLoyalty;
+            _hideStoreCredit = printParams.HideStoreCredit;
 
             // Ok the labels printed are what's the taxlabel(s) + " Tax:". So if tax label is GST then the label is GST Tax, so clean this up.
             xrLabel27.Text = string.IsNullOrWhiteSpace(printParams.TaxLabel)
@@ -223,6 +225,7 @@ namespace EntityServices.Reports
             xrlSC.Visible = !printParams.HideStoreCredit;
             xrlLoyalty.Visible = !printParams.HideLoyalty;
             xrLoyaltyEarned.Visible = !printParams.HideLoyalty;
+            _hideStoreCredit = printParams.HideStoreCredit;
 
             // Ok the labels printed are what's the taxlabel(s) + " Tax:". So if tax label is GST then the label is GST Tax, so clean this up.
             xrLabel27.Text = string.IsNullOrWhiteSpace(companyLabel.TaxLabel)
@@ -440,7 +443,8 @@ namespace EntityServices.Reports
             customerPanel.Visible = false;
 
             // Runs each time the report prints, so visibility here is taken from the current data
-            // row. The store credit labels start hidden. They show only when the customer code
+            // row. The store credit labels start hidden. They show only when store credit is not
+            // hidden by the print options, the customer code
             // parses as a number and the store credit parses as a decimal greater than zero.
             if (long.TryParse(custCode?.ToString(), out var customerCode))
             {
@@ -449,7 +453,7 @@ namespace EntityServices.Reports
                 customerPanel.Visible = customerCode > 0;
                 if (decimal.TryParse(storeCredit?.ToString(), out var sc))
                 {
-                    xrlStoreCredit.Visible = sc>0;
+                    xrlStoreCredit.Visible = sc>0 && !_hideStoreCredit;
                     xrlSC.Visible = xrlStoreCredit.Visible;
                 }
             }
