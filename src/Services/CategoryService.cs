@@ -111,7 +111,7 @@ namespace EntityServices.Services
             {
                 var query = new RdbQuery(typeof(Category));
                 query.AddClause(CategoryDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, exCoreInfo.CompanyCode);
-                query.AddClause(CategoryDataRow.CategoryCodeEntityColumn, EntityQueryOp.EQ, idList);
+                query.AddClause(CategoryDataRow.CategoryCodeEntityColumn, EntityQueryOp.In, idList);
                 results = PmUtilities.GetEntities<Category>(manager, query, strategy);
             }
             catch (Exception ex)
