@@ -14,6 +14,7 @@ namespace RT2_5.Models
         public static readonly EntityRelation Api2Cart_Product_Api2Cart_Variant = new EntityRelation(typeof(Api2Cart_Product), "WebProductId", typeof(Api2Cart_Variant), "WebProductId");
         public static readonly EntityRelation CompanyInfo_CompanyLabel = new EntityRelation(typeof(CompanyInfo), "CompanyCode", typeof(CompanyLabel), "CompanyCode");
         public static readonly EntityRelation CompanyInfo_CompanySettings = new EntityRelation(typeof(CompanyInfo), "CompanyCode", typeof(CompanySettings), "CompanyCode");
+        public static readonly EntityRelation CustomerCompany_CustomerCompanyAddress = new EntityRelation(typeof(CustomerCompany), "Id", typeof(CustomerCompanyAddress), "CustomerCompanyId");
         public static readonly EntityRelation Customer_CustomerAddress = new EntityRelation(typeof(Customer), "CustomerCode", typeof(CustomerAddress), "CustomerCode");
         public static readonly EntityRelation Customer_StoreCreditAudit = new EntityRelation(typeof(Customer), "Id", typeof(StoreCreditAudit), "CustomerId");
         public static readonly EntityRelation Customer_Transaction = new EntityRelation(typeof(Customer), "CustomerCode", typeof(Transaction), "CustomerCode");

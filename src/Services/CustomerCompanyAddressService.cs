@@ -24,7 +24,7 @@ namespace EntityServices.Services
         #endregion
         #region Public Methods
         /// <summary>
-        /// Return all entities on RDB
+        /// Return the entities of the given company on RDB
         ///</summary>   
         ///<param name="manager">The persistence manager</param>   
         ///<returns>EntityList<CustomerCompanyAddress></returns>   
@@ -36,9 +36,11 @@ namespace EntityServices.Services
                 // returned.
                 if (PmUtilities.IsConnected(manager, logger, loggingLevel))
                 {
-                    // Every CustomerCompanyAddress is returned under the given strategy. No clause
-                    // on companyCode is added to this call.
-                    return manager.GetEntities<CustomerCompanyAddress>(strategy);
+                    // The addresses of the given company's customer companies are returned under
+                    // the given strategy.
+                    RdbQuery qry = new RdbQuery(typeof(CustomerCompanyAddress));
+                    qry.AddSubquery(EntityRelations.CustomerCompany_CustomerCompanyAddress).AddClause(CustomerCompanyDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+                    return manager.GetEntities<CustomerCompanyAddress>(qry, strategy);
                 }
             }
             catch (Exception ex)
