@@ -111,7 +111,7 @@ namespace EntityServices.Services
             {
                 RdbQuery query = new RdbQuery(typeof(Department));
                 query.AddClause(Department.CompanyCodeEntityColumn, EntityQueryOp.EQ, exCoreInfo.CompanyCode);
-                query.AddClause(Department.DepartmentCodeEntityColumn, EntityQueryOp.EQ, idList);
+                query.AddClause(Department.DepartmentCodeEntityColumn, EntityQueryOp.In, idList);
                 retList = EntityServices.Utilities.PmUtilities.GetEntities<Department>(manager, query, strategy, 1);
             }
             catch (Exception ex)
