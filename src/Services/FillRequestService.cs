@@ -36,7 +36,9 @@ namespace EntityServices.Services
             {
                 if (PmUtilities.IsConnected(manager, logger, loggingLevel))
                 {
-                    return manager.GetEntities<FillRequest>(strategy);
+                    RdbQuery q = new RdbQuery(typeof(FillRequest));
+                    q.AddClause(FillRequestDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+                    return manager.GetEntities<FillRequest>(q, strategy);
                 }
             }
             catch (Exception ex)
