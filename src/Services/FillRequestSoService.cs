@@ -40,7 +40,10 @@ namespace EntityServices.Services
 
                 if (manager.IsConnected)
                 {
-                    return manager.GetEntities<FillRequestSo>(strategy);
+                    RdbQuery q = new RdbQuery(typeof(FillRequestSo));
+                    q.AddClause(FillRequestSoDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+
+                    return PmUtilities.GetEntities<FillRequestSo>(manager, q, strategy, 1);
                 }
             }
             catch (Exception ex)
