@@ -139,6 +139,10 @@ namespace EntityServices.Services
                 var query = new RdbQuery(typeof(InvGroup))
                     .AddClause(InvGroup.CompanyCodeEntityColumn, EntityQueryOp.EQ, dto.CompanyCode);
 
+                if (!string.IsNullOrWhiteSpace(dto.DisplayName))
+                {
+                    query.AddClause(InvGroup.DisplayNameEntityColumn, EntityQueryOp.EQ, dto.DisplayName);
+                }
                 if (!string.IsNullOrWhiteSpace(dto.Address1))
                 {
                     query.AddClause(InvGroup.Address1EntityColumn, EntityQueryOp.EQ, dto.Address1);
@@ -258,6 +262,7 @@ namespace EntityServices.Services
             try
             {
                 var list = new EntityList<InvGroup>();
+                invGroupIds = new List<long>(invGroupIds);
                 const int batchSize = 100;
                 // The loop test is > and not >=, so an exact multiple such as 200 ids runs one
                 // batch in the loop and leaves a full batch of 100 for the call after it.
