@@ -50,6 +50,7 @@ namespace EntityServices.Services
                 if (manager.IsConnected)
                 {
                     var rdbStatement = new RdbQuery(typeof(InvStoreQty));
+                    rdbStatement.AddClause(InvStoreQtyDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
                     return PmUtilities.GetEntities<InvStoreQty>(manager, rdbStatement, strategy, 1);
                 }
             }
