@@ -8,7 +8,9 @@ namespace RT2_5.Models
     {
         protected OctopusInvGroupToLocationMapDataRow(DataRowBuilder builder) : base(builder) { }
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(OctopusInvGroupToLocationMap), "Id", typeof(long), true);
+        public static readonly EntityColumn LocationIdEntityColumn = new EntityColumn(typeof(OctopusInvGroupToLocationMap), "LocationId", typeof(long));
         public long Id { get => GetColumnValue<long>(IdEntityColumn); set => SetColumnValue(IdEntityColumn, value); }
+        public long LocationId { get => GetColumnValue<long>(LocationIdEntityColumn); set => SetColumnValue(LocationIdEntityColumn, value); }
     }
 
     public sealed partial class OctopusInvGroupToLocationMap : OctopusInvGroupToLocationMapDataRow

@@ -65,7 +65,7 @@ namespace EntityServices.Services
                         // no filter.
                         if (dto.LocationId > 0)
                         {
-                            qry.AddClause(OctopusInvGroupToLocationMapDataRow.IdEntityColumn, EntityQueryOp.EQ, dto.LocationId);
+                            qry.AddClause(OctopusInvGroupToLocationMapDataRow.LocationIdEntityColumn, EntityQueryOp.EQ, dto.LocationId);
                         }
 
                         return PmUtilities.GetEntities<OctopusInvGroupToLocationMap>(manager, qry, strategy, 1);
