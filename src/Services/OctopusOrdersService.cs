@@ -259,9 +259,9 @@ namespace EntityServices.Services
                     clauseCount++;
                 }
 
-                if (searchDTO.Id > 0)
+                if (searchDTO.ModifyDate.HasValue)
                 {
-                    query.AddClause(OctopusOrderDataRow.IdEntityColumn, EntityQueryOp.EQ, searchDTO.Id);
+                    query.AddClause(OctopusOrderDataRow.ModifyDateEntityColumn, EntityQueryOp.GT, searchDTO.ModifyDate);
                     clauseCount++;
                 }
 
