@@ -36,7 +36,7 @@ namespace EntityServices.Services
                 {
                     var query = new RdbQuery(typeof(OctopusProduct));
 
-                    query.AddClause(CompanyInfoDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+                    query.AddClause(OctopusProductDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
 
                     var result = PmUtilities.GetEntities<OctopusProduct>(manager, query, strategy, 1);
 
