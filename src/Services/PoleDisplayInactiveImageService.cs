@@ -30,9 +30,11 @@ namespace EntityServices.Services
                 // info message the other methods write.
                 if (PmUtilities.IsConnected(manager, logger, loggingLevel)) // Check that the manager is valid ...
                 {
-                    // Loads through the manager directly rather than PmUtilities, with no RdbQuery
-                    // or clauses.
-                    return manager.GetEntities<PoleDisplayInactiveImage>(strategy);
+                    // Loads through PmUtilities with an RdbQuery filtered by company code.
+                    var query = new RdbQuery(typeof(PoleDisplayInactiveImage));
+                    query.AddClause(PoleDisplayInactiveImageDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+
+                    return PmUtilities.GetEntities<PoleDisplayInactiveImage>(manager, query, strategy);
                 }
             }
             catch (Exception ex)
