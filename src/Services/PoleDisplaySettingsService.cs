@@ -97,8 +97,6 @@ namespace EntityServices.Services
                         var searchDTO = searchParams as EntityServices.DTO.PoleDisplaySettingsSearchDTO;
                         RdbQuery query = new RdbQuery(typeof(PoleDisplaySettings));
 
-                        query.AddClause(PoleDisplaySettings.CompanyCodeEntityColumn, EntityQueryOp.EQ, searchDTO.CompanyCode);
-
                         if (searchDTO.CompanyCode > 0)
                         {
                             query.AddClause(PoleDisplaySettings.CompanyCodeEntityColumn, EntityQueryOp.EQ, searchDTO.CompanyCode);
