@@ -62,14 +62,8 @@ namespace EntityServices.Services
                         var i = 0;
                         var searchParam = searchParams as EntityServices.DTO.ProductCostChangeAuditSearchDTO;
                         var query = new IdeaBlade.Persistence.Rdb.RdbQuery(typeof(RT2_5.Models.ProductCostChangeAudit));
-                        // The company clause is always added, even when CompanyCode is 0. In that
-                        // case the query matches only rows whose company code is 0 rather than
-                        // leaving company unfiltered.
-                        query.AddClause(ProductCostChangeAuditDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, searchParam.CompanyCode);
-
-                        // When CompanyCode is above zero the same equality clause is added a
-                        // second time. i counts the clauses added under the conditions; the
-                        // unconditional clause above is not counted.
+                        // A CompanyCode of 0 leaves company unfiltered. i counts the clauses
+                        // added under the conditions.
                         if (searchParam.CompanyCode > 0)
                         {
                             query.AddClause(ProductCostChangeAuditDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, searchParam.CompanyCode);
