@@ -283,7 +283,7 @@ namespace EntityServices.Services
 
 				if (searchDTO.Id > 0)
 				{
-					query.AddClause(ProductVendor.ProductIdEntityColumn, EntityQueryOp.EQ, searchDTO.Id);
+					query.AddClause(ProductVendor.IdEntityColumn, EntityQueryOp.EQ, searchDTO.Id);
 					criteriaCount++;
 				}
 
