@@ -172,9 +172,9 @@ namespace EntityServices.Services
             try
             {
                 var query = new RdbQuery(typeof(QB_SyncHistory));
-                // The whole id list is passed as the value of a single EQ clause on the PkId
+                // The whole id list is passed as the value of a single In clause on the PkId
                 // column rather than one clause per id.
-                query.AddClause(QB_SyncHistoryDataRow.PkIdEntityColumn, EntityQueryOp.EQ, idList);
+                query.AddClause(QB_SyncHistoryDataRow.PkIdEntityColumn, EntityQueryOp.In, idList);
                 // There is no connection check here, unlike GetById and SearchBy, so a
                 // disconnected manager surfaces as a logged exception.
                 result = PmUtilities.GetEntities<QB_SyncHistory>(manager, query, strategy, 1);
@@ -261,9 +261,9 @@ namespace EntityServices.Services
                                 query.AddClause(QB_SyncHistoryDataRow.CreateDateEntityColumn, EntityQueryOp.LE, dtoparams.CreateDate_End);
                             }
                             //SyncDate
-                            if (dtoparams.SyncDate_End.HasValue)
+                            if (dtoparams.SyncDate_Start.HasValue)
                             {
-                                query.AddClause(QB_SyncHistoryDataRow.SyncDateEntityColumn, EntityQueryOp.GE, dtoparams.SyncDate_End);
+                                query.AddClause(QB_SyncHistoryDataRow.SyncDateEntityColumn, EntityQueryOp.GE, dtoparams.SyncDate_Start);
                             }
                             if (dtoparams.SyncDate_End.HasValue)
                             {
