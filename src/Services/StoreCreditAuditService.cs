@@ -81,11 +81,11 @@ namespace EntityServices.Services
                 // 20 for the final call. For exactly 100 ids the loop sends 50 and the final call
                 // sends the other 50.
                 var bundleSize = 50;
+                idList = new List<long>(idList);
                 while (idList.Count > bundleSize)
                 {
                     var idListPortion = idList.Take(bundleSize).ToList();
-                    // This removes ids from the caller's own list, so after the call idList holds
-                    // only the last portion. Pass a copy if the original is still needed.
+                    // This removes ids from a local copy, so the caller's own list is left intact.
                     idList.RemoveRange(0, bundleSize);
                     retList.AddRange(GetByCustomerCodeList_retrieve(manager, idListPortion, logger, strategy, exCoreInfo));
                 }
@@ -95,7 +95,7 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                // A null idList fails on its Count and lands here, giving an empty result.
+                // A null idList fails on the copy and lands here, giving an empty result.
                 logger.LogException(ex, exCoreInfo);
             }
 
