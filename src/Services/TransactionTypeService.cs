@@ -32,7 +32,9 @@ namespace EntityServices.Services
             {
                 if (manager.IsConnected)
                 {
-                    return manager.GetEntities<TransactionType>(strategy);
+                    var query = new RdbQuery(typeof(TransactionType));
+                    query.AddClause(TransactionTypeDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+                    return manager.GetEntities<TransactionType>(query, strategy);
                 }
             }
             catch (Exception ex)
