@@ -203,7 +203,7 @@ namespace EntityServices.Services
                 RdbQuery query = new RdbQuery(typeof(Vendor));
                 query.AddClause(VendorDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, dto.CompanyCode);
                 //name
-                if (!string.IsNullOrWhiteSpace(dto.CompanyName)) { query.AddClause(VendorDataRow.NameEntityColumn, EntityQueryOp.EQ, dto.CompanyName); searches++; }
+                if (!string.IsNullOrWhiteSpace(dto.CompanyName)) { query.AddClause(VendorDataRow.NameEntityColumn, dto.CompanyNameOp, dto.CompanyName); searches++; }
                 //Vendor Code
                 if (dto.VendorCode > 0) { query.AddClause(VendorDataRow.VendorIdEntityColumn, EntityQueryOp.EQ, dto.VendorCode); searches++; }
                 //exclude inactive
