@@ -39,7 +39,9 @@ namespace EntityServices.Services
             {
                 if (manager.IsConnected)
                 {
-                    var results = manager.GetEntities<viewInvStoreQty>(strategy);
+                    var query = new RdbQuery(typeof(viewInvStoreQty));
+                    query.AddClause(viewInvStoreQtyDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+                    var results = PmUtilities.GetEntities<viewInvStoreQty>(manager, query, strategy);
                     return results;
                 }
             }
@@ -116,11 +118,11 @@ namespace EntityServices.Services
                         {
                             query.AddClause(viewInvStoreQtyDataRow.AllowOnServiceOrderEntityColumn, EntityQueryOp.EQ, dto.AllowOnServiceOrder);
                         }
-                        if (dto.OnlyPositiveFillToMinQty.HasValue)
+                        if (dto.OnlyPositiveFillToMinQty == true)
                         {
                             query.AddClause(viewInvStoreQtyDataRow.FillToMinQtyEntityColumn, EntityQueryOp.GT, 0);
                         }
-                        if (dto.OnlyPositiveFillToMaxQty.HasValue)
+                        if (dto.OnlyPositiveFillToMaxQty == true)
                         {
                             query.AddClause(viewInvStoreQtyDataRow.FillToMaxQtyEntityColumn, EntityQueryOp.GT, 0);
                         }
@@ -171,6 +173,7 @@ namespace EntityServices.Services
             try
             {
                 int chunkSize = 20;
+                skuExtendedList = skuExtendedList.ToList();
                 // SKUs go out in batches of 20 to keep each In clause short: 45 entries run as 20,
                 // 20 and 5. An exact 40 leaves a last batch of 20 for the call after the loop.
                 while (skuExtendedList.Count > chunkSize)
@@ -240,6 +243,7 @@ namespace EntityServices.Services
             try
             {
                 int chunkSize = 50;
+                productIdList = productIdList.ToList();
                 // Batches of 50: 120 ids run as 50, 50 and 20.
                 while (productIdList.Count > chunkSize)
                 {
@@ -294,6 +298,7 @@ namespace EntityServices.Services
             try
             {
                 int chunkSize = 80;
+                productIdList = productIdList.ToList();
                 // Batches of 80, each also limited to the one inventory group: 200 ids run as 80,
                 // 80 and 40.
                 while (productIdList.Count > chunkSize)
