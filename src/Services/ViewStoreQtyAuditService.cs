@@ -23,7 +23,9 @@ namespace EntityServices.Services
             {
                 if (manager.IsConnected)
                 {
-                    return manager.GetEntities<viewStoreQtyAudit>(strategy);
+                    RdbQuery query = new RdbQuery(typeof(viewStoreQtyAudit));
+                    query.AddClause(viewStoreQtyAuditDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+                    return manager.GetEntities<viewStoreQtyAudit>(query, strategy);
                 }
             }
             catch (Exception ex)
