@@ -39,7 +39,7 @@ namespace EntityServices.Services
                     var parm = new RdbParameter("@pTransactionStatus", DbType.AnsiString) { Value = searchDTO.TransactionStatus };
                     query.Parameters.Add(parm);
 
-                    entityList = manager.GetEntities<procCurrentYearSalesTotal>(query);
+                    entityList = manager.GetEntities<procCurrentYearSalesTotal>(query, strategy);
                 }
             }
             catch (Exception ex)
