@@ -50,7 +50,7 @@ namespace EntityServices.Services
                     oParam = new RdbParameter("@pCompanyCode", System.Data.DbType.Int64) { Value = finalSearchParams.CompanyCode };
                     query.Parameters.Add(oParam);
 
-                    oParam = new RdbParameter("@pStartDate", System.Data.DbType.DateTime) { Value = finalSearchParams.StartDate.ToString("MM/dd/yyyy hh:mm:ss tt") };
+                    oParam = new RdbParameter("@pStartDate", System.Data.DbType.DateTime) { Value = finalSearchParams.StartDate };
                     query.Parameters.Add(oParam);
 
                     results = manager.GetEntities<procGetBeginningOnHand>(query);
