@@ -40,7 +40,7 @@ namespace EntityServices.Services
                     // the date range.
                     var p1 = new RdbParameter("@pCashier", DbType.Int64) { Value = searchDTO.Cashier };
                     var p2 = new RdbParameter("@pBeginningDateRange", DbType.DateTime) { Value = searchDTO.QueryStartDate };
-                    var p3 = new RdbParameter("@pBeginningDateRange", DbType.DateTime) { Value = searchDTO.QueryEndDate };
+                    var p3 = new RdbParameter("@pEndingDateRange", DbType.DateTime) { Value = searchDTO.QueryEndDate };
 
                     query.Parameters.Add(p1);
                     query.Parameters.Add(p2);
