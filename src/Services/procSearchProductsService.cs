@@ -56,6 +56,15 @@ namespace EntityServices.Services
                 // execute query
                 results = EntityServices.Utilities.PmUtilities.GetEntities<RT2_5.Models.procSearchProducts>(manager, query, strategy, 1);
 
+                // keep no more than the requested number of products
+                if (maxResults > 0)
+                {
+                    while (results.Count > maxResults)
+                    {
+                        results.RemoveAt(results.Count - 1);
+                    }
+                }
+
                 return results;
             }
             catch (Exception ex)
