@@ -64,7 +64,7 @@ namespace EntityServices.Services
                     RdbParameter param1 = new RdbParameter("@invGroupid", DbType.Int64) { Value = input.InvGroupId };
                     query.Parameters.Add(param1);
 
-                    RdbParameter param2 = new RdbParameter("@Barcodbarcode", DbType.String) { Value = input.Barcode };
+                    RdbParameter param2 = new RdbParameter("@Barcode", DbType.String) { Value = input.Barcode };
                     // Parameter names are sent exactly as written here and have to match the names
                     // the procedure declares.
                     query.Parameters.Add(param2);
