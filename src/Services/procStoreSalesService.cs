@@ -59,14 +59,14 @@ namespace EntityServices.Services
 
                     // Starting date:
                     RdbParameter param3 = new RdbParameter("@pStartDate", DbType.DateTime);
-                    // Sent as text in 12-hour form. tt keeps AM and PM apart, and milliseconds are
+                    // Sent as a DateTime value cut to whole seconds, and milliseconds are
                     // not sent.
-                    param3.Value = sparams.StartDate.ToString("MM/dd/yyyy hh:mm:ss tt");
+                    param3.Value = sparams.StartDate.AddTicks(-(sparams.StartDate.Ticks % TimeSpan.TicksPerSecond));
                     query.Parameters.Add(param3);
 
                     // Ending Date
                     RdbParameter param4 = new RdbParameter("@pEndDate", DbType.DateTime);
-                    param4.Value = sparams.EndDate.ToString("MM/dd/yyyy hh:mm:ss tt");
+                    param4.Value = sparams.EndDate.AddTicks(-(sparams.EndDate.Ticks % TimeSpan.TicksPerSecond));
                     query.Parameters.Add(param4);
 
                     // Transaction Status
