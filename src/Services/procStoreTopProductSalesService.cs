@@ -64,14 +64,14 @@ namespace EntityServices.Services
 
                     // Starting date:
                     RdbParameter param3 = new RdbParameter("@pStartDate", DbType.DateTime);
-                    // hh is the 12-hour hour, so tt is what separates 01:00 from 13:00. Without
-                    // it, 1 AM and 1 PM give the same text, and fractions of a second are lost.
-                    param3.Value = sparams.StartDate.ToString("MM/dd/yyyy hh:mm:ss tt");
+                    // The DateTime value is passed cut to whole seconds, so no text form or culture is
+                    // involved.
+                    param3.Value = sparams.StartDate.AddTicks(-(sparams.StartDate.Ticks % TimeSpan.TicksPerSecond));
                     query.Parameters.Add(param3);
 
                     // Ending Date
                     RdbParameter param4 = new RdbParameter("@pEndDate", DbType.DateTime);
-                    param4.Value = sparams.EndDate.ToString("MM/dd/yyyy hh:mm:ss tt");
+                    param4.Value = sparams.EndDate.AddTicks(-(sparams.EndDate.Ticks % TimeSpan.TicksPerSecond));
                     query.Parameters.Add(param4);
 
                     // Top Value
