@@ -58,14 +58,14 @@ namespace EntityServices.Services
                           
                     // Starting date:
                     RdbParameter param3 = new RdbParameter("@pStartDate", DbType.DateTime);
-                    // Converted to text with a 12-hour clock and an AM/PM marker, so any fraction
-                    // of a second is lost.
-                    param3.Value = sparams.StartDate.ToString("MM/dd/yyyy hh:mm:ss tt");
+                    // Sent as a DateTime value cut to whole seconds, so no text formatting or culture is
+                    // involved.
+                    param3.Value = sparams.StartDate.AddTicks(-(sparams.StartDate.Ticks % TimeSpan.TicksPerSecond));
                     query.Parameters.Add(param3);
 
                     // Ending Date
                     RdbParameter param4 = new RdbParameter("@pEndDate", DbType.DateTime);
-                    param4.Value = sparams.EndDate.ToString("MM/dd/yyyy hh:mm:ss tt");
+                    param4.Value = sparams.EndDate.AddTicks(-(sparams.EndDate.Ticks % TimeSpan.TicksPerSecond));
                     query.Parameters.Add(param4);
 
                     // Top Value
