@@ -64,14 +64,14 @@ namespace EntityServices.Services
 
                     // Starting date:
                     RdbParameter param3 = new RdbParameter("@pStartDate", DbType.DateTime);
-                    // The text form drops milliseconds. Because hh is 12-hour, tt must stay to
-                    // keep 1 AM and 1 PM distinct.
-                    param3.Value = sparams.StartDate.ToString("MM/dd/yyyy hh:mm:ss tt");
+                    // Sent as a DateTime value cut to whole seconds, so no culture formats or
+                    // parses it.
+                    param3.Value = sparams.StartDate.AddTicks(-(sparams.StartDate.Ticks % TimeSpan.TicksPerSecond));
                     query.Parameters.Add(param3);
 
                     // Ending Date
                     RdbParameter param4 = new RdbParameter("@pEndDate", DbType.DateTime);
-                    param4.Value = sparams.EndDate.ToString("MM/dd/yyyy hh:mm:ss tt");
+                    param4.Value = sparams.EndDate.AddTicks(-(sparams.EndDate.Ticks % TimeSpan.TicksPerSecond));
                     query.Parameters.Add(param4);
 
                     // Top Value
