@@ -17,8 +17,7 @@ namespace EntityServices.Services
         }
 
         /// <summary>
-        /// companyCode is never added to the query, so this returns every row of the view whatever
-        /// code is passed.
+        /// Returns the rows of the view whose company code equals companyCode.
         /// </summary>
         public EntityList<viewDefectiveQtyByVendor> GetByCompanyCode(PersistenceManager manager, long companyCode, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
@@ -36,7 +35,10 @@ namespace EntityServices.Services
                 // false here, control falls through to the empty list at the end.
                 if (manager.IsConnected)
                 {
-                    return manager.GetEntities<viewDefectiveQtyByVendor>(strategy);
+                    var query = new RdbQuery(typeof(viewDefectiveQtyByVendor));
+                    query.AddClause(viewDefectiveQtyByVendorDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ,
+                        companyCode);
+                    return PmUtilities.GetEntities<viewDefectiveQtyByVendor>(manager, query, strategy, 1);
                 }
                 #endregion
             }
