@@ -38,7 +38,9 @@ namespace EntityServices.Services
                 // If this second check fails, control falls through to the empty list at the end.
                 if (manager.IsConnected)
                 {
-                    return manager.GetEntities<viewDepartmentTransaction>(strategy);
+                    RdbQuery query = new RdbQuery(typeof(viewDepartmentTransaction));
+                    query.AddClause(viewDepartmentTransactionDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+                    return PmUtilities.GetEntities<viewDepartmentTransaction>(manager, query, strategy);
                 }
             }
             catch (Exception ex)
@@ -86,7 +88,7 @@ namespace EntityServices.Services
                         }
                         if (!string.IsNullOrWhiteSpace(passedParams.Department))
                         {
-                            query.AddClause(viewDepartmentTransactionDataRow.DepartmentEntityColumn, EntityQueryOp.GE, passedParams.Department);
+                            query.AddClause(viewDepartmentTransactionDataRow.DepartmentEntityColumn, EntityQueryOp.EQ, passedParams.Department);
                         }
                         // With nothing set the query has no clauses and returns every row.
                         return PmUtilities.GetEntities<viewDepartmentTransaction>(manager, query, strategy);
