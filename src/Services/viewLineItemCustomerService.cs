@@ -68,6 +68,7 @@ namespace EntityServices.Services
                 if (manager.IsConnected)
                 {
                     RdbQuery query = new RdbQuery(typeof(viewLineItemCustomer));
+                    query.AddClause(viewLineItemCustomerDataRow.LineItemCustomerCodeEntityColumn, EntityQueryOp.EQ, id);
 
                     return manager.GetEntity<viewLineItemCustomer>(query, strategy);
                 }
