@@ -17,6 +17,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn SkuExtendedEntityColumn = new EntityColumn(typeof(viewPOSProductCatalog), "SkuExtended", typeof(string));
         public static readonly EntityColumn AverageCostEntityColumn = new EntityColumn(typeof(viewPOSProductCatalog), "AverageCost", typeof(decimal));
         public static readonly EntityColumn CategoryEntityColumn = new EntityColumn(typeof(viewPOSProductCatalog), "Category", typeof(string));
+        public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(viewPOSProductCatalog), "CompanyCode", typeof(long));
         public static readonly EntityColumn DepartmentEntityColumn = new EntityColumn(typeof(viewPOSProductCatalog), "Department", typeof(string));
         public static readonly EntityColumn Description2EntityColumn = new EntityColumn(typeof(viewPOSProductCatalog), "Description2", typeof(string));
         public static readonly EntityColumn Description3EntityColumn = new EntityColumn(typeof(viewPOSProductCatalog), "Description3", typeof(string));
@@ -53,6 +54,7 @@ namespace RT2_5.Models
         public string SkuExtended { get => GetColumnValue<string>(SkuExtendedEntityColumn); set => SetColumnValue(SkuExtendedEntityColumn, value); }
         public decimal AverageCost { get => GetColumnValue<decimal>(AverageCostEntityColumn); set => SetColumnValue(AverageCostEntityColumn, value); }
         public string Category { get => GetColumnValue<string>(CategoryEntityColumn); set => SetColumnValue(CategoryEntityColumn, value); }
+        public long CompanyCode { get => GetColumnValue<long>(CompanyCodeEntityColumn); set => SetColumnValue(CompanyCodeEntityColumn, value); }
         public string Department { get => GetColumnValue<string>(DepartmentEntityColumn); set => SetColumnValue(DepartmentEntityColumn, value); }
         public string Description2 { get => GetColumnValue<string>(Description2EntityColumn); set => SetColumnValue(Description2EntityColumn, value); }
         public string Description3 { get => GetColumnValue<string>(Description3EntityColumn); set => SetColumnValue(Description3EntityColumn, value); }

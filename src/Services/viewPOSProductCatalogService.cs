@@ -36,6 +36,7 @@ namespace EntityServices.Services
             try
             {
                 var q = new RdbQuery(typeof(viewPOSProductCatalog));
+                q.AddClause(viewPOSProductCatalogDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
 
                 return PmUtilities.GetEntities<viewPOSProductCatalog>(manager, q, strategy, 1);
             }
@@ -265,6 +266,7 @@ namespace EntityServices.Services
                 var q = new RdbQuery(typeof(viewPOSProductCatalog));
 
                 q.AddClause(viewPOSProductCatalogDataRow.SkuEntityColumn, EntityQueryOp.In, skuList);
+                q.AddClause(viewPOSProductCatalogDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
 
 
                 return PmUtilities.GetEntities<viewPOSProductCatalog>(manager, q, strategy, 1);
