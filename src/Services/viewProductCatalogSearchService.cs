@@ -47,7 +47,7 @@ namespace EntityServices.Services
                 var query = new RdbQuery(typeof(viewProductCatalogSearch));
                 query.AddClause(viewProductCatalogSearchDataRow.ProductIdEntityColumn, EntityQueryOp.EQ, Id);
 
-				viewProductCatalogSearch viewProductCatalogSearchEntity = manager.GetEntity<viewProductCatalogSearch>(query, QueryStrategy.CacheOnly);
+				viewProductCatalogSearch viewProductCatalogSearchEntity = manager.GetEntity<viewProductCatalogSearch>(query, strategy);
 				return viewProductCatalogSearchEntity;
             }
             catch (Exception e)
