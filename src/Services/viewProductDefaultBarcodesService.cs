@@ -34,7 +34,7 @@ namespace EntityServices.Services
                 if (manager.IsConnected)
                 {
                     RdbQuery qry = new RdbQuery(typeof(viewProductDefaultBarcode));
-                    qry.AddClause(CompanyInfoDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+                    qry.AddClause(viewProductDefaultBarcodeDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
 
                     return PmUtilities.GetEntities<viewProductDefaultBarcode>(manager, qry, strategy, 1);
                 }
