@@ -24,14 +24,19 @@ namespace EntityServices.Services
         #region IPersistenceService<viewProductListLite> Implimentation
 
         /// <summary>
-        /// Fetches through the manager with the given strategy only. No query clause is built here.
+        /// Fetches through the manager with the given strategy, filtered on the given company code.
         /// </summary>
         public EntityList<viewProductListLite> GetByCompanyCode(PersistenceManager manager, long companyCode,
             ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
             try
             {
-                if (manager.IsConnected) return manager.GetEntities<viewProductListLite>(strategy);
+                if (manager.IsConnected)
+                {
+                    var qry = new RdbQuery(typeof(viewProductListLite));
+                    qry.AddClause(viewProductListLiteDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+                    return PmUtilities.GetEntities<viewProductListLite>(manager, qry, strategy);
+                }
 
                 return new EntityList<viewProductListLite>();
             }
