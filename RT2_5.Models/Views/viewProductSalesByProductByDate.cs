@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using IdeaBlade.Persistence;
 
@@ -7,7 +8,13 @@ namespace RT2_5.Models
     {
         protected viewProductSalesByProductByDateDataRow(DataRowBuilder builder) : base(builder) { }
         public static readonly EntityColumn IdEntityColumn = new EntityColumn(typeof(viewProductSalesByProductByDate), "Id", typeof(long), true);
+        public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(viewProductSalesByProductByDate), "CompanyCode", typeof(long));
+        public static readonly EntityColumn EndDateEntityColumn = new EntityColumn(typeof(viewProductSalesByProductByDate), "EndDate", typeof(DateTime));
+        public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(viewProductSalesByProductByDate), "InvGroupId", typeof(long));
         public long Id { get => GetColumnValue<long>(IdEntityColumn); set => SetColumnValue(IdEntityColumn, value); }
+        public long CompanyCode { get => GetColumnValue<long>(CompanyCodeEntityColumn); set => SetColumnValue(CompanyCodeEntityColumn, value); }
+        public DateTime EndDate { get => GetColumnValue<DateTime>(EndDateEntityColumn); set => SetColumnValue(EndDateEntityColumn, value); }
+        public long InvGroupId { get => GetColumnValue<long>(InvGroupIdEntityColumn); set => SetColumnValue(InvGroupIdEntityColumn, value); }
     }
 
     public sealed partial class viewProductSalesByProductByDate : viewProductSalesByProductByDateDataRow

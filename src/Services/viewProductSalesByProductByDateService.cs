@@ -97,11 +97,11 @@ namespace EntityServices.Services
             EntityServices.DTO.viewProductSalesByProductByDateSearchDTO qryparams = searchParams as EntityServices.DTO.viewProductSalesByProductByDateSearchDTO;
             // The company clause is always added, whatever CompanyCode holds, so one search never
             // spans companies.
-            query.AddClause(global::RT2_5.Models.viewProductSalesByDateDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, qryparams.CompanyCode);
+            query.AddClause(global::RT2_5.Models.viewProductSalesByProductByDateDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, qryparams.CompanyCode);
             // Zero or a negative InvGroupId adds no group clause.
             if (qryparams.InvGroupId > 0)
             {
-              query.AddClause(global::RT2_5.Models.viewProductSalesByDateDataRow.InvGroupIdEntityColumn, EntityQueryOp.EQ, qryparams.InvGroupId);
+              query.AddClause(global::RT2_5.Models.viewProductSalesByProductByDateDataRow.InvGroupIdEntityColumn, EntityQueryOp.EQ, qryparams.InvGroupId);
             }
 
             // Both date bounds are inclusive (GE and LE) and apply to the EndDate column, and a
@@ -109,12 +109,12 @@ namespace EntityServices.Services
             // value, only rows whose EndDate is exactly that instant match.
             if (qryparams.StartDate != null)
             {
-              query.AddClause(global::RT2_5.Models.viewProductSalesByDateDataRow.EndDateEntityColumn, EntityQueryOp.GE, qryparams.StartDate);
+              query.AddClause(global::RT2_5.Models.viewProductSalesByProductByDateDataRow.EndDateEntityColumn, EntityQueryOp.GE, qryparams.StartDate);
             }
 
             if (qryparams.EndDate != null)
             {
-              query.AddClause(global::RT2_5.Models.viewProductSalesByDateDataRow.EndDateEntityColumn, EntityQueryOp.LE, qryparams.EndDate);
+              query.AddClause(global::RT2_5.Models.viewProductSalesByProductByDateDataRow.EndDateEntityColumn, EntityQueryOp.LE, qryparams.EndDate);
             }
             return PmUtilities.GetEntities<global::RT2_5.Models.viewProductSalesByProductByDate>(manager, query, strategy, 1);
           }
