@@ -28,7 +28,9 @@ namespace EntityServices.Services
             {
                 if (manager.IsConnected)
                 {
-                    return manager.GetEntities<viewProductSales>(strategy);
+                    RdbQuery qry = new RdbQuery(typeof(viewProductSales));
+                    qry.AddClause(viewProductSalesDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+                    return manager.GetEntities<viewProductSales>(qry, strategy);
                 }
             }
             catch (Exception ex)
