@@ -33,7 +33,9 @@ namespace EntityServices.Services
             {
                 if (manager.IsConnected)
                 {
-                    return manager.GetEntities<viewProductVendorFullDetail>(strategy);
+                    RdbQuery query = new RdbQuery(typeof(viewProductVendorFullDetail));
+                    query.AddClause(viewProductVendorFullDetailDataRow.ProductCompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+                    return manager.GetEntities<viewProductVendorFullDetail>(query, strategy);
                 }
 
             }
@@ -152,7 +154,7 @@ namespace EntityServices.Services
                 // it is on the last page.
                 do
                 {
-                    entities.AddRange(PmUtilities.GetEntities<viewProductVendorFullDetail>(manager, query, queryStrategy));
+                    entities.AddRange(PmUtilities.GetEntities<viewProductVendorFullDetail>(manager, pagedQuery, queryStrategy));
                     pagedQuery.NextPage();
                 } while (!pagedQuery.IsLastPage);
             }
