@@ -32,7 +32,7 @@ namespace EntityServices.Services
                 if (manager.IsConnected)
                 {
                     RdbQuery query = new RdbQuery(typeof(viewProductVendorQtySimple));
-                    query.AddClause(CompanyInfoDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+                    query.AddClause(viewProductVendorQtySimpleDataRow.ProductCompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
                     var productVendorQtyEntities = PmUtilities.GetEntities<viewProductVendorQtySimple>(manager, query, strategy, 1);
                     return productVendorQtyEntities;
                 }
