@@ -387,7 +387,7 @@ namespace EntityServices.Services
                 PagedRdbQuery pagedExCoreQuery = new PagedRdbQuery(query) { PageSize = 5000, PagesShouldOverlap = false };
                 do
                 {
-                    viewProductVendorSimples.AddRange(PmUtilities.GetEntities<viewProductVendorSimple>(manager, query, queryStrategy, 1));
+                    viewProductVendorSimples.AddRange(PmUtilities.GetEntities<viewProductVendorSimple>(manager, pagedExCoreQuery, queryStrategy, 1));
                     pagedExCoreQuery.NextPage();
                 }
                 while (!pagedExCoreQuery.IsLastPage);
