@@ -49,7 +49,7 @@ namespace EntityServices.Services
                         //Get By Id Clause
                         if (parameters.Id > 0)
                         {
-                            query.AddClause(InvGroupPromotionDataRow.IdEntityColumn, EntityQueryOp.EQ, parameters.Id);
+                            query.AddClause(viewPromotionDataRow.IdEntityColumn, EntityQueryOp.EQ, parameters.Id);
                         }
 
                         // With an Id of zero or below no clause was added, so the query runs
