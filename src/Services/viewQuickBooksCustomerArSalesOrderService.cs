@@ -41,8 +41,8 @@ namespace EntityServices.Services
         {
             try
             {
-                var query = new RdbQuery(typeof(viewQuickBooksCustomerAr));
-                query.AddClause(viewQuickBooksCustomerArDataRow.CustomerIdEntityColumn, EntityQueryOp.EQ, Id);
+                var query = new RdbQuery(typeof(viewQuickBooksCustomerArSalesOrder));
+                query.AddClause(viewQuickBooksCustomerArSalesOrderDataRow.CustomerIdEntityColumn, EntityQueryOp.EQ, Id);
 
                 return manager.GetEntity<viewQuickBooksCustomerArSalesOrder>(query, strategy);
             }
@@ -180,7 +180,7 @@ namespace EntityServices.Services
                         // Null, empty and whitespace-only text leave the filter off, so blank form
                         // fields do not match only blank values.
                         if (!string.IsNullOrWhiteSpace(filters.TransactionNumber)) { query.AddClause(viewQuickBooksCustomerArSalesOrderDataRow.TransactionNumberEntityColumn, EntityQueryOp.EQ, filters.TransactionNumber); }
-                        if (!string.IsNullOrWhiteSpace(filters.StoreName)) { query.AddClause(viewQuickBooksCustomerArDataRow.StoreNameEntityColumn, EntityQueryOp.EQ, filters.StoreName); }
+                        if (!string.IsNullOrWhiteSpace(filters.StoreName)) { query.AddClause(viewQuickBooksCustomerArSalesOrderDataRow.StoreNameEntityColumn, EntityQueryOp.EQ, filters.StoreName); }
 
                         PagedRdbQuery pagedQuery = new PagedRdbQuery(query);
                         pagedQuery.PageSize = filters.PageSize;
