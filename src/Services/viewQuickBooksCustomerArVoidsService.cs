@@ -48,8 +48,8 @@ namespace EntityServices.Services
             // Any query failure is logged and returned as null rather than rethrown.
             try
             {
-                RdbQuery query = new RdbQuery(typeof(viewQuickBooksCustomerAr));
-                query.AddClause(viewQuickBooksCustomerArDataRow.CustomerIdEntityColumn, EntityQueryOp.EQ, Id);
+                RdbQuery query = new RdbQuery(typeof(viewQuickBooksCustomerArVoids));
+                query.AddClause(viewQuickBooksCustomerArVoidsDataRow.CustomerIdEntityColumn, EntityQueryOp.EQ, Id);
                 return manager.GetEntity<viewQuickBooksCustomerArVoids>(query, strategy);
             } catch (Exception ex) {
                 logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
@@ -220,7 +220,7 @@ namespace EntityServices.Services
                         }
                         if(!string.IsNullOrWhiteSpace(dto.StoreName))
                         {
-                            query.AddClause(viewQuickBooksCustomerArDataRow.StoreNameEntityColumn, EntityQueryOp.EQ, dto.StoreName);
+                            query.AddClause(viewQuickBooksCustomerArVoidsDataRow.StoreNameEntityColumn, EntityQueryOp.EQ, dto.StoreName);
                         }
 
                         // Paging:
