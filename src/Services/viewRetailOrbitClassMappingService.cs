@@ -51,7 +51,7 @@ namespace EntityServices.Services
                             query.AddClause(viewRetailOrbitClassMappingDataRow.MappingIdEntityColumn, EntityQueryOp.EQ, itemSearch.Id);
 
                         if (itemSearch.ClassId > 0)
-                            query.AddClause(viewRetailOrbitClassMappingDataRow.MappingIdEntityColumn, EntityQueryOp.EQ, itemSearch.ClassId);
+                            query.AddClause(viewRetailOrbitClassMappingDataRow.ClassIdEntityColumn, EntityQueryOp.EQ, itemSearch.ClassId);
 
                         // Whitespace-only strings count as unset. Other strings must match exactly
                         // as given, with no trimming.
