@@ -148,7 +148,7 @@ namespace EntityServices.Services
                             query.AddClause(viewShopifyVariantDataRow.RTPKIdEntityColumn, EntityQueryOp.EQ, sdto.RTPkId);
 
                         if (sdto.RT_ShopifyProductId > 0)
-                            query.AddClause(viewShopifyVariantDataRow.RTPKIdEntityColumn, EntityQueryOp.EQ, sdto.RT_ShopifyProductId);
+                            query.AddClause(viewShopifyVariantDataRow.ShopifyProductIdEntityColumn, EntityQueryOp.EQ, sdto.RT_ShopifyProductId);
 
                         // Title must match exactly; there is no partial or pattern match.
                         if (!(String.IsNullOrWhiteSpace(sdto.Title)))
