@@ -71,26 +71,26 @@ namespace EntityServices.Services
                         }
                         if (sp.CustomerCode > 0)
                         {
-                            query.AddClause(SmsTextAuditDataRow.CustomerCodeEntityColumn, EntityQueryOp.EQ, sp.CustomerCode);
+                            query.AddClause(viewSmsTextAuditDataRow.CustomerCodeEntityColumn, EntityQueryOp.EQ, sp.CustomerCode);
                         }
                         if (sp.TransactionId > 0)
                         {
-                            query.AddClause(SmsTextAuditDataRow.TransactionIdEntityColumn, EntityQueryOp.EQ, sp.TransactionId);
+                            query.AddClause(viewSmsTextAuditDataRow.TransactionIdEntityColumn, EntityQueryOp.EQ, sp.TransactionId);
                         }
                         if (sp.WorkOrderId > 0)
                         {
-                            query.AddClause(SmsTextAuditDataRow.WorkOrderIdEntityColumn, EntityQueryOp.EQ, sp.WorkOrderId);
+                            query.AddClause(viewSmsTextAuditDataRow.WorkOrderIdEntityColumn, EntityQueryOp.EQ, sp.WorkOrderId);
                         }
                         // Both date bounds are inclusive: Start 1 Jan and End 31 Jan keep rows
                         // created at exactly either instant. Either bound can be set alone to give
                         // an open range.
                         if (sp.CreateDate_Start.HasValue)
                         {
-                            query.AddClause(SmsTextAuditDataRow.CreateDateEntityColumn, EntityQueryOp.GE, sp.CreateDate_Start);
+                            query.AddClause(viewSmsTextAuditDataRow.CreateDateEntityColumn, EntityQueryOp.GE, sp.CreateDate_Start);
                         }
                         if (sp.CreateDate_End.HasValue)
                         {
-                            query.AddClause(SmsTextAuditDataRow.CreateDateEntityColumn, EntityQueryOp.LE, sp.CreateDate_End);
+                            query.AddClause(viewSmsTextAuditDataRow.CreateDateEntityColumn, EntityQueryOp.LE, sp.CreateDate_End);
                         }
                         result = PmUtilities.GetEntities<viewSmsTextAudit>(manager, query, strategy);
                     }
