@@ -22,14 +22,19 @@ namespace EntityServices.Services
         #region IPersistenceService<viewTimeCard> Implimentation
 
         /// <summary>
-        /// Fetches through the manager with the given strategy only. No query clause is built here.
+        /// Fetches through the manager with the given strategy, filtered by the given company code.
         /// </summary>
         public EntityList<viewTimeCard> GetByCompanyCode(PersistenceManager manager, long companyCode,
             ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
             try
             {
-                if (manager.IsConnected) return manager.GetEntities<viewTimeCard>(strategy);
+                if (manager.IsConnected)
+                {
+                    var qry = new RdbQuery(typeof(viewTimeCard));
+                    qry.AddClause(viewTimeCardDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+                    return PmUtilities.GetEntities<viewTimeCard>(manager, qry, strategy);
+                }
 
                 return new EntityList<viewTimeCard>();
             }
