@@ -29,7 +29,9 @@ namespace EntityServices.Services
                 // When disconnected, nothing is logged and the empty list below is returned.
                 if (manager.IsConnected)
                 {
-                    return manager.GetEntities<viewTransactionFillStatus>(strategy);
+                    var query = new RdbQuery(typeof(viewTransactionFillStatus));
+                    query.AddClause(viewTransactionFillStatus.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+                    return manager.GetEntities<viewTransactionFillStatus>(query, strategy);
                 }
             }
             catch (Exception ex)
