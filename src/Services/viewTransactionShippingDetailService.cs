@@ -23,7 +23,7 @@ namespace EntityServices.Services
 
         /// <summary>
         /// Checks manager.IsConnected directly and logs nothing when disconnected. The query built
-        /// here carries no clause.
+        /// here filters on the company code.
         /// </summary>
         public EntityList<viewTransactionShippingDetail> GetByCompanyCode(PersistenceManager manager, long companyCode, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
@@ -31,7 +31,9 @@ namespace EntityServices.Services
             {
                 if (manager.IsConnected)
                 {
-                    return PmUtilities.GetEntities<viewTransactionShippingDetail>(manager, new RdbQuery(typeof(viewTransactionShippingDetail)), strategy);
+                    var query = new RdbQuery(typeof(viewTransactionShippingDetail));
+                    query.AddClause(viewTransactionShippingDetailDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+                    return PmUtilities.GetEntities<viewTransactionShippingDetail>(manager, query, strategy);
                 }
             }
             catch (Exception ex)
