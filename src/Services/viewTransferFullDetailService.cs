@@ -25,7 +25,7 @@ namespace EntityServices.Services
         }
 
         /// <summary>
-        /// Loads the whole view under the given strategy. A disconnected manager or a thrown
+        /// Loads the view rows for the given company code under the given strategy. A disconnected manager or a thrown
         /// exception gives an empty list.
         /// </summary>
         public EntityList<viewTransferFullDetail> GetByCompanyCode(PersistenceManager manager, long companyCode, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
@@ -34,7 +34,9 @@ namespace EntityServices.Services
             {
                 if (manager.IsConnected)
                 {
-                    EntityList<viewTransferFullDetail> viewTransferFullDetailEntities = manager.GetEntities<viewTransferFullDetail>(strategy);
+                    RdbQuery companyQuery = new RdbQuery(typeof(viewTransferFullDetail));
+                    companyQuery.AddClause(viewTransferFullDetailDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+                    EntityList<viewTransferFullDetail> viewTransferFullDetailEntities = Utilities.PmUtilities.GetEntities<viewTransferFullDetail>(manager, companyQuery, strategy);
                     return viewTransferFullDetailEntities;
                 }
             }
