@@ -24,7 +24,7 @@ namespace EntityServices.Services
         }
 
         /// <summary>
-        /// Loads the whole view under the given strategy. An empty list comes back when the manager
+        /// Loads the rows for the given company code under the given strategy. An empty list comes back when the manager
         /// is disconnected or the fetch throws.
         /// </summary>
         public EntityList<viewWorkstationName> GetByCompanyCode(PersistenceManager manager, long companyCode, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
@@ -33,7 +33,9 @@ namespace EntityServices.Services
             {
                 if (manager.IsConnected)
                 {
-                    EntityList<viewWorkstationName> viewWorkstationNameEntities = manager.GetEntities<viewWorkstationName>(strategy);
+                    RdbQuery searchQuery = new RdbQuery(typeof(viewWorkstationName));
+                    searchQuery.AddClause(viewWorkstationNameDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+                    EntityList<viewWorkstationName> viewWorkstationNameEntities = Utilities.PmUtilities.GetEntities<viewWorkstationName>(manager, searchQuery, strategy);
                     return viewWorkstationNameEntities;
                 }
             }
