@@ -39,7 +39,7 @@ namespace EntityServices.Services
         #region IFilterService - Wrapper Methodss
 
         /// <summary>
-        /// Runs manager.GetEntities with only the strategy and adds no clause of its own. A
+        /// Runs a query filtered on CompanyCode equal to companyCode with the given strategy. A
         /// disconnected manager or any exception gives an empty list.
         /// </summary>
         public EntityList<viewXOutTender> GetByCompanyCode(PersistenceManager manager, long companyCode, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
@@ -48,7 +48,9 @@ namespace EntityServices.Services
             {
                 if (manager.IsConnected)
                 {
-                    return manager.GetEntities<viewXOutTender>(strategy);
+                    RdbQuery query = new RdbQuery(typeof(viewXOutTender));
+                    query.AddClause(viewXOutTenderDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+                    return PmUtilities.GetEntities<viewXOutTender>(manager, query, strategy, 1);
                 }
             }
             catch (Exception ex)
