@@ -39,7 +39,7 @@ namespace EntityServices.Services
         #region IFilterService - Wrapper Methodss
 
         /// <summary>
-        /// Adds no clause of its own and returns what manager.GetEntities yields for the strategy.
+        /// Adds a CompanyCode equality clause and returns what manager.GetEntities yields for the strategy.
         /// A disconnected manager or an exception gives an empty list.
         /// </summary>
         public EntityList<viewXOutTransaction> GetByCompanyCode(PersistenceManager manager, long companyCode, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
@@ -48,7 +48,9 @@ namespace EntityServices.Services
             {
                 if (manager.IsConnected)
                 {
-                    return manager.GetEntities<viewXOutTransaction>(strategy);
+                    RdbQuery query = new RdbQuery(typeof(viewXOutTransaction));
+                    query.AddClause(viewXOutTransactionDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+                    return manager.GetEntities<viewXOutTransaction>(query, strategy);
                 }
             }
             catch (Exception ex)
