@@ -38,7 +38,7 @@ namespace EntityServices.Shift4Classes
         /// This fragment is appended inside the ErrorMessage object after the message value.
         /// CheckIsTimeout looks for it by substring.
         /// </summary>
-        public const string isTimeoutString = @" ""IsTimeout"": ""true"" ";
+        public const string isTimeoutString = @", ""IsTimeout"": ""true"" ";
 
         // Tests against the exception messages we have seen as Timeouts
         private const string _isTimeoutTest1 = "The operation has timed out";
