@@ -162,9 +162,10 @@ namespace EntityServices.Utilities
             }
             catch (Exception ex)
             {
-                // On an exception the method still returns whatever nextSku held at that point.
-                // That can be 0 or the procedure's value before it was checked.
+                // On an exception no code is returned, because nextSku may not have been checked.
                 logger.LogException(ex, exCoreInfo, true);
+                logger.LogInfo(LogLineUtil.Timing("EntityTools.GetNextAvailableSku", ref stopWatch, true), exCoreInfo.LoggingLevel);
+                return string.Empty;
             }
 
             logger.LogInfo(LogLineUtil.Timing("EntityTools.GetNextAvailableSku", ref stopWatch, true), exCoreInfo.LoggingLevel);
