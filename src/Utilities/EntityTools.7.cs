@@ -480,9 +480,9 @@ namespace EntityServices.Utilities
                     // The return value is not kept. The fetch is there to fill the cache.
                     EntityList<viewProductListLite> products = svc.ToEntityListPaged(manager, LoggingService.Instance, pQuery, strategy, loggingLevel);
 
-                    // This reads every viewProductListLite in the cache with no filter, so rows
-                    // from earlier loads or other queries are returned too.
-                    results = manager.GetEntities<viewProductListLite>(QueryStrategy.CacheOnly);
+                    // The result is read back from the cache with the same query, so only rows
+                    // matching its filter are returned.
+                    results = PmUtilities.GetEntities<viewProductListLite>(manager, query, QueryStrategy.CacheOnly, 1);
                     return results;
 
                 }
