@@ -134,6 +134,8 @@ namespace EntityServices.Utilities
       {
         RdbQuery query = new RdbQuery(typeof(Workstation));
         query.AddClause(WorkstationDataRow.WorkstationNameEntityColumn, EntityQueryOp.EQ, workstationName);
+        query.AddClause(WorkstationDataRow.InvGroupIdEntityColumn, EntityQueryOp.EQ, invGroupId);
+        query.AddClause(WorkstationDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
 
         Workstation result = manager.GetEntity<Workstation>(query, strategy);
         return result;
