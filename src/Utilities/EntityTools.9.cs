@@ -15,10 +15,11 @@ namespace EntityServices.Utilities {
         public static EntityList<viewSpeedMenuPageItemsFullDetail> GetViewSpeedMenuPageItemFullDetailsBySpeedMenuId(PersistenceManager persistenceManager, QueryStrategy queryStrategy, long? speedMenuId, ILoggingService logger, ExCoreInfo exCoreInfo) {
             using (viewSpeedMenuPageItemsFullDetailService service = new viewSpeedMenuPageItemsFullDetailService()) {
 
-                // Newest modify date among all cached page items, whatever their menu, read
-                // without a database trip. It stays null when nothing is cached yet, and it goes
-                // into the search as ModifyDate.
+                // Newest modify date among the cached page items of the requested menu, read
+                // without a database trip. It stays null when nothing of that menu is cached yet,
+                // and it goes into the search as ModifyDate.
                 System.Nullable<System.DateTime> fbDateTime = persistenceManager.GetEntities<viewSpeedMenuPageItemsFullDetail>(QueryStrategy.CacheOnly)?
+                                .Where(i => i.SpeedMenuId == speedMenuId)
                                 .OrderByDescending(i => i.SpeedMenuPageItemModifyDate)
                                 .FirstOrDefault()?.SpeedMenuPageItemModifyDate;
 
