@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using EntityServices.DTO;
@@ -194,10 +195,9 @@ namespace EntityServices.Utilities
 				// Null, empty or unreadable data gives null.
 				if (binaryImageData != null && binaryImageData.Length > 0)
 				{
-					using (var ms = new MemoryStream(binaryImageData))
-					{
-						outputimage = Image.FromStream(ms);
-					}
+					// The stream stays open for the life of the image, which reads from it later.
+					var ms = new MemoryStream(binaryImageData);
+					outputimage = Image.FromStream(ms);
 				}
 			}
 			catch
@@ -216,8 +216,8 @@ namespace EntityServices.Utilities
 				// Save image to memory stream
 				using (MemoryStream memoryStream = new MemoryStream())
 				{
-					// Keeps the image's own format; any failure gives null.
-					image.Save(memoryStream, image.RawFormat);
+					// Keeps the image's own format, or PNG for an in-memory bitmap; any failure gives null.
+					image.Save(memoryStream, image.RawFormat.Equals(ImageFormat.MemoryBmp) ? ImageFormat.Png : image.RawFormat);
 					imageBinaryData = memoryStream.ToArray();
 				}
 			}
