@@ -183,6 +183,7 @@ namespace EntityServices.Utilities
             {
                 logger.LogException(ex, exCoreInfo, false);
                 persistenceManager.RollbackCheckpoint();
+                newStoreQty = null;
             }
 
             return newStoreQty;
@@ -284,9 +285,11 @@ namespace EntityServices.Utilities
                         log += $"{Environment.NewLine}InvStoreQty not found. Creating for SkuExctended:{inv.SkuExtended}";
                         logger.LogInfo("Creating InvStoreQty for SKuExtened:"+inv.SkuExtended, exCoreInfo.LoggingLevel);
 
-                        // The returned entity is not used, because the next pass re-queries. The
-                        // checkpoint opened inside is left for the caller to commit or roll back.
+                        // The returned entity is only checked for failed creation, because the next
+                        // pass re-queries. The checkpoint opened inside is left for the caller to
+                        // commit or roll back.
                         var invStoreQty = CreateStoreQuantity(persistenceManager, exCoreInfo.CompanyCode, invGroupId, productId, inv.SkuExtended, inv.DefaultMin, inv.DefaultMax, logger, exCoreInfo);
+                        if (invStoreQty == null || invStoreQty.IsNullEntity) break;
 
                         log += LogLineUtil.Timing(Environment.NewLine + $"Creating InvStoreQty For SkuExtended: {inv.SkuExtended}", ref timerSw, true);
                     }
