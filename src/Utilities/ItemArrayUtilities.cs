@@ -27,6 +27,10 @@ namespace EntityServices.Utilities
             // DBNull and unparseable values both give an empty or invalid string, so they fall
             // back to a fixed date.
             var val = _itemArray?.Count() > i ? _itemArray[i] : null;
+            if (val is DateTime dateTime)
+            {
+                return dateTime;
+            }
             var temp = val?.ToString() ?? string.Empty;
 
             if (DateTime.TryParse(temp, out var result))
