@@ -44,7 +44,7 @@ namespace EntityServices.Utilities {
                 }
                 if (!_cellFormatInfo.ContainsKey(field.Name))
                 {
-                    _cellFormatInfo.Add(field.Name, field.CellFormat);
+                    _cellFormatInfo.Add(field.Name, new FormatInfo { FormatType = field.CellFormat.FormatType, FormatString = field.CellFormat.FormatString });
                 }
                 if (!_groupIntervals.ContainsKey(field.Name))
                 {
@@ -86,7 +86,7 @@ namespace EntityServices.Utilities {
                 }
                 if (!_cellFormatInfo.ContainsKey(column.Name))
                 {
-                    _cellFormatInfo.Add(column.Name, column.DisplayFormat);
+                    _cellFormatInfo.Add(column.Name, new FormatInfo { FormatType = column.DisplayFormat.FormatType, FormatString = column.DisplayFormat.FormatString });
                 }
                 if (!_fontKeyPairs.ContainsKey(column.Name))
                 {
@@ -251,9 +251,9 @@ namespace EntityServices.Utilities {
         public void SetPivotGridFieldDataBinding(PivotGridField field) {
             if (_dataBindings.ContainsKey(field.Name)) {
                 DataBindingBase dataBinding = _dataBindings[field.Name];
-                // Calls Equals on field.DataBinding, so a field that now has no binding but had
-                // one saved throws here.
-                if (!field.DataBinding.Equals(dataBinding)) {
+                // Calls Equals on the saved binding, which is never null, so a field that now has
+                // no binding gets the saved one back.
+                if (!dataBinding.Equals(field.DataBinding)) {
                     field.DataBinding = dataBinding;
                 }
             }
