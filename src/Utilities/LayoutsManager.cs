@@ -105,9 +105,9 @@ namespace EntityServices.Utilities {
 
                 XmlNode columns = null;
                 XmlNode summaryColumns = null;
-                // Only the children of the document's first node are searched for the Fields and
+                // Only the children of the document's root element are searched for the Fields and
                 // Columns property nodes.
-                var mainNode = xmlLayout.FirstChild;
+                var mainNode = xmlLayout.DocumentElement;
                 if (mainNode != null) {
                     var nodeList = mainNode.ChildNodes;
                     if (nodeList != null && nodeList.Count > 0) {
@@ -284,8 +284,8 @@ namespace EntityServices.Utilities {
         /// </summary>
         public static void PivotGrid_PopupMenuShowing(object sender, DevExpress.XtraPivotGrid.PopupMenuShowingEventArgs e) {
             if(e.MenuType == PivotGridMenuType.Header) {
-                var orderItem = e.Menu.Items.Where(it => it.Tag.ToString() == "OrderMenuID").FirstOrDefault();
-                orderItem.Visible = false;
+                var orderItem = e.Menu.Items.Where(it => it.Tag?.ToString() == "OrderMenuID").FirstOrDefault();
+                if(orderItem != null) { orderItem.Visible = false; }
 
                 var subMenu = e.Menu;
                 foreach (DXMenuItem menuItem in subMenu.Items) {
@@ -748,6 +748,9 @@ namespace EntityServices.Utilities {
                         layout.LayoutXML = string.Empty;
                         layout.LayoutJson = layoutVm.LayoutJson;
                         layoutVm.LayoutEntity = layout;
+
+                        layout.SaveFilters = layoutVm.SaveFilters;
+                        layout.FilterInfo = layoutVm.FilterInfo;
                     }
                 }
 
