@@ -232,6 +232,7 @@ namespace EntityServices.Utilities
 						var query = new RdbQuery(typeof(Product));
 						// A product with this SKU that is not flagged as a gift card does not
 						// match, so a new one is created next to it.
+						query.AddClause(ProductDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
 						query.AddClause(ProductDataRow.IsGiftCardEntityColumn, EntityQueryOp.EQ, true);
 						query.AddClause(ProductDataRow.SkuEntityColumn, EntityQueryOp.EQ, sku);
 						var list = productService.ToEntityList(manager, logger, query, strategy, exCoreInfo.LoggingLevel);
@@ -333,8 +334,9 @@ namespace EntityServices.Utilities
 					using (var productService = new EntityServices.Services.ProductService())
 					{
 						var query = new RdbQuery(typeof(Product));
-						// Matched on SKU only, so any existing LABOR product is turned into the
-						// labor product.
+						// Matched on SKU within the company, so any existing LABOR product is
+						// turned into the labor product.
+						query.AddClause(ProductDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
 						query.AddClause(ProductDataRow.SkuEntityColumn, EntityQueryOp.EQ, sku);
 						var list = productService.ToEntityList(manager, logger, query, strategy, exCoreInfo.LoggingLevel);
 						if (list == null || list.Count == 0)
