@@ -4,6 +4,7 @@ using RT2_5.Models;
 using RT2_5.Models.Interfaces;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 
 namespace EntityServices.Utilities
@@ -100,9 +101,9 @@ namespace EntityServices.Utilities
                 newOctopusOrder.SourceIdentifier = order.SourceIdentifier;
                 newOctopusOrder.SourceUrl = order.SourceUrl;
 
-                // Decimal parsing follows the current culture. "12.50" gives 12.50 where '.' is
-                // the decimal separator, but 1250 where '.' groups thousands.
-                if (decimal.TryParse(order.SubTotalPrice, out decimal subtotalPrice))
+                // Decimal parsing uses the invariant culture, so "12.50" gives 12.50 whatever
+                // the machine's culture.
+                if (decimal.TryParse(order.SubTotalPrice, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal subtotalPrice))
                 {
                     newOctopusOrder.SubtotalPrice = subtotalPrice;
                 }
@@ -112,32 +113,32 @@ namespace EntityServices.Utilities
                 newOctopusOrder.Test = order.Test;
                 newOctopusOrder.Token = order.Token;
 
-                if (decimal.TryParse(order.TotalDiscounts, out decimal totalDiscounts))
+                if (decimal.TryParse(order.TotalDiscounts, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal totalDiscounts))
                 {
                     newOctopusOrder.TotalDiscounts = totalDiscounts;
                 }
                 
-                if (decimal.TryParse(order.TotalLineItemsPrice, out decimal totalLineItemsPrice))
+                if (decimal.TryParse(order.TotalLineItemsPrice, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal totalLineItemsPrice))
                 {
                     newOctopusOrder.TotalLineItemsPrice = totalLineItemsPrice;
                 }
 
-                if (decimal.TryParse(order.TotalPrice, out decimal totalPrice))
+                if (decimal.TryParse(order.TotalPrice, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal totalPrice))
                 {
                     newOctopusOrder.TotalPrice = totalPrice;
                 }
 
-                if (decimal.TryParse(order.TotalPriceUSD, out decimal totalPriceUSD))
+                if (decimal.TryParse(order.TotalPriceUSD, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal totalPriceUSD))
                 {
                     newOctopusOrder.TotalPriceUSD = totalPriceUSD;
                 }
 
-                if (decimal.TryParse(order.TotalTax, out decimal totalTax))
+                if (decimal.TryParse(order.TotalTax, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal totalTax))
                 {
                     newOctopusOrder.TotalTax = totalTax;
                 }
 
-                if (decimal.TryParse(order.TotalTipReceived, out decimal totalTip))
+                if (decimal.TryParse(order.TotalTipReceived, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal totalTip))
                 {
                     newOctopusOrder.TotalTipReceived = totalTip;
                 }
@@ -197,10 +198,9 @@ namespace EntityServices.Utilities
             catch(Exception ex)
             {
                 logger.LogException(ex, "", "", "", loggingLevel, false, "", "", "", "", "BuildOctopusOrder");
-                // The order and all items since the checkpoint are discarded. RejectChanges then
-                // drops any other pending changes in the manager.
+                // The order and all items since the checkpoint are discarded. Other pending
+                // changes in the manager are kept.
                 manager.RollbackCheckpoint();
-                manager.RejectChanges();
             }
 
             return new OrderContainer();
@@ -218,7 +218,7 @@ namespace EntityServices.Utilities
             newOctopusLineItem.Name = lineItem.Name;
             newOctopusLineItem.OriginLocationId = lineItem.OriginLocation.Id;
 
-            if (decimal.TryParse(lineItem.Price, out decimal lineItemPrice))
+            if (decimal.TryParse(lineItem.Price, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal lineItemPrice))
             {
                 newOctopusLineItem.Price = lineItemPrice;
             }
@@ -235,7 +235,7 @@ namespace EntityServices.Utilities
             newOctopusLineItem.Taxable = lineItem.Taxable;
             newOctopusLineItem.Title = lineItem.Title;
 
-            if (decimal.TryParse(lineItem.TotalDiscount, out decimal tDiscount))
+            if (decimal.TryParse(lineItem.TotalDiscount, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal tDiscount))
             {
                 newOctopusLineItem.TotalDiscount = tDiscount;
             }

@@ -162,7 +162,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void FailedOrderImportRollsBackAndRejectsPendingEdits()
+        public void FailedOrderImportRollsBackAndKeepsPendingEdits()
         {
             var pm = Departments();
             var shoes = pm.GetEntity<Department>(new RdbQuery(typeof(Department), DepartmentDataRow.DepartmentCodeEntityColumn, EntityQueryOp.EQ, 10L), QueryStrategy.CacheOnly);
@@ -176,8 +176,8 @@ namespace EntityServices.Tests
             Assert.Null(built.Order);
             Assert.Empty(pm.GetEntities<OctopusOrder>(QueryStrategy.CacheOnly));
             Assert.Empty(pm.GetEntities<OctopusLineItem>(QueryStrategy.CacheOnly));
-            Assert.Equal(DataRowState.Unchanged, shoes.RowState);
-            Assert.Equal("Shoes", shoes.Description);
+            Assert.Equal(DataRowState.Modified, shoes.RowState);
+            Assert.Equal("Unsaved", shoes.Description);
         }
     }
 }
