@@ -1149,6 +1149,7 @@ namespace EntityServices.ViewModels
             VariableMinPrice = product.VariableMinPrice.GetValueOrDefault();
             VariableMaxPrice = product.VariableMaxPrice.GetValueOrDefault();
             UseAltTaxRate = product.UseAltTaxRate;
+            Inactive = product.Inactive;
             OrigInactiveStatus = product.Inactive;
             // Placed after IsVariablePrice, VariableMinPrice and CatalogPrice, which
             // CalculatedPrice reads.
