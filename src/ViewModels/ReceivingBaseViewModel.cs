@@ -63,8 +63,8 @@ namespace EntityServices.ViewModels
 
         #region Constructors
         /// <summary>
-        /// Builds the header only, with an empty line collection. DiscountAmount is not set here,
-        /// so it stays 0 and the grand total equals cost plus freight. receiving.InvGroup,
+        /// Builds the header only, with an empty line collection. DiscountAmount is copied from
+        /// the receiving. receiving.InvGroup,
         /// PurchaseOrder, CompanyInfo and Vendor must all be non-null.
         /// </summary>
         public ReceivingBaseViewModel(Receiving receiving, bool userSeesCost, string costStringFormatter, PrinterLayout printerLayout)
@@ -93,6 +93,7 @@ namespace EntityServices.ViewModels
             ReceivingNum = receiving.ReceivingNum;
             TotalCost = receiving.TotalCost;
             TotalFreight = receiving.TotalFreight;
+            DiscountAmount = receiving.DiscountAmount;
 
             CompanyName = receiving.CompanyInfo.CompanyName;
 
@@ -289,8 +290,8 @@ namespace EntityServices.ViewModels
 
         /// <summary>
         /// Builds from the entity with prepared detail lines. This is the only path that keeps the
-        /// receiving's POWorkstationId; every other overload sets it to null. DiscountAmount is not
-        /// set, so it stays 0.
+        /// receiving's POWorkstationId; every other overload sets it to null. DiscountAmount is
+        /// copied from the receiving.
         /// </summary>
         public ReceivingBaseViewModel(Receiving receiving, List<ReceivingDetailBaseViewModel> details, bool userSeesCost, string costStringFormatter, PrinterLayout printerLayout)
                    : base()
@@ -314,6 +315,7 @@ namespace EntityServices.ViewModels
             ReceivingNum = receiving.ReceivingNum;
             TotalCost = receiving.TotalCost;
             TotalFreight = receiving.TotalFreight;
+            DiscountAmount = receiving.DiscountAmount;
 
             CompanyName = receiving.CompanyInfo.CompanyName;
 
