@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using RT2_5.Models;
 using RT_Shopify_Integration.API.Models;
 using Customer = RT_Shopify_Integration.API.Models.Customer;
@@ -72,23 +73,23 @@ namespace EntityServices.ViewModels
             UpdatedAt = order.UpdatedAt;
             Currency = order.Currency;
 
-            // decimal.TryParse here uses the current thread culture's number format.
-            if (decimal.TryParse(order.SubtotalPrice, out decimal result ))
+            // decimal.TryParse here uses the invariant culture's number format.
+            if (decimal.TryParse(order.SubtotalPrice, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal result ))
             {
                 CurrentSubtotalPrice = result;
             }
 
-            if (decimal.TryParse(order.TotalDiscounts, out decimal result2))
+            if (decimal.TryParse(order.TotalDiscounts, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal result2))
             {
                 CurrentTotalDiscounts = result2;
             }
 
-            if (decimal.TryParse(order.TotalPrice, out decimal result3))
+            if (decimal.TryParse(order.TotalPrice, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal result3))
             {
                 CurrentTotalPrice = result3;
             }
 
-            if (decimal.TryParse(order.TotalTax, out decimal result4))
+            if (decimal.TryParse(order.TotalTax, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal result4))
             {
                 CurrentTotalTax = result4;
             }
@@ -134,7 +135,7 @@ namespace EntityServices.ViewModels
 
             // It parses the same string as CurrentSubtotalPrice, so both properties start with the
             // same value.
-            if (decimal.TryParse(order.SubtotalPrice, out decimal result5))
+            if (decimal.TryParse(order.SubtotalPrice, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal result5))
             {
                 SubtotalPrice = result5;
             }
