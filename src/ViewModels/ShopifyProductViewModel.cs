@@ -114,7 +114,8 @@ namespace EntityServices.ViewModels
                     byte[] imageData = client.DownloadData(imageUrl);
 
                     // Convert the byte array to an Image object
-                    using (MemoryStream ms = new MemoryStream(imageData))
+                    // The stream is left open because the image reads from it for its whole lifetime
+                    MemoryStream ms = new MemoryStream(imageData);
                     {
                         Image image = Image.FromStream(ms);
                         return image;
