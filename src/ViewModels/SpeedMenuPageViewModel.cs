@@ -58,6 +58,8 @@ namespace EntityServices.ViewModels
             this.CompanyCode = speedMenuPage.CompanyCode;
             this.SpeedMenuId = speedMenuPage.SpeedMenuId;
             this.PageName = speedMenuPage.PageName;
+            this.Cols = speedMenuPage.Cols;
+            this.Rows = speedMenuPage.Rows;
             this.CreateDate = speedMenuPage.CreateDate;
             this.ModifyDate = speedMenuPage.ModifyDate;
             
