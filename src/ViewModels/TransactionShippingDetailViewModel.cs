@@ -132,9 +132,8 @@ namespace EntityServices.ViewModels
             TotalItemWeight = item.TotalItemWeight;
             TrackingNumber = item.TrackingNumber;
             TransactionId = item.TransactionId;
-            // ShippedItemCount is nullable and .Value throws InvalidOperationException when it has
-            // no value, so every view row passed here must carry a shipped count.
-            ItemCount = (decimal)item.ShippedItemCount.Value;
+            // ShippedItemCount is nullable, so a view row without a shipped count gives 0.
+            ItemCount = (decimal)(item.ShippedItemCount ?? 0);
             // A view row carries no line items, so the collection stays empty. Bindings then see a
             // list instead of null, and ItemCount keeps the value read from the row.
             TransactionDetails = new ObservableCollection<TransactionDetailViewModel>();
@@ -158,7 +157,7 @@ namespace EntityServices.ViewModels
             BillToState = FirstRecord.BillToState;
             BillToZip = FirstRecord.BillToZip;
             // Fields never assigned in this constructor keep their defaults: Id, TransactionId,
-            // CompanyCode, CreatedBy and TotalItemWeight stay 0, Notes and ShipToZip stay null,
+            // CompanyCode, CreatedBy and TotalItemWeight stay 0, Notes stays null,
             // and CreateDate stays DateTime.MinValue. TransactionDetails also stays null here,
             // unlike the single-shipment constructors.
             DeliveryType = FirstRecord.DeliveryType;
@@ -175,6 +174,7 @@ namespace EntityServices.ViewModels
             ShipToAddress2 = FirstRecord.ShipToAddress2;
             ShipToCity = FirstRecord.ShipToCity;
             ShipToState = FirstRecord.ShipToState;
+            ShipToZip = FirstRecord.ShipToZip;
             // TimeStamp is taken from the first shipment, not the latest, so list order decides
             // which value is shown.
             TimeStamp = FirstRecord.TimeStamp;
@@ -211,6 +211,7 @@ namespace EntityServices.ViewModels
             ShipToAddress2 = FirstRecord.ShipToAddress2;
             ShipToCity = FirstRecord.ShipToCity;
             ShipToState = FirstRecord.ShipToState;
+            ShipToZip = FirstRecord.ShipToZip;
             TimeStamp = FirstRecord.TimeStamp;
             // Sum over a nullable selector skips nulls, so rows without a shipped count add
             // nothing. For counts 2, null and 3 the result is 5, and a list where every count is
