@@ -75,7 +75,7 @@ namespace EntityServices.ViewModels
             IsReceived = transferDetail.IsReceived;
             IsShipped = transferDetail.IsShipped;
             ModifyDate = transferDetail.ModifyDate;
-            Notes = transferDetail.Notes;
+            DetailNotes = transferDetail.Notes;
             Cost = transferDetail.AverageCost;
             TransferNum = transferDetail.TransferNum;
             CreateDate = transferDetail.CreateDate;
