@@ -10,6 +10,7 @@ using RT2_5.Models.Interfaces;
 using RT2_5.Models.Unmapped;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 
 namespace EntityServices.ViewModels
@@ -33,7 +34,11 @@ namespace EntityServices.ViewModels
       try
       {
         if (manager.IsConnected == true)
-          return manager.GetEntities<viewFillRequestSo>(strategy);
+        {
+          RdbQuery qry = new RdbQuery(typeof(viewFillRequestSo));
+          qry.AddClause(viewFillRequestSo.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+          return PmUtilities.GetEntities<viewFillRequestSo>(manager, qry, strategy, 1);
+        }
       }
       catch (Exception ex)
       {
@@ -248,7 +253,7 @@ namespace EntityServices.ViewModels
           "INNER JOIN dbo.PurchaseOrderDetails AS pd ON pd.Id = fr.PurchaseOrderDetailId " +
           "INNER JOIN dbo.PurchaseOrders AS po ON po.Id = pd.PurchaseOrderId " +
           string.Format("WHERE fr.CompanyCode = {0} ", companyCode) +
-          string.Format("AND (po.CreateDate BETWEEN '{0}' AND '{1}' ", startDate, endDate) +
+          string.Format(CultureInfo.InvariantCulture, "AND (po.CreateDate BETWEEN '{0:yyyy-MM-ddTHH:mm:ss.fff}' AND '{1:yyyy-MM-ddTHH:mm:ss.fff}' ", startDate, endDate) +
           "OR po.OrderStatusId IN (1, 2, 3))" +
           "GROUP BY pd.PurchaseOrderId, t.TransactionNumber";
 
