@@ -1327,12 +1327,12 @@ namespace EntityServices.WELVOLIA
 
                         if (!string.IsNullOrWhiteSpace(item.Sizes))
                         {
-                            eVariant.AppendChild(MakeVariantSizesElem(doc, "", "Sizes", "Size"));
+                            eVariant.AppendChild(MakeVariantSizesElem(doc, item.Sizes.Split(',').Select(s => s.Trim()).Where(s => s != "").ToList(), "Sizes", "Size"));
                         }
 
                         if (!string.IsNullOrWhiteSpace(item.Color))
                         {
-                            eVariant.AppendChild(MakeVariantSizesElem(doc, "", "Colors", "Color"));
+                            eVariant.AppendChild(MakeVariantSizesElem(doc, item.Color.Split(',').Select(s => s.Trim()).Where(s => s != "").ToList(), "Colors", "Color"));
                         }
 
                         vPrice = MakeSimpleElem(doc, "Price", item.WebPrice.ToString());
