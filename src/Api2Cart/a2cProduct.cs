@@ -73,7 +73,7 @@ namespace EntityServices.Api2Cart
             parameters["name"] = pItem.name;
             parameters["model"] = pItem.model;
             parameters["description"] = pItem.description;
-            parameters["price"] = pItem.price.GetValueOrDefault().ToString();
+            parameters["price"] = pItem.price.GetValueOrDefault().ToString(System.Globalization.CultureInfo.InvariantCulture);
             // Only WooCommerce carts get the configurable product type. Every other cart type gets
             // the service's default.
             if (siteCred.CartType == "WooCommerce")
@@ -874,30 +874,30 @@ string loggingLevel)
                 if (pItem.cartType == "BigcommerceApi") // BigCommerce needs an int.
                     parameters["quantity"] = ((int)pItem.quantity.GetValueOrDefault()).ToString();
                 else
-                    parameters["quantity"] = pItem.quantity.GetValueOrDefault().ToString();
+                    parameters["quantity"] = pItem.quantity.GetValueOrDefault().ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
             if (pItem.cost_price.HasValue)
-                parameters["cost_price"] = pItem.cost_price.GetValueOrDefault().ToString();
+                parameters["cost_price"] = pItem.cost_price.GetValueOrDefault().ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (pItem.description != null)
                 parameters["description"] = pItem.description ?? string.Empty;
             if (pItem.increase_quantity.HasValue)
-                parameters["increase_quantity"] = pItem.increase_quantity.GetValueOrDefault().ToString();
+                parameters["increase_quantity"] = pItem.increase_quantity.GetValueOrDefault().ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (pItem.name != null)
                 parameters["name"] = pItem.name ?? string.Empty;
             if (pItem.price.HasValue)
-                parameters["price"] = pItem.price.GetValueOrDefault().ToString();
+                parameters["price"] = pItem.price.GetValueOrDefault().ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (pItem.reduce_quantity.HasValue)
-                parameters["reduce_quantity"] = pItem.reduce_quantity.GetValueOrDefault().ToString();
+                parameters["reduce_quantity"] = pItem.reduce_quantity.GetValueOrDefault().ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (pItem.retail_price.HasValue)
-                parameters["retail_price"] = pItem.retail_price.GetValueOrDefault().ToString();
+                parameters["retail_price"] = pItem.retail_price.GetValueOrDefault().ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (pItem.short_description != null)
                 parameters["short_description"] = pItem.short_description ?? string.Empty;
             if (pItem.sku.HasValue)
-                parameters["sku"] = pItem.sku.GetValueOrDefault().ToString();
+                parameters["sku"] = pItem.sku.GetValueOrDefault().ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (pItem.special_price.HasValue)
-                parameters["special_price"] = pItem.special_price.GetValueOrDefault().ToString();
+                parameters["special_price"] = pItem.special_price.GetValueOrDefault().ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (pItem.weight.HasValue)
-                parameters["weight"] = pItem.weight.GetValueOrDefault().ToString();
+                parameters["weight"] = pItem.weight.GetValueOrDefault().ToString(System.Globalization.CultureInfo.InvariantCulture);
             // Unlike the other strings, manufacturer is skipped when it is blank or whitespace,
             // not only when it is null.
             if (!string.IsNullOrWhiteSpace(pItem.manufacturer))

@@ -137,7 +137,7 @@ namespace EntityServices.Api2Cart
             if (pItem.product_id != null && pItem.product_id != "") parameters.Add("product_id", pItem.product_id);
 
             // The decimal is sent as its own text, unrounded, unlike in add.
-            if (pItem.quantity != null) parameters.Add("quantity", pItem.quantity.ToString());
+            if (pItem.quantity != null) parameters.Add("quantity", pItem.quantity.Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
             if (pItem.manage_stock != null) parameters.Add("manage_stock", pItem.manage_stock);
             try
             {
