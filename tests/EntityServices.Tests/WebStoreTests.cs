@@ -116,6 +116,22 @@ namespace EntityServices.Tests
             }
         }
 
+        // J32: a price is sent with a decimal point also where the culture writes a comma.
+        [Fact]
+        public void Api2CartProductAddSendsThePriceWithADecimalPointUnderACommaCulture()
+        {
+            using (var server = new Api2CartServer.Api2CartServer("store-1", "api-1"))
+            {
+                EntityDevSettings.Default.Api2Cart_BaseUrl_v1_0 = server.BaseUrl_v1_0;
+                var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                string id;
+                try { id = a2cProduct.add(new a2cSimpleConnector("store-1", "api-1", "json"), new a2cProductUpdate { name = "Shirt", model = "SH-1", price = 19.99m }, _log, ""); }
+                finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+                Assert.Equal(19.99m, server.FindProductById(id).Price);
+            }
+        }
+
         // J36: create a product, set its stock at a location, pull a placed order into entities.
         [Fact]
         public void ZendeVoCreatesProductSetsStockAndPullsOrder()
