@@ -132,6 +132,19 @@ namespace EntityServices.Tests
             }
         }
 
+        // J32: a provider whose cart type is not set lists its products by offset paging.
+        [Fact]
+        public void Api2CartProductListOfAProviderWithoutCartTypeIsRead()
+        {
+            using (var server = new Api2CartServer.Api2CartServer("store-1", "api-1"))
+            {
+                EntityDevSettings.Default.Api2Cart_BaseUrl_v1_0 = server.BaseUrl_v1_0;
+                a2cProduct.add(new a2cSimpleConnector("store-1", "api-1", "json"), new a2cProductUpdate { name = "Shirt", model = "SH-1", price = 20m }, _log, "");
+                var provider = new WebStoreProviderViewModel { AccessId = "store-1", MerchantId = "api-1", Selected = true };
+                Assert.Equal("SH-1", Assert.Single(a2cInterface.getProductList(new PersistenceManager(), provider, _log, "")).u_sku);
+            }
+        }
+
         // J36: create a product, set its stock at a location, pull a placed order into entities.
         [Fact]
         public void ZendeVoCreatesProductSetsStockAndPullsOrder()
