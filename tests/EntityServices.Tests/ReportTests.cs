@@ -221,6 +221,17 @@ namespace EntityServices.Tests
             Assert.Contains("Status: Shipped", text);
         }
 
+        // J22: a card slip built from the terminal's reply keeps its acquirer data and invoice number.
+        [Fact]
+        public void CardSlipFromATerminalReplyKeepsItsAcqRefDataAndInvoiceNumber()
+        {
+            var reply = new PrintCardResponse { Balance = "5.00", AcqRefData = "K12345", ProcessData = "PD-1", InvoiceNumber = "500" };
+
+            var slip = new EntityServices.Models.CardResponseBase(reply);
+
+            Assert.Equal(("K12345", "500"), (slip.AcqRefData, slip.InvoiceNumber));
+        }
+
         [Fact]
         public void J20_PrintPurchaseOrderPreviewsTheOrderWithItsLines()
         {
