@@ -191,6 +191,28 @@ namespace EntityServices.Tests
             Assert.Contains("SKU-1-RED", text);
         }
 
+        [Theory]
+        [InlineData("40col Receipt")]
+        [InlineData("40col Receipt v2")]
+        [InlineData("40col Streamlined Receipt")]
+        [InlineData("Letter Receipt")]
+        [InlineData("Receipt Letter v2")]
+        public void ReceiptOfACustomerWithStoreCreditHidesItWhenTheCompanySettingSaysSo(string layoutName)
+        {
+            var pm = ReceiptRows("SC-" + layoutName, layoutName, 1);
+            var receipt = pm.GetEntities<viewPrintReceipt>(QueryStrategy.CacheOnly)[0]; receipt.CustomerCode = 12; receipt.StoreCredit = 40m;
+            var settings = pm.CreateEntity<CompanySettings>(); settings.HideStoreCreditOnReceipt = true;
+            var companyInfo = pm.CreateEntity<CompanyInfo>(); companyInfo.CompanyCode = 7;
+            ReceiptPrintUtil.Instance.LoadRequiredData(pm, companyInfo, settings, pm.CreateEntity<InvGroup>(), pm.GetEntities<Workstation>(QueryStrategy.CacheOnly)[0], Label(pm), _log, QueryStrategy.Normal, new ExCoreInfo());
+
+            ReceiptPrintUtil.Instance.PrintReceipt(pm, 100, Label(pm));
+
+            var text = WaitForOutput("SC-" + layoutName);
+            Assert.Contains("SC-" + layoutName, text);
+            Assert.DoesNotContain("Store Credit", text);
+            Assert.DoesNotContain("40.00", text);
+        }
+
         [Fact]
         public void J22_WebOrderReceiptPrintsTheWebOrderItsShipToAndShipments()
         {
