@@ -81,6 +81,7 @@ namespace EntityServices.Services
             try
             {
                 int maxIds = 50;
+                idList = idList.ToList();
                 //split up query into smaller ones if there are too many Ids
                 while (idList.Count > maxIds)
                 {
