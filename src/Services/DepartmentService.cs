@@ -73,9 +73,8 @@ namespace EntityServices.Services
         }
 
         /// <summary>
-        /// Loads departments of exCoreInfo.CompanyCode in batches, one query per batch. The
-        /// caller's idList is shortened in place, e.g. 120 ids run as queries of 50, 50 and 20, and
-        /// afterwards the caller's list holds only the last 20.
+        /// Loads departments of exCoreInfo.CompanyCode in batches, one query per batch, e.g. 120
+        /// ids run as queries of 50, 50 and 20. The caller's idList is left unchanged.
         /// </summary>
         public EntityList<Department> GetByIdList(PersistenceManager manager, List<long> idList, RT2_5.Models.Interfaces.ILoggingService logger, QueryStrategy strategy, RT2_5.Models.Unmapped.ExCoreInfo exCoreInfo)
         {
@@ -83,6 +82,7 @@ namespace EntityServices.Services
             try
             {
                 int splitCount = 50;
+                idList = idList.ToList();
                 while (idList.Count > splitCount)
                 {
                     var shortList = idList.Take(50).ToList();
