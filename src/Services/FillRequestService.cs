@@ -174,9 +174,9 @@ namespace EntityServices.Services
         }
 
         /// <summary>
-        /// Splits the ids into chunks of at most 100 per IN query. The caller's list is consumed in
-        /// place. For example, 250 ids run as 100, 100 and then 50, and the caller's list is left
-        /// holding those last 50. A null list throws inside the try and yields an empty result.
+        /// Splits the ids into chunks of at most 100 per IN query. The caller's list is left
+        /// unchanged. For example, 250 ids run as 100, 100 and then 50. A null list throws inside
+        /// the try and yields an empty result.
         /// </summary>
         public EntityList<FillRequest> GetByIdList(PersistenceManager manager, List<long> idList, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
@@ -191,6 +191,7 @@ namespace EntityServices.Services
             try
             {
                 int MaxRowsPerPage = 100;
+                idList = idList.ToList();
 
                 while (idList.Count > MaxRowsPerPage)
                 {
