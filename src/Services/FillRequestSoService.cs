@@ -192,9 +192,9 @@ namespace EntityServices.Services
         }
 
         /// <summary>
-        /// Queries the ids in chunks of at most 100 and removes each chunk from the caller's list
-        /// as it goes. For example, 230 ids run as 100, 100 and then 30, and the caller's list is
-        /// left with the final 30. A null list throws inside the try and gives an empty result.
+        /// Queries the ids in chunks of at most 100, leaving the caller's list unchanged. For
+        /// example, 230 ids run as 100, 100 and then 30. A null list throws inside the try and
+        /// gives an empty result.
         /// </summary>
         public EntityList<FillRequestSo> GetByIdList(PersistenceManager manager, List<long> idList, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
@@ -210,6 +210,7 @@ namespace EntityServices.Services
             {
 
                 int MaxRowsPerPage = 100;
+                idList = idList.ToList();
 
                 while (idList.Count > MaxRowsPerPage)
                 {
@@ -265,8 +266,7 @@ namespace EntityServices.Services
 
         /// <summary>
         /// Matches rows by purchase-order detail id rather than by the row's own id. It uses the
-        /// same 100-id chunking, and it empties the caller's list in the same way except for the
-        /// final chunk.
+        /// same 100-id chunking.
         /// </summary>
         public EntityList<FillRequestSo> GetByPoDetailIdList(PersistenceManager manager, List<long> idList, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
@@ -282,6 +282,7 @@ namespace EntityServices.Services
             {
 
                 int MaxRowsPerPage = 100;
+                idList = idList.ToList();
 
                 while (idList.Count > MaxRowsPerPage)
                 {
@@ -333,8 +334,7 @@ namespace EntityServices.Services
 
 
         /// <summary>
-        /// Matches rows by transfer detail id. Ids go out in chunks of 100, and the caller's list
-        /// is trimmed in place until only the last chunk remains.
+        /// Matches rows by transfer detail id. Ids go out in chunks of 100.
         /// </summary>
         public EntityList<FillRequestSo> GetByTransferDetailIdList(PersistenceManager manager, List<long> idList, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
@@ -350,6 +350,7 @@ namespace EntityServices.Services
             {
 
                 int MaxRowsPerPage = 100;
+                idList = idList.ToList();
 
                 while (idList.Count > MaxRowsPerPage)
                 {
