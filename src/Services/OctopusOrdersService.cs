@@ -118,13 +118,12 @@ namespace EntityServices.Services
 
             try
             {
+                idList = idList.ToList();
                 // For example, 120 ids run two batches of 50 here and the remaining 20 below;
                 // exactly 50 ids skip the loop and go in one call.
                 while (idList.Count > retrieveSize)
                 {
                     var idEnumerable = idList.Take(retrieveSize).ToList();
-                    // Each batch is removed from the caller's list, so after this method idList
-                    // holds only the ids of the final batch.
                     idList.RemoveRange(0, retrieveSize);
                     resultList.AddRange(GetByTransactionIdList_retrieve(manager, logger, idEnumerable, strategy, loggingLevel));
                 }
