@@ -392,10 +392,10 @@ namespace EntityServices.Services
 			try
 			{
 				var batchSize = 30;
-				// The loop consumes idList. Each pass queries the first 30 ids and removes them
-				// from the caller's list. The final call after the loop handles the remaining 30
-				// or fewer. For example, 70 ids give queries of 30, 30 and 10, and the caller's
-				// list ends up holding those last 10.
+				idList = idList.ToList();
+				// The loop consumes a copy of idList. Each pass queries the first 30 ids and removes
+				// them from the copy. The final call after the loop handles the remaining 30
+				// or fewer. For example, 70 ids give queries of 30, 30 and 10.
 				while (idList.Count > batchSize)
 				{
 					var subSet = idList.Take(batchSize).ToList();
