@@ -119,14 +119,13 @@ namespace EntityServices.Services
             try
             {
                 int batchsize = 100;
+                idList = idList.ToList();
                 // Ids are sent in batches of 100 per query. With 250 ids the loop runs for 100 and
                 // 100, and the last 50 go in the final call. With exactly 100 the loop does not
                 // run and one call takes all of them.
                 while(idList.Count > batchsize)
                 {
                     var thisBatch = idList.Take(batchsize).ToList();
-                    // This removes the batched ids from the caller's own list, so the list passed
-                    // in comes back holding only the last batch of at most 100.
                     idList.RemoveRange(0, batchsize);
                     // Each batch's results are appended in batch order. An exception in any batch
                     // stops the remaining batches, and the caller gets whatever was appended
