@@ -175,9 +175,8 @@ namespace EntityServices.Services
 		}
 
 		/// <summary>
-		/// Only a ProductVendorSearchDTO is handled; any other argument yields an empty list. The
-		/// company code clause is always added. A product id of zero or less adds no product
-		/// filter.
+		/// Only a ProductVendorSearchDTO is handled; any other argument yields an empty list. A
+		/// company code or product id of zero or less adds no filter on it.
 		/// </summary>
 		public EntityList<ProductVendor> SearchBy(PersistenceManager manager, IDataTransmissionObject searchParams,
 			ILoggingService logger, QueryStrategy strategy, string loggingLevel)
@@ -201,9 +200,6 @@ namespace EntityServices.Services
 						var searchDTO = searchParams as ProductVendorSearchDTO;
 
 						var query = new RdbQuery(typeof(ProductVendor));
-
-						query.AddClause(ProductVendor.CompanyCodeEntityColumn,
-							 EntityQueryOp.EQ, searchDTO.CompanyCode);
 
 						if (searchDTO.CompanyCode > 0)
 						{
@@ -270,9 +266,6 @@ namespace EntityServices.Services
 				var searchDTO = searchParams as ProductVendorSearchDTO;
 
 				var query = new RdbQuery(typeof(ProductVendor));
-
-				query.AddClause(ProductVendor.CompanyCodeEntityColumn,
-					 EntityQueryOp.EQ, searchDTO.CompanyCode);
 
 				if (searchDTO.CompanyCode > 0)
 				{
