@@ -43,6 +43,14 @@ namespace EntityServices.Tests
         }
 
         [Fact]
+        public void J1_DepartmentsOfAnIdList()
+        {
+            foreach (long d in new long[] { 10, 11, 12 }) Row<Department>(x => { x.DepartmentCode = d; x.CompanyCode = 7; });
+            var found = new DepartmentService().GetByIdList(_pm, new List<long> { 10, 12 }, _log, N, new RT2_5.Models.Unmapped.ExCoreInfo { CompanyCode = 7 });
+            Assert.Equal(new long[] { 10, 12 }, found.Select(d => d.DepartmentCode).OrderBy(d => d));
+        }
+
+        [Fact]
         public void J2_StoreQuantitiesOfOneStoreAndAnAuditById()
         {
             Row<InvStoreQty>(q => { q.Id = 1; q.InvGroupId = 3; q.ProductId = 10; q.StoreQuantity = 4; });
