@@ -62,6 +62,19 @@ namespace EntityServices.Tests
         }
 
         [Fact]
+        public void J2_J3_ByCompanyCodeGivesThatCompanysRowsOnly()
+        {
+            foreach (long c in new long[] { 7, 8 })
+            {
+                Row<InvStoreQty>(q => { q.Id = c; q.CompanyCode = c; });
+                Row<CustomerCompany>(cc => { cc.Id = c + 100; cc.CompanyCode = c; });
+                Row<CustomerCompanyAddress>(a => { a.Id = c; a.CustomerCompanyId = c + 100; });
+            }
+            Assert.Equal(8, new InvStoreQtyService().GetByCompanyCode(_pm, 8, _log, N, "").Single().Id);
+            Assert.Equal(8, new CustomerCompanyAddressService().GetByCompanyCode(_pm, 8, _log, N, "").Single().Id);
+        }
+
+        [Fact]
         public void J3_CustomerSearchByNameSkipsInactive()
         {
             Row<Customer>(c => { c.Id = 1; c.CompanyCode = 7; c.LastName = "Moss"; c.Inactive = false; });
