@@ -159,6 +159,15 @@ namespace EntityServices.Tests
         }
 
         [Fact]
+        public void J11_QbSyncHistoryInASyncDateRange()
+        {
+            Row<QB_SyncHistory>(h => { h.Id = 1; h.CompanyCode = 7; h.SyncDate = new DateTime(2026, 3, 1); });
+            Row<QB_SyncHistory>(h => { h.Id = 2; h.CompanyCode = 7; h.SyncDate = new DateTime(2026, 3, 5); });
+            var found = new QB_SyncHistoryService().SearchBy(_pm, new QB_SyncHistorySearchDTO(7) { SyncDate_Start = new DateTime(2026, 3, 4), SyncDate_End = new DateTime(2026, 3, 6) }, _log, N, "");
+            Assert.Equal(2, found.Single().Id);
+        }
+
+        [Fact]
         public void J12_WebStoreProductBySkuAndPaged()
         {
             Row<OctopusProduct>(p => { p.Id = 1; p.CompanyCode = 7; p.Sku = "A1"; p.WebProductId = 900; });
