@@ -59,6 +59,15 @@ namespace EntityServices.Tests
         }
 
         [Fact]
+        public void J2_StoreQuantitiesWithOnlyPositiveFillToMinQtyOff()
+        {
+            Row<viewInvStoreQty>(q => { q.Id = 1; q.CompanyCode = 7; q.FillToMinQty = 3; });
+            Row<viewInvStoreQty>(q => { q.Id = 2; q.CompanyCode = 7; q.FillToMinQty = 0; });
+            var found = new ViewInvStoreQtyService().SearchBy(_pm, new ViewInvStoreQtySearchDTO(7, null) { OnlyPositiveFillToMinQty = false }, _log, N, "");
+            Assert.Equal(2, found.Count);
+        }
+
+        [Fact]
         public void J4_SaleLinesOfATransactionAndItsReceipt()
         {
             Row<TransactionDetail>(d => { d.Id = 1; d.CompanyCode = 7; d.TransactionId = 40; });
