@@ -53,14 +53,12 @@ namespace EntityServices.Services
                     procQuery.Parameters.Add(parameter1);
 
                     var parameter2 = new RdbParameter("@pStartDate", DbType.DateTime);
-                    // The date is sent as text in the form "MM/dd/yyyy hh:mm:ss tt", a 12-hour
-                    // clock with a designator; 14:05:09 becomes 02:05:09 PM. The "/" separator and
-                    // the AM/PM text both come from the current culture.
-                    parameter2.Value = sp.StartDate.ToString("MM/dd/yyyy hh:mm:ss tt");
+                    // Sent as a DateTime value cut to whole seconds, so no culture formats or parses it.
+                    parameter2.Value = sp.StartDate.AddTicks(-(sp.StartDate.Ticks % TimeSpan.TicksPerSecond));
                     procQuery.Parameters.Add(parameter2);
 
                     var parameter3 = new RdbParameter("@pEndDate", DbType.DateTime);
-                    parameter3.Value = sp.EndDate.ToString("MM/dd/yyyy hh:mm:ss tt");
+                    parameter3.Value = sp.EndDate.AddTicks(-(sp.EndDate.Ticks % TimeSpan.TicksPerSecond));
                     procQuery.Parameters.Add(parameter3);
 
                     results = manager.GetEntities<procStoreMarkdownReportData>(procQuery);

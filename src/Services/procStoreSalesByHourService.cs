@@ -66,14 +66,13 @@ namespace EntityServices.Services
 
                     // Starting date:
                     RdbParameter param3 = new RdbParameter("@pStartDate", DbType.DateTime);
-                    // The date goes as text. hh is a 12-hour clock, so tt carries the AM or PM,
-                    // and fractional seconds are dropped.
-                    param3.Value = sparams.StartDate.ToString("MM/dd/yyyy hh:mm:ss tt");
+                    // Sent as a DateTime value cut to whole seconds, so no culture formats or parses it.
+                    param3.Value = sparams.StartDate.AddTicks(-(sparams.StartDate.Ticks % TimeSpan.TicksPerSecond));
                     query.Parameters.Add(param3);
 
                     // Ending Date
                     RdbParameter param4 = new RdbParameter("@pEndDate", DbType.DateTime);
-                    param4.Value = sparams.EndDate.ToString("MM/dd/yyyy hh:mm:ss tt");
+                    param4.Value = sparams.EndDate.AddTicks(-(sparams.EndDate.Ticks % TimeSpan.TicksPerSecond));
                     query.Parameters.Add(param4);
                                         
                     // Transaction Status

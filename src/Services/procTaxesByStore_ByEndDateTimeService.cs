@@ -54,13 +54,12 @@ namespace EntityServices.Services
                     StoredProcRdbQuery query = new StoredProcRdbQuery("dbo", "procTaxesByStore_ByEndDateTime", typeof(RT2_5.Models.procTaxesByStore_ByEndDateTime));
 
                     // add parameters
-                    RdbParameter param1 = new RdbParameter("@pStartInclusive", DbType.DateTime) { Value = input.StartInclusive.ToString("MM/dd/yyyy hh:mm:ss tt") };
-                    // Both times are sent as month/day/year strings with a 12-hour clock and
-                    // AM/PM, so fractional seconds are dropped: 14:05:30.750 goes out as 02:05:30
-                    // PM. The "/" separator and the "tt" designator follow the current culture.
+                    RdbParameter param1 = new RdbParameter("@pStartInclusive", DbType.DateTime) { Value = input.StartInclusive.AddTicks(-(input.StartInclusive.Ticks % TimeSpan.TicksPerSecond)) };
+                    // Both times are sent as DateTime values cut to whole seconds: 14:05:30.750 goes
+                    // out as 14:05:30. No culture formats or parses them.
                     query.Parameters.Add(param1);
 
-                    RdbParameter param2 = new RdbParameter("@pEndExclusive", DbType.DateTime) { Value = input.EndExclusive.ToString("MM/dd/yyyy hh:mm:ss tt") };
+                    RdbParameter param2 = new RdbParameter("@pEndExclusive", DbType.DateTime) { Value = input.EndExclusive.AddTicks(-(input.EndExclusive.Ticks % TimeSpan.TicksPerSecond)) };
                     query.Parameters.Add(param2);
 
                     // Null and empty strings are both sent as a null value, so the procedure never

@@ -70,13 +70,12 @@ namespace EntityServices.Services
                     storedProcQuery.Parameters.Add(rdbInvGroupId);
 
                     var rdbStartDateParameter = new RdbParameter("@pStartDate", System.Data.DbType.DateTime);
-                    // Sent as text on a 12-hour clock with AM/PM, so 14:30 becomes 02:30:00 PM.
-                    // The '/' and 'tt' follow the current culture.
-                    rdbStartDateParameter.Value = sparams.StartDate.ToString("MM/dd/yyyy hh:mm:ss tt");
+                    // Sent as a DateTime value cut to whole seconds, so no culture formats or parses it.
+                    rdbStartDateParameter.Value = sparams.StartDate.AddTicks(-(sparams.StartDate.Ticks % TimeSpan.TicksPerSecond));
                     storedProcQuery.Parameters.Add(rdbStartDateParameter);
 
                     var rdbEndDateParameter = new RdbParameter("@pEndDate", System.Data.DbType.DateTime);
-                    rdbEndDateParameter.Value = sparams.EndDate.ToString("MM/dd/yyyy hh:mm:ss tt");
+                    rdbEndDateParameter.Value = sparams.EndDate.AddTicks(-(sparams.EndDate.Ticks % TimeSpan.TicksPerSecond));
                     storedProcQuery.Parameters.Add(rdbEndDateParameter);
 
                     // AnsiString sends the status as non-Unicode text.
