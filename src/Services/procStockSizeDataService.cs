@@ -12,6 +12,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 
 namespace EntityServices.Services
 {
@@ -137,10 +138,10 @@ namespace EntityServices.Services
                     // stays within its quoted literal.
                     var invGroupIdString = (sp.InvGroupIdString ?? "").Replace("'", "''");
                     var vendorIdString = (sp.VendorIdString ?? "").Replace("'", "''");
-                    // The dates are written as text by DateTime.ToString(), which follows the
-                    // current culture. The server must be able to read that text as a date.
+                    // The dates are written as ISO 8601 text, which the server reads the same way
+                    // whatever its language or the current culture.
                     var sqlCommand = "EXEC	[dbo].[procStockSizeData] " +
-                        "@dateStart = N'" + sp.DateStart.ToString() + "', @dateEnd = N'" + sp.DateEnd.ToString() + "', @invGroupIdString = '" + invGroupIdString + "'" +
+                        "@dateStart = N'" + sp.DateStart.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture) + "', @dateEnd = N'" + sp.DateEnd.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture) + "', @invGroupIdString = '" + invGroupIdString + "'" +
                         ", @vendorIdString = '" + vendorIdString + "'";
 
                     // CreateType supplies the runtime type that the passthrough query materialises
