@@ -117,6 +117,14 @@ namespace EntityServices.Tests
         }
 
         [Fact]
+        public void J1_PosCatalogBySkusGivesThatCompanysProductOnly()
+        {
+            Row<viewPOSProductCatalog>(p => { p.ProductId = 1; p.CompanyCode = 7; p.Sku = "100"; });
+            Row<viewPOSProductCatalog>(p => { p.ProductId = 2; p.CompanyCode = 8; p.Sku = "100"; });
+            Assert.Equal(2, new viewPOSProductCatalogService().GetBySkuList(_pm, 8, new List<string> { "100" }, _log, N, "").Single().ProductId);
+        }
+
+        [Fact]
         public void J7_WorkOrderOfASaleServicedItemAndAppointments()
         {
             Row<WorkOrder>(w => { w.Id = 1; w.CompanyCode = 7; w.TransactionId = 40; });
