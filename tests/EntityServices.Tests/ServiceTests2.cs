@@ -125,6 +125,13 @@ namespace EntityServices.Tests
         }
 
         [Fact]
+        public void J1_ProductSearchGivesNoMoreThanTheMaximumAsked()
+        {
+            for (long id = 1; id <= 3; id++) Row<procSearchProducts>(p => { p.Id = id; p.Sku = "10" + id; });
+            Assert.Equal(2, new procSearchProductsService().SearchBy(_pm, "10", 2, _log, N, "").Count);
+        }
+
+        [Fact]
         public void J7_WorkOrderOfASaleServicedItemAndAppointments()
         {
             Row<WorkOrder>(w => { w.Id = 1; w.CompanyCode = 7; w.TransactionId = 40; });
