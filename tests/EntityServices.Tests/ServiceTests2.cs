@@ -268,6 +268,15 @@ namespace EntityServices.Tests
         }
 
         [Fact]
+        public void J14_DepartmentTransactionsOfOneDepartment()
+        {
+            Row<viewDepartmentTransaction>(d => { d.CompanyCode = 7; d.Department = "Shoes"; });
+            Row<viewDepartmentTransaction>(d => { d.CompanyCode = 7; d.Department = "Toys"; });
+            var dto = new viewDepartmentTransactionSearchDTO { CompanyCode = 7, Department = "Shoes" };
+            Assert.Equal("Shoes", new viewDepartmentTransactionService().SearchBy(_pm, dto, _log, N, "").Single().Department);
+        }
+
+        [Fact]
         public void J15_RepairProceduresAnswerWithTheirRows()
         {
             Row<procOnOrderQtyFix>(f => { });
