@@ -99,7 +99,7 @@ namespace EntityServices.Services
 						// even when a single page covers everything.
 						do
 						{
-							EntityList<viewProductCatalogSearch> viewProductCatalogSearchList = PmUtilities.GetEntities<viewProductCatalogSearch>(manager, query, strategy, 1);
+							EntityList<viewProductCatalogSearch> viewProductCatalogSearchList = PmUtilities.GetEntities<viewProductCatalogSearch>(manager, pagedQuery, strategy, 1);
 							logger.LogTrace(nameof(viewProductCatalogSearchService), $"Get Entity Page Number {pagedQuery.CurrentPage}, Record Count: {viewProductCatalogSearchList?.Count ?? 0}", loggingLevel);
 							
 							// The page is advanced before the loop condition is tested, so
