@@ -216,9 +216,10 @@ namespace EntityServices.Utilities
 				//get the first ProductStatus
 				using (var statusService = new EntityServices.Services.ProductStatusService())
 				{
-					// The status is the first row of an unfiltered ProductStatus query, not the
-					// company default used for the AR payment product.
+					// The status is the company's first ProductStatus row, not the company
+					// default used for the AR payment product.
 					var query = new RdbQuery(typeof(ProductStatus));
+					query.AddClause(ProductStatusDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
 					var list = statusService.ToEntityList(manager, logger, query, strategy, exCoreInfo.LoggingLevel);
 					if (list is not null && list.Count > 0)
 					{
@@ -323,6 +324,7 @@ namespace EntityServices.Utilities
 				using (var statusService = new EntityServices.Services.ProductStatusService())
 				{
 					var query = new RdbQuery(typeof(ProductStatus));
+					query.AddClause(ProductStatusDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
 					var list = statusService.ToEntityList(manager, logger, query, strategy, exCoreInfo.LoggingLevel);
 					if (list is not null && list.Count > 0)
 					{
