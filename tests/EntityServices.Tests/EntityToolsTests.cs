@@ -58,6 +58,17 @@ namespace EntityServices.Tests
         }
 
         [Fact]
+        public void J15_GiftCardProductOfASecondCompanyIsItsOwn()
+        {
+            Row<ProductStatus>(s => { s.Id = 1; s.CompanyCode = 7; });
+            Row<ProductStatus>(s => { s.Id = 2; s.CompanyCode = 8; });
+            Row<Product>(p => { p.Id = 1; p.CompanyCode = 7; p.Sku = "GIFTCARD"; p.IsGiftCard = true; });
+            TechnicianFunctions.ConfirmDefaultGiftCardProduct(_pm, 8, 1, N, _log, _info);
+            var card = Assert.Single(_pm.GetEntities<Product>(N), p => p.CompanyCode == 8);
+            Assert.Equal(("GIFTCARD", 2L), (card.Sku, card.ProductStatusId));
+        }
+
+        [Fact]
         public void J17_StoreQuantityRecordAuditAndAllocationRpc()
         {
             var qty = InvStoreQtyUtil.CreateStoreQuantity(_pm, 7, 3, 10, "100-RED", 1, 5, _log, _info);
