@@ -174,6 +174,20 @@ namespace EntityServices.Tests
             }
         }
 
+        // J36: an order's amounts read the same where comma is the decimal separator.
+        [Fact]
+        public void ZendeVoOrderAmountsReadTheSameUnderACommaCulture()
+        {
+            var culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var container = ZendeVoModelAdapter.BuildOctopusOrder(new PersistenceManager(), 3, new Zv.Order { Id = 1, TotalPrice = "12.50" }, _log, "");
+                Assert.Equal(12.50m, container.Order.TotalPrice);
+            }
+            finally { System.Globalization.CultureInfo.CurrentCulture = culture; }
+        }
+
         // J36: the shop's records read back with their fields; an image, a collection and a collect
         // are created, and a variant is updated.
         [Fact]
