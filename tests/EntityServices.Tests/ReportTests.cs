@@ -116,6 +116,20 @@ namespace EntityServices.Tests
             Assert.False(restored.Columns[1].Visible);
         }
 
+        [Fact]
+        public void J24_GridLayoutXmlWithADeclarationIsApplied()
+        {
+            var grid = new DevExpress.XtraGrid.Views.Grid.GridView { Name = "gvProducts" };
+            grid.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn { Name = "colSku", FieldName = "Sku", Width = 75, VisibleIndex = 0 });
+            var layout = new PersistenceManager().CreateEntity<Layout>();
+            layout.LayoutXML = "<?xml version=\"1.0\" encoding=\"utf-8\"?><XtraSerializer version=\"1.0\" application=\"View\"><property name=\"Columns\" iskey=\"true\" value=\"1\">"
+                + "<property name=\"Item1\" isnull=\"true\" iskey=\"true\"><property name=\"Name\">colSku</property><property name=\"Width\">140</property><property name=\"Visible\">true</property></property></property></XtraSerializer>";
+
+            LayoutsManager.LoadLayout_Xml(grid, layout, _log, new ExCoreInfo());
+
+            Assert.Equal(140, grid.Columns[0].Width);
+        }
+
         /// <summary>A transaction (type 1) with lines of the given quantities, printed on "FrontCounter" with the named layout; the print settings are loaded for company 7.</summary>
         private PersistenceManager ReceiptRows(string transactionNumber, string layoutName, params decimal[] quantities)
         {
