@@ -91,6 +91,14 @@ namespace EntityServices.Tests
         }
 
         [Fact]
+        public void J5_FillRequestSosByCompanyCodeGiveThatCompanysRowsOnly()
+        {
+            Row<viewFillRequestSo>(f => { f.Id = 1; f.CompanyCode = 7; });
+            Row<viewFillRequestSo>(f => { f.Id = 2; f.CompanyCode = 8; });
+            Assert.Equal(2, new EntityServices.ViewModels.viewFillRequestSoService().GetByCompanyCode(_pm, 8, _log, N, "").Single().Id);
+        }
+
+        [Fact]
         public void J6_TransferByIdAndRmasPaged()
         {
             Row<Transfer>(t => { t.Id = 1; t.CompanyCode = 7; });
