@@ -58,6 +58,22 @@ namespace EntityServices.Tests
         }
 
         [Fact]
+        public void ReceivingPrintoutTakesTheDiscountOffTheTotal()
+        {
+            var pm = new PersistenceManager();
+            var receiving = pm.CreateEntity<Receiving>(); receiving.CompanyCode = 7; receiving.InvGroupId = 3; receiving.POId = 50; receiving.VendorId = 4;
+            receiving.TotalCost = 100M; receiving.DiscountAmount = 10M; receiving.TotalFreight = 5M;
+            var company = pm.CreateEntity<CompanyInfo>(); company.CompanyCode = 7;
+            var store = pm.CreateEntity<InvGroup>(); store.InvGroupId = 3;
+            var po = pm.CreateEntity<PurchaseOrder>(); po.Id = 50;
+            var vendor = pm.CreateEntity<Vendor>(); vendor.VendorId = 4;
+            pm.AddToDataSource(receiving, company, store, po, vendor);
+
+            var printout = new ReceivingBaseViewModel(receiving, true, "C", null);
+            Assert.Equal(95M, printout.TotalCostMinusDiscountPlusFreight);
+        }
+
+        [Fact]
         public void ProductImageTakesTheLoadedPictureFromItsUrl()
         {
             var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid() + ".png");
