@@ -74,6 +74,14 @@ namespace EntityServices.Tests
         }
 
         [Fact]
+        public void ShipmentWithNothingShippedYetCountsNoItems()
+        {
+            var shipment = new PersistenceManager().CreateEntity<viewTransactionShippingDetail>();
+            shipment.ShippedItemCount = null;
+            Assert.Equal(0M, new TransactionShippingDetailViewModel(shipment).ItemCount);
+        }
+
+        [Fact]
         public void ProductImageTakesTheLoadedPictureFromItsUrl()
         {
             var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid() + ".png");
