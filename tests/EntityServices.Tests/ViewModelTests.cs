@@ -82,6 +82,15 @@ namespace EntityServices.Tests
         }
 
         [Fact]
+        public void InactiveProductFromStoreQuantityDetailShowsInactive()
+        {
+            var detail = new PersistenceManager().CreateEntity<viewInvStoreQtyProductDetail>();
+            detail.Inactive = true;
+            var product = new ProductBaseViewModel(detail);
+            Assert.True(product.Inactive);
+        }
+
+        [Fact]
         public void ProductImageTakesTheLoadedPictureFromItsUrl()
         {
             var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid() + ".png");
