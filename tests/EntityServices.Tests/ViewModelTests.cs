@@ -91,6 +91,22 @@ namespace EntityServices.Tests
         }
 
         [Fact]
+        public void ShopifyOrderPricesAreReadWithAPointUnderACommaCulture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var order = new RT_Shopify_Integration.API.Models.Order { TotalPrice = "12.50", LineItems = new System.Collections.Generic.List<RT_Shopify_Integration.API.Models.LineItemDetails>() };
+                Assert.Equal(12.50M, new ShopifyOrderViewModel(order, null).CurrentTotalPrice);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void ProductImageTakesTheLoadedPictureFromItsUrl()
         {
             var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid() + ".png");
