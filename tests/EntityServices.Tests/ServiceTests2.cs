@@ -140,6 +140,28 @@ namespace EntityServices.Tests
         }
 
         [Fact]
+        public void ViewsByCompanyCodeGiveThatCompanysRowsOnly()
+        {
+            foreach (long c in new long[] { 7, 8 })
+            {
+                Row<viewTimeCard>(v => { v.Id = c; v.CompanyCode = c; });
+                Row<viewTransactionFillStatus>(v => { v.TransactionDetailId = c; v.CompanyCode = c; });
+                Row<viewTransactionShippingDetail>(v => { v.Id = c; v.CompanyCode = c; });
+                Row<viewTransferFullDetail>(v => { v.TransferDetailId = c; v.CompanyCode = c; });
+                Row<viewWorkstationName>(v => { v.WorkstationId = c; v.CompanyCode = c; });
+                Row<viewXOutTender>(v => { v.WorkstationId = c; v.CompanyCode = c; });
+                Row<viewXOutTransaction>(v => { v.WorkstationId = c; v.CompanyCode = c; });
+            }
+            Assert.Equal(8, new viewTimeCardService().GetByCompanyCode(_pm, 8, _log, N, "").Single().Id);
+            Assert.Equal(8, new viewTransactionFillStatusService().GetByCompanyCode(_pm, 8, _log, N, "").Single().TransactionDetailId);
+            Assert.Equal(8, new viewTransactionShippingDetailService().GetByCompanyCode(_pm, 8, _log, N, "").Single().Id);
+            Assert.Equal(8, new viewTransferFullDetailService().GetByCompanyCode(_pm, 8, _log, N, "").Single().TransferDetailId);
+            Assert.Equal(8, new viewWorkstationNameService().GetByCompanyCode(_pm, 8, _log, N, "").Single().WorkstationId);
+            Assert.Equal(8, new viewXOutTenderService().GetByCompanyCode(_pm, 8, _log, N, "").Single().WorkstationId);
+            Assert.Equal(8, new viewXOutTransactionsService().GetByCompanyCode(_pm, 8, _log, N, "").Single().WorkstationId);
+        }
+
+        [Fact]
         public void J7_WorkOrderOfASaleServicedItemAndAppointments()
         {
             Row<WorkOrder>(w => { w.Id = 1; w.CompanyCode = 7; w.TransactionId = 40; });
