@@ -234,6 +234,15 @@ namespace EntityServices.Tests
         }
 
         [Fact]
+        public void J11_QuickBooksSalesOrderAndVoidOfACustomer()
+        {
+            Row<viewQuickBooksCustomerArSalesOrder>(s => { s.CompanyCode = 7; s.CustomerId = 5; s.TransactionNumber = "SO5"; });
+            Row<viewQuickBooksCustomerArVoids>(v => { v.CompanyCode = 7; v.CustomerId = 5; v.TransactionNumber = "V5"; });
+            Assert.Equal("SO5", new viewQuickBooksCustomerArSalesOrderService().GetById(_pm, 5, _log, N, "")?.TransactionNumber);
+            Assert.Equal("V5", new viewQuickBooksCustomerArVoidsService().GetById(_pm, 5, _log, N, "")?.TransactionNumber);
+        }
+
+        [Fact]
         public void J12_OpenWebQtyPushRequestsSelectedWebStoreAndShopifyOrderById()
         {
             Row<WebStoreProvider>(w => { w.Id = 1; w.CompanyCode = 7; w.Name = "Shopify"; w.Selected = true; });
