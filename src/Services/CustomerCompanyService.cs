@@ -29,7 +29,9 @@ namespace EntityServices.Services
 
                     // Runs under the caller's QueryStrategy, so whether this reads from cache or
                     // database is decided by the caller.
-                    return manager.GetEntities<CustomerCompany>(strategy);
+                    RdbQuery q = new RdbQuery(typeof(CustomerCompany));
+                    q.AddClause(CustomerCompanyDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+                    return manager.GetEntities<CustomerCompany>(q, strategy);
 
 
                 }

@@ -17,7 +17,7 @@ namespace EntityServices.Services
         }
 
         /// <summary>
-        /// Returns every ProductType the strategy yields, with no filter on companyCode. Any
+        /// Returns the ProductTypes of companyCode the strategy yields. Any
         /// failure yields an empty list rather than an exception.
         /// </summary>
         public EntityList<ProductType> GetByCompanyCode(PersistenceManager manager, long companyCode, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
@@ -35,7 +35,9 @@ namespace EntityServices.Services
 
                 if (manager.IsConnected)
                 {
-                    return manager.GetEntities<ProductType>(strategy);
+                    RdbQuery query = new RdbQuery(typeof(ProductType));
+                    query.AddClause(ProductTypeDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+                    return PmUtilities.GetEntities<ProductType>(manager, query, strategy);
                 }
             }
             catch (Exception ex)

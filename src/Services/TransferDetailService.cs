@@ -32,7 +32,9 @@ namespace EntityServices.Services
                 }
                 if (manager.IsConnected)
                 {
-                    return manager.GetEntities<TransferDetail>(strategy);
+                    RdbQuery query = new RdbQuery(typeof(TransferDetail));
+                    query.AddClause(TransferDetailDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+                    return manager.GetEntities<TransferDetail>(query, strategy);
                 }
             }
             catch (Exception ex)

@@ -25,7 +25,7 @@ namespace EntityServices.Services
         }
 
         /// <summary>
-        /// Loads the whole view under the given strategy. An empty list comes back when the manager
+        /// Loads the view's rows of companyCode under the given strategy. An empty list comes back when the manager
         /// is disconnected or the fetch throws.
         /// </summary>
         public EntityList<viewTransactionTender> GetByCompanyCode(PersistenceManager manager, long companyCode, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
@@ -34,7 +34,9 @@ namespace EntityServices.Services
             {
                 if (manager.IsConnected)
                 {
-                    EntityList<viewTransactionTender> viewTransactionTenderEntities = manager.GetEntities<viewTransactionTender>(strategy);
+                    RdbQuery query = new RdbQuery(typeof(viewTransactionTender));
+                    query.AddClause(viewTransactionTenderDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+                    EntityList<viewTransactionTender> viewTransactionTenderEntities = manager.GetEntities<viewTransactionTender>(query, strategy);
                     return viewTransactionTenderEntities;
                 }
             }

@@ -29,7 +29,9 @@ namespace EntityServices.Services
             {
                 if (manager.IsConnected)
                 {
-                    return manager.GetEntities<viewTransferDefective>(strategy);
+                    RdbQuery query = new RdbQuery(typeof(viewTransferDefective));
+                    query.AddClause(viewTransferDefectiveDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+                    return manager.GetEntities<viewTransferDefective>(query, strategy);
                 }
             }
             catch (Exception ex)

@@ -151,6 +151,11 @@ namespace EntityServices.Tests
                 Row<viewWorkstationName>(v => { v.WorkstationId = c; v.CompanyCode = c; });
                 Row<viewXOutTender>(v => { v.WorkstationId = c; v.CompanyCode = c; });
                 Row<viewXOutTransaction>(v => { v.WorkstationId = c; v.CompanyCode = c; });
+                Row<CustomerCompany>(v => { v.Id = c; v.CompanyCode = c; });
+                Row<ProductType>(v => { v.Id = c; v.CompanyCode = c; });
+                Row<TransferDetail>(v => { v.Id = c; v.CompanyCode = c; });
+                Row<viewTransferDefective>(v => { v.DestinationInvGroup = c; v.CompanyCode = c; });
+                Row<viewTransactionTender>(v => { v.Id = c; v.CompanyCode = c; });
             }
             Assert.Equal(8, new viewTimeCardService().GetByCompanyCode(_pm, 8, _log, N, "").Single().Id);
             Assert.Equal(8, new viewTransactionFillStatusService().GetByCompanyCode(_pm, 8, _log, N, "").Single().TransactionDetailId);
@@ -159,6 +164,11 @@ namespace EntityServices.Tests
             Assert.Equal(8, new viewWorkstationNameService().GetByCompanyCode(_pm, 8, _log, N, "").Single().WorkstationId);
             Assert.Equal(8, new viewXOutTenderService().GetByCompanyCode(_pm, 8, _log, N, "").Single().WorkstationId);
             Assert.Equal(8, new viewXOutTransactionsService().GetByCompanyCode(_pm, 8, _log, N, "").Single().WorkstationId);
+            Assert.Equal(8, new CustomerCompanyService().GetByCompanyCode(_pm, 8, _log, N, "").Single().Id);
+            Assert.Equal(8, new ProductTypeService().GetByCompanyCode(_pm, 8, _log, N, "").Single().Id);
+            Assert.Equal(8, new TransferDetailService().GetByCompanyCode(_pm, 8, _log, N, "").Single().Id);
+            Assert.Equal(8, new viewTransferDefectiveService().GetByCompanyCode(_pm, 8, _log, N, "").Single().DestinationInvGroup);
+            Assert.Equal(8, new viewTransactionTenderService().GetByCompanyCode(_pm, 8, _log, N, "").Single().Id);
         }
 
         [Fact]
