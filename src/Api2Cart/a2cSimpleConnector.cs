@@ -331,8 +331,8 @@ namespace EntityServices.Api2Cart
 
         /// <summary>
         /// Reverses the lowercase escapes HttpUtility produces, e.g.
-        /// "attributes%5bSize%5d%5bL%5d%3d0" becomes "attributes[Size][L]=0". Uppercase escapes and
-        /// '+' for spaces are left unchanged. Decoded '&amp;' and '=' then act as separators in the
+        /// "attributes%5bSize%5d%5bL%5d%3d0" becomes "attributes[Size][L]=0". Uppercase escapes,
+        /// '+' for spaces and the escapes of '%' and '+' are left unchanged. Decoded '&amp;' and '=' then act as separators in the
         /// URL.
         /// </summary>
         public string fixHtmlEncoding(string query)
@@ -342,13 +342,13 @@ namespace EntityServices.Api2Cart
             query = query.Replace("%22", "\"");
             query = query.Replace("%23", "#");
             query = query.Replace("%24", "$");
-            query = query.Replace("%25", "%");
+            query = query.Replace("%25", "%25");
             query = query.Replace("%26", "&");
             query = query.Replace("%27", "'");
             query = query.Replace("%28", "(");
             query = query.Replace("%29", ")");
             query = query.Replace("%2a", "*");
-            query = query.Replace("%2b", "+");
+            query = query.Replace("%2b", "%2B");
             query = query.Replace("%2c", ",");
             query = query.Replace("%2d", "-");
             query = query.Replace("%2e", ".");

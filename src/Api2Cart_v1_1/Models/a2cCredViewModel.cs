@@ -291,7 +291,7 @@ namespace EntityServices.Api2Cart_v1_1.Models
             {
                 Boolean res = false;
 
-                switch (CartType.ToLower())
+                switch (CartType?.ToLower())
                 {
                     case "shopify":
                     case "bigcommerce":
