@@ -64,6 +64,7 @@ public class A2Cv1_1_CustomerService : IPersistenceService<RT2_5.Models.A2Cv1_1_
 			// Store ids go to the database in batches of at most 10 per In clause, so 25 ids
 			// become queries of 10, 10 and 5.
 			int maxDownloads = 10;
+			customerIds = customerIds.ToList();
 			// The body runs at least once, so an empty list still issues one query with an empty
 			// In list.
 			do
@@ -74,8 +75,8 @@ public class A2Cv1_1_CustomerService : IPersistenceService<RT2_5.Models.A2Cv1_1_
 				else
 					customerIdBatch = customerIds.ToList();
 
-				// This consumes the caller's list. Ids are removed as each batch is taken, so the
-				// list ends empty, or still holds the ids not yet queried if a query throws.
+				// This consumes a copy, so the caller's list is left unchanged. Ids are removed
+				// from the copy as each batch is taken.
 				customerIds.RemoveRange(0, customerIdBatch.Count);
 
 				var whereClausesQuery = new RdbQuery(typeof(RT2_5.Models.A2Cv1_1_Customer));

@@ -98,9 +98,9 @@ namespace EntityServices.Services
             var chunkSize = 50;
             try
             {
-                // This loop consumes the caller's list: each pass removes the first 50 ids. For
-                // example, 120 ids give queries of 50, 50 and 20, and afterwards the caller's list
-                // holds only the last 20.
+                idList = idList.ToList();
+                // This loop consumes a copy, so the caller's list is left unchanged. For example,
+                // 120 ids give queries of 50, 50 and 20.
                 while (idList.Count > chunkSize)
                 {
                     var List = idList.Take(chunkSize).ToList();
@@ -232,11 +232,12 @@ namespace EntityServices.Services
             var chunkSize = 50;
             try
             {
+                guidList = guidList.ToList();
                 while (guidList.Count > chunkSize)
                 {
                     var list = guidList.Take(chunkSize).ToList();
-                    // This empties the caller's GUID list chunk by chunk, the same way the
-                    // transaction-id batching does.
+                    // This empties a copy of the GUID list chunk by chunk, the same way the
+                    // transaction-id batching does; the caller's list is left unchanged.
                     guidList.RemoveRange(0, chunkSize);
                     returnlist.AddRange(this.GetByOrderGUIDList_retrieve(manager, logger, list, strategy, loggingLevel));
                 }

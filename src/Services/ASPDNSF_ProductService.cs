@@ -58,10 +58,8 @@ namespace EntityServices.Services
 
         /// <summary>
         /// Splits the ids into batches of fifty, sends one IN query per batch, and joins the
-        /// results in batch order. Each full batch is removed from the caller's list, so afterwards
-        /// it holds only the last batch. For example, 120 ids give queries of 50, 50 and 20, and
-        /// those 20 remain in the caller's list. A null list throws on Count, is logged, and yields
-        /// an empty list.
+        /// results in batch order. The caller's list is left unchanged. For example, 120 ids give
+        /// queries of 50, 50 and 20. A null list throws, is logged, and yields an empty list.
         /// </summary>
         public EntityList<ASPDNSF_Product> GetByIdList(PersistenceManager manager, List<long> idList, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
@@ -74,6 +72,7 @@ namespace EntityServices.Services
             try
             {
                 int take = 50;
+                idList = idList.ToList();
                 // The test is strictly greater, so exactly 50 ids skip the loop and go out in the
                 // single final query.
                 while (idList.Count > take)
@@ -118,7 +117,7 @@ namespace EntityServices.Services
 
         /// <summary>
         /// Same batching as GetByIdList, matched on the web product id column, and the caller's
-        /// list is consumed the same way.
+        /// list is likewise left unchanged.
         /// </summary>
         public EntityList<ASPDNSF_Product> GetByWebIdList(PersistenceManager manager, List<string> idList, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
@@ -131,6 +130,7 @@ namespace EntityServices.Services
             try
             {
                 int take = 50;
+                idList = idList.ToList();
                 while (idList.Count > take)
                 {
                     List<string> items = idList.Take(take).ToList();

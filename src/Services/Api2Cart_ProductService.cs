@@ -60,8 +60,7 @@ namespace EntityServices.Services
         }
 
         /// <summary>
-        /// Fetches in batches of 20 ids and consumes the caller's list: each full batch is removed
-        /// from its front, so afterwards the list holds only the last batch. Example: 45 ids give
+        /// Fetches in batches of 20 ids and leaves the caller's list unchanged. Example: 45 ids give
         /// queries of 20, 20 and 5; 40 ids give 20 and 20.
         /// </summary>
         public EntityList<Api2Cart_Product> GetByIdList(PersistenceManager manager, List<long> idList, ILoggingService logger, QueryStrategy strategy, ExCoreInfo exCoreInfo)
@@ -71,6 +70,7 @@ namespace EntityServices.Services
             try
             {
                 var batchSize = 20;
+                idList = idList.ToList();
 
                 // Strictly greater, so a final batch of exactly 20 is left for the call after the
                 // loop.

@@ -75,12 +75,13 @@ namespace EntityServices.Services
                 // 1234 ids that is 500, 500 and then 234. A list of exactly 500 skips the loop and
                 // goes out in one query.
                 int batchSize = 500;
+                idList = idList.ToList();
                 while (idList.Count > batchSize)
                 {
                     var tempList = idList.Take(batchSize).ToList();
-                    // This removes the ids just taken from the caller's own list, so the caller
-                    // sees the list shrink. After the loop it holds at most 500 ids, and those are
-                    // the ones sent in the final query below.
+                    // This removes the ids just taken from the copy; the caller's list is left
+                    // unchanged. After the loop the copy holds at most 500 ids, and those are the
+                    // ones sent in the final query below.
                     idList.RemoveRange(0, batchSize);
                     entityList.AddRange(GetByIdList_retrieve(manager, tempList, logger, strategy, exCoreInfo));
 

@@ -141,9 +141,8 @@ namespace EntityServices.Services
         }
 
         /// <summary>
-        /// Consumes the caller's idList: each full batch is removed from it, so afterwards it holds
-        /// only the last batch. A null list throws, is logged, and gives an empty result. An
-        /// exception part-way returns the batches already gathered.
+        /// Leaves the caller's idList unchanged. A null list throws, is logged, and gives an empty
+        /// result. An exception part-way returns the batches already gathered.
         /// </summary>
         public EntityList<ProductBarcode> GetByProductIdList(PersistenceManager manager, List<long> idList, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
@@ -159,6 +158,7 @@ namespace EntityServices.Services
                 // 100, then the remaining 50 go after it. With exactly 100 the loop is skipped and
                 // one call is made.
                 int batchSize = 100;
+                idList = idList.ToList();
                 while (idList.Count > batchSize)
                 {
                     List<long> idBatch = idList.Take(batchSize).ToList();

@@ -43,13 +43,13 @@ namespace EntityServices.Services {
 
 		/// <summary>
 		/// Queries in batches of at most 50 ids, with one IN clause per batch. The caller's list is
-		/// consumed: each full batch is removed from it, so afterwards it holds only the last
-		/// batch. Example: 120 ids run as 50, 50 and 20, and the list is left with 20.
+		/// left unchanged. Example: 120 ids run as 50, 50 and 20.
 		/// </summary>
 		public EntityList<RT2_5.Models.CustomerAddress> GetByCustomerCodeList(PersistenceManager manager, List<long> idList, ILoggingService logger, QueryStrategy strategy, ExCoreInfo exCoreInfo) {
 			var identityList = new EntityList<RT2_5.Models.CustomerAddress>();
 			try {
 				const int USER_ADDRESS_RETRIEVE_LIMIT = 50;
+				idList = idList.ToList();
 				// The test is strictly greater, so exactly 50 ids skip the loop and go out as one
 				// query on the line after it.
 				while (idList.Count > USER_ADDRESS_RETRIEVE_LIMIT) {

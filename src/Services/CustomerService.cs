@@ -57,9 +57,9 @@ namespace EntityServices.Services
             try
             {
                 var limit = 50;
-                // Each pass removes the first fifty addresses from the caller's list, so the
-                // caller's list is changed: 120 addresses run as batches of 50, 50 and 20, and the
-                // caller is left holding only the last 20.
+                emailList = emailList.ToList();
+                // Each pass removes the first fifty addresses from a copy, so the caller's list is
+                // left unchanged: 120 addresses run as batches of 50, 50 and 20.
                 while (emailList.Count > limit)
                 {
                     var first50Emails = emailList.Take(limit).ToList();
@@ -163,8 +163,8 @@ namespace EntityServices.Services
             try
             {
                 var limit = 50;
-                // Same batching as the e-mail lookup: the caller's list is cut down in place and
-                // ends up with at most fifty ids.
+                idList = idList.ToList();
+                // Same batching as the e-mail lookup: the caller's list is left unchanged.
                 while (idList.Count > limit)
                 {
                     var first50Ids = idList.Take(limit).ToList();

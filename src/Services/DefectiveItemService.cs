@@ -64,13 +64,13 @@ namespace EntityServices.Services
             try
             {
                 int subsetSize = 100;
+                idList = idList.ToList();
                 // Ids are sent in chunks of 100 so each IN clause stays small; 250 ids make
                 // batches of 100, 100 and a final 50.
                 while (idList.Count > subsetSize)
                 {
                     List<long> subsetList = idList.Take(subsetSize).ToList();
-                    // RemoveRange mutates the caller's list: after this call idList holds at most
-                    // the last 100 ids, all earlier ones are gone.
+                    // RemoveRange shrinks the copy; the caller's list is left unchanged.
                     idList.RemoveRange(0, subsetSize);
                     returnValue.AddRange(GetByIdList_retrieve(manager, subsetList, logger, strategy, exCoreInfo));
                 }

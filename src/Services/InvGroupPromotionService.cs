@@ -144,14 +144,13 @@ namespace EntityServices.Services
             try
             {
                 const int takeAmt = 20;
+                idList = idList.ToList();
                 // Ids are fetched in batches of 20 per In query. With 45 ids the loop sends 20 and
                 // 20, then the final call sends the remaining 5. With exactly 20 the loop is
                 // skipped and one call sends all 20.
                 while (idList.Count > takeAmt)
                 {
                     var batchList = idList.Take(takeAmt).ToList();
-                    // This shortens the caller's list in place, so after return it holds only the
-                    // last batch. Pass a copy if the ids are needed again.
                     idList.RemoveRange(0, takeAmt);
 
                     // A batch that fails inside the helper is logged there and adds nothing, so

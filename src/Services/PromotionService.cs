@@ -93,6 +93,7 @@ namespace EntityServices.Services
             try
             {
                 var batchSize = 50;
+                idList = idList.ToList();
 
                 // The loop runs only while more than one full batch remains, so the last batch,
                 // which holds up to 50 ids, always goes through the call after the loop.

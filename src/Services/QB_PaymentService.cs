@@ -76,10 +76,11 @@ namespace EntityServices.Services
                 // Ids are sent in batches of at most 50 per In clause. For example, 120 ids run as
                 // 50, 50, then a final 20; exactly 100 ids run as 50, then a final 50.
                 int bulkSize = 50;
+                idList = idList.ToList();
                 while (idList.Count > bulkSize)
                 {
                     temp = idList.Take(bulkSize).ToList();
-                    // Shrinks the caller's own list. After the call it holds only the last batch.
+                    // Shrinks the copy; the caller's own list is left unchanged.
                     idList.RemoveRange(0, bulkSize);
                     // Each batch is retrieved on its own. A batch that fails adds nothing while
                     // later batches still run, so the result may hold only some of the requested

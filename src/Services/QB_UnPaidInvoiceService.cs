@@ -58,14 +58,14 @@ namespace EntityServices.Services
             try
             {
                 int skip_count = 50; //SQL IN() clause is not efficient if you are looking for too many items at once.  Chop your queries into chunks.  
+                idList = idList.ToList();
                 // The loop runs while more than 50 ids remain, so the last chunk of 1 to 50 ids is
                 // fetched below. Example: 120 ids give queries of 50, 50 and 20.
                 while (idList.Count > skip_count)
                 {
                     List<int> idList_chunk = idList.Take(skip_count).ToList<int>();
-                    // Removing the consumed chunk from the front mutates the caller's list: after
-                    // the call it holds only the final chunk of 50 or fewer ids, so callers must
-                    // not reuse it.
+                    // Removing the consumed chunk from the front shrinks the copy; the caller's
+                    // list is left unchanged.
                     idList.RemoveRange(0, skip_count);
                     result.AddRange(GetByIdList_retrieve(manager, idList_chunk, logger, queryStrategy, exCoreInfo));
                 }

@@ -112,9 +112,9 @@ namespace EntityServices.Services
 
             try
             {
-                // Consumes the caller's list. Each pass removes the ids it sent, so afterwards the
-                // list holds only the final batch of at most 100 ids; pass a copy if the list is
-                // needed later. The strict greater-than leaves the last batch for the call below.
+                transactionIdList = transactionIdList.ToList();
+                // Consumes a copy, so the caller's list is left unchanged. The strict greater-than
+                // leaves the last batch for the call below.
                 while (transactionIdList.Count > take)
                 {
                     List<long> takeList = transactionIdList.Take(take).ToList();

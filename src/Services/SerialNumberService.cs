@@ -73,10 +73,10 @@ namespace EntityServices.Services
 
                 //It is not recommended to query for serial numbers all at once (if not buffer limits will block transactions)
                 int blocks = 100;
-                // This consumes the caller's list: each pass removes the ids it just took, so on
-                // return idList holds only the last batch of at most 100. Example: 250 ids give
-                // queries of 100 and 100, then 50 in the call after the loop. Exactly 100 ids skip
-                // the loop and go in a single query.
+                idList = idList.ToList();
+                // This consumes a copy, so the caller's list is left unchanged. Example: 250 ids
+                // give queries of 100 and 100, then 50 in the call after the loop. Exactly 100 ids
+                // skip the loop and go in a single query.
                 while (idList.Count > blocks)
                 {
                     // Take copies the first block into a new list before RemoveRange shifts the
@@ -130,8 +130,8 @@ namespace EntityServices.Services
         /// <returns></returns>
         public EntityList<SerialNumber> GetByTransactionDetailIdList(PersistenceManager manager, List<long> idList, ILoggingService logger, QueryStrategy strategy, ExCoreInfo exCoreInfo)
         {
-            // Same batching as GetByIdList, keyed on the sale line id. It likewise cuts the
-            // caller's idList down to its last batch.
+            // Same batching as GetByIdList, keyed on the sale line id. It likewise leaves the
+            // caller's idList unchanged.
             var serialNumbers = new EntityList<SerialNumber>();
 
             try
@@ -140,6 +140,7 @@ namespace EntityServices.Services
 
                 //It is not recommended to query for serial numbers all at once (if not buffer limits will block transactions)
                 int blocks = 100;
+                idList = idList.ToList();
                 while (idList.Count > blocks)
                 {
                     var tempIdList = idList.Take(blocks).ToList();
@@ -190,7 +191,7 @@ namespace EntityServices.Services
         public EntityList<SerialNumber> GetByTransferDetailIdList(PersistenceManager manager, List<long> idList, ILoggingService logger, QueryStrategy strategy, ExCoreInfo exCoreInfo)
         {
             // Same batching as GetByIdList, keyed on the transfer line id. The caller's idList is
-            // consumed the same way.
+            // likewise left unchanged.
             var serialNumbers = new EntityList<SerialNumber>();
 
             try
@@ -199,6 +200,7 @@ namespace EntityServices.Services
 
                 //It is not recommended to query for serial numbers all at once (if not buffer limits will block transactions)
                 int blocks = 100;
+                idList = idList.ToList();
                 while (idList.Count > blocks)
                 {
                     var tempIdList = idList.Take(blocks).ToList();

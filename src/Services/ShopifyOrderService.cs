@@ -65,13 +65,12 @@ namespace EntityServices.Services
             try
             {
                 int takeAmount = 80;
+                idList = idList.ToList();
                 // Strictly greater than, so the batch run after the loop is empty only when the
                 // input was.
                 while (idList.Count > takeAmount)
                 {
                     List<long> tmpIdList = idList.Take(takeAmount).ToList();
-                    // Each batch is removed from the caller's list, so on return idList holds only
-                    // the ids of the last batch.
                     idList.RemoveRange(0, takeAmount);
                     retOrders.AddRange(GetByIdList_retrieve(manager, tmpIdList, logger, strategy, exCoreInfo));
                 }

@@ -62,9 +62,10 @@ namespace EntityServices.Services
             try
             {
                 int chunkSize = 80;
-                // Ids are sent in batches of 80. The caller's list is shortened in place, so after
-                // the loop it holds only the remainder. Example: 200 ids give queries of 80, 80
-                // and 40; exactly 80 ids skip the loop and go in one query.
+                idList = idList.ToList();
+                // Ids are sent in batches of 80; the caller's list is left unchanged. Example: 200
+                // ids give queries of 80, 80 and 40; exactly 80 ids skip the loop and go in one
+                // query.
                 while (idList.Count > chunkSize) { var chunk = idList.Take(chunkSize).ToList(); idList.RemoveRange(0, chunkSize); entities.AddRange(GetByIdList_retrieve(manager, chunk, logger, strategy, exCoreInfo)); }
                 // Sends whatever is left, from 1 to 80 ids, or none for an empty list.
                 entities.AddRange(GetByIdList_retrieve(manager, idList, logger, strategy, exCoreInfo));

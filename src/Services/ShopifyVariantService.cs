@@ -65,9 +65,8 @@ namespace EntityServices.Services
 		}
 
 		/// <summary>
-		/// The ids go out in batches of 80 through GetByIdList_retrieve. idList is shortened in
-		/// place: 170 ids run 80, 80, then 10, leaving 10 in the caller's list. An empty list still
-		/// runs one query.
+		/// The ids go out in batches of 80 through GetByIdList_retrieve. The caller's list is left
+		/// unchanged: 170 ids run 80, 80, then 10. An empty list still runs one query.
 		/// </summary>
 		public EntityList<ShopifyVariant> GetByIdList(PersistenceManager manager, List<long> idList, ILoggingService logger, QueryStrategy strategy, ExCoreInfo exCoreInfo)
 		{
@@ -77,6 +76,7 @@ namespace EntityServices.Services
 			{
 				// Performance
 				var chunkSize = 80;
+				idList = idList.ToList();
 				while (idList.Count > chunkSize)
 				{
 					var chunk = idList.Take(chunkSize).ToList();

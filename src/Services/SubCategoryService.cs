@@ -129,8 +129,7 @@ namespace EntityServices.Services
             {
                 int count = 50; //--retrieve em in chunks
 
-                // This mutates the caller's list. Each pass removes the chunk it takes, so
-                // afterwards the caller's list holds only the last chunk of 50 or fewer.
+                idList = idList.ToList();
                 while (idList.Count > count)
                 {
                     //--get 50

@@ -83,8 +83,7 @@ namespace EntityServices.Services
             {
 
                 int count = 50; //--retrieve em in chunks
-                // The caller's list is consumed. Each pass removes the chunk it takes, leaving
-                // only the final 50 or fewer IDs in the caller's list.
+                idList = idList.ToList();
                 while (idList.Count > count)
                 {
                     //--get 50

@@ -168,8 +168,8 @@ namespace EntityServices.Services
 
         /// <summary>
         /// Queries the ids in batches of 50 and concatenates the results. The caller's list is
-        /// consumed: 120 ids run as 50, 50 and 20, and the list is left holding the last 20. A null
-        /// list is caught and logged, giving an empty result. No connection check is made here.
+        /// left unchanged: 120 ids run as 50, 50 and 20. A null list is caught and logged, giving
+        /// an empty result. No connection check is made here.
         /// </summary>
         public EntityList<TransactionDetail> GetByIdList(PersistenceManager manager, List<long> idList, ILoggingService logger, QueryStrategy strategy, ExCoreInfo exCoreInfo)
         {
@@ -179,6 +179,7 @@ namespace EntityServices.Services
             {
 
                 var batchSize = 50;
+                idList = idList.ToList();
 
                 // The test is strictly greater, so a remainder of exactly 50 goes through the
                 // final call below rather than the loop. An empty list is still passed to one
@@ -258,8 +259,7 @@ namespace EntityServices.Services
         public EntityList<TransactionDetail> GetByPoDetailIdList(PersistenceManager manager, List<long> idList, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
             // Fetches line items whose SpecialPOId is in the list, in batches of 100. As with
-            // GetByIdList, the caller's list is consumed: 250 ids run as 100, 100 and 50, leaving
-            // the last 50 in the list.
+            // GetByIdList, the caller's list is left unchanged: 250 ids run as 100, 100 and 50.
             var entityList = new EntityList<TransactionDetail>();
 
             if (!PmUtilities.IsConnected(manager, logger, loggingLevel))
@@ -272,6 +272,7 @@ namespace EntityServices.Services
             {
 
                 var batchSize = 100;
+                idList = idList.ToList();
 
                 while (idList.Count > batchSize)
                 {

@@ -192,15 +192,14 @@ namespace EntityServices.Services
             {
                 //  query database with 50 Ids at a time
                 int chunkSize = 50;
+                idList = idList.ToList();
                 // The loop runs only while more than 50 ids remain, so the final call below always
                 // gets between 0 and 50 ids. For example, 120 ids are queried as 50, 50, then 20;
                 // exactly 100 ids as 50 then 50; 30 ids skip the loop and go out in one query.
                 while (idList.Count > chunkSize)
                 {
                     List<Int64> ids = idList.Take(chunkSize).ToList();
-                    // RemoveRange shrinks the caller's own list, not a copy. After this method
-                    // returns, idList holds only the last chunk of at most 50 ids, so pass a copy
-                    // if the full list is needed afterwards.
+                    // RemoveRange shrinks the copy, so the caller's list is left unchanged.
                     idList.RemoveRange(0, chunkSize);
                     // Each chunk is a separate query. A chunk whose query fails adds nothing,
                     // because the helper logs and returns an empty list, so the result can be

@@ -191,14 +191,15 @@ namespace EntityServices.Services
             {
                 //  query database with 50 Ids at a time
                 int chunkSize = 50;
+                idList = idList.ToList();
                 // Loops only while more than 50 ids are left, so the last call always gets 0 to
                 // 50. For example, 120 ids become queries of 50, 50 and 20; 100 ids become 50 and
                 // 50; 30 ids go out in a single query.
                 while (idList.Count > chunkSize)
                 {
                     List<Int64> ids = idList.Take(chunkSize).ToList();
-                    // This removes ids from the list the caller passed in. When the method
-                    // returns, that list keeps only the final chunk of at most 50 ids.
+                    // This removes ids from the copy; the list the caller passed in is left
+                    // unchanged.
                     idList.RemoveRange(0, chunkSize);
                     // A chunk that fails contributes nothing, since the helper logs and returns an
                     // empty list. The combined result may therefore miss deposits with no

@@ -126,12 +126,11 @@ namespace EntityServices.Services
             {
                 // Split into batches of 50
                 int batchSize = 50;
+                idList = idList.ToList();
                 while (idList.Count > batchSize)
                 {
                     var batch = idList.Take(batchSize).ToList();
-                    // idList is shortened in place, so afterwards the caller's list holds only the
-                    // final batch.
-                    idList.RemoveRange(0, batchSize); // Remove the batch from the original list
+                    idList.RemoveRange(0, batchSize); // Remove the batch from the copy
 
                     // Combine results with the accumulated list
                     results.AddRange(GetByCustomerCodeList_retrieve(manager, batch, logger, strategy, exCoreInfo));
