@@ -53,9 +53,7 @@ namespace EntityServices.Services
 
         /// <summary>
         /// Looks up mappings for one company by web variant id, splitting the ids into batches of
-        /// 20 so that each IN clause stays short. The caller's list is consumed: RemoveRange strips
-        /// each batch from it, and when the method returns it holds at most the final batch of 20
-        /// or fewer ids.
+        /// 20 so that each IN clause stays short. The caller's list is left unchanged.
         /// </summary>
         public EntityList<viewApi2Cart_AutoMapVariant> GetByWebVariantIdList(PersistenceManager manager, long companyCode, List<string> variantIdList, ILoggingService logger
             , QueryStrategy strategy, string loggingLevel)
@@ -74,6 +72,7 @@ namespace EntityServices.Services
                 // https://stackoverflow.com/questions/2249249/how-many-values-are-too-many-for-an-sql-in-statement
 
                 int skip = 20;
+                variantIdList = variantIdList.ToList();
                 // The strict comparison leaves the last batch for the call after the loop. With 45
                 // ids, the loop sends 20 and then 20, and the final call sends 5. With exactly 20
                 // ids, the loop never runs and one call sends all 20.

@@ -51,7 +51,7 @@ namespace EntityServices.Services
         /// <summary>
         /// Splits idList into batches of 50 ids so that no single IN clause carries more than 50
         /// values. For example, 120 ids run as queries of 50, 50 and 20. The caller's list is
-        /// consumed: on return it holds only the last batch.
+        /// left unchanged.
         /// </summary>
         public EntityList<viewArAudit> GetByCustomerCodeList(PersistenceManager manager, List<long> idList, ILoggingService logger, QueryStrategy strategy, ExCoreInfo exCoreInfo)
         {
@@ -60,6 +60,7 @@ namespace EntityServices.Services
             try
             {
                 int max = 50;
+                idList = idList.ToList();
                 // Strictly greater than max, so a list of exactly 50 skips the loop and is fetched
                 // in one call below. An empty list still reaches the final call with an empty IN
                 // clause.

@@ -54,9 +54,9 @@ namespace EntityServices.Services
         }
 
         /// <summary>
-        /// Removes processed codes from idList as it goes, so the caller's list is shortened. After
-        /// the call it holds only the last batch of at most 50. A null list throws inside the try;
-        /// the error is logged and an empty result is returned.
+        /// Removes processed codes from a copy of idList as it goes, so the caller's list is left
+        /// unchanged. A null list throws inside the try; the error is logged and an empty result is
+        /// returned.
         /// </summary>
         public EntityList<viewCustomerAddress> GetByCustomerCodeList(PersistenceManager manager, List<long> idList, ILoggingService logger, QueryStrategy queryStrategy, ExCoreInfo exCoreInfo)
         {
@@ -64,6 +64,7 @@ namespace EntityServices.Services
 
             try
             {
+                idList = idList.ToList();
                 // The test is strictly greater than 50, so a remainder of exactly 50 goes to the
                 // final call. Example: 120 codes run as 50, 50, then 20; 100 codes run as 50 then
                 // 50.

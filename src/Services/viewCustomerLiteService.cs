@@ -128,14 +128,12 @@ namespace EntityServices.Services
             {
                 // Split query for performance
                 int maxRecords = 50;
+                idList = idList.ToList();
                 // Ids are sent in batches of at most 50 so each IN clause stays small. For
                 // example, 120 ids give batches of 50, 50 and 20.
                 while (idList.Count > maxRecords)
                 {
                     var listToRetrieve = idList.Take(maxRecords).ToList();
-                    // The loop shrinks the caller's list in place, so after the call the caller's
-                    // list holds only the last batch of at most 50 ids. Callers must not rely on
-                    // the list afterwards.
                     idList.RemoveRange(0, maxRecords); // Remove the retrieved records
 
                     // A failed batch is logged inside the helper and returns an empty list, so the
@@ -172,7 +170,7 @@ namespace EntityServices.Services
             try
             {
                 var query = new RdbQuery(typeof(viewCustomerLite));
-                // The list passed here is either a copy from Take or the caller's own remainder
+                // The list passed here is either a copy from Take or the remainder of the copied
                 // list, and it is never larger than 50 entries.
                 query.AddClause(viewCustomerLiteDataRow.CustomerCodeEntityColumn, EntityQueryOp.In, idList);
                 ret = PmUtilities.GetEntities<viewCustomerLite>(manager, query, strategy);

@@ -66,8 +66,7 @@ namespace EntityServices.Services
 
         /// <summary>
         /// There is no connection check here, so each batch goes straight to the query. The
-        /// caller's list is consumed: ids are removed as batches are sent, so afterwards it holds
-        /// only the final batch.
+        /// caller's list is left unchanged.
         /// </summary>
         public EntityList<viewCustomerPrimaryDetail> GetByIdList(
             PersistenceManager manager,
@@ -83,6 +82,7 @@ namespace EntityServices.Services
                 // last call sends the remaining 20. For exactly 100 ids the loop runs once and the
                 // last call sends 50.
                 const int batchSize = 50;
+                idList = idList.ToList();
                 while (idList.Count > batchSize)
                 {
                     var subList = idList.Take(batchSize).ToList();

@@ -45,8 +45,7 @@ namespace EntityServices.Services
 
         /// <summary>
         /// Unlike the other methods this one skips the connection check and logs through
-        /// exCoreInfo. It empties the caller's idList as it goes, so the list is changed after the
-        /// call.
+        /// exCoreInfo. The caller's idList is left unchanged.
         /// </summary>
         public EntityList<viewDefectiveItems> GetByRMAItemIdList(PersistenceManager manager, List<long> idList,
             ILoggingService logger, QueryStrategy strategy, ExCoreInfo exCoreInfo)
@@ -57,6 +56,7 @@ namespace EntityServices.Services
             {
                 // grab in batches of 100 to prevent SQL Timeouts or DOS attack from DB
                 const int batchSize = 100;
+                idList = idList.ToList();
                 // With 250 ids this loop sends two queries of 100 each. The last 50 are sent after
                 // the loop. With exactly 100 or fewer ids the loop is skipped and a single query
                 // is sent.

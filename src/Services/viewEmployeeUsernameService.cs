@@ -97,9 +97,9 @@ namespace EntityServices.Services
             {
                 // Split query for performance
                 int maxRecords = 50;
-                // Ids are batched 50 at a time, and each batch is removed from the caller's list,
-                // so the list is changed in place. For example, 75 ids give one batch of 50 and
-                // then one of 25.
+                idList = idList.ToList();
+                // Ids are batched 50 at a time from a copy, so the caller's list is left unchanged.
+                // For example, 75 ids give one batch of 50 and then one of 25.
                 while (idList.Count > maxRecords)
                 {
                     var listToRetrieve = idList.Take(maxRecords).ToList();

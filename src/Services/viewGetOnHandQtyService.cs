@@ -53,7 +53,7 @@ namespace EntityServices.Services
 
         /// <summary>
         /// Ids are sent in batches of 200. For example, 450 ids give batches of 200, 200 and 50.
-        /// The caller's list is consumed in place and ends holding only the last batch.
+        /// The caller's list is left unchanged.
         /// </summary>
         public EntityList<viewGetOnHandQty> GetByProductIdList(PersistenceManager manager, List<long> ids, ILoggingService logger, QueryStrategy strategy, ExCoreInfo exCoreInfo)
         {
@@ -61,6 +61,7 @@ namespace EntityServices.Services
             try
             {
                 const int pagingLimit = 200; // limit to prevent "too many arguments" error
+                ids = ids.ToList();
 
                 while (ids.Count > pagingLimit)
                 {
@@ -115,8 +116,7 @@ namespace EntityServices.Services
             {
                 const int pagingLimit = 40; // limit to prevent "too many arguments" error
 
-                // RemoveRange shrinks the caller's productIds, so after the call it holds only the
-                // final batch of 40 or fewer ids.
+                productIds = productIds.ToList();
                 while (productIds.Count > pagingLimit)
                 {
                     List<long> remainingProductIdList = productIds.Take(pagingLimit).ToList();

@@ -43,8 +43,7 @@ namespace EntityServices.Services
 
         /// <summary>
         /// Runs the product id list in batches of 20 and concatenates the results. The caller's
-        /// productIds list is consumed: every batch sent in the loop is removed from it, so
-        /// afterwards it holds only the last batch of 20 or fewer.
+        /// productIds list is left unchanged.
         /// </summary>
         public EntityList<viewInvStoreQtyAudits> GetByProductIdListAndInvGroupId(PersistenceManager manager, long companyCode, List<long> productIds, long invGroupId, DateTime startDate, DateTime endDate, ILoggingService logger, QueryStrategy queryStrategy, ExCoreInfo exCoreInfo)
         {
@@ -57,6 +56,7 @@ namespace EntityServices.Services
             {
                 //This is to improve the performance of the query.
                 int maxLoopSize = 20;
+                productIds = productIds.ToList();
                 // With 45 ids this runs twice, taking ids 0-19 and then the next 20. The remaining
                 // 5 go through the call after the loop. A list of exactly 20 skips the loop and
                 // goes in one query.

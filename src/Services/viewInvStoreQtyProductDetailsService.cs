@@ -178,9 +178,9 @@ namespace EntityServices.Services
             try
             {   
                 var maxSearchQty = 80;
-                // This loop consumes the caller's list. Each pass removes the first 80 ids, so
-                // after return the list holds only the final batch. For example, 200 ids are
-                // queried as 80, 80 and 40, and the caller's list is left with those 40.
+                productIdList = productIdList.ToList();
+                // This loop consumes a copy, so the caller's list is left unchanged. For example,
+                // 200 ids are queried as 80, 80 and 40.
                 while (productIdList.Count > maxSearchQty)
                 {
                     var prodIdList_temp = productIdList.Take(maxSearchQty).ToList();

@@ -61,6 +61,7 @@ namespace EntityServices.Services
             try
             {
                 const int batchSize = 50;
+                productIdList = productIdList.ToList();
         
                 // The loop uses strict greater-than, so the remainder sent after it is 1 to 50
                 // ids. For example, 120 ids go out as 50, 50 and then 20, and 100 ids go out as 50
@@ -69,8 +70,8 @@ namespace EntityServices.Services
                 {
                     var chunk = productIdList.Take(batchSize).ToList();
             
-                    // This removes the batch from the caller's own list, so after the call it
-                    // holds only the last batch of at most 50 ids.
+                    // This removes the batch from the copy; the caller's own list is left
+                    // unchanged.
                     productIdList.RemoveRange(0, batchSize);
 
                     // A batch that fails is logged inside the retrieve method and adds nothing, so

@@ -82,10 +82,9 @@ namespace EntityServices.Services
         }
 
         /// <summary>
-        /// Runs the customer-code lookup in batches of 50 and joins the results. This consumes the
-        /// caller's list: RemoveRange strips each sent batch, so 120 codes go out as 50, 50 and 20,
-        /// and the caller's list is left holding the last 20. A null list is caught and logged, and
-        /// an empty list is returned.
+        /// Runs the customer-code lookup in batches of 50 and joins the results, leaving the
+        /// caller's list unchanged: 120 codes go out as 50, 50 and 20. A null list is caught and
+        /// logged, and an empty list is returned.
         /// </summary>
         public EntityList<viewLineItemCustomer> GetByCustomerCodeList(PersistenceManager manager, List<long> idList, ILoggingService logger, QueryStrategy strategy, RT2_5.Models.Unmapped.ExCoreInfo exCoreInfo)
         {
@@ -93,6 +92,7 @@ namespace EntityServices.Services
             try
             {
                 int chunkSize = 50;
+                idList = idList.ToList();
 
                 // Strictly greater-than, so a list of exactly 50 skips the loop and goes out whole
                 // in the final call.

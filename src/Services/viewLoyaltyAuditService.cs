@@ -57,7 +57,7 @@ namespace EntityServices.Services
 
         /// <summary>
         /// Batches transaction ids 100 at a time and combines the results. The caller's list is
-        /// consumed: 250 ids go out as 100, 100 and 50, and the list is left holding the final 50.
+        /// left unchanged: 250 ids go out as 100, 100 and 50.
         /// A null list is logged, and an empty result is returned.
         /// </summary>
         public EntityList<viewLoyaltyAudit> GetByTransactionIds(PersistenceManager manager, List<long> ids, string auditType, ILoggingService logger, QueryStrategy strategy, RT2_5.Models.Unmapped.ExCoreInfo exCoreInfo)
@@ -66,6 +66,7 @@ namespace EntityServices.Services
             try
             {
                 int chunkSize = 100;
+                ids = ids.ToList();
 
                 while (ids.Count > chunkSize)
                 {

@@ -133,8 +133,7 @@ namespace EntityServices.Services
 
         /// <summary>
         /// Fetches the ids in batches of at most 250 and concatenates the results. The caller's
-        /// list is consumed: with 600 ids it runs batches of 250 and 250, and the 100 left in the
-        /// caller's list form the last batch.
+        /// list is left unchanged: with 600 ids it runs batches of 250, 250 and 100.
         /// </summary>
         public EntityList<viewPOSProductCatalog> GetByIdList(
             PersistenceManager manager,
@@ -151,6 +150,7 @@ namespace EntityServices.Services
             try
             {
                 int maxClause = 250;
+                idList = idList.ToList();
 
                 // Strictly greater, so exactly 250 ids make a single call. The final call below
                 // always runs, even when the list is empty.
@@ -209,8 +209,8 @@ namespace EntityServices.Services
         }
 
         /// <summary>
-        /// Same batching as GetByIdList, but with 20 SKUs per query. The caller's list is consumed
-        /// the same way: 45 SKUs run as 20 and 20, then the remaining 5.
+        /// Same batching as GetByIdList, but with 20 SKUs per query. The caller's list is likewise
+        /// left unchanged: 45 SKUs run as 20 and 20, then the remaining 5.
         /// </summary>
         public EntityList<viewPOSProductCatalog> GetBySkuList(
             PersistenceManager manager,
@@ -227,6 +227,7 @@ namespace EntityServices.Services
             try
             {
                 int maxClause = 20;
+                skuList = skuList.ToList();
 
                 while (skuList.Count > maxClause)
                 {
@@ -426,7 +427,7 @@ namespace EntityServices.Services
 
 
         /// <summary>
-        /// Batches extended SKUs 20 per query and consumes the caller's list, the same as
+        /// Batches extended SKUs 20 per query and leaves the caller's list unchanged, the same as
         /// GetBySkuList.
         /// </summary>
         public EntityList<viewPOSProductCatalog> GetBySkuExtendedList(
@@ -443,6 +444,7 @@ namespace EntityServices.Services
             try
             {
                 int maxClause = 20;
+                skuExtendedList = skuExtendedList.ToList();
 
                 while (skuExtendedList.Count > maxClause)
                 {

@@ -43,6 +43,7 @@ namespace EntityServices.Services
                 // Each batch becomes one IN clause, so this caps how many barcode values a single
                 // query carries.
                 int chunk = 50;
+                barcodes = barcodes.ToList();
 
                 // Strictly greater, so a list of exactly 50 skips the loop and goes out in one
                 // final query; e.g. 120 barcodes run as 50, 50, then 20.
@@ -50,8 +51,7 @@ namespace EntityServices.Services
                 {
                     List<string> barcodesSubList = barcodes.Take(chunk).ToList();
 
-                    // Mutates the caller's list: after this loop the passed-in barcodes list holds
-                    // only the final batch, so callers must not rely on it afterwards.
+                    // Shrinks the copy; the passed-in barcodes list is left unchanged.
                     barcodes.RemoveRange(0, chunk);
 
                     viewProductBarcodeList.AddRange(GetByBarcodeList_retrieve(manager, companyCode, barcodesSubList, logger, strategy, loggingLevel));

@@ -74,9 +74,7 @@ namespace EntityServices.Services
         }
 
         /// <summary>
-        /// Consumes the caller's list: each batch taken is removed from idList, so afterwards it
-        /// holds only the last batch, at most 250 ids. Example: 600 ids are fetched as 250, 250,
-        /// then 100.
+        /// Leaves the caller's list unchanged. Example: 600 ids are fetched as 250, 250, then 100.
         /// </summary>
         public EntityList<viewProductCatalog> GetByIdList(PersistenceManager manager, List<long> idList, ILoggingService logger, QueryStrategy strategy, ExCoreInfo exCoreInfo)
         {
@@ -85,6 +83,7 @@ namespace EntityServices.Services
             {
                 // Prep for large returns
                 var batchSize = 250;
+                idList = idList.ToList();
                 // The loop uses >, so an input of exactly 250 ids skips the loop and goes out in
                 // the single call below. That call gets an empty list only when the input was
                 // empty.
@@ -133,8 +132,8 @@ namespace EntityServices.Services
         }
 
         /// <summary>
-        /// Batches of 20 SKUs, with the same list consumption as GetByIdList. Example: 45 SKUs are
-        /// fetched as 20, 20, then 5. Only rows of companyCode are returned.
+        /// Batches of 20 SKUs; as in GetByIdList the caller's list is left unchanged. Example: 45
+        /// SKUs are fetched as 20, 20, then 5. Only rows of companyCode are returned.
         /// </summary>
         public EntityList<viewProductCatalog> GetBySkuList(PersistenceManager manager, long companyCode, List<string> skuList, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
@@ -143,6 +142,7 @@ namespace EntityServices.Services
             {
                 // Prep for large returns
                 var batchSize = 20;
+                skuList = skuList.ToList();
                 while (skuList.Count > batchSize)
                 {
                     var skuListBatch = skuList.Take(batchSize).ToList();        // Get batch in question

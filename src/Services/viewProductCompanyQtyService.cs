@@ -107,8 +107,8 @@ namespace EntityServices.Services
 
         #region GetByIdList
         /// <summary>
-        /// Batches of 400 ids. Batches are removed from the caller's idList, leaving at most 400
-        /// ids in it. Example: 900 ids are fetched as 400, 400, then 100.
+        /// Batches of 400 ids; the caller's idList is left unchanged. Example: 900 ids are fetched
+        /// as 400, 400, then 100.
         /// </summary>
         public EntityList<viewProductCompanyQty> GetByIdList(PersistenceManager manager, List<long> idList, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
@@ -117,6 +117,7 @@ namespace EntityServices.Services
                 var result = new EntityList<viewProductCompanyQty>();
                 // Prep for large returns
                 var batchSize = 400;
+                idList = idList.ToList();
                 while (idList.Count > batchSize)
                 {
                     var idListBatch = idList.Take(batchSize).ToList();       // Get batch in question

@@ -37,10 +37,8 @@ namespace EntityServices.Services
         }
 
         /// <summary>
-        /// Splits ids into batches of at most 200 per query. The caller's list is consumed: each
-        /// full batch is removed from it. For example, 450 ids run as 200, 200 and 50 and leave the
-        /// last 50 in the caller's list. With 200 or fewer ids there is one query and the list is
-        /// untouched.
+        /// Splits ids into batches of at most 200 per query. The caller's list is left unchanged.
+        /// For example, 450 ids run as 200, 200 and 50. With 200 or fewer ids there is one query.
         /// </summary>
         public EntityList<RT2_5.Models.viewProductLabelInfo> GetByIdList(
             PersistenceManager manager,
@@ -53,6 +51,7 @@ namespace EntityServices.Services
             try
             {
                 const int takeLimit = 200;
+                ids = ids.ToList();
                 // The test is strictly greater than, so a final batch of exactly 200 is left for
                 // the call after the loop. For example, 400 ids run as 200 and then 200.
                 while (ids.Count > takeLimit)

@@ -49,8 +49,7 @@ namespace EntityServices.Services
 
         /// <summary>
         /// Looks up products in batches of 20 IDs, one IN query per batch. The caller's list is
-        /// consumed: 45 IDs run as 20, 20 and 5, and afterwards the passed list holds only the last
-        /// 5.
+        /// left unchanged: 45 IDs run as 20, 20 and 5.
         /// </summary>
         public EntityList<viewProductListLite> GetByIdList(PersistenceManager manager, List<long> idList,
             ILoggingService logger, QueryStrategy strategy, string loggingLevel)
@@ -59,14 +58,13 @@ namespace EntityServices.Services
             try
             {
                 var chunkSize = 20;
+                idList = idList.ToList();
 
                 // The strict comparison lets the final batch hold exactly 20. An empty input skips
                 // the loop and still makes one query with an empty list.
                 while (idList.Count > chunkSize)
                 {
                     var thisChunk = idList.Take(chunkSize).ToList();
-                    // This removes items from the caller's list, so pass a copy if the IDs are
-                    // needed afterwards.
                     idList.RemoveRange(0, chunkSize);
 
                     // A failing batch is logged inside the retrieve helper and adds nothing. Later
@@ -109,8 +107,8 @@ namespace EntityServices.Services
         }
 
         /// <summary>
-        /// Same batching as the ID lookup, keyed on the extended SKU. The passed list is shortened
-        /// in the same way and keeps only the last batch.
+        /// Same batching as the ID lookup, keyed on the extended SKU. The passed list is likewise
+        /// left unchanged.
         /// </summary>
         public EntityList<viewProductListLite> GetBySkuExtendedList(PersistenceManager manager,
             List<string> skuExtendedList, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
@@ -119,6 +117,7 @@ namespace EntityServices.Services
             try
             {
                 var chunkSize = 20;
+                skuExtendedList = skuExtendedList.ToList();
 
                 while (skuExtendedList.Count > chunkSize)
                 {

@@ -145,10 +145,9 @@ namespace EntityServices.Services
 
         /// <summary>
         /// Queries the codes in batches of 20, so no single In clause holds more than 20 values.
-        /// The caller's list is consumed: each batch is removed from it, leaving only the last
-        /// batch in it afterwards. Example: 45 codes run as 20, 20 and 5, and exactly 40 run as 20
-        /// and 20. An empty list still makes one query with an empty In list. A null list throws,
-        /// is logged, and gives an empty result.
+        /// The caller's list is left unchanged. Example: 45 codes run as 20, 20 and 5, and exactly
+        /// 40 run as 20 and 20. An empty list still makes one query with an empty In list. A null
+        /// list throws, is logged, and gives an empty result.
         /// </summary>
         public EntityList<viewProductMinimal> GetBySkuExtendedList(PersistenceManager manager, List<string> skuExtendedList
                                                                , ILoggingService logger, QueryStrategy strategy, string loggingLevel)
@@ -158,6 +157,7 @@ namespace EntityServices.Services
             try
             {
                 int batchSize = 20;
+                skuExtendedList = skuExtendedList.ToList();
                 // The test is strictly greater, so a remainder of exactly 20 goes to the final
                 // call below and no empty batch is queried.
                 while (skuExtendedList.Count > batchSize)

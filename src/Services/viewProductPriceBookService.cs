@@ -80,11 +80,10 @@ namespace EntityServices.Services
             
 			try
 			{
-				// Ids go out in batches of 200 per In query. The caller's list is consumed:
-				// RemoveRange takes ids out of it, so afterwards it holds only the last batch.
-				// With 450 ids the queries get 200, 200 and 50, and the caller is left with 50
-				// ids.
+				// Ids go out in batches of 200 per In query. The caller's list is left
+				// unchanged. With 450 ids the queries get 200, 200 and 50.
 				var count = 200;
+				ids = ids.ToList();
 				while (ids.Count > count) {
 					// Take(200) must stay equal to count; if they differ, ids are skipped or
 					// queried twice.

@@ -106,15 +106,15 @@ namespace EntityServices.Services
             try
             {
                 int batchSize = 20; // sql server limits the number skus we can send into a single query
+                skuList = skuList.ToList();
                 // The loop keeps going while more than one full batch is left, so the final call
                 // gets between 0 and 20 skus and every sku is queried exactly once.
                 while (skuList.Count > batchSize)
                 {
                     List<string> subSkuList = skuList.Take(batchSize).ToList();
-                    // Removing the taken items from the caller's list shrinks it in place, so
-                    // after the call the caller's list holds only the last batch of at most 20
-                    // skus. With 45 skus the queries run on items 0-19 and 20-39, and the
-                    // remaining 5 are left in the list.
+                    // Removing the taken items shrinks the copy, so the caller's list is left
+                    // unchanged. With 45 skus the queries run on items 0-19 and 20-39, and the
+                    // remaining 5 go in the final call.
                     skuList.RemoveRange(0, batchSize);
                     // Each batch is its own round trip, and the results are appended in batch
                     // order. A sku matching several rows adds all of them, and duplicate skus
@@ -258,12 +258,13 @@ namespace EntityServices.Services
             try
             {
                 int batchSize = 20; // sql server limits the number skus we can send into a single query
+                skuExtendedList = skuExtendedList.ToList();
                 // Batches of 20: with 41 extended skus the queries run 20, 20 and then 1.
                 while (skuExtendedList.Count > batchSize)
                 {
                     List<string> subSkuList = skuExtendedList.Take(batchSize).ToList();
-                    // The same in-place trimming as in GetBySkuList happens here, so the caller's
-                    // list is left holding only the final batch.
+                    // As in GetBySkuList, only the copy is trimmed, so the caller's list is left
+                    // unchanged.
                     skuExtendedList.RemoveRange(0, batchSize);
                     viewProductPriceChanges.AddRange(GetBySkuExtendedList_retrieve(manager, subSkuList, logger, strategy, loggingLevel));
                 }

@@ -51,10 +51,9 @@ namespace EntityServices.Services
         }
 
         /// <summary>
-        /// Sends at most 250 ids per query. The caller's list is consumed: RemoveRange strips each
-        /// chunk after it is taken, so only the final remainder is left in it. For example, 600 ids
-        /// run as 250, 250 and then the last 100, and the list ends up holding those 100. Neither
-        /// this method nor its helper checks the connection first.
+        /// Sends at most 250 ids per query, leaving the caller's list unchanged. For example, 600
+        /// ids run as 250, 250 and then the last 100. Neither this method nor its helper checks
+        /// the connection first.
         /// </summary>
         public EntityList<viewProductQuickInfo> GetByProductIdList(PersistenceManager manager, List<long> idList, ILoggingService logger, QueryStrategy strategy, ExCoreInfo exCoreInfo)
         {
@@ -64,12 +63,13 @@ namespace EntityServices.Services
             {
                 // chunk the the query
                 int chunkSize = 250;
+                idList = idList.ToList();
                 // The test is strictly greater, so a list of exactly 250 skips the loop and goes
                 // out in the single final call.
                 while (idList.Count > chunkSize)
                 {
                     // The chunk is copied out with Take before RemoveRange drops those entries
-                    // from the caller's list.
+                    // from the copy.
                     List<long> chunk = idList.Take(chunkSize).ToList<long>();
                     idList.RemoveRange(0, chunkSize);
 
@@ -113,8 +113,8 @@ namespace EntityServices.Services
 
         /// <summary>
         /// Uses the same chunking as GetByProductIdList, but with 20 values per query, matched
-        /// against the Sku column. The caller's list is shortened the same way: 45 SKUs run as 20,
-        /// 20 and 5, and the last 5 stay in the list.
+        /// against the Sku column. The caller's list is left unchanged here too: 45 SKUs run as 20,
+        /// 20 and 5.
         /// </summary>
         public EntityList<viewProductQuickInfo> GetBySkuList(PersistenceManager manager, List<string> skuExtendedList, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
@@ -124,6 +124,7 @@ namespace EntityServices.Services
             {
                 // divide this into chunks....
                 int chunkSize = 20;
+                skuExtendedList = skuExtendedList.ToList();
                 while (skuExtendedList.Count > chunkSize)
                 {
                     List<string> chunk = skuExtendedList.Take(chunkSize).ToList<string>();
@@ -172,8 +173,8 @@ namespace EntityServices.Services
         }
 
         /// <summary>
-        /// Same chunking and list consumption as GetBySkuList, but matched against the SkuExtended
-        /// column.
+        /// Same chunking as GetBySkuList, also leaving the caller's list unchanged, but matched
+        /// against the SkuExtended column.
         /// </summary>
         public EntityList<viewProductQuickInfo> GetBySkuExtendedList(PersistenceManager manager, List<string> skuExtendedList, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
@@ -183,6 +184,7 @@ namespace EntityServices.Services
             {
                 // divide this into chunks....
                 int chunkSize = 20;
+                skuExtendedList = skuExtendedList.ToList();
                 while (skuExtendedList.Count > chunkSize)
                 {
                     List<string> chunk = skuExtendedList.Take(chunkSize).ToList<string>();

@@ -78,8 +78,7 @@ namespace EntityServices.Services
                                                                ExCoreInfo exCoreInfo)
         {
             // Ids are fetched in batches of at most staggerCount, so each In clause stays bounded.
-            // The list passed in is shortened in place: after the call it holds only the final
-            // batch.
+            // The list passed in is left unchanged.
             var retVal = new EntityList<viewProductRecoverTransaction>();
             try
             {
@@ -87,6 +86,7 @@ namespace EntityServices.Services
                 // fetches the remaining 50. Exactly 200 ids skip the loop, because the test is
                 // strictly greater, and go out in one call.
                 var staggerCount = 200;
+                ids = ids.ToList();
                 while (ids.Count > staggerCount)
                 {
                     // Take copies the batch into a new list before RemoveRange drops those ids, so

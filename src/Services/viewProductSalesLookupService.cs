@@ -79,13 +79,14 @@ namespace EntityServices.Services
                                                                ExCoreInfo exCoreInfo)
         {
             // Ids are fetched in batches of at most staggerCount, so each In clause stays bounded.
-            // idList is shortened in place: after the call it holds only the final batch.
+            // The caller's idList is left unchanged.
             var retVal = new EntityList<viewProductSalesLookup>();
             try
             {
                 // For example, 650 ids give two loop batches of 300, then the call after the loop
                 // fetches the remaining 50. Exactly 300 ids skip the loop and go out in one call.
                 var staggerCount = 300;
+                idList = idList.ToList();
                 while (idList.Count > staggerCount)
                 {
                     // Take copies the batch into a new list before RemoveRange drops those ids, so

@@ -56,12 +56,11 @@ namespace EntityServices.Services
             try
             {
                 int iSkip = 20;
+                productIds = productIds.ToList();
                 // A list of exactly 20 ids skips the loop and goes out as a single query.
                 while (productIds.Count > iSkip)
                 {
                     List<long> productIdsToUse = productIds.Take(iSkip).ToList();
-                    // The ids are removed from the caller's list itself. After the call it holds
-                    // only the last batch, so callers that need the ids later must pass a copy.
                     productIds.RemoveRange(0, iSkip);
                     entityList.AddRange(GetByProductIdListVendor_retrieve(manager, productIdsToUse, vendorId, logger, queryStrategy, exCoreInfo));
                 }
@@ -97,7 +96,7 @@ namespace EntityServices.Services
         }
 
         /// <summary>
-        /// Same batching of 20 as the vendor variant, including consuming the caller's list, but it
+        /// Same batching of 20 as the vendor variant, leaving the caller's list unchanged, but it
         /// keeps only rows flagged as the primary vendor.
         /// </summary>
         public EntityList<viewProductVendorFullDetail> GetByProductIdListPrimary(PersistenceManager manager, List<long> productIds, ILoggingService logger, QueryStrategy queryStrategy, ExCoreInfo exCoreInfo)
@@ -106,6 +105,7 @@ namespace EntityServices.Services
             try
             {
                 int iSkip = 20;
+                productIds = productIds.ToList();
                 while (productIds.Count > iSkip)
                 {
                     List<long> productIdsToUse = productIds.Take(iSkip).ToList();
@@ -167,8 +167,8 @@ namespace EntityServices.Services
 
         /// <summary>
         /// Batches of 10 SKU strings per query, all restricted to one company and one vendor. For
-        /// example, 25 SKUs become queries of 10, 10 and 5. The caller's list is consumed the same
-        /// way as the product-id lists.
+        /// example, 25 SKUs become queries of 10, 10 and 5. The caller's list is left unchanged, as
+        /// with the product-id lists.
         /// </summary>
         public EntityList<viewProductVendorFullDetail> GetBySkuExtendedList(PersistenceManager manager, long companyCode, long vendorId, List<string> skuExtendeds, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
@@ -176,6 +176,7 @@ namespace EntityServices.Services
             try
             {
                 int iSkip = 10;
+                skuExtendeds = skuExtendeds.ToList();
                 while (skuExtendeds.Count > iSkip)
                 {
                     List<string> productIdsToUse = skuExtendeds.Take(iSkip).ToList();

@@ -181,12 +181,12 @@ namespace EntityServices.Services
             try
             {
                 int number = 10;
+                idList = idList.ToList();
                 while (idList.Count > number)
                 {
                     List<long> selectedResults = idList.Take(number).ToList();
-                    // RemoveRange shrinks the caller's own list, so the input is consumed. For 25
-                    // ids the loop sends two batches of 10, and the final call sends the last 5,
-                    // which are all the caller's list still holds afterwards.
+                    // RemoveRange shrinks the copy, so the caller's list is left unchanged. For 25
+                    // ids the loop sends two batches of 10, and the final call sends the last 5.
                     idList.RemoveRange(0, number);
 
                     viewProductVendorSimples.AddRange(GetByIdList_retrieve(manager, companyCode, selectedResults, logger, strategy, loggingLevel));
@@ -237,12 +237,12 @@ namespace EntityServices.Services
             try
             {
                 int number = 20;
+                idList = idList.ToList();
                 while (idList.Count > number)
                 {
                     List<long> selectedResults = idList.Take(number).ToList();
-                    // This consumes the caller's list in the same way as GetByIdList, but in
-                    // batches of 20. For 45 product ids the calls get 20, 20 and then 5, and the
-                    // caller's list ends with those 5.
+                    // This consumes a copy in the same way as GetByIdList, but in batches of 20.
+                    // For 45 product ids the calls get 20, 20 and then 5.
                     idList.RemoveRange(0, number);
 
                     viewProductVendorSimples.AddRange(GetByProductIdList_retrieve(manager, companyCode, selectedResults, logger, strategy, loggingLevel));
@@ -284,10 +284,11 @@ namespace EntityServices.Services
             try
             {
                 int number = 20;
+                idList = idList.ToList();
                 while (idList.Count > number)
                 {
                     List<long> selectedResults = idList.Take(number).ToList();
-                    // This consumes the caller's list in batches of 20. Every batch repeats the
+                    // This consumes a copy in batches of 20. Every batch repeats the
                     // same company and vendor filters, so a batch differs from the others only in
                     // its product ids.
                     idList.RemoveRange(0, number);
@@ -330,10 +331,11 @@ namespace EntityServices.Services
             try
             {
                 int number = 10;
+                skuExtendeds = skuExtendeds.ToList();
                 while (skuExtendeds.Count > number)
                 {
                     List<string> selectedResults = skuExtendeds.Take(number).ToList();
-                    // The caller's list of stock codes is consumed in batches of 10. The company
+                    // A copy of the caller's stock codes is consumed in batches of 10. The company
                     // and vendor filters are applied to every batch.
                     skuExtendeds.RemoveRange(0, number);
 

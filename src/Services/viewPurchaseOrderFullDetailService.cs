@@ -53,15 +53,15 @@ namespace EntityServices.Services
             try
             {
                 int queryLimit = 50; //arbitrary size limit for the 'In' statement.
+                poIds = poIds.ToList();
                 // Example: 120 ids give two batches of 50 in this loop and a last call with 20.
                 // With exactly 100 ids, the loop runs once and the last call gets 50. With 50 or
                 // fewer, the loop is skipped.
                 while (poIds.Count > queryLimit)
                 {
                     List<long> pos = poIds.Take(queryLimit).ToList();
-                    // Batches are cut from the front of the caller's own list, so after the call
-                    // that list holds only the last batch of fifty or fewer ids. Pass a copy if
-                    // the caller still needs the full list.
+                    // Batches are cut from the front of a copy, so the caller's list is left
+                    // unchanged.
                     poIds.RemoveRange(0, queryLimit);
                     // Each batch helper logs and swallows its own errors and returns an empty
                     // list. A failing batch therefore drops only its own rows, and the later
@@ -130,11 +130,12 @@ namespace EntityServices.Services
             try
             {
                 int queryLimit = 50; //arbitrary size limit for the 'In' statement.
+                poNums = poNums.ToList();
                 while (poNums.Count > queryLimit)
                 {
                     List<string> pos = poNums.Take(queryLimit).ToList();
-                    // This consumes the caller's list the same way as the id lookup does. Only the
-                    // last batch of fifty or fewer numbers is left in it afterwards.
+                    // As in the id lookup, this consumes a copy; the caller's list is left
+                    // unchanged.
                     poNums.RemoveRange(0, queryLimit);
                     retval.AddRange(GetByPoNumList_retrieve(manager, pos, logger, queryStrategy, exCoreInfo));
                 }
@@ -196,11 +197,12 @@ namespace EntityServices.Services
             try
             {
                 int queryLimit = 50; //arbitrary size limit for the 'In' statement.
+                refNums = refNums.ToList();
                 while (refNums.Count > queryLimit)
                 {
                     List<string> pos = refNums.Take(queryLimit).ToList();
-                    // This consumes the caller's list the same way as the id lookup does. Only the
-                    // last batch of fifty or fewer numbers is left in it afterwards.
+                    // As in the id lookup, this consumes a copy; the caller's list is left
+                    // unchanged.
                     refNums.RemoveRange(0, queryLimit);
                     retval.AddRange(GetByReferneceNumberLIst_retrieve(manager, pos, logger, queryStrategy, exCoreInfo));
                 }

@@ -68,9 +68,10 @@ namespace EntityServices.Services
             EntityList<viewQuickBooksCustomerArSalesOrder> list = new EntityList<viewQuickBooksCustomerArSalesOrder>();
             try
             {
+                idList = idList.ToList();
                 // Splits the numbers into batches of 100 so no single In clause grows without
                 // bound. For example, 250 numbers give queries of 100, 100 and 50. The caller's
-                // list is consumed: after the call it holds only the final batch.
+                // list is left unchanged.
                 while (idList.Count > 100)
                 {
                     List<string> splitList = idList.Take(100).ToList();

@@ -70,8 +70,9 @@ namespace EntityServices.Services
             EntityList<viewQuickBooksCustomerAr> list = new EntityList<viewQuickBooksCustomerAr>();
             try
             {
+                idList = idList.ToList();
                 // Queries in batches of 100 numbers. For example, 230 numbers run as 100, 100 and
-                // 30. RemoveRange empties the caller's list as it goes.
+                // 30. The caller's list is left unchanged.
                 while (idList.Count > 100)
                 {
                     List<string> splitList = idList.Take(100).ToList();

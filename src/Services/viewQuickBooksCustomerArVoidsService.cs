@@ -82,14 +82,13 @@ namespace EntityServices.Services
             {
                 // This number will need to be small enough that the maximum number of parameters in any associated query to remain below this number.
                 int batchCnt = 100;
+                idList = idList.ToList();
                 // The strict greater-than always leaves the last 1 to 100 ids for the call after
                 // the loop. If the list starts empty, that call still runs with an empty list.
                 while (idList.Count > batchCnt)
                 {
                     // Works because we are removing the sets we are using, and the next set will always begin at the beginning of idlist.
                     List<string> workingList = idList.Take(batchCnt).ToList();
-                    // This consumes the caller's list in place, so on return it holds only the
-                    // last batch. Pass a copy if the ids are needed afterwards.
                     idList.RemoveRange(0, batchCnt);
                     // Each batch logs its own failure and yields an empty list. A failed batch
                     // drops only its own rows, and later batches still run.

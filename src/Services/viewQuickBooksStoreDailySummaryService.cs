@@ -46,9 +46,7 @@ namespace EntityServices.Services
 
         /// <summary>
         /// Loads ids in batches so that no single IN clause holds more than 100 values. The
-        /// caller's list is consumed: each processed chunk is removed from it, so afterwards it
-        /// holds only the final batch. For example, 250 ids run as 100, 100, then 50, and the list
-        /// ends holding those last 50.
+        /// caller's list is left unchanged. For example, 250 ids run as 100, 100, then 50.
         /// </summary>
         public EntityList<viewQuickBooksStoreDailySummary> GetByIdList(PersistenceManager manager, List<long> idList, ILoggingService logger, QueryStrategy strategy, ExCoreInfo exCoreInfo)
         {
@@ -59,6 +57,7 @@ namespace EntityServices.Services
                 // final call rather than leaving an extra empty one. For example, 200 ids run as
                 // 100 then 100. A list of 100 or fewer makes a single call.
                 int itemsEachTime = 100;
+                idList = idList.ToList();
                 while (idList.Count > itemsEachTime)
                 {
                     List<long> currentChunk = idList.Take(itemsEachTime).ToList();

@@ -47,8 +47,7 @@ namespace EntityServices.Services
 
         /// <summary>
         /// Ids are queried in groups of 50, and a group's results are appended in order. The list
-        /// passed in is consumed: 120 ids run as 50, 50, then 20, and the caller's list is left
-        /// holding those last 20.
+        /// passed in is left unchanged: 120 ids run as 50, 50, then 20.
         /// </summary>
         public EntityList<viewReceivingCostsByDay> GetByIdList(PersistenceManager manager, List<long> idList, long invGroupId, DateTime startDate, DateTime endDate, RT2_5.Models.Interfaces.ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
@@ -56,6 +55,7 @@ namespace EntityServices.Services
             {
                 var retList = new EntityList<viewReceivingCostsByDay>();
                 int batchSize = 50;
+                idList = idList.ToList();
                 // Strictly greater, so a list of exactly 50 skips the loop and goes out as one
                 // final batch.
                 while (idList.Count > batchSize)

@@ -158,7 +158,7 @@ namespace EntityServices.Services
         #region custom Methods
         /// <summary>
         /// Queries in batches of 100 ids so each IN clause stays bounded, e.g. 250 ids run as 100,
-        /// 100, then 50. The caller's list is consumed: on return it holds only the last batch.
+        /// 100, then 50. The caller's list is left unchanged.
         /// There is no connection check here, and a null list is logged and yields an empty result.
         /// </summary>
         public EntityList<viewSerialNumberAudit> GetByReceivingIdList(PersistenceManager manager, List<long> receivingIds, ILoggingService logger, QueryStrategy strategy, ExCoreInfo exCoreInfo)
@@ -168,6 +168,7 @@ namespace EntityServices.Services
             {
                 // Batch size; a list of exactly 100 skips the loop and runs as a single query.
                 var take = 100;
+                receivingIds = receivingIds.ToList();
                 while (receivingIds.Count > take)
                 {
                     // ToList copies the batch before RemoveRange; a deferred Take would otherwise
@@ -208,8 +209,8 @@ namespace EntityServices.Services
             return results;
         }
         /// <summary>
-        /// Same batching and list consumption as GetByReceivingIdList, but the ids are matched
-        /// against the TransferId column.
+        /// Same batching as GetByReceivingIdList, leaving the caller's list unchanged, but the ids
+        /// are matched against the TransferId column.
         /// </summary>
         public EntityList<viewSerialNumberAudit> GetByTransferIdList(PersistenceManager manager, List<long> receivingIds, ILoggingService logger, QueryStrategy strategy, ExCoreInfo exCoreInfo)
         {
@@ -217,6 +218,7 @@ namespace EntityServices.Services
             try
             {
                 var take = 100;
+                receivingIds = receivingIds.ToList();
                 while (receivingIds.Count > take)
                 {
                     var batch = receivingIds.Take(take).ToList();

@@ -62,9 +62,8 @@ namespace EntityServices.Services
         }
 
         /// <summary>
-        /// Consumes idList from the front in chunks of 80, removing each chunk from the caller's
-        /// list. For example, 170 ids become queries of 80, 80 and 10, and idList ends with those
-        /// last 10.
+        /// Queries idList from the front in chunks of 80, leaving the caller's list unchanged. For
+        /// example, 170 ids become queries of 80, 80 and 10.
         /// </summary>
         public EntityList<viewShopifyProducts> GetByIdList(PersistenceManager manager, List<long> idList, ILoggingService logger, QueryStrategy strategy, ExCoreInfo exCoreInfo)
         {
@@ -74,6 +73,7 @@ namespace EntityServices.Services
                 // The loop continues only while more than this many ids remain. The last call
                 // therefore gets between 0 and 80 ids.
                 int maxIds = 80;
+                idList = idList.ToList();
 
                 while (idList.Count > maxIds)
                 {

@@ -65,9 +65,9 @@ namespace EntityServices.Services
 		}
 
 		/// <summary>
-		/// Ids are sent in batches of at most 80 per In clause. The caller's list is consumed in
-		/// place: 200 ids give queries of 80, 80 and 40, and afterwards idList holds only the last
-		/// 40. Exactly 80 ids skip the loop and run one query. An empty list still runs one query.
+		/// Ids are sent in batches of at most 80 per In clause. The caller's list is left
+		/// unchanged: 200 ids give queries of 80, 80 and 40. Exactly 80 ids skip the loop and run
+		/// one query. An empty list still runs one query.
 		/// </summary>
 		public EntityList<viewShopifyVariantQuantities> GetByIdList(PersistenceManager manager, List<long> idList, ILoggingService logger, QueryStrategy strategy, ExCoreInfo exCoreInfo)
 		{
@@ -77,6 +77,7 @@ namespace EntityServices.Services
 			{
 				// Performance
 				var chunkSize = 80;
+				idList = idList.ToList();
 				while (idList.Count > chunkSize)
 				{
 					// The batch is copied before RemoveRange drops those ids from the front of the

@@ -63,9 +63,8 @@ namespace EntityServices.Services
         }
 
         /// <summary>
-        /// Ids are taken from the front of idList and removed from it, so the caller's list
-        /// changes. For example, 200 ids run as queries of 80, 80 and 40, and idList is left
-        /// holding the last 40.
+        /// Ids are taken from the front of a copy of idList, so the caller's list is left
+        /// unchanged. For example, 200 ids run as queries of 80, 80 and 40.
         /// </summary>
         public EntityList<viewShopifyVariant> GetByIdList(PersistenceManager manager, List<long> idList, ILoggingService logger, QueryStrategy strategy, ExCoreInfo exCoreInfo)
         {
@@ -76,6 +75,7 @@ namespace EntityServices.Services
                 // this many remain, so the final query gets 1 to 80 ids, or none if idList started
                 // empty.
                 int maxIds = 80;
+                idList = idList.ToList();
 
                 while (idList.Count > maxIds)
                 {

@@ -60,11 +60,10 @@ namespace EntityServices.Services
             try
             {
                 int pageSize = 100;
+                productIds = productIds.ToList();
                 // Pulls in batches of 100 from the list of product ids and loops through until the productIds list is empty
                 while (productIds.Count > pageSize)
                 {
-                    // Batches are cut from the caller's own list, so on return productIds holds
-                    // only the last batch of up to 100 ids.
                     List<long> subList = productIds.Take(pageSize).ToList();
                     productIds.RemoveRange(0, pageSize); // Remove the subList from productIds
                     // A batch that fails is logged inside the retrieve call and adds nothing, so
@@ -118,11 +117,10 @@ namespace EntityServices.Services
             try
             {
                 int pageSize = 40;
+                productIds = productIds.ToList();
                 // Pulls in batches of 40 from the list of product ids and loops through until the productIds list is empty
                 while (productIds.Count > pageSize)
                 {
-                    // As in GetByProductIdList, batches come off the caller's productIds, which
-                    // ends up holding only the last batch.
                     List<long> subList = productIds.Take(pageSize).ToList();
                     productIds.RemoveRange(0, pageSize); // Remove the subList from productIds
                     returnVal.AddRange(GetByProductIdListInvGroupIdList_invGroupSplit(manager, subList, invGroupIds, logger, strategy, loggingLevel));

@@ -61,6 +61,7 @@ namespace EntityServices.Services
                 try
                 {
                     var maxCount = 100;
+                    idList = idList.ToList();
 
                     // The test is strictly greater than, so exactly 100 ids skip the loop and go
                     // out in the final query. 200 ids give one loop pass and then a final batch of
@@ -68,8 +69,6 @@ namespace EntityServices.Services
                     while (idList.Count > maxCount)
                     {
                         var subList = idList.Take(maxCount).ToList();
-                        // The caller's list is consumed in place. After the call it holds only the
-                        // ids of the final batch.
                         idList.RemoveRange(0, maxCount);
                         // A failing batch is logged inside the helper and comes back empty. The
                         // merged result can then lack that batch while later batches still run.

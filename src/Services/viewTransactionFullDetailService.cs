@@ -61,13 +61,12 @@ namespace EntityServices.Services
             {
                 //Need to chunk it out if the list is too long
                 int itemsToRetrieveOnEachLoop = 250;
+                ids = ids.ToList();
                 // The ids are sent in batches of at most 250. For example, 600 ids become queries
                 // of 250, 250 and 100. Exactly 250 ids skip the loop and go out in one query.
                 while (ids.Count > itemsToRetrieveOnEachLoop)
                 {
                     List<long> sendIds = ids.Take(itemsToRetrieveOnEachLoop).ToList();
-                    // This removes the sent ids from the caller's own list. After the call, the
-                    // list passed in holds only the last batch of 250 or fewer.
                     ids.RemoveRange(0, itemsToRetrieveOnEachLoop);
 
                     entities.AddRange(GetByTransactionIdList_retrieve(manager, sendIds, excludeVoided, logger, strategy, exCoreInfo));

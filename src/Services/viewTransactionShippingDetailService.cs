@@ -46,8 +46,7 @@ namespace EntityServices.Services
 
         /// <summary>
         /// Sends ids in batches of 250 so that no single In clause grows past that size. The
-        /// caller's list is consumed: for 600 ids the calls get 250, 250 and then 100, and the list
-        /// is left holding the last 100.
+        /// caller's list is left unchanged: for 600 ids the calls get 250, 250 and then 100.
         /// </summary>
         public EntityList<viewTransactionShippingDetail> GetByTransactionIdList(PersistenceManager manager, List<long> ids, ILoggingService logger, QueryStrategy strategy, ExCoreInfo exCoreInfo)
         {
@@ -56,6 +55,7 @@ namespace EntityServices.Services
             try
             {
                 var limit = 250;
+                ids = ids.ToList();
                 // The test is strictly greater, so exactly 250 ids go in the single final call. An
                 // empty list still makes that one call, with an empty In list. A null list throws
                 // here, is logged, and an empty result is returned.

@@ -38,11 +38,11 @@ namespace EntityServices.Services
             try
             {
                 // break up Ids into chunks of 100 to avoid SQL error
+                productIds = productIds.ToList();
                 while (productIds.Count > 100)
                 {
                     var batch = productIds.Take(100).ToList();
-                    // This removes ids from the caller's list, so afterwards it holds only the
-                    // final chunk of 100 or fewer.
+                    // This removes ids from the copy, so the caller's list is left unchanged.
                     productIds.RemoveRange(0, 100);
 
                     // A failing batch is logged inside the retrieve helper and adds nothing. The

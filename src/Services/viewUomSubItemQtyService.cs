@@ -41,9 +41,8 @@ namespace EntityServices.Services
         }
 
         /// <summary>
-        /// Splits the ids into queries of at most 100 each. The caller's list is shortened in
-        /// place: 250 ids run as queries of 100, 100 and 50, and the caller's list is left holding
-        /// those last 50.
+        /// Splits the ids into queries of at most 100 each. The caller's list is left unchanged:
+        /// 250 ids run as queries of 100, 100 and 50.
         /// </summary>
         public EntityList<viewUomSubItemQty> GetByInvStoreQtyIdList(
         PersistenceManager manager, List<long> idList, ILoggingService logger, QueryStrategy strategy, ExCoreInfo exCoreInfo)
@@ -52,6 +51,7 @@ namespace EntityServices.Services
             try
             {
                 int chunkSize = 100;
+                idList = idList.ToList();
 
                 // Strictly greater than, so a list of exactly 100 ids skips the loop and goes to
                 // the single final query.

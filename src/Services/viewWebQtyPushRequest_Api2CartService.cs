@@ -58,14 +58,14 @@ namespace EntityServices.Services
             try
             {
                 int maxPage = 100;
+                idList = idList.ToList();
                 // Strictly greater, so a list of exactly 100 skips the loop and goes out in one
                 // call below. An empty list still reaches that call with an empty IN list.
                 while (idList.Count > maxPage)
                 {
                     List<long> tempIdList = idList.Take(maxPage).ToList();
-                    // The caller's list is consumed in place: after the call it holds only the
-                    // last chunk, at most 100 ids. For 250 ids this loop runs twice (100, 100) and
-                    // the final call fetches the remaining 50.
+                    // The copy is consumed, leaving the caller's list unchanged. For 250 ids this
+                    // loop runs twice (100, 100) and the final call fetches the remaining 50.
                     idList.RemoveRange(0, maxPage);
                     returnList.AddRange(GetByIdList_retrieve(manager, tempIdList, logger, strategy, loggingLevel));
                 }

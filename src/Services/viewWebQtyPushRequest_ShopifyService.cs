@@ -180,11 +180,12 @@ namespace EntityServices.Services
                 // 250 ids, the loop sends two chunks of 100 and the final call sends 50. With
                 // exactly 100 ids, the loop is skipped and one query goes out.
                 int chunkSize = 100;
+                idList = idList.ToList();
                 while (idList.Count > chunkSize)
                 {
                     List<long> chunkIdList = idList.Take(chunkSize).ToList();
-                    // This removes the taken ids from the caller's own list. After the call, the
-                    // list passed in holds only the last chunk, at most 100 ids.
+                    // This removes the taken ids from the copy; the list passed in is left
+                    // unchanged.
                     idList.RemoveRange(0, chunkSize);
                     entityList.AddRange(GetByIdList_retrieve(manager, chunkIdList, logger, strategy, loggingLevel));
                 }
