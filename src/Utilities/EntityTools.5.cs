@@ -379,10 +379,10 @@ namespace EntityServices.Utilities
 			{
 				// Query the product ids in batches to keep the SQL IN clause small.
 				int maxItemsPerList = 250;
+				productIds = productIds.ToList();
 
-				// The caller's list is consumed: each full batch is removed from productIds, so
-				// after the call it holds only the last 250 or fewer ids. Pass a copy if the list
-				// is needed afterwards.
+				// Each full batch is removed from a copy of productIds, so the caller's list is
+				// left unchanged.
 				while (productIds.Count > maxItemsPerList)
 				{
 					List<long> sublist = productIds.Take(maxItemsPerList).ToList();

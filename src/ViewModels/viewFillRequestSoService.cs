@@ -190,11 +190,11 @@ namespace EntityServices.ViewModels
         // With 250 ids this makes three queries: two batches of 100 here and the final 50 after
         // the loop.
         int strLen = 100;
+        idList = idList.ToList();
         while (idList.Count > strLen)
         {
           var tmpList = idList.Take(strLen).ToList();
-          // Batches are removed from the caller's list itself. On return that list holds only the
-          // last batch of at most 100 ids.
+          // Batches are removed from a copy, so the caller's list is left unchanged.
           idList.RemoveRange(0, strLen);
           retList.AddRange(GetByPODIdList_retrieve(manager, tmpList, logger, strategy, loggingLevel));
         }
@@ -348,10 +348,11 @@ namespace EntityServices.ViewModels
       try
       {
         int strLen = 100;
+        poIds = poIds.ToList();
         while (poIds.Count > strLen)
         {
           var tmpList = poIds.Take(strLen).ToList();
-          // The caller's list is consumed the same way as in GetByPODIdList.
+          // As in GetByPODIdList, a copy is consumed and the caller's list is left unchanged.
           poIds.RemoveRange(0, strLen);
           retList.AddRange(GetLinkedTransactions_passthru_retrieve(manager, companyCode, tmpList, logger, strategy, exCoreInfo));
         }
