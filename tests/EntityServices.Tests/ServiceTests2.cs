@@ -133,6 +133,15 @@ namespace EntityServices.Tests
         }
 
         [Fact]
+        public void J1_PosCatalogBySkusLeavesTheCallersSkuListWhole()
+        {
+            Row<viewPOSProductCatalog>(p => { p.ProductId = 1; p.CompanyCode = 7; p.Sku = "100"; });
+            var skus = Enumerable.Range(100, 25).Select(s => s.ToString()).ToList();
+            Assert.Equal(1, new viewPOSProductCatalogService().GetBySkuList(_pm, 7, skus, _log, N, "").Single().ProductId);
+            Assert.Equal(25, skus.Count);
+        }
+
+        [Fact]
         public void J1_ProductSearchGivesNoMoreThanTheMaximumAsked()
         {
             for (long id = 1; id <= 3; id++) Row<procSearchProducts>(p => { p.Id = id; p.Sku = "10" + id; });
