@@ -13,7 +13,7 @@ using Xunit;
 
 namespace EntityServices.Tests
 {
-    // Utilities under the jobs J13, J15, J17, J18, J19 (EntityTools, TechnicianFunctions, InvStoreQtyUtil,
+    // Utilities (EntityTools, TechnicianFunctions, InvStoreQtyUtil,
     // WebQtyPushUtility, procStorePriceMigrateUtil), run on rows put into the IdeaBlade stand-in's data source.
     public class EntityToolsTests
     {
@@ -31,7 +31,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J13_NextSkuSkipsTakenCodesAndNextTransferRunReadsTheSequence()
+        public void NextSkuSkipsTakenCodesAndNextTransferRunReadsTheSequence()
         {
             Row<procGetNextSku>(p => p.NextSku = 5000);
             Row<viewSkuList>(v => { v.Sku = "5000"; v.SkuAsNumeric = 5000; });
@@ -48,7 +48,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J15_DefaultDepartmentIsCreatedOnceThenFound()
+        public void DefaultDepartmentIsCreatedOnceThenFound()
         {
             var created = TechnicianFunctions.ConfirmDefaultDepartment(_pm, 7, N, _log, _info);
             Assert.Equal("DEFAULT", created.Description);
@@ -58,7 +58,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J15_GiftCardProductOfASecondCompanyIsItsOwn()
+        public void GiftCardProductOfASecondCompanyIsItsOwn()
         {
             Row<ProductStatus>(s => { s.Id = 1; s.CompanyCode = 7; });
             Row<ProductStatus>(s => { s.Id = 2; s.CompanyCode = 8; });
@@ -69,7 +69,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J17_StoreQuantityRecordAuditAndAllocationRpc()
+        public void StoreQuantityRecordAuditAndAllocationRpc()
         {
             var qty = InvStoreQtyUtil.CreateStoreQuantity(_pm, 7, 3, 10, "100-RED", 1, 5, _log, _info);
             Assert.Equal((0, 1, 5), (qty.StoreQuantity, qty.Min, qty.Max));
@@ -83,7 +83,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J17_ManyDecimalAllocationChangesLandExactly()
+        public void ManyDecimalAllocationChangesLandExactly()
         {
             // Ten screens each send 130 changes at once (as 100 and 30: twenty concurrent server calls),
             // each quantity as "2.0000"; every change lands.
@@ -97,7 +97,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J18_QueuedIdsGoToTheServerOnceThenTheQueueIsEmpty()
+        public void QueuedIdsGoToTheServerOnceThenTheQueueIsEmpty()
         {
             // With the server unreachable, each batch sent is logged as "not connected".
             _pm.DataSourceOnline = false;
@@ -111,7 +111,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J19_DefaultPriceLevelFormulaAndStorePriceMigration()
+        public void DefaultPriceLevelFormulaAndStorePriceMigration()
         {
             var formula = EntityTools.GetDefaultPriceLevelFormula(_pm, 7, 2, N, _log, _info);
             Assert.Equal((2, (long?)null), (formula.PriceLevel, formula.ProductId));
@@ -124,7 +124,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J19_StoredFormulaRecalculatesWithItsPercent()
+        public void StoredFormulaRecalculatesWithItsPercent()
         {
             Row<PriceLevelFormula>(f => { f.Id = 1; f.CompanyCode = 7; f.PriceLevel = 2; f.ProductId = 10; f.BaseFieldEnum = (int)Enums.BaseFieldEnum.CatalogPrice;
                 f.OperatorEnum = (int)Enums.OperatorEnum.Add; f.PercentModifier = 0.25m; f.Round = true; f.RoundToNearest = 0.99m; });

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace EntityServices.Tests
 {
-    // J29: the drop-down filter lists of src/Filtering/Services.
+    // The drop-down filter lists of src/Filtering/Services.
     public class FilteringTests
     {
         [Fact]

@@ -13,7 +13,7 @@ namespace EntityServices.Tests
 {
     public class FormsAndEncryptionTests
     {
-        // J30: the service keys DES with the MD5 hex of the caller's key and decrypts what it encrypted.
+        // The service keys DES with the MD5 hex of the caller's key and decrypts what it encrypted.
         [Fact]
         public void EncryptionServiceRoundTripsWithTheMd5OfTheKey()
         {
@@ -24,7 +24,7 @@ namespace EntityServices.Tests
             Assert.Equal("card 4111", EncryptionService.Decrypt(cipher, "key"));
         }
 
-        // J27: a popup is sized and centred on the primary screen; the Factor4 prompt, shown modally,
+        // A popup is sized and centred on the primary screen; the Factor4 prompt, shown modally,
         // gives back the number typed when Enter is pressed in its box.
         [Fact]
         public void PopupSizingAndManualCardPrompt()

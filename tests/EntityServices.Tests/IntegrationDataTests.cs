@@ -10,7 +10,7 @@ namespace EntityServices.Tests
 {
     public class IntegrationDataTests
     {
-        // J38: the Astro Loyalty query link carries the customer, each line and the subtotal.
+        // The Astro Loyalty query link carries the customer, each line and the subtotal.
         [Fact]
         public void AstroLoyaltyQueryListsCustomerLinesAndSubtotal()
         {
@@ -29,7 +29,7 @@ namespace EntityServices.Tests
             Assert.EndsWith("&SubTotal=" + 12.50m, url);
         }
 
-        // J35: the storefront request for shipping methods holds one Method element per method.
+        // The storefront request for shipping methods holds one Method element per method.
         [Fact]
         public void WelvoliaShippingMethodRequestListsEachMethod()
         {

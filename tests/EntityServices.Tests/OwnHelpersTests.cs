@@ -7,7 +7,7 @@ using Xunit;
 
 namespace EntityServices.Tests
 {
-    // J28: the remaining small helpers (billing terms, costs, phone numbers, addresses, lookups).
+    // The remaining small helpers (billing terms, costs, phone numbers, addresses, lookups).
     public class OwnHelpersTests
     {
         [Fact]

@@ -16,7 +16,7 @@ using Xunit;
 namespace EntityServices.Tests
 {
     // The IdeaBlade stand-in under the services: searches, paging, stored procedures, saving and
-    // the connection check (J16), on rows a test puts into the data source.
+    // the connection check, on rows a test puts into the data source.
     public class PersistenceTests
     {
 
@@ -82,7 +82,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J16_ConnectionCheckAnswersFromTheManager()
+        public void ConnectionCheckAnswersFromTheManager()
         {
             Assert.True(PmUtilities.IsConnected(Departments(), _log, ""));
             Assert.False(PmUtilities.IsConnected(new PersistenceManager { DataSourceOnline = false }, _log, ""));
@@ -90,7 +90,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J15_CleanupResavesRowsRefusedForADuplicateKey()
+        public void CleanupResavesRowsRefusedForADuplicateKey()
         {
             var pm = Departments();
             var shoes = pm.GetEntity<Department>(new RdbQuery(typeof(Department), DepartmentDataRow.DepartmentCodeEntityColumn, EntityQueryOp.EQ, 10L), QueryStrategy.Normal);

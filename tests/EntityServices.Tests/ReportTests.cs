@@ -32,7 +32,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J23_Avery5160LabelsPrintNameAndAddressOfEachCustomer()
+        public void Avery5160LabelsPrintNameAndAddressOfEachCustomer()
         {
             var pm = new PersistenceManager();
             foreach (var (code, name, a1, city) in new[] { (1L, "Ada Byron", "12 Main St", "Springfield"), (2L, "Alan Turing", "7 Park Ave", "Bletchley") })
@@ -58,7 +58,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J26_ProductLabelsPrintTheShortestBarcodeOfEachProduct()
+        public void ProductLabelsPrintTheShortestBarcodeOfEachProduct()
         {
             var pm = new PersistenceManager();
             foreach (var (id, barcode) in new[] { (1L, "0001"), (2L, "22") })
@@ -76,7 +76,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J25_ReceiptLogoComesFromTheStoredImage()
+        public void ReceiptLogoComesFromTheStoredImage()
         {
             var pm = new PersistenceManager();
             var image = pm.CreateEntity<RtImage>();
@@ -95,7 +95,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J24_SavedGridLayoutIsRestoredForTheSameEmployee()
+        public void SavedGridLayoutIsRestoredForTheSameEmployee()
         {
             var pm = new PersistenceManager();
             var info = new ExCoreInfo { CompanyCode = 7, EmployeeId = 9, CustomLayoutLevel = 0 };
@@ -117,7 +117,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J24_GridLayoutXmlWithADeclarationIsApplied()
+        public void GridLayoutXmlWithADeclarationIsApplied()
         {
             var grid = new DevExpress.XtraGrid.Views.Grid.GridView { Name = "gvProducts" };
             grid.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn { Name = "colSku", FieldName = "Sku", Width = 75, VisibleIndex = 0 });
@@ -160,7 +160,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J22_PrintReceiptPrintsTheTransactionOnTheWorkstationsReceiptPrinter()
+        public void PrintReceiptPrintsTheTransactionOnTheWorkstationsReceiptPrinter()
         {
             var pm = ReceiptRows("R-100", "40col Receipt", 2);
             PrintOutput.Folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "reports-" + Guid.NewGuid().ToString("N"));
@@ -228,7 +228,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J22_WebOrderReceiptPrintsTheWebOrderItsShipToAndShipments()
+        public void WebOrderReceiptPrintsTheWebOrderItsShipToAndShipments()
         {
             var pm = ReceiptRows("R-102", "40col Receipt", 1);
             var order = pm.CreateEntity<viewA2Cv1_1_TransactionDetails>(); order.Id = 100; order.A2COrderId = 9; order.WebId = "W-5001"; order.ShippingFirstName = "Grace"; order.ShippingLastName = "Hopper";
@@ -244,7 +244,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J21_TransferShippingLabelShowsTheTransferNumber()
+        public void TransferShippingLabelShowsTheTransferNumber()
         {
             var pm = new PersistenceManager();
             var transfer = pm.CreateEntity<Transfer>(); transfer.Id = 30; transfer.CompanyCode = 7; transfer.TransferNumber = "T-30"; transfer.Status = "Shipped";
@@ -257,7 +257,7 @@ namespace EntityServices.Tests
             Assert.Contains("Status: Shipped", text);
         }
 
-        // J22: a card slip built from the terminal's reply keeps its acquirer data and invoice number.
+        // A card slip built from the terminal's reply keeps its acquirer data and invoice number.
         [Fact]
         public void CardSlipFromATerminalReplyKeepsItsAcqRefDataAndInvoiceNumber()
         {
@@ -269,7 +269,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J20_PrintPurchaseOrderPreviewsTheOrderWithItsLines()
+        public void PrintPurchaseOrderPreviewsTheOrderWithItsLines()
         {
             var pm = new PersistenceManager();
             var vendor = pm.CreateEntity<Vendor>(); vendor.VendorId = 4; vendor.Name = "Acme Supply";

@@ -26,14 +26,14 @@ using Xunit;
 
 namespace EntityServices.Tests
 {
-    // The clients of outside servers (J33, J34, J35, J39), each run against its local stand-in
+    // The clients of outside servers, each run against its local stand-in
     // server on 127.0.0.1, started here.
     public class ServerStandInTests
     {
         private readonly LoggingService _log = new LoggingService { LogFolder = Path.Combine(Path.GetTempPath(), "server-standin-logs") };
         private readonly ExCoreInfo _info = new ExCoreInfo { CompanyCode = 7, LoggingLevel = "INFO" };
 
-        // J33: the licence answer is refused; company info and a lookup list come from the server's data.
+        // The licence answer is refused; company info and a lookup list come from the server's data.
         [Fact]
         public async Task J33_CentralApiRefusesTheLicenceAndAnswersCompanyAndLookups()
         {
@@ -62,9 +62,9 @@ namespace EntityServices.Tests
             }
         }
 
-        // J34: a sale is declined until the test sets the gateway to approve; gift cards use the prepaid token.
+        // A sale is declined until the test sets the gateway to approve; gift cards use the prepaid token.
         [Fact]
-        public void J34_SaleIsDeclinedUnlessApprovedAndGiftCardsUseThePrepaidToken()
+        public void SaleIsDeclinedUnlessApprovedAndGiftCardsUseThePrepaidToken()
         {
             var settings = typeof(Shift4_Base).Assembly.GetType("EntityServices.EntityDevSettings");
             object defaults = settings.GetProperty("Default").GetValue(null);
@@ -105,9 +105,9 @@ namespace EntityServices.Tests
             }
         }
 
-        // J35: a product inventory update and an order-shipped update are applied by the storefront.
+        // A product inventory update and an order-shipped update are applied by the storefront.
         [Fact]
-        public void J35_InventoryAndShippedUpdatesReachTheStorefront()
+        public void InventoryAndShippedUpdatesReachTheStorefront()
         {
             using (var store = new StorefrontSoapServer())
             {
@@ -132,8 +132,8 @@ namespace EntityServices.Tests
             }
         }
 
-        // J39: RtEmail logs in and sends a message with a report attached as PDF; it lands in the folder.
-        // J20: a purchase order's e-mail sent from a screen's (WinForms) thread arrives with the caller's attachment.
+        // RtEmail logs in and sends a message with a report attached as PDF; it lands in the folder.
+        // A purchase order's e-mail sent from a screen's (WinForms) thread arrives with the caller's attachment.
         [Fact]
         public async Task J39_RtEmailSendsAReportAsPdfIntoTheMailFolder()
         {

@@ -29,7 +29,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J1_BarcodeAndSkuFindTheProduct()
+        public void BarcodeAndSkuFindTheProduct()
         {
             Row<Product>(p => { p.Id = 1; p.CompanyCode = 7; p.SkuExtended = "100-RED"; });
             Row<ProductBarcode>(b => { b.Id = 5; b.CompanyCode = 7; b.Barcode = "0123"; b.ProductId = 1; });
@@ -43,7 +43,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J1_DepartmentsOfAnIdList()
+        public void DepartmentsOfAnIdList()
         {
             foreach (long d in new long[] { 10, 11, 12 }) Row<Department>(x => { x.DepartmentCode = d; x.CompanyCode = 7; });
             var found = new DepartmentService().GetByIdList(_pm, new List<long> { 10, 12 }, _log, N, new RT2_5.Models.Unmapped.ExCoreInfo { CompanyCode = 7 });
@@ -51,7 +51,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J2_StoreQuantitiesOfOneStoreAndAnAuditById()
+        public void StoreQuantitiesOfOneStoreAndAnAuditById()
         {
             Row<InvStoreQty>(q => { q.Id = 1; q.InvGroupId = 3; q.ProductId = 10; q.StoreQuantity = 4; });
             Row<InvStoreQty>(q => { q.Id = 2; q.InvGroupId = 4; q.ProductId = 10; q.StoreQuantity = 9; });
@@ -62,7 +62,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J2_J3_ByCompanyCodeGivesThatCompanysRowsOnly()
+        public void ByCompanyCodeGivesThatCompanysRowsOnly()
         {
             foreach (long c in new long[] { 7, 8 })
             {
@@ -75,7 +75,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J3_CustomerSearchByNameSkipsInactive()
+        public void CustomerSearchByNameSkipsInactive()
         {
             Row<Customer>(c => { c.Id = 1; c.CompanyCode = 7; c.LastName = "Moss"; c.Inactive = false; });
             Row<Customer>(c => { c.Id = 2; c.CompanyCode = 7; c.LastName = "Moss"; c.Inactive = true; });
@@ -88,7 +88,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J4_TendersOfATransaction()
+        public void TendersOfATransaction()
         {
             Row<ReceiptTender>(t => { t.Id = 1; t.TransactionId = 40; t.Amount = 12.5m; });
             Row<ReceiptTender>(t => { t.Id = 2; t.TransactionId = 41; t.Amount = 3m; });
@@ -96,7 +96,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J5_PurchaseOrderByNumberAndFillRequestsPaged()
+        public void PurchaseOrderByNumberAndFillRequestsPaged()
         {
             Row<PurchaseOrder>(p => { p.Id = 1; p.CompanyCode = 7; p.PONumber = "1234"; });
             Row<PurchaseOrder>(p => { p.Id = 2; p.CompanyCode = 7; p.PONumber = "1235"; });
@@ -108,7 +108,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J6_DefectiveItemsOfACompany()
+        public void DefectiveItemsOfACompany()
         {
             Row<DefectiveItem>(d => { d.Id = 1; d.CompanyCode = 7; d.ProductId = 10; });
             Row<DefectiveItem>(d => { d.Id = 2; d.CompanyCode = 8; d.ProductId = 11; });
@@ -117,7 +117,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J8_DrawerCountsOfAWorkstation()
+        public void DrawerCountsOfAWorkstation()
         {
             Row<CashDrawerCount>(c => { c.Id = 1; c.CompanyCode = 7; c.WorkstationId = 3; c.TwentyDollarCount = 4; });
             Row<CashDrawerCount>(c => { c.Id = 2; c.CompanyCode = 7; c.WorkstationId = 5; });
@@ -126,7 +126,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J9_LogInNeedsTheRightPasswordAndAnActiveUser()
+        public void LogInNeedsTheRightPasswordAndAnActiveUser()
         {
             var svc = new EmployeeService();
             Row<Employee>(e => { e.EmployeeId = 1; e.CompanyCode = 7; e.UserName = "ann"; e.Password = svc.EncryptString("s3cret"); e.Inactive = false; });
@@ -137,7 +137,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J10_CompanyInfoEmailConfigAndLayouts()
+        public void CompanyInfoEmailConfigAndLayouts()
         {
             Row<CompanyInfo>(c => { c.CompanyCode = 7; c.CompanyName = "Seven"; });
             Row<EmailConfig>(e => { e.Id = 1; e.CompanyCode = 7; e.InvGroupId = 3; e.SmtpServer = "smtp.store3"; });
@@ -149,7 +149,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J11_QbAccountsChangedAfterAGivenTime()
+        public void QbAccountsChangedAfterAGivenTime()
         {
             var t = new DateTime(2024, 5, 1);
             Row<QbExportAccount>(a => { a.Id = 1; a.CompanyCode = 7; a.ModifyDate = t; });
@@ -159,7 +159,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J11_QbSyncHistoryInASyncDateRange()
+        public void QbSyncHistoryInASyncDateRange()
         {
             Row<QB_SyncHistory>(h => { h.Id = 1; h.CompanyCode = 7; h.SyncDate = new DateTime(2026, 3, 1); });
             Row<QB_SyncHistory>(h => { h.Id = 2; h.CompanyCode = 7; h.SyncDate = new DateTime(2026, 3, 5); });
@@ -168,7 +168,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J12_WebStoreProductBySkuAndPaged()
+        public void WebStoreProductBySkuAndPaged()
         {
             Row<OctopusProduct>(p => { p.Id = 1; p.CompanyCode = 7; p.Sku = "A1"; p.WebProductId = 900; });
             Row<OctopusProduct>(p => { p.Id = 2; p.CompanyCode = 7; p.Sku = "B2"; });
@@ -180,7 +180,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J14_StoreSalesReportRowsComeFromTheProcedure()
+        public void StoreSalesReportRowsComeFromTheProcedure()
         {
             Row<procStoreSales>(s => { s.Store = "Main"; s.TotalWithTax = 250; });
             var dto = new procStoreSalesSearchDTO(7, "C", new DateTime(2024, 1, 1), new DateTime(2024, 1, 31));
@@ -188,7 +188,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J16_ConnectionProcedureAnswersWhileTheServerIsUp()
+        public void ConnectionProcedureAnswersWhileTheServerIsUp()
         {
             Row<procIsConnected>(c => c.IsConnected = 1);
             var svc = new procIsConnectedService();

@@ -43,7 +43,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J2_BarcodePassthroughSearchAndSerialNumbers()
+        public void BarcodePassthroughSearchAndSerialNumbers()
         {
             Row<SerialNumber>(s => { s.CompanyCode = 7; s.SerialNumber = "SN1"; s.TransactionDetailId = 40; s.IsAllocatedLayaway = true; });
             Row<SerialNumber>(s => { s.CompanyCode = 7; s.SerialNumber = "SN2"; s.TransactionDetailId = 43; s.IsAllocatedSalesOrder = true; });
@@ -59,7 +59,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J2_StoreQuantitiesWithOnlyPositiveFillToMinQtyOff()
+        public void StoreQuantitiesWithOnlyPositiveFillToMinQtyOff()
         {
             Row<viewInvStoreQty>(q => { q.Id = 1; q.CompanyCode = 7; q.FillToMinQty = 3; });
             Row<viewInvStoreQty>(q => { q.Id = 2; q.CompanyCode = 7; q.FillToMinQty = 0; });
@@ -68,7 +68,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J4_SaleLinesOfATransactionAndItsReceipt()
+        public void SaleLinesOfATransactionAndItsReceipt()
         {
             Row<TransactionDetail>(d => { d.Id = 1; d.CompanyCode = 7; d.TransactionId = 40; });
             Row<TransactionDetail>(d => { d.Id = 2; d.CompanyCode = 7; d.TransactionId = 41; });
@@ -79,7 +79,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J5_ReceivingsOfAPoAndVendorByName()
+        public void ReceivingsOfAPoAndVendorByName()
         {
             Row<Receiving>(r => { r.Id = 1; r.CompanyCode = 7; r.PONum = "1234"; });
             Row<Receiving>(r => { r.Id = 2; r.CompanyCode = 7; r.PONum = "1235"; });
@@ -91,7 +91,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J5_FillRequestSosByCompanyCodeGiveThatCompanysRowsOnly()
+        public void FillRequestSosByCompanyCodeGiveThatCompanysRowsOnly()
         {
             Row<viewFillRequestSo>(f => { f.Id = 1; f.CompanyCode = 7; });
             Row<viewFillRequestSo>(f => { f.Id = 2; f.CompanyCode = 8; });
@@ -99,7 +99,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J6_TransferByIdAndRmasPaged()
+        public void TransferByIdAndRmasPaged()
         {
             Row<Transfer>(t => { t.Id = 1; t.CompanyCode = 7; });
             Row<Transfer>(t => { t.Id = 2; t.CompanyCode = 7; });
@@ -111,7 +111,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J4_J6_ByCompanyCodeGivesThatCompanysRowsOnly()
+        public void ByCompanyCodeGivesThatCompanysRowsOnly()
         {
             foreach (long c in new long[] { 7, 8 })
             {
@@ -125,7 +125,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J1_PosCatalogBySkusGivesThatCompanysProductOnly()
+        public void PosCatalogBySkusGivesThatCompanysProductOnly()
         {
             Row<viewPOSProductCatalog>(p => { p.ProductId = 1; p.CompanyCode = 7; p.Sku = "100"; });
             Row<viewPOSProductCatalog>(p => { p.ProductId = 2; p.CompanyCode = 8; p.Sku = "100"; });
@@ -133,7 +133,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J1_PosCatalogBySkusLeavesTheCallersSkuListWhole()
+        public void PosCatalogBySkusLeavesTheCallersSkuListWhole()
         {
             Row<viewPOSProductCatalog>(p => { p.ProductId = 1; p.CompanyCode = 7; p.Sku = "100"; });
             var skus = Enumerable.Range(100, 25).Select(s => s.ToString()).ToList();
@@ -142,7 +142,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J1_ProductSearchGivesNoMoreThanTheMaximumAsked()
+        public void ProductSearchGivesNoMoreThanTheMaximumAsked()
         {
             for (long id = 1; id <= 3; id++) Row<procSearchProducts>(p => { p.Id = id; p.Sku = "10" + id; });
             Assert.Equal(2, new procSearchProductsService().SearchBy(_pm, "10", 2, _log, N, "").Count);
@@ -181,7 +181,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J7_WorkOrderOfASaleServicedItemAndAppointments()
+        public void WorkOrderOfASaleServicedItemAndAppointments()
         {
             Row<WorkOrder>(w => { w.Id = 1; w.CompanyCode = 7; w.TransactionId = 40; });
             Row<WorkOrder>(w => { w.Id = 2; w.CompanyCode = 7; w.TransactionId = 41; });
@@ -194,7 +194,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J8_TillAdjustsOfAWorkstationAndXOutTendersInADay()
+        public void TillAdjustsOfAWorkstationAndXOutTendersInADay()
         {
             Row<TillAdjust>(t => { t.CompanyCode = 7; t.WorkstationId = 3; t.EmployeeId = 1; });
             Row<TillAdjust>(t => { t.CompanyCode = 7; t.WorkstationId = 4; t.EmployeeId = 2; });
@@ -206,7 +206,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J8_XOutTendersOfADayGivenAsText()
+        public void XOutTendersOfADayGivenAsText()
         {
             Row<viewXOutTender>(t => { t.CompanyCode = 7; t.TenderTimeStamp = new DateTime(2026, 3, 1, 10, 0, 0); t.WorkstationId = 3; t.TransactionStatus = "C"; });
             Row<viewXOutTender>(t => { t.CompanyCode = 7; t.TenderTimeStamp = new DateTime(2026, 3, 2, 10, 0, 0); t.WorkstationId = 3; t.TransactionStatus = "C"; });
@@ -215,7 +215,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J9_SecurityGroupsTimecardsOfAStoreAndCommissionsOfASale()
+        public void SecurityGroupsTimecardsOfAStoreAndCommissionsOfASale()
         {
             Row<Timecard>(t => { t.Id = 3; t.CompanyCode = 7; t.InvGroupId = 4; });
             Row<Timecard>(t => { t.Id = 4; t.CompanyCode = 7; t.InvGroupId = 5; });
@@ -232,7 +232,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J10_WorkstationsOfAStoreSpeedMenusAndNotifications()
+        public void WorkstationsOfAStoreSpeedMenusAndNotifications()
         {
             Row<Workstation>(w => { w.WorkstationId = 1; w.CompanyCode = 7; w.InvGroupId = 3; });
             Row<Workstation>(w => { w.WorkstationId = 2; w.CompanyCode = 7; w.InvGroupId = 4; });
@@ -244,7 +244,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J11_QuickBooksTendersInADateRange()
+        public void QuickBooksTendersInADateRange()
         {
             Row<viewQuickBooksTender>(t => { t.Id = 1; t.CompanyCode = 7; t.TenderTimeStamp = new DateTime(2026, 3, 1); });
             Row<viewQuickBooksTender>(t => { t.Id = 2; t.CompanyCode = 7; t.TenderTimeStamp = new DateTime(2026, 3, 5); });
@@ -253,7 +253,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J11_QuickBooksSalesOrderAndVoidOfACustomer()
+        public void QuickBooksSalesOrderAndVoidOfACustomer()
         {
             Row<viewQuickBooksCustomerArSalesOrder>(s => { s.CompanyCode = 7; s.CustomerId = 5; s.TransactionNumber = "SO5"; });
             Row<viewQuickBooksCustomerArVoids>(v => { v.CompanyCode = 7; v.CustomerId = 5; v.TransactionNumber = "V5"; });
@@ -262,7 +262,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J12_OpenWebQtyPushRequestsSelectedWebStoreAndShopifyOrderById()
+        public void OpenWebQtyPushRequestsSelectedWebStoreAndShopifyOrderById()
         {
             Row<WebStoreProvider>(w => { w.Id = 1; w.CompanyCode = 7; w.Name = "Shopify"; w.Selected = true; });
             Row<WebStoreProvider>(w => { w.Id = 2; w.CompanyCode = 7; w.Name = "Api2Cart"; w.Selected = false; });
@@ -275,7 +275,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J13_NextTransactionNumberAndShift4InvoiceNumber()
+        public void NextTransactionNumberAndShift4InvoiceNumber()
         {
             Row<procNextTransactionNumberGetAndIncrement>(n => n.NextTransactionNumber = 1001);
             Row<procGetShift4InvoiceNumAndIncrement>(n => n.NextInvoiceNumber = 77);
@@ -287,7 +287,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J13_NextNumberProceduresAnswerTheNumberTheyHold()
+        public void NextNumberProceduresAnswerTheNumberTheyHold()
         {
             Row<procNextRMASequence>(n => n.NextRMASequence = 11);
             Row<procNextWorkOrderSequence>(n => n.NextWorkOrderSequence = 12);
@@ -302,7 +302,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J14_StoreSalesReportAndSalesArchiveDateRange()
+        public void StoreSalesReportAndSalesArchiveDateRange()
         {
             PassthruRow("SalesArchive_GetMinMaxTransactionDate", "ss", (0, new DateTime(2019, 1, 2)), (1, new DateTime(2021, 5, 6)));
             var range = new SalesArchiveService().GetMaxDateRange(_pm, _log, N, new ExCoreInfo());
@@ -313,7 +313,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J14_StoreSalesDashboardsKeepTheCents()
+        public void StoreSalesDashboardsKeepTheCents()
         {
             Row<procStoreSales>(s => { s.Store = "Main"; s.TotalLineItemsPrice = 200.40m; s.TotalTaxes = 16.03m; s.TotalWithTax = 216.43m; });
             Row<procStoreSalesByHour>(s => { s.Store = "Main"; s.Sales = 216.43m; s.SaleYear = 2026; s.SaleMonth = 3; s.SaleDay = 1; s.SaleHour = 10; });
@@ -326,7 +326,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J14_DepartmentTransactionsOfOneDepartment()
+        public void DepartmentTransactionsOfOneDepartment()
         {
             Row<viewDepartmentTransaction>(d => { d.CompanyCode = 7; d.Department = "Shoes"; });
             Row<viewDepartmentTransaction>(d => { d.CompanyCode = 7; d.Department = "Toys"; });
@@ -335,7 +335,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J15_RepairProceduresAnswerWithTheirRows()
+        public void RepairProceduresAnswerWithTheirRows()
         {
             Row<procOnOrderQtyFix>(f => { });
             Row<procDupTransactionNumFix>(f => { });
@@ -345,7 +345,7 @@ namespace EntityServices.Tests
         }
 
         [Fact]
-        public void J16_ServerConnectionCheckReadsTheCompanyCode()
+        public void ServerConnectionCheckReadsTheCompanyCode()
         {
             Row<viewCheckServerConnection>(c => c.CompanyCode = 7);
             var svc = new viewCheckServerConnectionService();

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace EntityServices.Tests
 {
-    // J28: the small helpers other jobs rest on.
+    // The small helpers other jobs rest on.
     public class SmallHelpersTests
     {
         [Fact]

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace EntityServices.Tests
 {
-    // J31: view models of the product's screens that compute.
+    // View models of the product's screens that compute.
     public class ViewModelTests
     {
         [Fact]

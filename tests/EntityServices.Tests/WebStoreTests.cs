@@ -22,14 +22,14 @@ using ZvVariant = EntityServices.ZendeVoModels.Variant;
 
 namespace EntityServices.Tests
 {
-    // The web-store clients (J32 Api2Cart, J36 ZendeVo, J37 Retail Orbit) against their local
+    // The web-store clients (Api2Cart, ZendeVo, Retail Orbit) against their local
     // stand-in servers on 127.0.0.1, started here; the base URLs go through EntityDevSettings.
     public class WebStoreTests
     {
 
         private readonly TestLogger _log = new TestLogger();
 
-        // J32: find a product by SKU, pull the orders and the catalogue, push a quantity.
+        // Find a product by SKU, pull the orders and the catalogue, push a quantity.
         [Fact]
         public void Api2CartFindsPullsAndPushesQuantity()
         {
@@ -87,7 +87,7 @@ namespace EntityServices.Tests
             }
         }
 
-        // J32 v1.1: add a variant and batch its quantity, list an order's shipments, list orders.
+        // v1.1: add a variant and batch its quantity, list an order's shipments, list orders.
         [Fact]
         public void Api2CartV11AddsVariantShipsAndListsOrders()
         {
@@ -116,7 +116,7 @@ namespace EntityServices.Tests
             }
         }
 
-        // J32: a price is sent with a decimal point also where the culture writes a comma.
+        // A price is sent with a decimal point also where the culture writes a comma.
         [Fact]
         public void Api2CartProductAddSendsThePriceWithADecimalPointUnderACommaCulture()
         {
@@ -132,7 +132,7 @@ namespace EntityServices.Tests
             }
         }
 
-        // J32: a provider whose cart type is not set lists its products by offset paging.
+        // A provider whose cart type is not set lists its products by offset paging.
         [Fact]
         public void Api2CartProductListOfAProviderWithoutCartTypeIsRead()
         {
@@ -145,7 +145,7 @@ namespace EntityServices.Tests
             }
         }
 
-        // J36: create a product, set its stock at a location, pull a placed order into entities.
+        // Create a product, set its stock at a location, pull a placed order into entities.
         [Fact]
         public void ZendeVoCreatesProductSetsStockAndPullsOrder()
         {
@@ -174,7 +174,7 @@ namespace EntityServices.Tests
             }
         }
 
-        // J36: an order's amounts read the same where comma is the decimal separator.
+        // An order's amounts read the same where comma is the decimal separator.
         [Fact]
         public void ZendeVoOrderAmountsReadTheSameUnderACommaCulture()
         {
@@ -188,7 +188,7 @@ namespace EntityServices.Tests
             finally { System.Globalization.CultureInfo.CurrentCulture = culture; }
         }
 
-        // J36: the shop's records read back with their fields; an image, a collection and a collect
+        // The shop's records read back with their fields; an image, a collection and a collect
         // are created, and a variant is updated.
         [Fact]
         public async Task ZendeVoReadsShopRecordsAndCreatesImageAndCollection()
@@ -223,7 +223,7 @@ namespace EntityServices.Tests
             }
         }
 
-        // J37: the data dump is written from the entries and uploaded; the service keeps it.
+        // The data dump is written from the entries and uploaded; the service keeps it.
         [Fact]
         public void RetailOrbitWritesDumpAndUploadsIt()
         {
