@@ -45,9 +45,9 @@ namespace EntityServices.Services
 
                     query.AddClause(OctopusOrderDataRow.CompanyCodeEntityColumn,EntityQueryOp.EQ,companyCode);
 
-                    var companyInfo = PmUtilities.GetEntities<OctopusOrder>(manager, query, strategy,1);
+                    var orders = PmUtilities.GetEntities<OctopusOrder>(manager, query, strategy,1);
 
-                    return companyInfo;
+                    return orders;
                 }
 
 

@@ -289,7 +289,7 @@ namespace EntityServices.Services
         public EntityList<viewPOSProductCatalog> SearchBy(PersistenceManager manager, IDataTransmissionObject searchParams,
             ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
-            EntityList<viewPOSProductCatalog> paloayd = new EntityList<viewPOSProductCatalog>();
+            EntityList<viewPOSProductCatalog> payload = new EntityList<viewPOSProductCatalog>();
 
             // Checked before the try, so a disconnected manager is reported through LogInfo rather
             // than LogException.
@@ -297,7 +297,7 @@ namespace EntityServices.Services
             {
                 logger.LogInfo("Persistence Manager is not connected!", loggingLevel);
 
-                return paloayd;
+                return payload;
             }
 
             try
@@ -384,7 +384,7 @@ namespace EntityServices.Services
                 logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
             }
 
-            return paloayd;
+            return payload;
         }
         /// <summary>
         /// Runs a query the caller has already built, returning an empty list if it fails.
@@ -392,7 +392,7 @@ namespace EntityServices.Services
         public EntityList<viewPOSProductCatalog> ToEntityList(PersistenceManager manager, ILoggingService logger,
             RdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            EntityList<viewPOSProductCatalog> paloayd = new EntityList<viewPOSProductCatalog>();
+            EntityList<viewPOSProductCatalog> payload = new EntityList<viewPOSProductCatalog>();
 
             try
             {
@@ -403,7 +403,7 @@ namespace EntityServices.Services
                 logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
             }
 
-            return paloayd;
+            return payload;
         }
         /// <summary>
         /// Paged version of ToEntityList. It passes int.MaxValue where the other calls pass 1.
@@ -411,7 +411,7 @@ namespace EntityServices.Services
         public EntityList<viewPOSProductCatalog> ToEntityListPaged(PersistenceManager manager, ILoggingService logger,
             PagedRdbQuery query, QueryStrategy strategy, string loggingLevel)
         {
-            EntityList<viewPOSProductCatalog> paloayd = new EntityList<viewPOSProductCatalog>();
+            EntityList<viewPOSProductCatalog> payload = new EntityList<viewPOSProductCatalog>();
 
             try
             {
@@ -422,7 +422,7 @@ namespace EntityServices.Services
                 logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel);
             }
 
-            return paloayd;
+            return payload;
         }
 
 

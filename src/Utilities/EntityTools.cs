@@ -104,8 +104,8 @@ namespace EntityServices.Utilities
                 // create query
                 RdbQuery eq = new RdbQuery(typeof(CustomerInfoConfiguration));
                 eq.AddClause(CustomerInfoConfigurationDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
-                EntityList<CustomerInfoConfiguration> cest = PmUtilities.GetEntities<CustomerInfoConfiguration>(persistenceManager, eq, queryStrategy);
-                return cest?.FirstOrDefault();
+                EntityList<CustomerInfoConfiguration> configs = PmUtilities.GetEntities<CustomerInfoConfiguration>(persistenceManager, eq, queryStrategy);
+                return configs?.FirstOrDefault();
 
             }
             catch (Exception ce)
@@ -125,8 +125,8 @@ namespace EntityServices.Utilities
                 // create query
                 RdbQuery eq = new RdbQuery(typeof(SO_CustomerInfoConfig));
                 eq.AddClause(SO_CustomerInfoConfigDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
-                EntityList<SO_CustomerInfoConfig> cest = PmUtilities.GetEntities<SO_CustomerInfoConfig>(persistenceManager, eq, queryStrategy);
-                return cest?.FirstOrDefault();
+                EntityList<SO_CustomerInfoConfig> configs = PmUtilities.GetEntities<SO_CustomerInfoConfig>(persistenceManager, eq, queryStrategy);
+                return configs?.FirstOrDefault();
 
             }
             catch (Exception ce)
