@@ -27,12 +27,12 @@ namespace EntityServices.Utilities {
                 // given the nullable value as it is.
                 viewSpeedMenuPageItemFullDetailSearchDTO dto = new viewSpeedMenuPageItemFullDetailSearchDTO(exCoreInfo.CompanyCode) { SpeedMenuId = speedMenuId.GetValueOrDefault(), ModifyDate = fbDateTime };
 
-                // FB77741: Loading the SpeedMenuFullDetail item from the CACHE first does not cause issue when DataSourceOnly is used later.
+                // Loading the SpeedMenuFullDetail item from the CACHE first does not cause issue when DataSourceOnly is used later.
                 // The DataSourceOnly execution takes precedence because it is a DETACHED query and not part of the fetch groups
                 EntityList<viewSpeedMenuPageItemsFullDetail> sMenuItemsLite = service.SearchBy(persistenceManager, dto, logger, queryStrategy, exCoreInfo.LoggingLevel);
                 // so subsequent sentences fetch from the cache
                 RdbQuery query = new RdbQuery(typeof(viewSpeedMenuPageItemsFullDetail));
-                query.AddClause(viewSpeedMenuPageItemsFullDetailDataRow.SpeedMenuIdEntityColumn, EntityQueryOp.EQ, speedMenuId); // FB77741: This could retrieve menu items from speedmenus different from the requested one. So added the filter.
+                query.AddClause(viewSpeedMenuPageItemsFullDetailDataRow.SpeedMenuIdEntityColumn, EntityQueryOp.EQ, speedMenuId); // This could retrieve menu items from speedmenus different from the requested one. So added the filter.
 
                 // The list from SearchBy is replaced here, so callers always get the cache-only
                 // result. The search only serves to pull rows into the cache, and this query then
