@@ -404,7 +404,6 @@ namespace EntityServices.Api2Cart_v1_1
             query = query.Replace("%22", "\"");
             query = query.Replace("%23", "#");
             query = query.Replace("%24", "$");
-            query = query.Replace("%25", "%25");
             query = query.Replace("%26", "&");
             query = query.Replace("%27", "'");
             query = query.Replace("%28", "(");

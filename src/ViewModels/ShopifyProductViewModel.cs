@@ -116,10 +116,8 @@ namespace EntityServices.ViewModels
                     // Convert the byte array to an Image object
                     // The stream is left open because the image reads from it for its whole lifetime
                     MemoryStream ms = new MemoryStream(imageData);
-                    {
-                        Image image = Image.FromStream(ms);
-                        return image;
-                    }
+                    Image image = Image.FromStream(ms);
+                    return image;
                 }
             }
             catch (Exception ex)
