@@ -54,11 +54,11 @@ namespace EntityServices.Services
 
                     var parameter2 = new RdbParameter("@pStartDate", DbType.DateTime);
                     // Sent as a DateTime value cut to whole seconds, so no culture formats or parses it.
-                    parameter2.Value = sp.StartDate.AddTicks(-(sp.StartDate.Ticks % TimeSpan.TicksPerSecond));
+                    parameter2.Value = DateUtility.ToWholeSeconds(sp.StartDate);
                     procQuery.Parameters.Add(parameter2);
 
                     var parameter3 = new RdbParameter("@pEndDate", DbType.DateTime);
-                    parameter3.Value = sp.EndDate.AddTicks(-(sp.EndDate.Ticks % TimeSpan.TicksPerSecond));
+                    parameter3.Value = DateUtility.ToWholeSeconds(sp.EndDate);
                     procQuery.Parameters.Add(parameter3);
 
                     results = manager.GetEntities<procStoreMarkdownReportData>(procQuery);

@@ -61,12 +61,12 @@ namespace EntityServices.Services
                     RdbParameter param3 = new RdbParameter("@pStartDate", DbType.DateTime);
                     // Sent as a DateTime value cut to whole seconds, and milliseconds are
                     // not sent.
-                    param3.Value = sparams.StartDate.AddTicks(-(sparams.StartDate.Ticks % TimeSpan.TicksPerSecond));
+                    param3.Value = DateUtility.ToWholeSeconds(sparams.StartDate);
                     query.Parameters.Add(param3);
 
                     // Ending Date
                     RdbParameter param4 = new RdbParameter("@pEndDate", DbType.DateTime);
-                    param4.Value = sparams.EndDate.AddTicks(-(sparams.EndDate.Ticks % TimeSpan.TicksPerSecond));
+                    param4.Value = DateUtility.ToWholeSeconds(sparams.EndDate);
                     query.Parameters.Add(param4);
 
                     // Transaction Status

@@ -66,12 +66,12 @@ namespace EntityServices.Services
                     RdbParameter param3 = new RdbParameter("@pStartDate", DbType.DateTime);
                     // The DateTime value is passed cut to whole seconds, so no text form or culture is
                     // involved.
-                    param3.Value = sparams.StartDate.AddTicks(-(sparams.StartDate.Ticks % TimeSpan.TicksPerSecond));
+                    param3.Value = DateUtility.ToWholeSeconds(sparams.StartDate);
                     query.Parameters.Add(param3);
 
                     // Ending Date
                     RdbParameter param4 = new RdbParameter("@pEndDate", DbType.DateTime);
-                    param4.Value = sparams.EndDate.AddTicks(-(sparams.EndDate.Ticks % TimeSpan.TicksPerSecond));
+                    param4.Value = DateUtility.ToWholeSeconds(sparams.EndDate);
                     query.Parameters.Add(param4);
 
                     // Top Value

@@ -54,12 +54,12 @@ namespace EntityServices.Services
                     StoredProcRdbQuery query = new StoredProcRdbQuery("dbo", "procTaxesByStore_ByEndDateTime", typeof(RT2_5.Models.procTaxesByStore_ByEndDateTime));
 
                     // add parameters
-                    RdbParameter param1 = new RdbParameter("@pStartInclusive", DbType.DateTime) { Value = input.StartInclusive.AddTicks(-(input.StartInclusive.Ticks % TimeSpan.TicksPerSecond)) };
+                    RdbParameter param1 = new RdbParameter("@pStartInclusive", DbType.DateTime) { Value = Utilities.DateUtility.ToWholeSeconds(input.StartInclusive) };
                     // Both times are sent as DateTime values cut to whole seconds: 14:05:30.750 goes
                     // out as 14:05:30. No culture formats or parses them.
                     query.Parameters.Add(param1);
 
-                    RdbParameter param2 = new RdbParameter("@pEndExclusive", DbType.DateTime) { Value = input.EndExclusive.AddTicks(-(input.EndExclusive.Ticks % TimeSpan.TicksPerSecond)) };
+                    RdbParameter param2 = new RdbParameter("@pEndExclusive", DbType.DateTime) { Value = Utilities.DateUtility.ToWholeSeconds(input.EndExclusive) };
                     query.Parameters.Add(param2);
 
                     // Null and empty strings are both sent as a null value, so the procedure never

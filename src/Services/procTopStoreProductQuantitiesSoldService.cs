@@ -71,11 +71,11 @@ namespace EntityServices.Services
 
                     var rdbStartDateParameter = new RdbParameter("@pStartDate", System.Data.DbType.DateTime);
                     // Sent as a DateTime value cut to whole seconds, so no culture-dependent text is involved.
-                    rdbStartDateParameter.Value = sparams.StartDate.AddTicks(-(sparams.StartDate.Ticks % TimeSpan.TicksPerSecond));
+                    rdbStartDateParameter.Value = DateUtility.ToWholeSeconds(sparams.StartDate);
                     storedProcQuery.Parameters.Add(rdbStartDateParameter);
 
                     var rdbEndDateParameter = new RdbParameter("@pEndDate", System.Data.DbType.DateTime);
-                    rdbEndDateParameter.Value = sparams.EndDate.AddTicks(-(sparams.EndDate.Ticks % TimeSpan.TicksPerSecond));
+                    rdbEndDateParameter.Value = DateUtility.ToWholeSeconds(sparams.EndDate);
                     storedProcQuery.Parameters.Add(rdbEndDateParameter);
 
                     // AnsiString sends the status as non-Unicode text.

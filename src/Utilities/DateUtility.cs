@@ -16,6 +16,14 @@ namespace EntityServices.Utilities
             return ret;
         }
 
+        /// <summary>
+        /// Drops the fraction of a second, so 23:59:59.999 stays on its day when sent as SQL datetime.
+        /// </summary>
+        public static DateTime ToWholeSeconds(DateTime value)
+        {
+            return value.AddTicks(-(value.Ticks % TimeSpan.TicksPerSecond));
+        }
+
         public static DateTime? FormatEndDate(DateTime? dateEnd)
         {
             if (dateEnd == null) return null;
