@@ -75,8 +75,8 @@ namespace EntityServices.Api2Cart
         }
 
         /// <summary>
-        /// Same listing, but it asks for the page at pageCursor instead of an offset. Parse
-        /// failures are logged and an empty list is returned.
+        /// Same listing, but it asks for the page at pageCursor instead of an offset, then every
+        /// later page by its next cursor. Parse failures are logged and an empty list is returned.
         /// </summary>
         public static List<Attributes> list_json(a2cSimpleConnector api, a2cProductUpdate pItem, string pageCursor, string apiPk, ILoggingService logger, string loggingLevel)
         {
@@ -93,6 +93,10 @@ namespace EntityServices.Api2Cart
                 if (_response != null)
                 {
                     a2cError.RecordError(_response, logger, loggingLevel);
+                    if (_response.pagination != null)
+                    {
+                        next_cursor = _response.pagination.next;
+                    }
                     if (_response.result != null)
                     {
                         if (_response.result.attribute != null)
