@@ -8,6 +8,6 @@ namespace EntityServices.Factor4GiftClasses.JsonClasses
 	public class Factor4PromoCodeAssigns
 	{
 		[JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
-		public Factor4PromoCodeAssigns[] promotionCodeAssignment { get; set; }
+		public Factor4PromoCodeAssign[] promotionCodeAssignment { get; set; }
 	}
 }
