@@ -32,10 +32,10 @@ namespace EntityServices.Factor4GiftClasses.JsonClasses
 		public int? accountIdSuffix { get; set; }
 
 		/// <summary>
-		/// Held as an int, so a PIN with leading zeros loses them when sent.
+		/// Held as text, like accountId, so a PIN's leading zeros are sent as entered.
 		/// </summary>
 		[JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
-		public int? pin { get; set; }
+		public string pin { get; set; }
 
 		[JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
 		public string entryType { get; set; }
