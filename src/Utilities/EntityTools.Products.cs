@@ -385,8 +385,8 @@ namespace EntityServices.Utilities
 
         /// <summary>
         /// Rounds a price up to a fixed cents ending. With RoundToNearest 0.99: 12.30 becomes
-        /// 12.99, and 12.00 also becomes 12.99. With 0.50: 7.75 has a fraction of at least 0.50, so
-        /// it becomes 8.50.
+        /// 12.99, and 12.00 also becomes 12.99. With 0.50: 7.75 has a fraction above 0.50, so it
+        /// becomes 8.50.
         /// </summary>
         public static decimal GetPriceLevelValueRounded(GetPriceLevelFormula formula, decimal value)
         {
@@ -399,14 +399,14 @@ namespace EntityServices.Utilities
             { return Math.Ceiling(value); }
             decimal whole = decimal.Truncate(value);
             decimal dec = value - whole;
-            if (dec < formula.RoundToNearest)
+            if (dec <= formula.RoundToNearest)
             {
                 value = whole + formula.RoundToNearest;
             }
             else
             {
-                // A fraction equal to RoundToNearest also moves to the next whole number, so 12.99
-                // with 0.99 becomes 13.99.
+                // Only a fraction above RoundToNearest moves to the next whole number; 12.99 with
+                // 0.99 stays 12.99.
                 value = whole + 1 + formula.RoundToNearest;
             }
 
