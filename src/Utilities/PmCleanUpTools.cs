@@ -11,15 +11,15 @@ namespace EntityServices.Utilities
     public static class PmCleanUpTools
     {
         /// <summary>
-        /// Order matters: duplicate-key rows are refetched and re-saved first, and only then are
-        /// foreign-key failures discarded.
+        /// Order matters: foreign-key failures are discarded first, so the re-save of the
+        /// refetched duplicate-key rows does not carry them again.
         /// </summary>
         public static void RunCleanup(PersistenceManager manager, PersistenceManagerSaveException exception, ILoggingService logger, ExCoreInfo exCoreInfo)
         {
-            FixDuplicatePKErrors(manager, exception, logger, exCoreInfo);
-
             //Fix any foreign key conflicts; discard these records
             FixBadForeignKeyErrors(manager, exception, logger, exCoreInfo);
+
+            FixDuplicatePKErrors(manager, exception, logger, exCoreInfo);
         }
 
         /// <summary>
