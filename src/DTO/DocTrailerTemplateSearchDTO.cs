@@ -2,14 +2,14 @@ using EntityServices.Interfaces;
 
 namespace EntityServices.DTO {
     /// <summary>
-    /// The constructor sets InvGroupId and DocTypeId to 0 whatever invGroup is passed. Callers that
-    /// need another value set the property after construction.
+    /// The constructor takes InvGroupId from invGroup and sets DocTypeId to 0. Callers that need
+    /// another value set the property after construction.
     /// </summary>
     public class DocTrailerTemplateSearchDTO : BaseSearchDTO {
 
         public DocTrailerTemplateSearchDTO(long companyCode, long? invGroup = null) {
             CompanyCode = companyCode;
-            InvGroupId = 0;
+            InvGroupId = invGroup;
             DocTypeId = 0;
         }
         public long CompanyCode { get; set; }
