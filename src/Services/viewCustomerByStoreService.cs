@@ -33,7 +33,7 @@ namespace EntityServices.Services
             try
             {
                 RdbQuery query = new RdbQuery(typeof(viewCustomerByStore));
-                
+                query.AddClause(viewCustomerByStoreDataRow.CustomerCodeEntityColumn, EntityQueryOp.EQ, Id);
                 viewCustomerByStore viewCustomerByStore = manager.GetEntity<viewCustomerByStore>(query, strategy);
 
                 return viewCustomerByStore;
