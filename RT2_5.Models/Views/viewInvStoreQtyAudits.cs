@@ -15,6 +15,7 @@ namespace RT2_5.Models
         public static readonly EntityColumn InvGroupIdEntityColumn = new EntityColumn(typeof(viewInvStoreQtyAudits), "InvGroupId", typeof(long));
         public static readonly EntityColumn ProductIdEntityColumn = new EntityColumn(typeof(viewInvStoreQtyAudits), "ProductId", typeof(long));
         public static readonly EntityColumn QtyTypeIdEntityColumn = new EntityColumn(typeof(viewInvStoreQtyAudits), "QtyTypeId", typeof(long));
+        public static readonly EntityColumn ReasonIdEntityColumn = new EntityColumn(typeof(viewInvStoreQtyAudits), "ReasonId", typeof(long));
         public long CompanyCode { get => GetColumnValue<long>(CompanyCodeEntityColumn); set => SetColumnValue(CompanyCodeEntityColumn, value); }
         public DateTime CreateDate { get => GetColumnValue<DateTime>(CreateDateEntityColumn); set => SetColumnValue(CreateDateEntityColumn, value); }
         public string DocType { get => GetColumnValue<string>(DocTypeEntityColumn); set => SetColumnValue(DocTypeEntityColumn, value); }
@@ -23,6 +24,7 @@ namespace RT2_5.Models
         public long InvGroupId { get => GetColumnValue<long>(InvGroupIdEntityColumn); set => SetColumnValue(InvGroupIdEntityColumn, value); }
         public long ProductId { get => GetColumnValue<long>(ProductIdEntityColumn); set => SetColumnValue(ProductIdEntityColumn, value); }
         public long QtyTypeId { get => GetColumnValue<long>(QtyTypeIdEntityColumn); set => SetColumnValue(QtyTypeIdEntityColumn, value); }
+        public long ReasonId { get => GetColumnValue<long>(ReasonIdEntityColumn); set => SetColumnValue(ReasonIdEntityColumn, value); }
     }
 
     public sealed partial class viewInvStoreQtyAudits : viewInvStoreQtyAuditsDataRow

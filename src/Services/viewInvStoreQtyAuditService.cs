@@ -146,9 +146,7 @@ namespace EntityServices.Services
 
                         if (dto.QtyTypeId > 0) { rdbQuery.AddClause(viewInvStoreQtyAuditsDataRow.QtyTypeIdEntityColumn, EntityQueryOp.EQ, dto.QtyTypeId); }
 
-                        // This clause uses the QtyTypeId column with ReasonId as its value, so
-                        // with both set the query requires QtyTypeId to equal both values.
-                        if (dto.ReasonId > 0) { rdbQuery.AddClause(viewInvStoreQtyAuditsDataRow.QtyTypeIdEntityColumn, EntityQueryOp.EQ, dto.ReasonId); }
+                        if (dto.ReasonId > 0) { rdbQuery.AddClause(viewInvStoreQtyAuditsDataRow.ReasonIdEntityColumn, EntityQueryOp.EQ, dto.ReasonId); }
 
                         return PmUtilities.GetEntities<viewInvStoreQtyAudits>(manager, rdbQuery, strategy, 1);
 
