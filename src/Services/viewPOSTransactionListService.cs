@@ -66,6 +66,11 @@ namespace EntityServices.Services
                     try
                     {
                         RdbQuery qry = new RdbQuery(typeof(viewPOSTransactionList));
+                        viewPOSTransactionListSearchDTO dto = searchParams as viewPOSTransactionListSearchDTO;
+                        if (dto.InvGroupId > 0)
+                        {
+                            qry.AddClause(viewPOSTransactionListDataRow.InvGroupIdEntityColumn, EntityQueryOp.EQ, dto.InvGroupId);
+                        }
 
                         return PmUtilities.GetEntities<viewPOSTransactionList>(manager, qry, strategy);
                     }
