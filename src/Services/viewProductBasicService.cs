@@ -97,6 +97,7 @@ public class viewProductBasicService : IPersistenceService<RT2_5.Models.viewProd
 			foreach (var chunk in skuList.Batch(BATCH_SIZE))
 			{
 				var query = new RdbQuery(typeof(RT2_5.Models.viewProductBasic));
+				query.AddClause(viewProductBasicDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
 				query.AddClause(viewProductBasicDataRow.SkuEntityColumn, EntityQueryOp.In, chunk);
 
 				results.AddRange(EntityServices.Utilities.PmUtilities.GetEntities<RT2_5.Models.viewProductBasic>(manager, query, strategy));
