@@ -131,8 +131,14 @@ public class viewProductBasicService : IPersistenceService<RT2_5.Models.viewProd
 				{
 					var query = new RdbQuery(typeof(RT2_5.Models.viewProductBasic));
 					var dto = (EntityServices.DTO.viewProductBasicSearchDTO)searchParams;
-					// Null or whitespace fields add no clause, and each set field must match
-					// exactly. If every field is blank, the query carries no filter at all.
+					// A null or empty ProductIds and null or whitespace fields add no clause, and
+					// each set field must match exactly. If every field is blank, the query
+					// carries no filter at all.
+					if (dto.ProductIds != null && dto.ProductIds.Count > 0)
+					{
+						query.AddClause(viewProductBasicDataRow.IdEntityColumn, EntityQueryOp.In, dto.ProductIds);
+					}
+
 					if (!string.IsNullOrWhiteSpace(dto.Sku))
 					{
 						query.AddClause(viewProductBasicDataRow.SkuEntityColumn, EntityQueryOp.EQ, dto.Sku);
