@@ -7,7 +7,9 @@ namespace RT2_5.Models
     {
         protected viewShopifyVariantQuantitiesDataRow(DataRowBuilder builder) : base(builder) { }
         public static readonly EntityColumn RTShopifyVariantIdEntityColumn = new EntityColumn(typeof(viewShopifyVariantQuantities), "RTShopifyVariantId", typeof(long));
+        public static readonly EntityColumn ShopifyLocationIdEntityColumn = new EntityColumn(typeof(viewShopifyVariantQuantities), "ShopifyLocationId", typeof(long));
         public long RTShopifyVariantId { get => GetColumnValue<long>(RTShopifyVariantIdEntityColumn); set => SetColumnValue(RTShopifyVariantIdEntityColumn, value); }
+        public long ShopifyLocationId { get => GetColumnValue<long>(ShopifyLocationIdEntityColumn); set => SetColumnValue(ShopifyLocationIdEntityColumn, value); }
     }
 
     public sealed partial class viewShopifyVariantQuantities : viewShopifyVariantQuantitiesDataRow

@@ -128,6 +128,7 @@ namespace EntityServices.Services
 					{
 						var query = new RdbQuery(typeof(viewShopifyVariantQuantities));
 						var dto = searchParams as viewShopifyVariantQuantitiesSearchDTO;
+						if (!string.IsNullOrWhiteSpace(dto.LocationId)) { query.AddClause(viewShopifyVariantQuantitiesDataRow.ShopifyLocationIdEntityColumn, EntityQueryOp.EQ, dto.LocationId); }
 
 						return PmUtilities.GetEntities<viewShopifyVariantQuantities>(manager, query, strategy);
 
