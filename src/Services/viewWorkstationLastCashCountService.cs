@@ -99,10 +99,12 @@ namespace EntityServices.Services
                 {
                     try
                     {
-                        // No clauses are added, so a DTO of the matching type returns every row in
-                        // the view. Only the DTO's type decides whether the query runs; its fields
-                        // are not read.
                         var query = new RdbQuery(typeof(viewWorkstationLastCashCount));
+                        var dto = searchParams as viewWorkstationLastCashCountSearchDTO;
+                        if (dto.CompanyCode > 0)
+                        {
+                            query.AddClause(viewWorkstationLastCashCountDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, dto.CompanyCode);
+                        }
 
                         return PmUtilities.GetEntities<viewWorkstationLastCashCount>(manager, query, strategy);
                     }
