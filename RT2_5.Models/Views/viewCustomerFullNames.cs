@@ -7,7 +7,9 @@ namespace RT2_5.Models
     {
         protected viewCustomerFullNamesDataRow(DataRowBuilder builder) : base(builder) { }
         public static readonly EntityColumn CustomerCodeEntityColumn = new EntityColumn(typeof(viewCustomerFullNames), "CustomerCode", typeof(long), true);
+        public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn(typeof(viewCustomerFullNames), "CompanyCode", typeof(long));
         public long CustomerCode { get => GetColumnValue<long>(CustomerCodeEntityColumn); set => SetColumnValue(CustomerCodeEntityColumn, value); }
+        public long CompanyCode { get => GetColumnValue<long>(CompanyCodeEntityColumn); set => SetColumnValue(CompanyCodeEntityColumn, value); }
     }
 
     public sealed partial class viewCustomerFullNames : viewCustomerFullNamesDataRow

@@ -61,10 +61,12 @@ namespace EntityServices.Services
                 {
                     try
                     {
-                        // No clause is taken from the DTO, so a matching search returns every row
-                        // of the view.
                         var q = new RdbQuery(typeof(viewCustomerFullNames));
                         var x = searchParams as viewCustomerFullNameSearchDTO;
+                        if (x.CompanyCode > 0)
+                        {
+                            q.AddClause(viewCustomerFullNamesDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, x.CompanyCode);
+                        }
 
                         return PmUtilities.GetEntities<viewCustomerFullNames>(manager, q, strategy);
                     }
