@@ -49,13 +49,15 @@ namespace EntityServices.Services
 			if (!Utilities.PmUtilities.IsConnected(manager, logger, loggingLevel)) { logger.LogInfo("Persistence Manager is not connected!", loggingLevel); return viewInTransitQties; }
 			try
 			{
-				// Only the DTO's type is checked, and none of its values shape the fetch. Any
-				// other type returns the empty list.
+				// A search object of any other type returns the empty list.
 				if (searchParams is viewInTransitQtySearchDTO)
 				{
 					try
 					{
-						return manager.GetEntities<viewInTransitQty>(strategy);
+						var query = new RdbQuery(typeof(viewInTransitQty));
+						var dto = searchParams as viewInTransitQtySearchDTO;
+						if (!string.IsNullOrWhiteSpace(dto.StoreName)) { query.AddClause(viewInTransitQtyDataRow.StoreNameEntityColumn, EntityQueryOp.EQ, dto.StoreName); }
+						return manager.GetEntities<viewInTransitQty>(query, strategy);
 					}
 					catch (Exception ex)
 					{
