@@ -65,14 +65,23 @@ namespace EntityServices.Services
 
             try
             {
-                // Utilize this template when there is no need for a query to search the database.
                 if (searchParams is DTO.viewProductMinMaxSearchDTO)
                 {
                     // This inner catch logs fetch failures, and the outer catch logs anything
                     // else. Both paths fall through to the empty list.
                     try
                     {
-                        return manager.GetEntities<viewProductMinMax>(strategy);
+                        var query = new RdbQuery(typeof(viewProductMinMax));
+                        var dto = searchParams as DTO.viewProductMinMaxSearchDTO;
+                        if (!string.IsNullOrWhiteSpace(dto.Sku))
+                        {
+                            query.AddClause(viewProductMinMaxDataRow.SkuEntityColumn, EntityQueryOp.EQ, dto.Sku);
+                        }
+                        if (!string.IsNullOrWhiteSpace(dto.SkuExtended))
+                        {
+                            query.AddClause(viewProductMinMaxDataRow.SkuExtendedEntityColumn, EntityQueryOp.EQ, dto.SkuExtended);
+                        }
+                        return manager.GetEntities<viewProductMinMax>(query, strategy);
                     }
                     catch (Exception ex)
                     {
