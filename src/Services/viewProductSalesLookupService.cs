@@ -165,9 +165,11 @@ namespace EntityServices.Services
                         {
                             var query = new RdbQuery(typeof(viewProductSalesLookup));
                             var vSearch = (searchParams as viewProductSalesLookupSearchDTO);
-                            
-                            // No clause is added to the query, so a matching DTO returns every row
-                            // of the view.
+                            if (vSearch.ProductId > 0)
+                            {
+                                query.AddClause(viewProductSalesLookupDataRow.ProductIdEntityColumn, EntityQueryOp.EQ, vSearch.ProductId);
+                            }
+
                             resultsList = PmUtilities.GetEntities<viewProductSalesLookup>(manager, query, strategy);
                         }
                         catch (Exception ex)
