@@ -353,5 +353,56 @@ namespace EntityServices.Tests
             _pm.DataSourceOnline = false;
             Assert.Throws<PersistenceServerException>(() => svc.GetCompanyCode(_pm));
         }
+
+        [Fact]
+        public void DocTrailerTemplatesOfTheStoreGivenToTheSearchObject()
+        {
+            Row<DocTrailerTemplate>(t => { t.Id = 1; t.CompanyCode = 7; t.InvGroupId = 3; });
+            Row<DocTrailerTemplate>(t => { t.Id = 2; t.CompanyCode = 7; t.InvGroupId = 4; });
+            Assert.Equal(2, new DocTrailerTemplateService().SearchBy(_pm, new DocTrailerTemplateSearchDTO(7, 4), _log, N, "").Single().Id);
+        }
+
+        [Fact]
+        public void CustomerByStoreByIdGivesThatCustomer()
+        {
+            Row<viewCustomerByStore>(c => { c.CompanyCode = 7; c.CustomerCode = 11; });
+            Row<viewCustomerByStore>(c => { c.CompanyCode = 7; c.CustomerCode = 12; });
+            Assert.Equal(12, new viewCustomerByStoreService().GetById(_pm, 12, _log, N, "").CustomerCode);
+        }
+
+        [Fact]
+        public void ProductBasicsBySkusGiveThatCompanysProductOnlyAndByIdsThoseIds()
+        {
+            Row<viewProductBasic>(p => { p.Id = 1; p.CompanyCode = 7; p.Sku = "100"; });
+            Row<viewProductBasic>(p => { p.Id = 2; p.CompanyCode = 8; p.Sku = "100"; });
+            var svc = new viewProductBasicService();
+            Assert.Equal(2, svc.GetBySkuList(_pm, 8, new List<string> { "100" }, _log, N, "").Single().Id);
+            Assert.Equal(1, svc.SearchBy(_pm, new viewProductBasicSearchDTO { ProductIds = new List<long> { 1 } }, _log, N, "").Single().Id);
+        }
+
+        [Fact]
+        public void SearchObjectsNarrowTheirViewToWhatTheyHold()
+        {
+            Row<viewInvStoreQtyAudits>(a => { a.Id = 1; a.CompanyCode = 7; a.QtyTypeId = 5; a.ReasonId = 2; });
+            Row<viewInvStoreQtyAudits>(a => { a.Id = 2; a.CompanyCode = 7; a.QtyTypeId = 2; a.ReasonId = 5; });
+            foreach (long c in new long[] { 3, 4 })
+            {
+                Row<viewPOSTransactionList>(t => { t.TransactionDetailId = c; t.InvGroupId = c; });
+                Row<viewShopifyVariantQuantities>(q => { q.RTShopifyVariantId = c; q.ShopifyLocationId = 600 + c; });
+                Row<viewWorkstationLastCashCount>(w => { w.WorkstationId = c; w.CompanyCode = c; });
+                Row<viewCustomerFullNames>(n => { n.CustomerCode = c; n.CompanyCode = c; });
+                Row<viewInTransitQty>(q => { q.InvStoreQtyId = c; q.StoreName = "Store" + c; });
+                Row<viewProductMinMax>(m => { m.Sku = "10" + c; m.SkuExtended = "10" + c + "-A"; });
+                Row<viewProductSalesLookup>(s => { s.Id = c; s.ProductId = 50 + c; });
+            }
+            Assert.Equal(2, new ViewInvStoreQtyAuditService().SearchBy(_pm, new viewInvStoreQtyAuditSearchDTO(7) { ReasonId = 5 }, _log, N, "").Single().Id);
+            Assert.Equal(4, new viewPOSTransactionListService().SearchBy(_pm, new viewPOSTransactionListSearchDTO { InvGroupId = 4 }, _log, N, "").Single().TransactionDetailId);
+            Assert.Equal(4, new viewShopifyVariantQuantitiesService().SearchBy(_pm, new viewShopifyVariantQuantitiesSearchDTO { LocationId = "604" }, _log, N, "").Single().RTShopifyVariantId);
+            Assert.Equal(4, new viewWorkstationLastCashCountService().SearchBy(_pm, new viewWorkstationLastCashCountSearchDTO(4), _log, N, "").Single().WorkstationId);
+            Assert.Equal(4, new viewCustomerFullNameService().SearchBy(_pm, new viewCustomerFullNameSearchDTO { CompanyCode = 4 }, _log, N, "").Single().CustomerCode);
+            Assert.Equal(4, new viewinTransitQtyService().SearchBy(_pm, new viewInTransitQtySearchDTO("Store4"), _log, N, "").Single().InvStoreQtyId);
+            Assert.Equal("104", new viewProductMinMaxService().SearchBy(_pm, new viewProductMinMaxSearchDTO { Sku = "104", SkuExtended = "104-A" }, _log, N, "").Single().Sku);
+            Assert.Equal(4, new viewProductSalesLookupService().SearchBy(_pm, new viewProductSalesLookupSearchDTO { ProductId = 54 }, _log, N, "").Single().Id);
+        }
     }
 }
