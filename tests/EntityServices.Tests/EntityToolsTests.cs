@@ -132,5 +132,16 @@ namespace EntityServices.Tests
             formula.Recalculate();
             Assert.Equal(100.99m, formula.Result);
         }
+
+        // A price goes up to the next cents ending; a price already on its ending stays as it is.
+        [Fact]
+        public void PriceRoundsUpToItsEndingAndKeepsAnExactOne()
+        {
+            var formula = _pm.CreateEntity<GetPriceLevelFormula>();
+            formula.RoundToNearest = 0.99m;
+            Assert.Equal((12.99m, 12.99m, 12.99m), (EntityTools.GetPriceLevelValueRounded(formula, 12.30m), EntityTools.GetPriceLevelValueRounded(formula, 12.00m), EntityTools.GetPriceLevelValueRounded(formula, 12.99m)));
+            formula.RoundToNearest = 0.50m;
+            Assert.Equal((8.50m, 7.50m), (EntityTools.GetPriceLevelValueRounded(formula, 7.75m), EntityTools.GetPriceLevelValueRounded(formula, 7.50m)));
+        }
     }
 }

@@ -115,6 +115,31 @@ namespace EntityServices.Tests
             Assert.Equal("Sneakers", shoes.Description);
         }
 
+        // A save refused for a duplicate key and for a foreign key: the stand-in knows no foreign
+        // keys, so the refusal is written out as the database gives it. The foreign-key row is
+        // discarded before the duplicate-key row is saved again, so it never reaches the database.
+        [Fact]
+        public void CleanupDiscardsForeignKeyRowsBeforeTheResave()
+        {
+            var pm = Departments();
+            var shoes = pm.GetEntity<Department>(new RdbQuery(typeof(Department), DepartmentDataRow.DepartmentCodeEntityColumn, EntityQueryOp.EQ, 10L), QueryStrategy.Normal);
+            shoes.Description = "Sneakers";
+            shoes.RowError = "Violation of PRIMARY KEY constraint 'PK_Department'. Cannot insert duplicate key in object 'dbo.Department'.";
+            var orphan = pm.CreateEntity<Department>();
+            orphan.DepartmentCode = 14; orphan.CompanyCode = 99; orphan.Description = "No company";
+            orphan.AddToManager();
+            orphan.RowError = "The INSERT statement conflicted with the FOREIGN KEY constraint \"FK_Department_Company\".";
+            var refused = new SaveResult();
+            refused.EntitiesWithErrors.Add(shoes);
+            refused.EntitiesWithErrors.Add(orphan);
+
+            PmCleanUpTools.RunCleanup(pm, new PersistenceManagerSaveException(refused), _log, new ExCoreInfo());
+
+            Assert.Equal((DataRowState.Unchanged, "Sneakers"), (shoes.RowState, shoes.Description));
+            Assert.Equal(DataRowState.Detached, orphan.RowState);
+            Assert.Empty(pm.GetEntities<Department>(new RdbQuery(typeof(Department), DepartmentDataRow.DepartmentCodeEntityColumn, EntityQueryOp.EQ, 14L), QueryStrategy.DataSourceOnly));
+        }
+
         [Fact]
         public void CustomerTransactionsMatchEitherCustomerColumn()
         {
