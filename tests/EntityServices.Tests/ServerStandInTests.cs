@@ -9,6 +9,7 @@ using System.Threading.Tasks;
 using System.Xml.Linq;
 using DevExpress.XtraReports.UI;
 using EntityServices.EmailClasses;
+using EntityServices.Factor4GiftClasses.JsonClasses;
 using EntityServices.Models;
 using EntityServices.Services;
 using EntityServices.Shift4Classes;
@@ -18,6 +19,7 @@ using EntityServices.WELVOLIA;
 using EntityServices.WelvoliaService;
 using IdeaBlade.Persistence;
 using MimeKit;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using RT2_5.Models;
 using RT2_5.Models.Unmapped;
@@ -103,6 +105,18 @@ namespace EntityServices.Tests
                 }
                 finally { scheme.SetValue(defaults, "https"); }
             }
+        }
+
+        // Gift-card JSON of the 64 Factor service: a PIN keeps its leading zeros, and promotion code
+        // assignments keep their fields.
+        [Fact]
+        public void Factor4JsonKeepsThePinDigitsAndTheAssignmentFields()
+        {
+            var account = JsonConvert.DeserializeObject<Factor4Account>("{\"accountId\":\"6001\",\"pin\":\"0042\"}");
+            Assert.Contains("\"pin\":\"0042\"", JsonConvert.SerializeObject(account));
+            var reply = JsonConvert.DeserializeObject<Factor4JsonResponse>("{\"promotionCodeAssignments\":{\"promotionCodeAssignment\":[{\"code\":\"SPRING\",\"name\":\"Spring\"}]}}");
+            var assignment = JObject.FromObject(reply.promotionCodeAssignments.promotionCodeAssignment.Single());
+            Assert.Equal(("SPRING", "Spring"), ((string)assignment["code"], (string)assignment["name"]));
         }
 
         // A product inventory update and an order-shipped update are applied by the storefront.

@@ -145,6 +145,21 @@ namespace EntityServices.Tests
             }
         }
 
+        // A product's attributes listed by cursor come back from every page, not only the first.
+        [Fact]
+        public void Api2CartAttributeListByCursorReadsEveryPage()
+        {
+            using (var server = new Api2CartServer.Api2CartServer("store-1", "api-1"))
+            {
+                EntityDevSettings.Default.Api2Cart_BaseUrl_v1_0 = server.BaseUrl_v1_0;
+                var api = new a2cSimpleConnector("store-1", "api-1", "json");
+                string id = a2cProduct.add(api, new a2cProductUpdate { name = "Shirt", model = "SH-1", price = 20m }, _log, "");
+                lock (server.Sync) for (int i = 0; i < 12; i++) server.FindProductById(id).Attributes["Attr" + i] = "V" + i;
+                var attrs = a2cAttribute.list_json(api, new a2cProductUpdate(id), "", "store-1", _log, "");
+                Assert.Equal(Enumerable.Range(0, 12).Select(i => "Attr" + i), attrs.Select(a => a.name));
+            }
+        }
+
         // Create a product, set its stock at a location, pull a placed order into entities.
         [Fact]
         public void ZendeVoCreatesProductSetsStockAndPullsOrder()
