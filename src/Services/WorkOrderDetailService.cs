@@ -27,18 +27,18 @@ namespace EntityServices.Services
         /// Returns an empty list when the manager is disconnected or the query throws. Callers
         /// cannot tell that apart from a company with no rows.
         /// </summary>
-        public EntityList<WorkOrder> GetByCompanyCode(PersistenceManager manager, long companyCode, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
+        public EntityList<WorkOrderDetail> GetByCompanyCode(PersistenceManager manager, long companyCode, ILoggingService logger, QueryStrategy strategy, string loggingLevel)
         {
             try
             {
                 if (manager.IsConnected)
                 {
-                    var query = new RdbQuery(typeof(WorkOrder));
-                    query.AddClause(WorkOrder.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+                    var query = new RdbQuery(typeof(WorkOrderDetail));
+                    query.AddClause(WorkOrderDetail.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
 
-                    var workOrders = PmUtilities.GetEntities<WorkOrder>(manager, query, strategy);
+                    var workOrderDetails = PmUtilities.GetEntities<WorkOrderDetail>(manager, query, strategy);
 
-                    return workOrders;
+                    return workOrderDetails;
                 }
             }
             catch (Exception ex)
@@ -46,7 +46,7 @@ namespace EntityServices.Services
                 logger.LogException(ex, string.Empty, string.Empty, string.Empty, loggingLevel, false);
             }
 
-            return new EntityList<WorkOrder>();
+            return new EntityList<WorkOrderDetail>();
         }
 
         /// <summary>
