@@ -20,6 +20,7 @@ namespace RT2_5.Models
         public static readonly EntityRelation Customer_Transaction = new EntityRelation(typeof(Customer), "CustomerCode", typeof(Transaction), "CustomerCode");
         public static readonly EntityRelation Customer_WorkOrder = new EntityRelation(typeof(Customer), "CustomerCode", typeof(WorkOrder), "CustomerCode");
         public static readonly EntityRelation Department_Category = new EntityRelation(typeof(Department), "DepartmentCode", typeof(Category), "DepartmentCode");
+        public static readonly EntityRelation Department_OTBPSDeptAllotment = new EntityRelation(typeof(Department), "DepartmentCode", typeof(OTBPSDeptAllotment), "DepartmentCode");
         public static readonly EntityRelation Department_Product = new EntityRelation(typeof(Department), "DepartmentCode", typeof(Product), "DepartmentCode");
         public static readonly EntityRelation Employee_RMA = new EntityRelation(typeof(Employee), "EmployeeId", typeof(RMA), "EmployeeId");
         public static readonly EntityRelation Employee_WorkOrderDetail = new EntityRelation(typeof(Employee), "EmployeeId", typeof(WorkOrderDetail), "EmployeeId");

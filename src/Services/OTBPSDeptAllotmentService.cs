@@ -36,6 +36,7 @@ namespace EntityServices.Services
                 if (manager.IsConnected)
                 {
                     var query = new RdbQuery(typeof(OTBPSDeptAllotment));
+                    query.AddSubquery(EntityRelations.Department_OTBPSDeptAllotment).AddClause(DepartmentDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
 
                     return PmUtilities.GetEntities<OTBPSDeptAllotment>(manager, query, strategy);
                 }
