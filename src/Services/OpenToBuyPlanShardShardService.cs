@@ -37,6 +37,7 @@ namespace EntityServices.Services
                 if (manager.IsConnected)
                 {
                     RdbQuery query = new RdbQuery(typeof(OpenToBuyPlanShard));
+                    query.AddSubquery(EntityRelations.OpenToBuyPlan_OpenToBuyPlanShard).AddClause(OpenToBuyPlanDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
                     
                     return EntityServices.Utilities.PmUtilities.GetEntities<OpenToBuyPlanShard>(manager, query, strategy);
                 }
