@@ -38,7 +38,9 @@ namespace EntityServices.Services
 
                 if (manager.IsConnected)
                 {
-                    return manager.GetEntities<ProductImage>(strategy);
+                    var query = new RdbQuery(typeof(ProductImage));
+                    query.AddSubquery(EntityRelations.Product_ProductImage).AddClause(ProductDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+                    return manager.GetEntities<ProductImage>(query, strategy);
                 }
             }
             catch (Exception ex)
