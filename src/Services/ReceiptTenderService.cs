@@ -33,6 +33,7 @@ namespace EntityServices.Services
                 if (manager.IsConnected)
                 {
                     RdbQuery query = new RdbQuery(typeof(RT2_5.Models.ReceiptTender));
+                    query.AddSubquery(EntityRelations.Transaction_ReceiptTender).AddClause(TransactionDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
                     return PmUtilities.GetEntities<RT2_5.Models.ReceiptTender>(manager, query, strategy, 1);
                 }
             }
