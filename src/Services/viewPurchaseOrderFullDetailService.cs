@@ -25,7 +25,9 @@ namespace EntityServices.Services
                 // returned.
                 if (manager.IsConnected)
                 {
-                    return manager.GetEntities<RT2_5.Models.viewPurchaseOrdersFullDetail>(strategy);
+                    IdeaBlade.Persistence.Rdb.RdbQuery qry = new IdeaBlade.Persistence.Rdb.RdbQuery(typeof(RT2_5.Models.viewPurchaseOrdersFullDetail));
+                    qry.AddClause(RT2_5.Models.viewPurchaseOrdersFullDetailDataRow.CompanyCodeEntityColumn, IdeaBlade.Persistence.EntityQueryOp.EQ, companyCode);
+                    return manager.GetEntities<RT2_5.Models.viewPurchaseOrdersFullDetail>(qry, strategy);
                 }
             }
             catch (Exception ex)
