@@ -30,11 +30,13 @@ namespace EntityServices.Services
                     return new EntityList<TransactionDetailSpiff>();
                 }
 
-                // companyCode is not used, so this loads every spiff the strategy can find.
                 if (manager.IsConnected)
                 {
-                    // No CompanyCode column here - this records the individual payment of a given transaction detail.
-                    return manager.GetEntities<TransactionDetailSpiff>(strategy);
+                    // No CompanyCode column here - this records the individual payment of a given transaction detail,
+                    // so the company is matched through that detail.
+                    RdbQuery q = new RdbQuery(typeof(TransactionDetailSpiff));
+                    q.AddSubquery(EntityRelations.TransactionDetail_TransactionDetailSpiff).AddClause(TransactionDetailDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+                    return manager.GetEntities<TransactionDetailSpiff>(q, strategy);
                 }
             }
             catch (Exception ex)

@@ -25,7 +25,9 @@ namespace EntityServices.Services
             {
                 if (manager.IsConnected)
                 {
-                    return manager.GetEntities<WorkOrderImage>(strategy);
+                    var query = new RdbQuery(typeof(WorkOrderImage));
+                    query.AddSubquery(EntityRelations.WorkOrder_WorkOrderImage).AddClause(WorkOrderDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+                    return manager.GetEntities<WorkOrderImage>(query, strategy);
                 }
             }
             catch (Exception ex)
