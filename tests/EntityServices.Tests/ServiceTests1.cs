@@ -69,9 +69,37 @@ namespace EntityServices.Tests
                 Row<InvStoreQty>(q => { q.Id = c; q.CompanyCode = c; });
                 Row<CustomerCompany>(cc => { cc.Id = c + 100; cc.CompanyCode = c; });
                 Row<CustomerCompanyAddress>(a => { a.Id = c; a.CustomerCompanyId = c + 100; });
+                Row<Department>(d => { d.DepartmentCode = c; d.CompanyCode = c; });
+                Row<OTBPSDeptAllotment>(a => { a.Id = c; a.DepartmentCode = c; });
+                Row<OpenToBuyPlan>(p => { p.Id = c; p.CompanyCode = c; });
+                Row<OpenToBuyPlanShard>(s => { s.OpenToBuyPlanId = c; s.Month = (int)c; });
+                Row<Product>(p => { p.Id = c; p.CompanyCode = c; });
+                Row<ProductImage>(i => { i.Id = c; i.ProductId = c; });
+                Row<Transaction>(t => { t.Id = c; t.CompanyCode = c; });
+                Row<ReceiptTender>(t => { t.Id = c; t.TransactionId = c; });
+                Row<viewPurchaseOrdersFullDetail>(v => { v.POId = c; v.CompanyCode = c; });
+                Row<WorkOrder>(w => { w.Id = c; w.CompanyCode = c; });
+                Row<WorkOrderImage>(i => { i.Id = c; i.WorkOrderId = c; });
+                Row<TransactionDetail>(d => { d.Id = c; d.CompanyCode = c; });
+                Row<TransactionDetailSpiff>(s => s.TransactionDetailId = c);
             }
             Assert.Equal(8, new InvStoreQtyService().GetByCompanyCode(_pm, 8, _log, N, "").Single().Id);
             Assert.Equal(8, new CustomerCompanyAddressService().GetByCompanyCode(_pm, 8, _log, N, "").Single().Id);
+            Assert.Equal(8, new OTBPSDeptAllotmentService().GetByCompanyCode(_pm, 8, _log, N, "").Single().Id);
+            Assert.Equal(8, new OpenToBuyPlanShardShardService().GetByCompanyCode(_pm, 8, _log, N, "").Single().Month);
+            Assert.Equal(8, new ProductImageService().GetByCompanyCode(_pm, 8, _log, N, "").Single().Id);
+            Assert.Equal(8, new ReceiptTenderService().GetByCompanyCode(_pm, 8, _log, N, "").Single().Id);
+            Assert.Equal(8, new viewPurchaseOrderFullDetailService().GetByCompanyCode(_pm, 8, _log, N, "").Single().POId);
+            Assert.Equal(8, new WorkOrderImageService().GetByCompanyCode(_pm, 8, _log, N, "").Single().Id);
+            Assert.Equal(8, new TransactionDetailSpiffService().GetByCompanyCode(_pm, 8, _log, N, "").Single().TransactionDetailId);
+        }
+
+        [Fact]
+        public void WorkOrderDetailsByCompanyCodeAreDetailsNotWorkOrders()
+        {
+            Row<WorkOrder>(w => { w.Id = 1; w.CompanyCode = 7; });
+            Row<WorkOrderDetail>(d => { d.Id = 5; d.CompanyCode = 7; d.WorkOrderId = 1; });
+            Assert.Equal(5, new WorkOrderDetailService().GetByCompanyCode(_pm, 7, _log, N, "").Single().Id);
         }
 
         [Fact]
