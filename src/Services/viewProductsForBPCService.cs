@@ -27,8 +27,8 @@ namespace EntityServices.Services
                 // A disconnected manager yields an empty list with no log entry, unlike SearchBy.
                 if (manager.IsConnected)
                 {
-                    // No clause is added, so the query asks for every row of the view.
                     IdeaBlade.Persistence.Rdb.RdbQuery queryBuilder = new IdeaBlade.Persistence.Rdb.RdbQuery(typeof(RT2_5.Models.viewProductsForBPC));
+                    queryBuilder.AddClause(RT2_5.Models.viewProductsForBPCDataRow.CompanyCodeEntityColumn, IdeaBlade.Persistence.EntityQueryOp.EQ, companyCode);
                     result = PmUtilities.GetEntities<RT2_5.Models.viewProductsForBPC>(manager, queryBuilder, strategy);
                 }
                 else

@@ -26,8 +26,9 @@ namespace EntityServices.Services
 			{
 				if (manager.IsConnected)
 				{
-					// No query is built here, so the strategy alone decides which rows come back.
-					return manager.GetEntities<viewInTransitQty>(strategy);
+					RdbQuery query = new RdbQuery(typeof(viewInTransitQty));
+					query.AddClause(viewInTransitQtyDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+					return manager.GetEntities<viewInTransitQty>(query, strategy);
 				}
             }
 			catch (Exception ex)
