@@ -82,6 +82,8 @@ namespace EntityServices.Tests
                 Row<WorkOrderImage>(i => { i.Id = c; i.WorkOrderId = c; });
                 Row<TransactionDetail>(d => { d.Id = c; d.CompanyCode = c; });
                 Row<TransactionDetailSpiff>(s => s.TransactionDetailId = c);
+                Row<viewInTransitQty>(v => { v.InvStoreQtyId = c; v.CompanyCode = c; });
+                Row<viewProductsForBPC>(v => { v.Id = c; v.CompanyCode = c; });
             }
             Assert.Equal(8, new InvStoreQtyService().GetByCompanyCode(_pm, 8, _log, N, "").Single().Id);
             Assert.Equal(8, new CustomerCompanyAddressService().GetByCompanyCode(_pm, 8, _log, N, "").Single().Id);
@@ -92,6 +94,8 @@ namespace EntityServices.Tests
             Assert.Equal(8, new viewPurchaseOrderFullDetailService().GetByCompanyCode(_pm, 8, _log, N, "").Single().POId);
             Assert.Equal(8, new WorkOrderImageService().GetByCompanyCode(_pm, 8, _log, N, "").Single().Id);
             Assert.Equal(8, new TransactionDetailSpiffService().GetByCompanyCode(_pm, 8, _log, N, "").Single().TransactionDetailId);
+            Assert.Equal(8, new viewinTransitQtyService().GetByCompanyCode(_pm, 8, _log, N, "").Single().InvStoreQtyId);
+            Assert.Equal(8, new viewProductsForBPCService().GetByCompanyCode(_pm, 8, _log, N, "").Single().Id);
         }
 
         [Fact]
