@@ -40,6 +40,7 @@ namespace EntityServices.Services
                 {
 
                     RdbQuery query = new RdbQuery(typeof(viewLineItemCustomer));
+                    query.AddClause(viewLineItemCustomerDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
                     return Utilities.PmUtilities.GetEntities<viewLineItemCustomer>(manager, query, strategy);
                 }
             }

@@ -28,7 +28,9 @@ namespace EntityServices.Services
             {
                 if (manager.IsConnected)
                 {
-                    return manager.GetEntities<viewProductVendorQtyDetailsByInvGroup>(strategy);
+                    RdbQuery query = new RdbQuery(typeof(viewProductVendorQtyDetailsByInvGroup));
+                    query.AddClause(viewProductVendorQtyDetailsByInvGroupDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+                    return manager.GetEntities<viewProductVendorQtyDetailsByInvGroup>(query, strategy);
                 }
 
             }
