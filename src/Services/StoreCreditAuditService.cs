@@ -95,8 +95,10 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                // A null idList fails on the copy and lands here, giving an empty result.
+                // A null idList fails on the copy and a failed batch is passed on; both land here and
+                // give null, so a partial list is never taken for the whole one.
                 logger.LogException(ex, exCoreInfo);
+                return null;
             }
 
             return retList;
@@ -112,9 +114,9 @@ namespace EntityServices.Services
             }
             catch (Exception ex)
             {
-                // A failing batch is logged and contributes an empty list, so the combined result
-                // can be partial without any exception reaching the caller.
+                // A failing batch is logged and passed on, so the combined result is never partial.
                 logger.LogException(ex, exCoreInfo);
+                throw;
             }
             return retList;
         }

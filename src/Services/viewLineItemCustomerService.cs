@@ -84,8 +84,8 @@ namespace EntityServices.Services
 
         /// <summary>
         /// Runs the customer-code lookup in batches of 50 and joins the results, leaving the
-        /// caller's list unchanged: 120 codes go out as 50, 50 and 20. A null list is caught and
-        /// logged, and an empty list is returned.
+        /// caller's list unchanged: 120 codes go out as 50, 50 and 20. A null list or a failed
+        /// batch is caught and logged, and null is returned.
         /// </summary>
         public EntityList<viewLineItemCustomer> GetByCustomerCodeList(PersistenceManager manager, List<long> idList, ILoggingService logger, QueryStrategy strategy, RT2_5.Models.Unmapped.ExCoreInfo exCoreInfo)
         {
@@ -115,13 +115,14 @@ namespace EntityServices.Services
             catch (Exception ex)
             {
                 logger.LogException(ex, exCoreInfo);
+                return null;
             }
             return response;
         }
 
         /// <summary>
-        /// Queries one batch with an In clause. A failing batch is logged and contributes nothing,
-        /// and the caller still goes on with the remaining batches.
+        /// Queries one batch with an In clause. A failing batch is logged and passed on to the
+        /// caller, which then stops and returns null.
         /// </summary>
         private EntityList<viewLineItemCustomer> GetByCustomerCodeList_retrieve(PersistenceManager manager, List<long> idList, ILoggingService logger, QueryStrategy strategy, RT2_5.Models.Unmapped.ExCoreInfo exCoreInfo)
         {
@@ -137,6 +138,7 @@ namespace EntityServices.Services
             catch (Exception ex)
             {
                 logger.LogException(ex, exCoreInfo);
+                throw;
             }
             return response;
         }
