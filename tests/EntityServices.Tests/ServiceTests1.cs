@@ -84,6 +84,8 @@ namespace EntityServices.Tests
                 Row<TransactionDetailSpiff>(s => s.TransactionDetailId = c);
                 Row<viewInTransitQty>(v => { v.InvStoreQtyId = c; v.CompanyCode = c; });
                 Row<viewProductsForBPC>(v => { v.Id = c; v.CompanyCode = c; });
+                Row<viewLineItemCustomer>(v => { v.LineItemCustomerCode = c; v.CompanyCode = c; });
+                Row<viewProductVendorQtyDetailsByInvGroup>(v => v.CompanyCode = c);
             }
             Assert.Equal(8, new InvStoreQtyService().GetByCompanyCode(_pm, 8, _log, N, "").Single().Id);
             Assert.Equal(8, new CustomerCompanyAddressService().GetByCompanyCode(_pm, 8, _log, N, "").Single().Id);
@@ -96,6 +98,8 @@ namespace EntityServices.Tests
             Assert.Equal(8, new TransactionDetailSpiffService().GetByCompanyCode(_pm, 8, _log, N, "").Single().TransactionDetailId);
             Assert.Equal(8, new viewinTransitQtyService().GetByCompanyCode(_pm, 8, _log, N, "").Single().InvStoreQtyId);
             Assert.Equal(8, new viewProductsForBPCService().GetByCompanyCode(_pm, 8, _log, N, "").Single().Id);
+            Assert.Equal(8, new viewLineItemCustomerService().GetByCompanyCode(_pm, 8, _log, N, "").Single().LineItemCustomerCode);
+            Assert.Equal(8, new viewProductVendorQtyDetailsByInvGroupService().GetByCompanyCode(_pm, 8, _log, N, "").Single().CompanyCode);
         }
 
         [Fact]
@@ -117,6 +121,10 @@ namespace EntityServices.Tests
             Row<StoreCreditAudit>(a => { a.Id = 5; a.CompanyCode = 7; a.CustomerId = 1; });
             Row<StoreCreditAudit>(a => { a.Id = 6; a.CompanyCode = 7; a.CustomerId = 2; });
             Assert.Equal(5, new StoreCreditAuditService().SearchBy(_pm, new StoreCreditAuditSearchDTO { CompanyCode = 7, CustomerId = 1 }, _log, N, "").Single().Id);
+            Assert.Equal(5, new StoreCreditAuditService().GetByCustomerCodeList(_pm, new List<long> { 1 }, _log, N, null).Single().Id);
+            _pm.DataSourceOnline = false; // a failed load is null, not a list that looks complete
+            Assert.Null(new StoreCreditAuditService().GetByCustomerCodeList(_pm, new List<long> { 1 }, _log, N, null));
+            Assert.Null(new viewLineItemCustomerService().GetByCustomerCodeList(_pm, new List<long> { 1 }, _log, N, null));
         }
 
         [Fact]
