@@ -89,7 +89,7 @@ namespace EntityServices.Services
 						// An InvGroupId of zero or less adds no clause, so the query is unfiltered
 						// and matches every row.
 						if (searchDto.InvGroupId > 0){ 
-							query.AddClause(viewProductCatalogSearchDataRow.ProductIdEntityColumn, EntityQueryOp.EQ, searchDto.InvGroupId);
+							query.AddClause(viewProductCatalogSearchDataRow.InvGroupIdEntityColumn, EntityQueryOp.EQ, searchDto.InvGroupId);
 						}
 
 						//Run the query with paged query for memory usage, pull and agregate all pages.
