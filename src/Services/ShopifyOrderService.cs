@@ -125,6 +125,7 @@ namespace EntityServices.Services
                     {
                         RdbQuery query = new RdbQuery(typeof(ShopifyOrder));
                         ShopifyOrderSearchDTO castSearchParams = searchParams as ShopifyOrderSearchDTO;
+                        if (!string.IsNullOrWhiteSpace(castSearchParams.LocationId)) { query.AddClause(ShopifyOrderDataRow.ShopifyLocationIdEntityColumn, EntityQueryOp.EQ, castSearchParams.LocationId); }
                             return PmUtilities.GetEntities<ShopifyOrder>(manager, query, strategy);
                     }
                     catch (Exception ex)
