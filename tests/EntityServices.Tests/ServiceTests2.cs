@@ -139,6 +139,12 @@ namespace EntityServices.Tests
             var skus = Enumerable.Range(100, 25).Select(s => s.ToString()).ToList();
             Assert.Equal(1, new viewPOSProductCatalogService().GetBySkuList(_pm, 7, skus, _log, N, "").Single().ProductId);
             Assert.Equal(25, skus.Count);
+            var ids = Enumerable.Range(1, 120).Select(i => (long)i).ToList();
+            Row<WorkOrderDeposit>(d => d.Id = 3);
+            Row<viewWebQtyPushRequest_Shopify>(r => r.Id = 3);
+            Assert.Equal(3, new WorkOrderDepositService().GetByIdList(_pm, ids, _log, N, "").Single().Id);
+            Assert.Equal(3, new viewWebQtyPushRequest_ShopifyService().GetByIdList(_pm, ids, _log, N, "").Single().Id);
+            Assert.Equal(120, ids.Count);
         }
 
         [Fact]
@@ -394,6 +400,8 @@ namespace EntityServices.Tests
                 Row<viewInTransitQty>(q => { q.InvStoreQtyId = c; q.StoreName = "Store" + c; });
                 Row<viewProductMinMax>(m => { m.Sku = "10" + c; m.SkuExtended = "10" + c + "-A"; });
                 Row<viewProductSalesLookup>(s => { s.Id = c; s.ProductId = 50 + c; });
+                Row<viewProductCatalogSearch>(p => { p.ProductId = c; p.InvGroupId = 20 + c; });
+                Row<ShopifyOrder>(o => { o.RTPKId = c; o.ShopifyLocationId = 600 + c; });
             }
             Assert.Equal(2, new ViewInvStoreQtyAuditService().SearchBy(_pm, new viewInvStoreQtyAuditSearchDTO(7) { ReasonId = 5 }, _log, N, "").Single().Id);
             Assert.Equal(4, new viewPOSTransactionListService().SearchBy(_pm, new viewPOSTransactionListSearchDTO { InvGroupId = 4 }, _log, N, "").Single().TransactionDetailId);
@@ -403,6 +411,8 @@ namespace EntityServices.Tests
             Assert.Equal(4, new viewinTransitQtyService().SearchBy(_pm, new viewInTransitQtySearchDTO("Store4"), _log, N, "").Single().InvStoreQtyId);
             Assert.Equal("104", new viewProductMinMaxService().SearchBy(_pm, new viewProductMinMaxSearchDTO { Sku = "104", SkuExtended = "104-A" }, _log, N, "").Single().Sku);
             Assert.Equal(4, new viewProductSalesLookupService().SearchBy(_pm, new viewProductSalesLookupSearchDTO { ProductId = 54 }, _log, N, "").Single().Id);
+            Assert.Equal(4, new viewProductCatalogSearchService().SearchBy(_pm, new viewProductCatalogSearchSearchDTO { InvGroupId = 24 }, _log, N, "").Single().ProductId);
+            Assert.Equal(4, new ShopifyOrderService().SearchBy(_pm, new ShopifyOrderSearchDTO { LocationId = "604" }, _log, N, "").Single().RTPKId);
         }
     }
 }
