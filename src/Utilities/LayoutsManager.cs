@@ -1067,7 +1067,7 @@ namespace EntityServices.Utilities {
                                         // Any type other than "Excluded" is restored as Included.
                                         field.FilterValues.FilterType = layoutFilter.FilterValuesType.Equals("Excluded") ? PivotFilterType.Excluded : PivotFilterType.Included;
                                         foreach(var filterValue in layoutFilter.FilterValues) {
-                                            field.FilterValues.Add(filterValue);
+                                            field.FilterValues.Add(Convert.ChangeType(filterValue, field.DataType));
                                         }
                                     }
 
@@ -1196,7 +1196,7 @@ namespace EntityServices.Utilities {
                         if(field.FilterValues.Count > 0 || field.SummaryFilter.StartValue != null || field.SummaryFilter.EndValue != null) {
                             // A filter entry is written only for fields that have filter values or
                             // a summary bound.
-                            LayoutFilterField filterInfoItem = new LayoutFilterField();
+                            LayoutFilterField filterInfoItem = new LayoutFilterField { FieldName = field.Name };
 
                             if(field.FilterValues.Count > 0) {
                                 filterInfoItem.FilterValuesType = field.FilterValues.FilterType.ToString();

@@ -102,6 +102,8 @@ namespace DevExpress.XtraPivotGrid
         public PivotGroupInterval GroupInterval { get; set; }
         public PivotGridAllowedAreas AllowedAreas { get; set; } = PivotGridAllowedAreas.All;
         public DataBindingBase DataBinding { get; set; }
+        /// <summary>The type of the field's values (in the suite, the bound column's type; object when unknown).</summary>
+        public Type DataType { get; set; } = typeof(object);
         public int TopValueCount { get; set; }
         public bool TopValueShowOthers { get; set; }
         public FormatInfo CellFormat { get; } = new FormatInfo();
