@@ -117,6 +117,32 @@ namespace EntityServices.Tests
         }
 
         [Fact]
+        public void SavedPivotFilterValuesAreRestoredWithTheFieldsType()
+        {
+            var pm = new PersistenceManager();
+            var info = new ExCoreInfo { CompanyCode = 7, EmployeeId = 9, CustomLayoutLevel = 0 };
+            DevExpress.XtraPivotGrid.PivotGridControl Pivot()
+            {
+                var pivot = new DevExpress.XtraPivotGrid.PivotGridControl { Name = "pgSales" };
+                pivot.Fields.Add(new DevExpress.XtraPivotGrid.PivotGridField { Name = "fieldPrice", FieldName = "Price", DataType = typeof(decimal) });
+                pivot.Fields.Add(new DevExpress.XtraPivotGrid.PivotGridField { Name = "fieldSold", FieldName = "SoldOn", DataType = typeof(DateTime) });
+                return pivot;
+            }
+            var saved = Pivot();
+            saved.Fields[0].FilterValues.Add(12.5M);
+            saved.Fields[1].FilterValues.FilterType = DevExpress.XtraPivotGrid.PivotFilterType.Included;
+            saved.Fields[1].FilterValues.Add(new DateTime(2026, 12, 14));
+
+            LayoutsManager.SaveLayout_Json(pm, saved, new LayoutViewModel(null) { LayoutName = "By price", SaveFilters = true }, 7, 9, "pgSales", QueryStrategy.Normal, _log, info);
+            var restored = Pivot();
+            LayoutsManager.LoadCustomLayout(pm, restored, true, QueryStrategy.Normal, _log, info);
+
+            Assert.Equal(new object[] { 12.5M }, restored.Fields[0].FilterValues.Values);
+            Assert.Equal(new object[] { new DateTime(2026, 12, 14) }, restored.Fields[1].FilterValues.Values);
+            Assert.Equal(DevExpress.XtraPivotGrid.PivotFilterType.Included, restored.Fields[1].FilterValues.FilterType);
+        }
+
+        [Fact]
         public void GridLayoutXmlWithADeclarationIsApplied()
         {
             var grid = new DevExpress.XtraGrid.Views.Grid.GridView { Name = "gvProducts" };
