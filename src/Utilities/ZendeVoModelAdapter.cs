@@ -216,7 +216,7 @@ namespace EntityServices.Utilities
             var newOctopusLineItem = OctopusLineItem.Create(manager, orderId, lineItem.Id, logger, loggingLevel);
             newOctopusLineItem.OctopusId = lineItem.Id;
             newOctopusLineItem.Name = lineItem.Name;
-            newOctopusLineItem.OriginLocationId = lineItem.OriginLocation.Id;
+            newOctopusLineItem.OriginLocationId = lineItem.OriginLocation?.Id;
 
             if (decimal.TryParse(lineItem.Price, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal lineItemPrice))
             {
