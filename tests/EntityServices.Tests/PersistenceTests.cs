@@ -192,10 +192,10 @@ namespace EntityServices.Tests
             var pm = Departments();
             var shoes = pm.GetEntity<Department>(new RdbQuery(typeof(Department), DepartmentDataRow.DepartmentCodeEntityColumn, EntityQueryOp.EQ, 10L), QueryStrategy.CacheOnly);
             shoes.Description = "Unsaved";
-            var order = new ZendeVoModels.Order { Id = 55, LineItems = new List<ZendeVoModels.LineItem> { new ZendeVoModels.LineItem { Id = 1 } } };
+            var order = new ZendeVoModels.Order { Id = 55, LineItems = new List<ZendeVoModels.LineItem> { new ZendeVoModels.LineItem { Id = 1 }, null } };
 
-            // The line item has no origin location, so building it fails after the order and the
-            // item were created.
+            // The second line item is missing, so building it fails after the order and the
+            // first item were created.
             var built = ZendeVoModelAdapter.BuildOctopusOrder(pm, 7, order, _log, "");
 
             Assert.Null(built.Order);
