@@ -265,7 +265,7 @@ namespace EntityServices.Utilities
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls |
                                                       SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 
-                var getEndPoint = MidUrlString + "products.json?title=" + title.Replace(" ", "%20");
+                var getEndPoint = MidUrlString + "products.json?title=" + Uri.EscapeDataString(title);
                 var response = httpClient.GetAsync(getEndPoint).Result;
 
                 if (response != null)
@@ -739,7 +739,7 @@ namespace EntityServices.Utilities
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls |
                                                        SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 
-                var getEndPoint = $"{MidUrlString}/variants.json?sku=" + skuExtended;
+                var getEndPoint = $"{MidUrlString}variants.json?sku=" + Uri.EscapeDataString(skuExtended);
                 var response = httpClient.GetAsync(getEndPoint).Result;
 
                 if (response != null && response.IsSuccessStatusCode)
