@@ -935,7 +935,7 @@ namespace EntityServices.Utilities
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls |
                                                        SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 
-                var getEndPoint = MidUrlString + "Location/count.json";
+                var getEndPoint = MidUrlString + "Locations/count.json";
 
                 var response = httpClient.GetAsync(getEndPoint).Result;
 
