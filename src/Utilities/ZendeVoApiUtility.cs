@@ -362,6 +362,8 @@ namespace EntityServices.Utilities
                 if (response != null)
                 {
                     var body = await response.Content.ReadAsStringAsync();
+                    if (!body.TrimStart().StartsWith("["))
+                        return JsonConvert.DeserializeObject<SingleProductResponse>(body)?.Product;
                     var products = JsonConvert.DeserializeObject<List<Product>>(body);
                     return products?.FirstOrDefault();
                 }
