@@ -392,7 +392,7 @@ namespace EntityServices.Api2Cart
             string page_cursor = "";
             string previous_cursor = "";
             // This field list includes product_variants. The cursor overload used for later pages
-            // requests the same fields without it.
+            // requests the same fields and variant params.
             parameters["params"] = "id,price,description,u_model,images,quantity,name,product_variants";
             parameters["count"] = count.ToString();
             parameters["product_variant_params"] = variantParams;
@@ -433,10 +433,9 @@ namespace EntityServices.Api2Cart
             api.writeLog(0, "OK");
             if (page_cursor != null && page_cursor != "")
             {
-                // Later pages come from the cursor overload, which sends no count and no
-                // product_variant_params. Products after the first page therefore lack variant
-                // data.
-                List<Product> restOfList = list_json(api, page_cursor, apiPk, logger, loggingLevel);
+                // Later pages come from the cursor overload, which sends no count but the same
+                // product_variant_params.
+                List<Product> restOfList = list_json(api, page_cursor, apiPk, logger, loggingLevel, variantParams);
                 list.AddRange(restOfList);
             }
             return list;
@@ -497,15 +496,16 @@ namespace EntityServices.Api2Cart
          string pageCursor,
          string apiPk,
          ILoggingService logger,
-         string loggingLevel)
+         string loggingLevel,
+         string variantParams = "force_all")
         {
             List<Product> list = new List<Product>();
             Dictionary<string, string> parameters = new Dictionary<string, string>();
             string page_cursor = "";
             string previous_cursor = "";
-            // product_variants is not requested on cursor pages.
-            parameters["params"] = "id,price,description,u_model,images,quantity,name";
+            parameters["params"] = "id,price,description,u_model,images,quantity,name,product_variants";
             parameters["page_cursor"] = pageCursor;
+            parameters["product_variant_params"] = variantParams;
             string reqRes = api.initRequest("product.list", parameters, logger, loggingLevel).ToString();
             try
             {
@@ -544,7 +544,7 @@ namespace EntityServices.Api2Cart
             if (page_cursor != null && page_cursor != "")
             {
                 // Recursion stops only when the service returns an empty or null next cursor.
-                List<Product> restOfList = list_json(api, page_cursor, apiPk, logger, loggingLevel);
+                List<Product> restOfList = list_json(api, page_cursor, apiPk, logger, loggingLevel, variantParams);
                 list.AddRange(restOfList);
             }
             return list;
