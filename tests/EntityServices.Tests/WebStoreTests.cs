@@ -189,7 +189,8 @@ namespace EntityServices.Tests
             }
         }
 
-        // An order's amounts read the same where comma is the decimal separator.
+        // An order's amounts read the same where comma is the decimal separator; a line
+        // without an origin location is kept with the order.
         [Fact]
         public void ZendeVoOrderAmountsReadTheSameUnderACommaCulture()
         {
@@ -197,14 +198,15 @@ namespace EntityServices.Tests
             System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
             try
             {
-                var container = ZendeVoModelAdapter.BuildOctopusOrder(new PersistenceManager(), 3, new Zv.Order { Id = 1, TotalPrice = "12.50" }, _log, "");
+                var container = ZendeVoModelAdapter.BuildOctopusOrder(new PersistenceManager(), 3, new Zv.Order { Id = 1, TotalPrice = "12.50", LineItems = new List<Zv.LineItem> { new Zv.LineItem { Id = 2, Price = "4.50" } } }, _log, "");
                 Assert.Equal(12.50m, container.Order.TotalPrice);
+                Assert.Equal(4.50m, Assert.Single(container.OrderItems).Price);
             }
             finally { System.Globalization.CultureInfo.CurrentCulture = culture; }
         }
 
         // The shop's records read back with their fields; an image, a collection and a collect
-        // are created, and a variant is updated.
+        // are created, and a variant is updated; a title and a SKU with & or # are found.
         [Fact]
         public async Task ZendeVoReadsShopRecordsAndCreatesImageAndCollection()
         {
@@ -228,14 +230,29 @@ namespace EntityServices.Tests
                 var image = await ZendeVoApiUtility.CreateImage("shop", "token-1", product.Id, new Zv.Image { Attachment = Convert.ToBase64String(new byte[] { 1, 2, 3 }) }, _log, "");
                 Assert.Equal(product.Id, image.ProductId);
                 Assert.True(image.Id > 0);
+                var salt = await ZendeVoApiUtility.CreateProduct("shop", "token-1", new ZvProduct { Title = "Salt & Pepper", Variants = new List<ZvVariant> { new ZvVariant { Sku = "SP#2" } } }, _log, "");
+                Assert.Equal(salt.Id, (await ZendeVoApiUtility.GetProductByTitle(client, "Salt & Pepper", _log, ""))?.Id);
+                Assert.Equal(salt.Variants.Single().Id, (await ZendeVoApiUtility.GetVariantBySkuExtended("shop", "token-1", salt.Id, "SP#2", _log, ""))?.Id);
                 var collection = await ZendeVoApiUtility.CreateCustomCollection("shop", "token-1", new Zv.CustomCollection { Title = "Mugs" }, _log, "");
                 Assert.Equal("Mugs", collection.Title);
+                Assert.Equal(1, ZendeVoApiUtility.GetCustomCollectionsCount("shop", "token-1", _log, ""));
                 var collect = await ZendeVoApiUtility.CreateCollect("shop", "token-1", new Zv.Collect { ProductId = product.Id, CollectionId = collection.Id }, _log, "");
                 Assert.True(collect.Id > 0);
                 Assert.Equal(collection.Id, (long)server.Collects.Single()["collection_id"]);
                 var updated = await ZendeVoApiUtility.UpdateVariant("shop", "token-1", new Zv.UpdateVariant { Id = product.Variants.Single().Id, Price = "5.00" }, _log, "");
                 Assert.Equal(("MUG-1", "5.00"), (updated.Variant.Sku, updated.Variant.Price));
+                // A product update answered with the one product object reads that product.
+                var single = new System.Net.Http.HttpClient(new OneAnswer("{\"product\":{\"id\":5,\"title\":\"Big Mug\"}}")) { BaseAddress = new Uri(server.BaseUrl) };
+                Assert.Equal("Big Mug", (await ZendeVoApiUtility.UpdateProductTitle(single, new ZvProduct { Id = 5, Title = "Big Mug" }, _log, ""))?.Title);
             }
+        }
+
+        private sealed class OneAnswer : System.Net.Http.HttpMessageHandler
+        {
+            private readonly string _body;
+            public OneAnswer(string body) { _body = body; }
+            protected override Task<System.Net.Http.HttpResponseMessage> SendAsync(System.Net.Http.HttpRequestMessage request, System.Threading.CancellationToken token) =>
+                Task.FromResult(new System.Net.Http.HttpResponseMessage(System.Net.HttpStatusCode.OK) { Content = new System.Net.Http.StringContent(_body) });
         }
 
         // The data dump is written from the entries and uploaded; the service keeps it.
