@@ -216,7 +216,9 @@ namespace Api2CartServer
                 case "product.list":
                     {
                         var items = Filter(Products, q, p => p.Modified);
-                        return Page(items, q, "product", p => ProductJson(p, v11), Products.Count);
+                        // A field list in params (not force_all) gives only the fields it names.
+                        bool variants = q["params"] == null || q["params"] == "force_all" || q["params"].Contains("product_variants");
+                        return Page(items, q, "product", p => { var j = ProductJson(p, v11); if (!variants) j.Remove("product_variants"); return j; }, Products.Count);
                     }
                 case "product.add": return ProductAdd(q);
                 case "product.update": return ProductUpdate(q);

@@ -162,9 +162,8 @@ namespace ZendeVoServer
                 Write(ctx, 401, new JObject { ["errors"] = "[API] Invalid API key or access token (unrecognized login or wrong password)" });
                 return;
             }
-            // The client writes some paths with a doubled slash or capitals (Locations.json).
+            // The client writes some paths with capitals (Locations.json).
             string path = ctx.Request.Url.AbsolutePath;
-            while (path.Contains("//")) path = path.Replace("//", "/");
             path = path.Trim('/').ToLowerInvariant();
             if (!path.StartsWith(ApiPath) || !path.EndsWith(".json")) { Write(ctx, 404, new JObject { ["errors"] = "Not Found" }); return; }
             string[] seg = path.Substring(ApiPath.Length, path.Length - ApiPath.Length - 5).Split('/');
@@ -320,7 +319,6 @@ namespace ZendeVoServer
                     }
                     return null;
 
-                case "location":
                 case "locations":
                     if (s.Length == 1) return new Answer(new JObject { ["locations"] = new JArray(Locations) });
                     if (s[1] == "count") return new Answer(new JObject { ["count"] = Locations.Count });

@@ -39,8 +39,8 @@ namespace EntityServices.Tests
                 EntityDevSettings.Default.Api2Cart_BaseUrl_v1_1 = server.BaseUrl_v1_1;
                 var api = new a2cSimpleConnector("store-1", "api-1", "json");
                 var shirt = new a2cProductUpdate { name = "Shirt", model = "SH-1", description = "Cotton", price = 20m };
-                string shirtId = a2cProduct.add(api, shirt, _log, "");
                 for (int i = 0; i < 4; i++) a2cProduct.add(api, new a2cProductUpdate { name = "Sock " + i, model = "SO-" + i, price = 3m }, _log, "");
+                string shirtId = a2cProduct.add(api, shirt, _log, "");
                 var large = new a2cProductUpdate(shirtId) { model = "SH-1-L", attributes = new List<a2cAttribute> { new a2cAttribute { type = "Size", value = "L", price = "0" } } };
                 string variantId = a2cProductVariant.add(api, large, _log, "");
                 Assert.False(string.IsNullOrEmpty(variantId));
@@ -66,6 +66,8 @@ namespace EntityServices.Tests
                 // The watermark moves to the order's modified_at.
                 Assert.True(provider.LastRun > DateTime.Now.AddMinutes(-5));
                 Assert.Equal(5, a2cInterface.getProductList(pm, provider, _log, "").Count);
+                // By cursor, 4 a page: the shirt on the second page keeps its variant.
+                Assert.Equal(variantId, a2cInterface.getProductList_cursor(pm, provider, _log, "").Single(p => p.id == shirtId).product_variants.Single().product_variant.Single().id);
                 // v1.1: the credentials screen pages the catalogue and the orders by cursor.
                 var cred = new a2cCredViewModel { StoreKey = "store-1", ApiKey = "api-1", CartType = "Shopify" };
                 cred.PullProducts_Initialize(_log, "");
@@ -218,6 +220,7 @@ namespace EntityServices.Tests
                 long locationId = (long)server.AddLocation("Main")["id"];
                 var location = await ZendeVoApiUtility.GetLocationById(client, locationId, _log, "");
                 Assert.Equal((locationId, "Main", true), (location.Id, location.Name, location.Active));
+                Assert.Equal(1, await ZendeVoApiUtility.GetLocationCount(client, _log, ""));
                 long customerId = (long)server.AddCustomer(new JObject { ["email"] = "bo@example.com", ["first_name"] = "Bo" })["id"];
                 var customer = await ZendeVoApiUtility.GetCustomerById(client, customerId, _log, "");
                 Assert.Equal((customerId, "bo@example.com", "Bo"), (customer.Id, customer.Email, customer.FirstName));
